@@ -1,0 +1,119 @@
+using System;
+using System.Security;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+	#region CashBackInfoMod.cs
+
+	/// <summary>
+	/// CashBackInfoMod Type
+	/// </summary>
+	public class CashBackInfoMod: ICashBackInfoMod
+	{
+		private QBBaseRef _accountRef;
+		private QBStringType _memo;
+		private QBAmountType _amount;
+		private ObjectType _type = new ObjectType(typeof(CashBackInfoMod));
+
+		/// <summary>
+		/// With init false all fields stay null; FromXml sets only those it finds.
+		/// </summary>
+		internal CashBackInfoMod(bool init)
+		{
+			if (init == false)
+				return;
+
+			_accountRef = new QBBaseRef(true);
+			_memo = new QBStringType(true);
+			_amount = new QBAmountType(true);
+		}
+
+		public IObjectType Type
+		{
+			get { return _type; }
+		}
+
+		[XmlElement("AccountRef")]
+		public IQBBaseRef AccountRef
+		{
+			get { return _accountRef;}
+		}
+
+		[XmlElement("Memo")]
+		public IQBStringType Memo
+		{
+			get { return _memo;}
+		}
+
+		[XmlElement("Amount")]
+		public IQBAmountType Amount
+		{
+			get { return _amount;}
+		}
+
+		/// <summary>
+		/// Writes everything known about this instance to the given xml node.
+		/// </summary>
+		/// <param name="parent">node that receives the elements</param>
+		internal void ToXml(XmlNode parent)
+		{
+			// The account reference is written only when it produced child elements.
+			if (_accountRef != null)
+			{
+				XmlElement accountRef = parent.OwnerDocument.CreateElement("AccountRef");
+				_accountRef.ToXml(accountRef);
+				if (accountRef.HasChildNodes)
+					parent.AppendChild(accountRef);
+			}
+			// IsSet is called without a null check, so Memo or Amount missing on read makes this
+			// throw.
+			if (_memo.IsSet())
+			{
+				XmlElement memo	 = parent.OwnerDocument.CreateElement("Memo");
+				string memoText = _memo.ToXmlString();
+				if(memoText!=null)
+					memo.InnerText = memoText;
+				parent.AppendChild(memo);
+			}
+			if (_amount.IsSet())
+			{
+				XmlElement amount	 = parent.OwnerDocument.CreateElement("Amount");
+				string amountText = _amount.ToXmlString();
+				if(amountText!=null)
+					amount.InnerText = amountText;
+				parent.AppendChild(amount);
+			}
+		}
+
+		/// <summary>		
+		/// Factory method that reads an instance from xml.
+		/// </summary>
+		/// <param name="node">source node from xml text</param>
+		/// <returns>The new instance</returns>
+		internal static CashBackInfoMod FromXml(XmlNode node)
+		{
+			CashBackInfoMod result = new CashBackInfoMod(false);
+			// The indexer takes only the first direct child with this name; extra occurrences are
+			// ignored.
+			XmlElement accountRef = node["AccountRef"];
+			if(accountRef != null)
+			{
+				result._accountRef = QBBaseRef.FromXml(accountRef);
+			}
+			XmlElement memo = node["Memo"];
+			if(memo != null)
+			{
+				result._memo = new QBStringType(false);
+				result._memo.SetAsString(memo.InnerText);}
+			XmlElement amount = node["Amount"];
+			if(amount != null)
+			{
+				result._amount = new QBAmountType(false);
+				result._amount.SetAsString(amount.InnerText);}
+			return result;
+		}
+	}
+	#endregion
+}

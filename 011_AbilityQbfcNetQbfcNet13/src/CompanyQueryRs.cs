@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+namespace Ability.QbfcNet.QbfcNet13
+{
+		/// <summary>
+		/// Response to a company query; Detail exposes the single CompanyRet it carries.
+		/// </summary>
+		public class CompanyQueryRs : global::Ability.QbfcNet.QbfcNet13.ICompanyQueryRs, IResponse
+		{
+			private string _requestID;
+			private int _statusCode;
+			private string _statusSeverity;
+			private string _statusMessage;
+			private global::Ability.QbfcNet.QbfcNet13.CompanyRet _companyRet;
+			private readonly ResponseType _type = new ResponseType(typeof(global::Ability.QbfcNet.QbfcNet13.CompanyQueryRs));
+			
+			public global::Ability.QbfcNet.QbfcNet13.IResponseType Type => _type;
+			public string iteratorID => throw new NotImplementedException("Iterators are not supported for this response");
+			
+			public int iteratorRemainingCount => throw new NotImplementedException("Iterators are not supported for this response");
+			
+			public int retCount => throw new NotImplementedException("retCount is not supported for this response");
+			
+			/// <summary>
+			/// May be null when the response XML had no CompanyRet element.
+			/// </summary>
+			public IQBBase Detail => this.CompanyRet;
+			[System.Xml.Serialization.XmlAttribute("requestID")]
+			public string RequestID => _requestID;
+			[System.Xml.Serialization.XmlAttribute("statusCode")]
+			public int StatusCode => _statusCode;
+			[System.Xml.Serialization.XmlAttribute("statusSeverity")]
+			public string StatusSeverity => _statusSeverity;
+			[System.Xml.Serialization.XmlAttribute("statusMessage")]
+			public string StatusMessage => _statusMessage;
+			[System.Xml.Serialization.XmlElement("CompanyRet")]
+			public global::Ability.QbfcNet.QbfcNet13.ICompanyRet CompanyRet => _companyRet;
+			internal CompanyQueryRs(bool init)
+			{
+				if (!init) return;
+				_companyRet = new global::Ability.QbfcNet.QbfcNet13.CompanyRet(true);
+			}
+			
+			/// <summary>
+			/// Each status string is dereferenced, so all four attributes must have been set; a
+			/// null one throws here.
+			/// </summary>
+			internal void ToXml(System.Xml.XmlNode parent)
+			{
+				System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
+				attr.Value = _requestID.ToString();
+				parent.Attributes.Append(attr);
+				attr = parent.OwnerDocument.CreateAttribute("statusCode");
+				attr.Value = _statusCode.ToString();
+				parent.Attributes.Append(attr);
+				attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attr);
+				attr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attr);
+				if (_companyRet is global::Ability.QbfcNet.QbfcNet13.CompanyRet val)
+				{
+					System.Xml.XmlElement elemVal = parent.OwnerDocument.CreateElement("CompanyRet");
+					val.ToXml(elemVal);
+					// An empty CompanyRet is dropped so the response does not contain a bare
+					// element.
+					if (elemVal.HasChildNodes) parent.AppendChild(elemVal);
+				}
+			}
+			internal static global::Ability.QbfcNet.QbfcNet13.CompanyQueryRs FromXml(System.Xml.XmlNode node)
+			{
+				global::Ability.QbfcNet.QbfcNet13.CompanyQueryRs obj = new global::Ability.QbfcNet.QbfcNet13.CompanyQueryRs(false);
+				if (node.Attributes["requestID"] != null) obj._requestID = node.Attributes["requestID"].Value;
+				// A missing or non-numeric statusCode leaves the code at 0 instead of failing the
+				// parse.
+				if (node.Attributes["statusCode"] != null && Int32.TryParse(node.Attributes["statusCode"].Value, out int rs)) obj._statusCode = rs;
+				if (node.Attributes["statusSeverity"] != null) obj._statusSeverity = node.Attributes["statusSeverity"].Value;
+				if (node.Attributes["statusMessage"] != null) obj._statusMessage = node.Attributes["statusMessage"].Value;
+				{
+					System.Xml.XmlElement elem = node["CompanyRet"];
+					if (elem != null)
+					{
+						System.Xml.XmlNode content = elem;
+						obj._companyRet = global::Ability.QbfcNet.QbfcNet13.CompanyRet.FromXml(content);
+					}
+				}
+				return obj;
+			}
+		}
+}

@@ -1,0 +1,203 @@
+using System;
+using System.Xml;
+using System.Xml.Schema;
+using System.Xml.Serialization;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// Response to a deposit add request; holds the status attributes, the returned deposit and any
+    /// error recovery info, and is read and written as XML attributes plus child elements.
+    /// </summary>
+    public class DepositAddRs : IDepositAddRs, IResponse
+    {
+        private string _requestID;
+        private int _statusCode;
+        private string _statusSeverity;
+        private string _statusMessage;
+        private DepositRet _depositRet;
+        private ErrorRecovery _errorRecovery;
+
+        /// <summary>
+        ///  IResponse Properties
+        /// </summary>
+        readonly IResponseType _type = new ResponseType(typeof(DepositAddRs));
+        public IResponseType Type
+        {
+            get
+            {
+                return _type;
+            }
+        }
+
+        public string iteratorID
+        {
+            get
+            {
+                // Add responses carry a single deposit, so iterator members throw rather than
+                // return a default.
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+
+        public int iteratorRemainingCount
+        {
+            get
+            {
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+
+        public int retCount
+        {
+            get
+            {
+                // Callers that walk responses generically must check the response type before
+                // reading retCount, since it always throws here.
+                throw new System.NotImplementedException("retCount is not supported for this response");
+            }
+        }
+
+        public IQBBase Detail
+        {
+            get
+            {
+                // Detail exposes the returned deposit, which is null after FromXml when the
+                // response had no DepositRet element.
+                return DepositRet;
+            }
+        }
+
+        /// <summary>
+        /// Internal constructor
+        /// </summary>
+        internal DepositAddRs(bool init)
+        {
+            // FromXml passes false so that child objects exist only when their element was present
+            // in the XML.
+            if (!init)
+                return;
+
+            _depositRet = new DepositRet(true);
+            _errorRecovery = new ErrorRecovery(true);
+        }
+        #region IDepositAddRs Members
+        [XmlAttribute("requestID")]
+        public string RequestID
+        {
+            get { return _requestID; }
+        }
+
+        [XmlAttribute("statusCode")]
+        public int StatusCode
+        {
+            get { return _statusCode; }
+        }
+
+        [XmlAttribute("statusSeverity")]
+        public string StatusSeverity
+        {
+            get { return _statusSeverity; }
+        }
+
+        [XmlAttribute("statusMessage")]
+        public string StatusMessage
+        {
+            get { return _statusMessage; }
+        }
+
+        [XmlElement("DepositRet")]
+        public IDepositRet DepositRet
+        {
+            get { return _depositRet; }
+        }
+
+        [XmlElement("ErrorRecovery")]
+        public IErrorRecovery ErrorRecovery
+        {
+            get { return _errorRecovery; }
+        }
+
+        #endregion		/* End IDepositAddRs Members */
+
+        internal void ToXml(XmlNode parent)
+        {
+            // requestID attribute
+
+            XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+            // ToString on a null field throws, so ToXml needs all four status fields set; an
+            // instance read from XML that lacked any of these attributes cannot be written back.
+            attrRequestID.Value = _requestID.ToString();
+            parent.Attributes.Append(attrRequestID);
+
+            // statusCode attribute
+
+            XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
+            attrStatusCode.Value = _statusCode.ToString();
+            parent.Attributes.Append(attrStatusCode);
+
+            // statusSeverity attribute
+
+            XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            attrStatusSeverity.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(attrStatusSeverity);
+
+            // statusMessage attribute
+
+            XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+            attrStatusMessage.Value = _statusMessage.ToString();
+            parent.Attributes.Append(attrStatusMessage);
+
+            if (_depositRet != null)
+            {
+                XmlElement elemDepositRet = parent.OwnerDocument.CreateElement("DepositRet");
+                _depositRet.ToXml(elemDepositRet);
+                // An empty DepositRet element is dropped, so a freshly initialised deposit with
+                // nothing set adds no element.
+                if (elemDepositRet.HasChildNodes)
+                    parent.AppendChild(elemDepositRet);
+            }
+            if (_errorRecovery != null)
+            {
+                XmlElement elemErrorRecovery = parent.OwnerDocument.CreateElement("ErrorRecovery");
+                _errorRecovery.ToXml(elemErrorRecovery);
+                if (elemErrorRecovery.HasChildNodes)
+                    parent.AppendChild(elemErrorRecovery);
+            }
+        }
+
+        internal static DepositAddRs FromXml(XmlNode node)
+        {
+            DepositAddRs parent = new DepositAddRs(false);
+
+            XmlAttribute attrRequestID = node.Attributes["requestID"];
+            if (attrRequestID != null)
+                parent._requestID = attrRequestID.Value;
+
+            XmlAttribute attrStatusCode = node.Attributes["statusCode"];
+            int statusCode;
+            // A missing or non-numeric statusCode leaves the code at 0 instead of failing the
+            // parse.
+            if (attrStatusCode != null && int.TryParse(attrStatusCode.Value, out statusCode))
+                parent._statusCode = statusCode;
+
+            XmlAttribute attrStatusSeverity = node.Attributes["statusSeverity"];
+            if (attrStatusSeverity != null)
+                parent._statusSeverity = attrStatusSeverity.Value;
+
+            XmlAttribute attrStatusMessage = node.Attributes["statusMessage"];
+            if (attrStatusMessage != null)
+                parent._statusMessage = attrStatusMessage.Value;
+
+            XmlElement elemDepositRet = node["DepositRet"];
+            XmlNode subDepositRet = elemDepositRet;
+            if (elemDepositRet != null)
+                parent._depositRet = Ability.QbfcNet.QbfcNet13.DepositRet.FromXml(subDepositRet);
+            XmlElement elemErrorRecovery = node["ErrorRecovery"];
+            XmlNode subErrorRecovery = elemErrorRecovery;
+            if (elemErrorRecovery != null)
+                parent._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(subErrorRecovery);
+            return parent;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.ComponentModel;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// Holds one member, so any value other than zero has no Description.
+	/// </summary>
+	public enum ENCustomDetailReportType
+	{
+		[Description("CustomTxnDetail")]
+		cdrtCustomTxnDetail=0,
+	}
+}

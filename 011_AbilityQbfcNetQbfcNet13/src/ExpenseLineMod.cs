@@ -1,0 +1,211 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    using System;
+
+    /// <summary>
+    /// Expense line change record; TxnLineID selects which existing line is changed, and there is
+    /// no custom-field list here.
+    /// </summary>
+    public class ExpenseLineMod : IExpenseLineMod, IQBBase
+    {
+        private QBIDType _txnLineID;
+        private QBBaseRef _accountRef;
+        private QBAmountType _amount;
+        private QBAmountType _taxAmount;
+        private QBStringType _memo;
+        private QBBaseRef _customerRef;
+        private QBBaseRef _classRef;
+        private QBBaseRef _salesTaxCodeRef;
+        private QBENBillableStatusType _billableStatus;
+        private QBBaseRef _salesRepRef;
+
+        private ObjectType _type = new ObjectType(typeof(ExpenseLineMod));
+
+        /// <summary>
+        /// With init false fields stay null so FromXml can fill only the elements that appear.
+        /// </summary>
+        internal ExpenseLineMod(bool init)
+        {
+            if (! init) return;
+            _txnLineID = new QBIDType(true);
+            _accountRef = new QBBaseRef(true);
+            _amount = new QBAmountType(true);
+            _taxAmount = new QBAmountType(true);
+            _memo = new QBStringType(true);
+            _customerRef = new QBBaseRef(true);
+            _classRef = new QBBaseRef(true);
+            _salesTaxCodeRef = new QBBaseRef(true);
+            _billableStatus = new QBENBillableStatusType(true);
+            _salesRepRef = new QBBaseRef(true);
+        }
+
+        public IObjectType Type { get { return _type; } }
+		
+		[System.Xml.Serialization.XmlElement("TxnLineID")]
+        public IQBIDType TxnLineID { get { return _txnLineID; } }
+        [System.Xml.Serialization.XmlElement("AccountRef")]
+        public IQBBaseRef AccountRef { get { return _accountRef; } }
+        [System.Xml.Serialization.XmlElement("Amount")]
+        public IQBAmountType Amount { get { return _amount; } }
+        [System.Xml.Serialization.XmlElement("TaxAmount")]
+        public IQBAmountType TaxAmount { get { return _taxAmount; } }
+        [System.Xml.Serialization.XmlElement("Memo")]
+        public IQBStringType Memo { get { return _memo; } }
+        [System.Xml.Serialization.XmlElement("CustomerRef")]
+        public IQBBaseRef CustomerRef { get { return _customerRef; } }
+        [System.Xml.Serialization.XmlElement("ClassRef")]
+        public IQBBaseRef ClassRef { get { return _classRef; } }
+        [System.Xml.Serialization.XmlElement("SalesTaxCodeRef")]
+        public IQBBaseRef SalesTaxCodeRef { get { return _salesTaxCodeRef; } }
+        [System.Xml.Serialization.XmlElement("BillableStatus")]
+        public IQBENBillableStatusType BillableStatus { get { return _billableStatus; } }
+        [System.Xml.Serialization.XmlElement("SalesRepRef")]
+        public IQBBaseRef SalesRepRef { get { return _salesRepRef; } }
+
+        /// <summary>
+        /// Writes elements in the fixed order below, starting with TxnLineID.
+        /// </summary>
+        internal void ToXml(System.Xml.XmlNode parent)
+        {
+            // Throws if _txnLineID is null, as after FromXml on XML lacking TxnLineID; the same
+            // holds for Amount, TaxAmount, Memo and BillableStatus.
+            if (_txnLineID.IsSet())
+            {
+                var elem = parent.OwnerDocument.CreateElement("TxnLineID");
+                var elemVal = _txnLineID.ToXmlString();
+                if (elemVal != null) elem.InnerText = elemVal;
+                parent.AppendChild(elem);
+            }
+            QBBaseRef accountRef = _accountRef;
+            if (accountRef != null)
+            {
+                var elem = parent.OwnerDocument.CreateElement("AccountRef");
+                accountRef.ToXml(elem);
+                // Empty reference elements are dropped rather than written.
+                if (elem.HasChildNodes) parent.AppendChild(elem);
+            }
+            if (_amount.IsSet())
+            {
+                var elem = parent.OwnerDocument.CreateElement("Amount");
+                var elemVal = _amount.ToXmlString();
+                if (elemVal != null) elem.InnerText = elemVal;
+                parent.AppendChild(elem);
+            }
+            if (_taxAmount.IsSet())
+            {
+                var elem = parent.OwnerDocument.CreateElement("TaxAmount");
+                var elemVal = _taxAmount.ToXmlString();
+                if (elemVal != null) elem.InnerText = elemVal;
+                parent.AppendChild(elem);
+            }
+            if (_memo.IsSet())
+            {
+                var elem = parent.OwnerDocument.CreateElement("Memo");
+                var elemVal = _memo.ToXmlString();
+                if (elemVal != null) elem.InnerText = elemVal;
+                parent.AppendChild(elem);
+            }
+            QBBaseRef customerRef = _customerRef;
+            if (customerRef != null)
+            {
+                var elem = parent.OwnerDocument.CreateElement("CustomerRef");
+                customerRef.ToXml(elem);
+                if (elem.HasChildNodes) parent.AppendChild(elem);
+            }
+            QBBaseRef classRef = _classRef;
+            if (classRef != null)
+            {
+                var elem = parent.OwnerDocument.CreateElement("ClassRef");
+                classRef.ToXml(elem);
+                if (elem.HasChildNodes) parent.AppendChild(elem);
+            }
+            QBBaseRef salesTaxCodeRef = _salesTaxCodeRef;
+            if (salesTaxCodeRef != null)
+            {
+                var elem = parent.OwnerDocument.CreateElement("SalesTaxCodeRef");
+                salesTaxCodeRef.ToXml(elem);
+                if (elem.HasChildNodes) parent.AppendChild(elem);
+            }
+            if (_billableStatus.IsSet())
+            {
+                var elem = parent.OwnerDocument.CreateElement("BillableStatus");
+                var elemVal = _billableStatus.ToXmlString();
+                if (elemVal != null) elem.InnerText = elemVal;
+                parent.AppendChild(elem);
+            }
+            QBBaseRef salesRepRef = _salesRepRef;
+            if (salesRepRef != null)
+            {
+                var elem = parent.OwnerDocument.CreateElement("SalesRepRef");
+                salesRepRef.ToXml(elem);
+                if (elem.HasChildNodes) parent.AppendChild(elem);
+            }
+        }
+
+        /// <summary>
+        /// Reads a change line from XML; missing elements leave their fields null.
+        /// </summary>
+        internal static ExpenseLineMod FromXml(System.Xml.XmlNode node)
+        {
+            ExpenseLineMod rv = new ExpenseLineMod(false);
+
+            // Only the first TxnLineID child is used if several appear.
+            var txnLineIDNode = node["TxnLineID"];
+            if (txnLineIDNode != null)
+            {
+                rv._txnLineID = new QBIDType(false);
+                rv._txnLineID.SetAsString(txnLineIDNode.InnerText);
+            }
+            var accountRefNode = node["AccountRef"];
+            if (accountRefNode != null)
+            {
+                rv._accountRef = QBBaseRef.FromXml(accountRefNode);
+            }
+            var amountNode = node["Amount"];
+            if (amountNode != null)
+            {
+                rv._amount = new QBAmountType(false);
+                rv._amount.SetAsString(amountNode.InnerText);
+            }
+            var taxAmountNode = node["TaxAmount"];
+            if (taxAmountNode != null)
+            {
+                rv._taxAmount = new QBAmountType(false);
+                rv._taxAmount.SetAsString(taxAmountNode.InnerText);
+            }
+            var memoNode = node["Memo"];
+            if (memoNode != null)
+            {
+                rv._memo = new QBStringType(false);
+                rv._memo.SetAsString(memoNode.InnerText);
+            }
+            var customerRefNode = node["CustomerRef"];
+            if (customerRefNode != null)
+            {
+                rv._customerRef = QBBaseRef.FromXml(customerRefNode);
+            }
+            var classRefNode = node["ClassRef"];
+            if (classRefNode != null)
+            {
+                rv._classRef = QBBaseRef.FromXml(classRefNode);
+            }
+            var salesTaxCodeRefNode = node["SalesTaxCodeRef"];
+            if (salesTaxCodeRefNode != null)
+            {
+                rv._salesTaxCodeRef = QBBaseRef.FromXml(salesTaxCodeRefNode);
+            }
+            var billableStatusNode = node["BillableStatus"];
+            if (billableStatusNode != null)
+            {
+                rv._billableStatus = new QBENBillableStatusType(false);
+                rv._billableStatus.SetAsString(billableStatusNode.InnerText);
+            }
+            var salesRepRefNode = node["SalesRepRef"];
+            if (salesRepRefNode != null)
+            {
+                rv._salesRepRef = QBBaseRef.FromXml(salesRepRefNode);
+            }
+            return rv;
+        }
+    }
+}

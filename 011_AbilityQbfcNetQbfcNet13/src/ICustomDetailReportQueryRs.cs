@@ -1,0 +1,12 @@
+using Interop.QBFC13;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// The report may be absent.
+    /// </summary>
+    public interface ICustomDetailReportQueryRs : IResponse // CustomDetailReportQueryRs
+    {
+		IReportRet ReportRet { get; } // [$0/1] [ReportRet]
+    }
+}

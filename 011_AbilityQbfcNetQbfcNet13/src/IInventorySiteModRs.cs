@@ -1,0 +1,11 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// Response to changing an inventory site.
+    /// </summary>
+    public interface IInventorySiteModRs : IResponse
+    {
+        IInventorySiteRet InventorySiteRet { get; }
+        IErrorRecovery ErrorRecovery { get; }
+    }
+}

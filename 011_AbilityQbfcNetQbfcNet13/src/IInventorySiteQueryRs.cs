@@ -1,0 +1,10 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// Response to an inventory site query.
+    /// </summary>
+    public interface IInventorySiteQueryRs : IResponse
+    {
+        IInventorySiteRetList InventorySiteRetList { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// Query for fixed asset items; as an iterator request it can return results in pages.
+    /// </summary>
+    public interface IItemFixedAssetQuery : IIteratorRq, IQBBase
+    {
+        IORListQueryWithOwnerIDAndClass ORListQueryWithOwnerIDAndClass { get; }
+        IBSTRList IncludeRetElementList { get; }
+        IGUIDList OwnerIDList { get; }
+    }
+}

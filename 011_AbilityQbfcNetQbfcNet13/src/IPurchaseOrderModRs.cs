@@ -1,0 +1,18 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// Modify response; same shape as the add response, including error recovery.
+	/// </summary>
+	public interface IPurchaseOrderModRs : IResponse
+	{
+		IPurchaseOrderRet PurchaseOrderRet
+		{
+			get;
+		}
+
+		IErrorRecovery ErrorRecovery
+		{
+			get;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// Changes a group line, found by TxnLineID, and its member lines.
+	/// </summary>
+	public interface ISalesOrderLineGroupMod : IQBBase
+	{
+		
+		Ability.QbfcNet.QbfcNet13.IQBIDType TxnLineID { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef ItemGroupRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBQuanType Quantity { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType UnitOfMeasure { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef OverrideUOMSetRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.ISalesOrderLineModList SalesOrderLineModList { get; }
+	}
+}

@@ -1,0 +1,50 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// A sales order line as returned.
+	/// </summary>
+	public interface ISalesOrderLineRet : IQBBase
+	{
+		
+		Ability.QbfcNet.QbfcNet13.IQBIDType TxnLineID { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef ItemRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Desc { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBQuanType Quantity { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType UnitOfMeasure { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef OverrideUOMSetRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IORRate ORRate { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef ClassRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBAmountType Amount { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBAmountType TaxAmount { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef InventorySiteRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef InventorySiteLocationRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IORSerialLotNumber ORSerialLotNumber { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef SalesTaxCodeRef { get; }
+		
+		/// <summary>
+		/// Quantity already invoiced from this line.
+		/// </summary>
+		Ability.QbfcNet.QbfcNet13.IQBQuanType Invoiced { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBoolType IsManuallyClosed { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Other1 { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Other2 { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IDataExtRetList DataExtRetList { get; }
+	}
+}

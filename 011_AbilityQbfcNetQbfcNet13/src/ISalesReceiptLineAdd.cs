@@ -1,0 +1,57 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// One sales receipt line to add.
+	/// </summary>
+	public interface ISalesReceiptLineAdd : IQBBase
+	{
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType defMacro { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef ItemRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Desc { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBQuanType Quantity { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType UnitOfMeasure { get; }
+		
+		/// <summary>
+		/// Either a rate or a price level, never both.
+		/// </summary>
+		Ability.QbfcNet.QbfcNet13.IORRatePriceLevel ORRatePriceLevel { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef ClassRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBAmountType Amount { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBAmountType TaxAmount { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBENOptionForPriceRuleConflictType OptionForPriceRuleConflict { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef InventorySiteRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef InventorySiteLocationRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IORSerialLotNumber ORSerialLotNumber { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBDateType ServiceDate { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef SalesTaxCodeRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBBoolType IsTaxable { get; }
+		
+		/// <summary>
+		/// Replaces the item's own account for this line only.
+		/// </summary>
+		Ability.QbfcNet.QbfcNet13.IQBBaseRef OverrideItemAccountRef { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Other1 { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IQBStringType Other2 { get; }
+		
+		Ability.QbfcNet.QbfcNet13.ICreditCardTxnInfo CreditCardTxnInfo { get; }
+		
+		Ability.QbfcNet.QbfcNet13.IDataExtList DataExtList { get; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// The filter takes a list of vendor references.
+	/// </summary>
+	public interface ISalesTaxReturnLineQuery : IQBBase
+	{
+		IQBBaseRefList TaxAgencyVendorRefList { get; }
+	}
+}

@@ -1,0 +1,10 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	/// <summary>
+	/// Metadata holding a single integer capacity value.
+	/// </summary>
+	public interface IShipMethodMetaData : IQBBase
+	{
+		IQBIntType MaxCapacity { get; }
+	}
+}

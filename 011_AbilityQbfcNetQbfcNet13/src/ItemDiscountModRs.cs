@@ -1,0 +1,209 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    using System;
+    using Ability.QbfcNet;
+    using System.Linq;
+    using System.Xml;
+    using System.Xml.Serialization;
+    
+    /// <summary>
+    /// Reply to a discount item modify request. It has the same layout as the add reply: status
+    /// attributes, one ItemDiscountRet and an ErrorRecovery.
+    /// </summary>
+    public class ItemDiscountModRs : IItemDiscountModRs
+    {
+        /// <summary>
+        /// With init false everything stays null or zero, so FromXml fills only what the XML
+        /// contains.
+        /// </summary>
+        internal ItemDiscountModRs(bool init)
+        {
+            if (!init)
+                return;
+            _itemDiscountRet = new ItemDiscountRet(true);
+
+            _errorRecovery = new ErrorRecovery(true);
+
+        }
+
+        public IResponseType Type { get { return _type; } }
+
+        /// <summary>
+        /// A modify reply returns one item and never pages, so the iterator and count members
+        /// throw.
+        /// </summary>
+        public string iteratorID
+        {
+            get
+            {
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+        public int iteratorRemainingCount
+        {
+            get
+            {
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+        public int retCount
+        {
+            get
+            {
+                throw new System.NotImplementedException("retCount is not supported for this response");
+            }
+        }
+
+        public IQBBase Detail
+        {
+            get { return ItemDiscountRet; }
+        }
+
+
+
+        private string _requestID;
+
+        [System.Xml.Serialization.XmlAttribute("requestID")]
+        public string RequestID
+        {
+            get {return _requestID;}
+        }
+
+        private int _statusCode;
+
+        [System.Xml.Serialization.XmlAttribute("statusCode")]
+        public int StatusCode
+        {
+            get {return _statusCode;}
+        }
+
+        private string _statusSeverity;
+
+        [System.Xml.Serialization.XmlAttribute("statusSeverity")]
+        public string StatusSeverity
+        {
+            get {return _statusSeverity;}
+        }
+
+        private string _statusMessage;
+
+        [System.Xml.Serialization.XmlAttribute("statusMessage")]
+        public string StatusMessage
+        {
+            get {return _statusMessage;}
+        }
+
+        private ItemDiscountRet _itemDiscountRet;
+        [System.Xml.Serialization.XmlElement("ItemDiscountRet")]
+        public IItemDiscountRet ItemDiscountRet
+        {
+            get { return _itemDiscountRet; }
+        }
+
+        private ErrorRecovery _errorRecovery;
+        [System.Xml.Serialization.XmlElement("ErrorRecovery")]
+        public IErrorRecovery ErrorRecovery
+        {
+            get { return _errorRecovery; }
+        }
+
+        private ResponseType _type = new ResponseType(typeof(ItemDiscountModRs));
+
+        /// <summary>
+        /// The status attributes are always written, and ToString on a null string field throws. A
+        /// reply read from XML missing any of these attributes cannot be serialized again.
+        /// </summary>
+        internal void ToXml(XmlNode parent)
+        {  //Attributes
+            XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+            attributeRequestID.Value = _requestID.ToString();
+            parent.Attributes.Append(attributeRequestID);
+
+            XmlAttribute attributestatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
+            attributestatusCode.Value = _statusCode.ToString();
+            parent.Attributes.Append(attributestatusCode);
+
+            XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            attributeStatusSeverity.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(attributeStatusSeverity);
+
+            XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+            attributeStatusMessage.Value = _statusMessage.ToString();
+            parent.Attributes.Append(attributeStatusMessage);
+
+            //Contained Elements
+            {
+                var element = _itemDiscountRet;
+                if (element != null)
+                {
+                    XmlElement elementItemDiscountRet = parent.OwnerDocument.CreateElement("ItemDiscountRet");
+                    // The element is appended only if ToXml gave it children, which keeps empty
+                    // placeholders out of the output.
+                    element.ToXml(elementItemDiscountRet);
+                    if (elementItemDiscountRet.HasChildNodes)
+                        parent.AppendChild(elementItemDiscountRet);
+                }
+            }
+
+            {
+                var element = _errorRecovery;
+                if (element != null)
+                {
+                    XmlElement elementErrorRecovery = parent.OwnerDocument.CreateElement("ErrorRecovery");
+                    element.ToXml(elementErrorRecovery);
+                    if (elementErrorRecovery.HasChildNodes)
+                        parent.AppendChild(elementErrorRecovery);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Missing attributes keep their defaults: null for strings and 0 for statusCode.
+        /// </summary>
+        internal static ItemDiscountModRs FromXml(XmlNode node)
+        {
+            ItemDiscountModRs ret = new ItemDiscountModRs(false);
+            
+            {
+                XmlAttribute attribute;
+                if ( (attribute = node.Attributes["requestID"]) != null)
+                    ret._requestID = attribute.Value;
+            }
+            {
+                XmlAttribute attribute;
+                if ( (attribute = node.Attributes["statusCode"]) != null )
+                {
+                    int value;
+                    // A non-numeric statusCode is ignored and leaves the value at 0.
+                    if (int.TryParse(attribute.Value, out value))
+                        ret._statusCode = value;
+                }
+            }
+            {
+                XmlAttribute attribute;
+                if ( (attribute = node.Attributes["statusSeverity"]) != null)
+                    ret._statusSeverity = attribute.Value;
+            }
+            {
+                XmlAttribute attribute;
+                if ( (attribute = node.Attributes["statusMessage"]) != null)
+                    ret._statusMessage = attribute.Value;
+            }
+            //Contained types
+            {
+    			XmlElement element = node["ItemDiscountRet"];
+                XmlNode childNode = element;
+                if (element != null)
+                    ret._itemDiscountRet = Ability.QbfcNet.QbfcNet13.ItemDiscountRet.FromXml(childNode);
+            }
+            {
+    			XmlElement element = node["ErrorRecovery"];
+                XmlNode childNode = element;
+                if (element != null)
+                    ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(childNode);
+            }
+        
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,220 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    using System;
+    using System.Xml;
+    using System.Xml.Serialization;
+    
+    /// <summary>
+    /// Response to an add request. It carries the status attributes, the returned item and any
+    /// error-recovery data.
+    /// </summary>
+    public class ItemOtherChargeAddRs : IItemOtherChargeAddRs, IResponse
+    {
+        private string _requestID;
+        private int _statusCode;
+        private string _statusSeverity;
+        private string _statusMessage;
+        private ItemOtherChargeRet _itemOtherChargeRet;
+        private ErrorRecovery _errorRecovery;
+        private ResponseType _type = new ResponseType(typeof(ItemOtherChargeAddRs));
+        
+        /// <summary>
+        /// With init false, the string fields and the nested objects stay null, and the status code
+        /// is 0, until FromXml fills them.
+        /// </summary>
+        internal ItemOtherChargeAddRs(bool init)
+        {
+            if (init == true)
+            {
+                _itemOtherChargeRet = new ItemOtherChargeRet(true);
+                _errorRecovery = new ErrorRecovery(true);
+            }
+        }
+        
+        public IResponseType Type
+        {
+            get
+            {
+                return _type;
+            }
+        }
+        
+        /// <summary>
+        /// A single-item add response has no iterator. Reading this property always throws.
+        /// </summary>
+        public string iteratorID
+        {
+            get
+            {
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+        
+        public int iteratorRemainingCount
+        {
+            get
+            {
+                throw new System.NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+        
+        /// <summary>
+        /// Reading this always throws, so callers must use Detail or ItemOtherChargeRet instead of
+        /// counting results.
+        /// </summary>
+        public int retCount
+        {
+            get
+            {
+                throw new System.NotImplementedException("retCount is not supported for this response");
+            }
+        }
+
+        /// <summary>
+        /// This is the generic access point for the returned item through IResponse. It is null
+        /// when the response held no ItemOtherChargeRet.
+        /// </summary>
+        public IQBBase Detail => this.ItemOtherChargeRet;
+
+        [System.Xml.Serialization.XmlAttribute("requestID")]
+        public string RequestID
+        {
+            get
+            {
+                return _requestID;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttribute("statusCode")]
+        public int StatusCode
+        {
+            get
+            {
+                return _statusCode;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttribute("statusSeverity")]
+        public string StatusSeverity
+        {
+            get
+            {
+                return _statusSeverity;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlAttribute("statusMessage")]
+        public string StatusMessage
+        {
+            get
+            {
+                return _statusMessage;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElement("ItemOtherChargeRet")]
+        public IItemOtherChargeRet ItemOtherChargeRet
+        {
+            get
+            {
+                return _itemOtherChargeRet;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElement("ErrorRecovery")]
+        public IErrorRecovery ErrorRecovery
+        {
+            get
+            {
+                return _errorRecovery;
+            }
+        }
+        
+        /// <summary>
+        /// Writes the four status attributes, then the child elements. Each string field is
+        /// dereferenced, so all three strings must be non-null or this throws.
+        /// </summary>
+        internal void ToXml(XmlNode parent)
+        {
+            XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
+            requestIDAttrib.Value = _requestID.ToString();
+            parent.Attributes.Append(requestIDAttrib);
+            XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute("statusCode");
+            statusCodeAttrib.Value = _statusCode.ToString();
+            parent.Attributes.Append(statusCodeAttrib);
+            XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            statusSeverityAttrib.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(statusSeverityAttrib);
+            XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+            statusMessageAttrib.Value = _statusMessage.ToString();
+            parent.Attributes.Append(statusMessageAttrib);
+            ItemOtherChargeRet itemOtherChargeRet = _itemOtherChargeRet;
+            if (itemOtherChargeRet != null)
+            {
+                XmlElement itemOtherChargeRetElement = parent.OwnerDocument.CreateElement("ItemOtherChargeRet");
+                itemOtherChargeRet.ToXml(itemOtherChargeRetElement);
+                // The returned item is appended only if it wrote at least one child element.
+                if (itemOtherChargeRetElement.HasChildNodes == true)
+                {
+                    parent.AppendChild(itemOtherChargeRetElement);
+                }
+            }
+            ErrorRecovery errorRecovery = _errorRecovery;
+            if (errorRecovery != null)
+            {
+                XmlElement errorRecoveryElement = parent.OwnerDocument.CreateElement("ErrorRecovery");
+                errorRecovery.ToXml(errorRecoveryElement);
+                if (errorRecoveryElement.HasChildNodes == true)
+                {
+                    parent.AppendChild(errorRecoveryElement);
+                }
+            }
+        }
+        
+        /// <summary>
+        /// Parses a response node. A missing attribute leaves its field null, or 0 for the status
+        /// code.
+        /// </summary>
+        internal static ItemOtherChargeAddRs FromXml(XmlNode node)
+        {
+            ItemOtherChargeAddRs obj = new ItemOtherChargeAddRs(false);
+            XmlAttribute requestIDAttrib = node.Attributes["requestID"];
+            if (requestIDAttrib != null)
+            {
+                obj._requestID = requestIDAttrib.Value;
+            }
+            XmlAttribute statusCodeAttrib = node.Attributes["statusCode"];
+            int statusCodeParsed;
+            // A missing or non-integer statusCode, such as "abc", leaves the code at 0 instead of
+            // throwing.
+            if (statusCodeAttrib != null && Int32.TryParse(statusCodeAttrib.Value, out statusCodeParsed))
+            {
+                obj._statusCode = statusCodeParsed;
+            }
+            XmlAttribute statusSeverityAttrib = node.Attributes["statusSeverity"];
+            if (statusSeverityAttrib != null)
+            {
+                obj._statusSeverity = statusSeverityAttrib.Value;
+            }
+            XmlAttribute statusMessageAttrib = node.Attributes["statusMessage"];
+            if (statusMessageAttrib != null)
+            {
+                obj._statusMessage = statusMessageAttrib.Value;
+            }
+            // Only the first ItemOtherChargeRet child is read.
+            XmlElement itemOtherChargeRetElement = node["ItemOtherChargeRet"];
+            XmlNode itemOtherChargeRetNode = itemOtherChargeRetElement;
+            if (itemOtherChargeRetElement != null)
+            {
+                obj._itemOtherChargeRet = Ability.QbfcNet.QbfcNet13.ItemOtherChargeRet.FromXml(itemOtherChargeRetNode);
+            }
+            XmlElement errorRecoveryElement = node["ErrorRecovery"];
+            XmlNode errorRecoveryNode = errorRecoveryElement;
+            if (errorRecoveryElement != null)
+            {
+                obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(errorRecoveryNode);
+            }
+            return obj;
+        }
+    }
+}

@@ -1,0 +1,201 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+	using System;
+	using System.Xml.Serialization;
+	using System.Xml;
+
+	/// <summary>
+	/// Response to a subtotal item modify request; it has the same shape as the add response.
+	/// </summary>
+	public class ItemSubtotalModRs : IItemSubtotalModRs
+	{
+		string _requestID;
+		int _statusCode;
+		string _statusSeverity;
+		string _statusMessage;
+		ItemSubtotalRet _itemSubtotalRet;
+		ErrorRecovery _errorRecovery;
+		ResponseType _type = new ResponseType(typeof(ItemSubtotalModRs));
+
+		/// <summary>
+		/// With init false the members stay null until FromXml assigns them.
+		/// </summary>
+		internal ItemSubtotalModRs(bool init)
+		{
+			if( init )
+			{
+				_itemSubtotalRet = new ItemSubtotalRet(true);
+				_errorRecovery = new ErrorRecovery(true);
+			}
+		}
+
+		#region IItemSubtotalModRs members
+
+		public IResponseType Type
+		{
+			get { return _type; }
+		}
+
+		#endregion
+
+		#region IResponse members
+
+		/// <summary>
+		/// A modify response returns one record, so the iterator and count members throw.
+		/// </summary>
+		public string iteratorID
+		{
+			get { throw new NotImplementedException("Iterators are not supported for this response"); }
+		}
+
+		public int iteratorRemainingCount
+		{
+			get { throw new NotImplementedException("Iterators are not supported for this response"); }
+		}
+
+		public int retCount
+		{
+			get { throw new NotImplementedException("retCount is not supported for this response");; }
+		}
+
+		public IQBBase Detail
+		{
+			get { return this.ItemSubtotalRet; }
+		}
+		#endregion
+
+		#region Public Properties
+
+		[XmlAttribute("requestID")]
+		public string RequestID
+		{
+			get { return _requestID; }
+		}
+		[XmlAttribute("statusCode")]
+		public int StatusCode
+		{
+			get { return _statusCode; }
+		}
+		[XmlAttribute("statusSeverity")]
+		public string StatusSeverity
+		{
+			get { return _statusSeverity; }
+		}
+		[XmlAttribute("statusMessage")]
+		public string StatusMessage
+		{
+			get { return _statusMessage; }
+		}
+		[XmlElement("ItemSubtotalRet")]
+		public IItemSubtotalRet ItemSubtotalRet
+		{
+			get { return _itemSubtotalRet; }
+		}
+		[XmlElement("ErrorRecovery")]
+		public IErrorRecovery ErrorRecovery
+		{
+			get { return _errorRecovery; }
+		}
+		#endregion
+
+		/// <summary>
+		/// Status attributes are written with no null check, so all four must be set or this
+		/// throws.
+		/// </summary>
+		internal void ToXml( XmlNode parent )
+		{
+			{
+				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
+				attrib.Value = _requestID.ToString();
+				parent.Attributes.Append(attrib);
+			}
+			{
+				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusCode");
+				attrib.Value = _statusCode.ToString();
+				parent.Attributes.Append(attrib);
+			}
+			{
+				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrib.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrib);
+			}
+			{
+				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrib.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrib);
+			}
+			
+			// The ItemSubtotalRet and ErrorRecovery elements are added only if their ToXml
+			// produced child nodes.
+			if(_itemSubtotalRet != null) {
+				XmlElement elem = parent.OwnerDocument.CreateElement("ItemSubtotalRet");
+				_itemSubtotalRet.ToXml(elem);
+				if(elem.HasChildNodes) {
+					parent.AppendChild(elem);
+				}
+			}
+			
+			if(_errorRecovery != null) {
+				XmlElement elem = parent.OwnerDocument.CreateElement("ErrorRecovery");
+				_errorRecovery.ToXml(elem);
+				if(elem.HasChildNodes) {
+					parent.AppendChild(elem);
+				}
+			}
+		}
+		/// <summary>
+		/// A missing or non-numeric statusCode leaves the value at 0; missing string attributes
+		/// stay null.
+		/// </summary>
+		internal static ItemSubtotalModRs FromXml( XmlNode node )
+		{
+			ItemSubtotalModRs iObj = new ItemSubtotalModRs(false);
+			
+			{
+				XmlAttribute attrib = node.Attributes["requestID"];
+				if( attrib != null ) 
+				{
+					iObj._requestID = attrib.Value;
+				}
+			}
+			{
+				XmlAttribute attrib = node.Attributes["statusCode"];
+				int value;
+				if( attrib != null && int.TryParse(attrib.Value, out value) )
+				{
+					iObj._statusCode = value;
+				}
+			}
+			{
+				XmlAttribute attrib = node.Attributes["statusSeverity"];
+				if( attrib != null ) 
+				{
+					iObj._statusSeverity = attrib.Value;
+				}
+			}
+			{
+				XmlAttribute attrib = node.Attributes["statusMessage"];
+				if( attrib != null ) 
+				{
+					iObj._statusMessage = attrib.Value;
+				}
+			}
+			{
+				XmlElement elem = node["ItemSubtotalRet"];
+				if( elem != null ) 
+				{
+					iObj._itemSubtotalRet = Ability.QbfcNet.QbfcNet13.ItemSubtotalRet.FromXml(elem);
+				}
+			}
+			{
+				XmlElement elem = node["ErrorRecovery"];
+				if( elem != null ) 
+				{
+					iObj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(elem);
+				}
+			}
+			return iObj;
+		}
+
+	}
+}

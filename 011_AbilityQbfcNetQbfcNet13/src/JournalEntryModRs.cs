@@ -1,0 +1,199 @@
+namespace Ability.QbfcNet.QbfcNet13 {
+    using System;
+    using System.Xml;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// Reply to a journal-entry change, with the same shape and handling as the add reply.
+    /// </summary>
+    public class JournalEntryModRs : IJournalEntryModRs, IResponse {
+
+        private string _requestID;
+        private int _statusCode;
+        private string _statusSeverity;
+        private string _statusMessage;
+        private JournalEntryRet _journalEntryRet;
+        private ErrorRecovery _errorRecovery;
+
+        private ResponseType _type = new ResponseType(typeof(JournalEntryModRs));
+
+        /// <summary>
+        /// With init false both child objects stay null until FromXml finds their elements.
+        /// </summary>
+        internal JournalEntryModRs(bool init) {
+            if (init) {
+
+                _journalEntryRet = new JournalEntryRet(true);
+                _errorRecovery = new ErrorRecovery(true);
+            }
+        }
+
+        #region Implementation of IJournalEntryModRs
+
+        public IResponseType Type {
+            get {
+                return _type;
+            }
+        }
+
+        /// <summary>
+        /// This reply is never paged, so the iterator members and retCount throw instead of
+        /// returning a default.
+        /// </summary>
+        public string iteratorID {
+            get {
+                throw new NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+
+        public int iteratorRemainingCount {
+            get {
+                throw new NotImplementedException("Iterators are not supported for this response");
+            }
+        }
+
+        public int retCount {
+            get {
+                throw new NotImplementedException("retCount is not supported for this response");
+            }
+        }
+
+        /// <summary>
+        /// Detail gives generic response handling the returned entry, null when none came back.
+        /// </summary>
+        public IQBBase Detail {
+            get {
+                return JournalEntryRet;
+            }
+        }
+
+        [XmlAttribute("requestID")]
+        public string RequestID {
+            get {
+                return _requestID;
+            }
+        }
+
+        [XmlAttribute("statusCode")]
+        public int StatusCode {
+            get {
+                return _statusCode;
+            }
+        }
+
+        [XmlAttribute("statusSeverity")]
+        public string StatusSeverity {
+            get {
+                return _statusSeverity;
+            }
+        }
+
+        [XmlAttribute("statusMessage")]
+        public string StatusMessage {
+            get {
+                return _statusMessage;
+            }
+        }
+
+        [XmlElement("JournalEntryRet")]
+        public IJournalEntryRet JournalEntryRet {
+            get {
+                return _journalEntryRet;
+            }
+        }
+
+        [XmlElement("ErrorRecovery")]
+        public IErrorRecovery ErrorRecovery {
+            get {
+                return _errorRecovery;
+            }
+        }
+
+        #endregion
+
+        #region Implementation of IQBBase
+
+        /// <summary>
+        /// All four status attributes are written unconditionally; a null string among them throws
+        /// on ToString.
+        /// </summary>
+        internal void ToXml(XmlNode parent) {
+
+            XmlAttribute xmlNode_RequestID = parent.OwnerDocument.CreateAttribute("requestID");
+            xmlNode_RequestID.Value = _requestID.ToString();
+            parent.Attributes.Append(xmlNode_RequestID);
+
+            XmlAttribute xmlNode_StatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
+            xmlNode_StatusCode.Value = _statusCode.ToString();
+            parent.Attributes.Append(xmlNode_StatusCode);
+
+            XmlAttribute xmlNode_StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            xmlNode_StatusSeverity.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(xmlNode_StatusSeverity);
+
+            XmlAttribute xmlNode_StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+            xmlNode_StatusMessage.Value = _statusMessage.ToString();
+            parent.Attributes.Append(xmlNode_StatusMessage);
+
+            if (_journalEntryRet != null) {
+                XmlElement xmlNode_JournalEntryRet = parent.OwnerDocument.CreateElement("JournalEntryRet");
+                _journalEntryRet.ToXml(xmlNode_JournalEntryRet);
+                // The returned entry is attached only if it wrote child nodes, so an empty one
+                // leaves no element.
+                if (xmlNode_JournalEntryRet.HasChildNodes) {
+                    parent.AppendChild(xmlNode_JournalEntryRet);
+                }
+            }
+
+            if (_errorRecovery != null) {
+                XmlElement xmlNode_ErrorRecovery = parent.OwnerDocument.CreateElement("ErrorRecovery");
+                _errorRecovery.ToXml(xmlNode_ErrorRecovery);
+                if (xmlNode_ErrorRecovery.HasChildNodes) {
+                    parent.AppendChild(xmlNode_ErrorRecovery);
+                }
+            }
+        }
+
+        internal static JournalEntryModRs FromXml(XmlNode node) {
+            var tempObj = new JournalEntryModRs(false);
+
+            XmlAttribute xmlAttr_RequestID;
+            if ((xmlAttr_RequestID = node.Attributes["requestID"]) != null) {
+                tempObj._requestID = xmlAttr_RequestID.Value;
+            }
+
+            XmlAttribute xmlAttr_StatusCode;
+            int tempObj_StatusCode;
+            // A missing or unparsable statusCode leaves 0 in place, the same as a reply that
+            // actually reports 0.
+            if ((xmlAttr_StatusCode = node.Attributes["statusCode"]) != null && (int.TryParse(xmlAttr_StatusCode.Value, out tempObj_StatusCode))) {
+                tempObj._statusCode = tempObj_StatusCode;
+            }
+
+            XmlAttribute xmlAttr_StatusSeverity;
+            if ((xmlAttr_StatusSeverity = node.Attributes["statusSeverity"]) != null) {
+                tempObj._statusSeverity = xmlAttr_StatusSeverity.Value;
+            }
+
+            XmlAttribute xmlAttr_StatusMessage;
+            if ((xmlAttr_StatusMessage = node.Attributes["statusMessage"]) != null) {
+                tempObj._statusMessage = xmlAttr_StatusMessage.Value;
+            }
+
+            XmlNode node_JournalEntryRet;
+            if ((node_JournalEntryRet = node["JournalEntryRet"]) != null) {
+                // Only the first matching child is read for the returned entry and for error
+                // recovery.
+                tempObj._journalEntryRet = Ability.QbfcNet.QbfcNet13.JournalEntryRet.FromXml(node_JournalEntryRet);
+            }
+
+            XmlNode node_ErrorRecovery;
+            if ((node_ErrorRecovery = node["ErrorRecovery"]) != null) {
+                tempObj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(node_ErrorRecovery);
+            }
+
+            return tempObj;
+        }
+        #endregion
+    }
+}

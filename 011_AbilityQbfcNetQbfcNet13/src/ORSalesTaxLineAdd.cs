@@ -1,0 +1,106 @@
+using System;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+  /// <summary>
+  /// Sales tax line given either as an amount or as a rate percent.
+  /// </summary>
+  public class ORSalesTaxLineAdd : IORSalesTaxLineAdd    
+  {
+    ObjectType _type = new ObjectType(typeof(ORSalesTaxLineAdd));
+    // Choices
+    QBAmountType _amount;    
+    QBPercentType _ratePercent;    
+    // Choice settings
+    ENORSalesTaxLineAdd _orType;    
+
+	/// <summary>
+	/// With init false the fields stay null, so ToXml must not be called on a FromXml result that
+	/// lacks either child, because IsSet is called without a null check.
+	/// </summary>
+	internal ORSalesTaxLineAdd(bool init) 
+	{
+		if(!init) { return; }
+		_amount = new QBAmountType(init);
+		_ratePercent = new QBPercentType(init);
+	}
+  
+    public IObjectType Type
+    {
+      get
+      {
+        return _type;
+      }
+    }
+		[System.Xml.Serialization.XmlElementAttribute("Amount")]
+		public IQBAmountType Amount
+		{
+			get
+			{
+				return _amount;
+			} 
+		}
+
+		[System.Xml.Serialization.XmlElementAttribute("RatePercent")]
+		public IQBPercentType RatePercent
+		{
+			get
+			{
+				return _ratePercent;
+			} 
+		}
+
+		public virtual ENORSalesTaxLineAdd ortype 
+		{
+			get
+			{
+				return _orType;
+			}
+		}
+
+		internal void ToXml(XmlNode parent)
+		{
+
+			// Only a value that IsSet reports as set is written, so a field left unset produces no
+			// element.
+			if ( _amount.IsSet()  ) { 
+				XmlElement childNode = parent.OwnerDocument.CreateElement("Amount");
+				string val1 = _amount.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
+				parent.AppendChild(childNode);
+			}
+			if ( _ratePercent.IsSet()  ) { 
+				XmlElement childNode = parent.OwnerDocument.CreateElement("RatePercent");
+				string val1 = _ratePercent.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
+				parent.AppendChild(childNode);
+			}
+		}
+	/// <summary>
+	/// Reads child elements of node. If both are present, both are kept and ortype ends as
+	/// RatePercent because that check runs last.
+	/// </summary>
+	internal static ORSalesTaxLineAdd FromXml(XmlNode node)
+		{
+			ORSalesTaxLineAdd obj = new ORSalesTaxLineAdd(init:false);
+
+			XmlNode amount = node["Amount"];
+			if(amount != null)  {
+				obj._amount = new QBAmountType(init:false);
+				obj._amount.SetAsString(amount.InnerText);
+				obj._orType = ENORSalesTaxLineAdd.orstlaAmount;
+			}
+			XmlNode ratePercent = node["RatePercent"];
+			if(ratePercent != null)  {
+				obj._ratePercent = new QBPercentType(init:false);
+				obj._ratePercent.SetAsString(ratePercent.InnerText);
+				obj._orType = ENORSalesTaxLineAdd.orstlaRatePercent;
+			}
+
+			return obj;
+		}
+
+
+
+  }
+}

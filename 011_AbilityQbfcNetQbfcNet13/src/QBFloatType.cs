@@ -1,0 +1,41 @@
+using System;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+    public class QBFloatType : QBBaseType<float>, IQBFloatType
+    {
+        public QBFloatType(bool init)
+        {
+        }
+
+        public string GetAsString()
+        {
+            // The culture-dependent default format is used for both display and XML output.
+            return Value.ToString();
+        }
+
+        public void SetAsString(string val)
+        {
+            Value = float.Parse(val);
+        }
+
+        public override string ToString()
+        {
+            return GetAsString();
+        }
+
+        #region IFormattable Members
+
+        public string ToString(string format, IFormatProvider formatProvider)
+        {
+            return Value.ToString(format, formatProvider);
+        }
+
+        #endregion
+
+        internal string ToXmlString()
+        {
+            return ToString();
+        }
+    }
+}

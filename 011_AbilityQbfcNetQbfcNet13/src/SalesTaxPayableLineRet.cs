@@ -1,0 +1,82 @@
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// One payable line: a sales tax item reference and its amount.
+    /// </summary>
+    public class SalesTaxPayableLineRet: ISalesTaxPayableLineRet, IQBBase {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        /// <param name="init">true: Initialize internal variables to blank/empty objects. false: Leave as null (do not intialize).</param>
+        internal SalesTaxPayableLineRet(bool init) {
+            if (init) {
+                _itemSalesTaxRef=new QBBaseRef(true);
+                _amount=new QBAmountType(true);
+            }
+        }
+        public IObjectType Type {
+            get {
+                return _type;
+            }
+        }
+		[System.Xml.Serialization.XmlElement("ItemSalesTaxRef")]
+		public IQBBaseRef ItemSalesTaxRef {
+			get { return _itemSalesTaxRef; }
+		}
+		[System.Xml.Serialization.XmlElement("Amount")]
+		public IQBAmountType Amount {
+			get { return _amount; }
+		}
+		
+		/// <summary>
+		/// ItemSalesTaxRef comes before Amount. Amount is not null-checked, so after FromXml
+		/// without an Amount element this throws.
+		/// </summary>
+		internal void ToXml(System.Xml.XmlNode parent) {
+            QBBaseRef itemSalesTaxRef;
+            if ((itemSalesTaxRef=_itemSalesTaxRef)!=null) {
+                System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("ItemSalesTaxRef");
+				itemSalesTaxRef.ToXml(node);
+				// An empty reference produces no element.
+				if (node.HasChildNodes) {
+					parent.AppendChild(node);
+				}
+            }
+            if (_amount.IsSet()) {
+                System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Amount");
+                string xmlString=_amount.ToXmlString();
+                if (xmlString!=null) {
+                    node.InnerText=xmlString;
+                }
+                parent.AppendChild(node);
+            }
+        }
+		
+		/// <summary>
+		/// Either element may be missing. The ref field then stays null and the amount field stays
+		/// null, not zero.
+		/// </summary>
+		internal static SalesTaxPayableLineRet FromXml(System.Xml.XmlNode node) {
+			SalesTaxPayableLineRet retVal=new SalesTaxPayableLineRet(false);
+			System.Xml.XmlElement itemSalesTaxRefnode=node["ItemSalesTaxRef"];
+			System.Xml.XmlNode itemSalesTaxRefvalue=itemSalesTaxRefnode;
+			if (itemSalesTaxRefnode!=null) {
+				retVal._itemSalesTaxRef=QBBaseRef.FromXml(itemSalesTaxRefvalue);
+			}
+			System.Xml.XmlElement amountnode=node["Amount"];
+			System.Xml.XmlNode amountvalue=amountnode;
+			if (amountnode!=null) {
+				retVal._amount=new QBAmountType(false);
+				retVal._amount.SetAsString(amountvalue.InnerText);
+			}
+			return retVal;
+		}
+
+		
+		private QBBaseRef _itemSalesTaxRef;
+		
+		private QBAmountType _amount;
+
+        private ObjectType _type=new ObjectType(typeof(SalesTaxPayableLineRet));
+    }
+}

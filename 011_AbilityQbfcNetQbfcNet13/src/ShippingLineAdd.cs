@@ -1,0 +1,106 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml;
+
+namespace Ability.QbfcNet.QbfcNet13
+{
+    /// <summary>
+    /// Payload class for ShippingLineAdd
+    /// These values add or remove a ShippingLine to the transaction detail line.  The adjustment will result in a change to the transaction TotalAmount and will not be included in the TxnLine
+    /// </summary>
+    public class ShippingLineAdd: IShippingLineAdd
+    {		
+		private QBAmountType _amount;
+		private QBBaseRef _accountRef;
+		private ObjectType _type = new ObjectType(typeof(ShippingLineAdd));
+		
+        /// <summary>
+        /// QBFC initializes this class.
+        /// Use the factory CreateXXX methods of QBFCHLPR instead.
+        /// </summary>
+        /// <param name="init">true to initialize</param>
+        internal ShippingLineAdd(bool init)
+        {
+
+			// With init false both fields stay null until FromXml assigns them.
+			if(!init) return;
+
+			_amount = new QBAmountType(true);
+			_accountRef = new QBBaseRef(true);
+        }
+		
+		/// <summary>
+		/// type information
+		/// </summary>
+		public IObjectType Type
+		{
+			get { return _type; }
+		}
+        
+		[XmlElement("Amount")]
+        public IQBAmountType Amount 
+		{ 
+			get { return _amount; }
+		}
+ 		/// <summary>
+		/// ListID or FullName
+		/// </summary>
+		[XmlElement("AccountRef")]
+        public IQBBaseRef AccountRef 
+		{ 
+			get { return _accountRef; }
+		}
+       
+		/// <summary>
+		/// serialize to xml
+		/// </summary>
+		/// <param name="parent">parent node</param>
+		internal void ToXml(System.Xml.XmlNode parent)
+		{
+			
+			// Amount comes before AccountRef, and is written only when set.
+			if(_amount.IsSet())
+			{
+				XmlElement el = parent.OwnerDocument.CreateElement("Amount");
+				string strvalue = _amount.ToXmlString();
+				if(null!=strvalue) el.InnerText=strvalue;
+				parent.AppendChild(el);
+			}
+			// The null check lets an object parsed without AccountRef still serialize.
+			if(_accountRef!=null)
+			{
+				XmlElement el = parent.OwnerDocument.CreateElement("AccountRef");
+				_accountRef.ToXml(el);
+				// An empty ref is dropped, so an unset account writes no empty AccountRef element.
+				if(el.HasChildNodes)
+					parent.AppendChild(el);
+			}
+		}
+        /// <summary>
+        /// deserialize from xml
+        /// </summary>
+        /// <param name="node">node containing the serialized data</param>
+        /// <returns>new object</returns>
+		internal static ShippingLineAdd FromXml(System.Xml.XmlNode node)
+		{
+			// Without an Amount element _amount stays null, and ToXml would then throw at IsSet.
+			ShippingLineAdd obj=new ShippingLineAdd(false);
+			
+			XmlElement el = node["Amount"];
+			XmlNode childnode = el;
+			if(null!=el)
+			{
+				obj._amount = new QBAmountType(false);
+				obj._amount.SetAsString(childnode.InnerText);
+			}
+			el = node["AccountRef"];
+			childnode = el;
+			if(null!=el)
+			{
+				obj._accountRef = QBBaseRef.FromXml(childnode);
+			}
+            return obj;
+		}
+
+    }
+}

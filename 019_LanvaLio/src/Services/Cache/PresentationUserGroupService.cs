@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using LanvaLio.DataCache;
+using LanvaLio.Messages;
+using LanvaLio.Types;
+
+namespace LanvaLio.Services.Cache
+{
+    /// <summary>
+    /// Implementation of user group service that caches loaded user groups
+    /// </summary>
+    internal sealed class PresentationUserGroupService : IUserGroupService
+    {
+        private readonly IUserGroupService userGroupService;
+        private readonly Cache<MCode, MUserGroupInfo> cache;
+        public PresentationUserGroupService(IUserGroupService userGroupService)
+        {
+            this.userGroupService = userGroupService;
+            // Each service instance has its own cache, so a change made through another instance
+            // does not evict entries here.
+            this.cache = new Cache<MCode, MUserGroupInfo>();
+        }
+
+        /// See <see cref="IUserGroupService.Create"/>
+        public MCode Create(MUserGroupCreateData paramdefinition) 
+            => userGroupService.Create(paramdefinition);
+
+        /// See <see cref="IUserGroupService.CreateAsync"/>
+        public Task<MCode> CreateAsync(MUserGroupCreateData paramdefinition) 
+            => userGroupService.CreateAsync(paramdefinition);
+
+        /// See <see cref="IUserGroupService.Count"/>
+        public MInteger Count(MUserGroupSearchCriteria paramcriteria)
+        {
+            // Count and every Search method go straight to the server; their results are never
+            // stored in the cache.
+            return userGroupService.Count(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.CountAsync"/>
+        public Task<MInteger> CountAsync(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.CountAsync(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchCode"/>
+        public IList<MCode> SearchCode(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchCode(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchCodeAsync"/>
+        public Task<IList<MCode>> SearchCodeAsync(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchCodeAsync(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchShortInfo"/>
+        public IList<MUserGroupShortInfo> SearchShortInfo(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchShortInfo(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchShortInfoAsync"/>
+        public Task<IList<MUserGroupShortInfo>> SearchShortInfoAsync(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchShortInfoAsync(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchInfo"/>
+        public IList<MUserGroupInfo> SearchInfo(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchInfo(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.SearchInfoAsync"/>
+        public Task<IList<MUserGroupInfo>> SearchInfoAsync(MUserGroupSearchCriteria paramcriteria)
+        {
+            return userGroupService.SearchInfoAsync(paramcriteria);
+        }
+
+        /// See <see cref="IUserGroupService.Load"/>
+        public MUserGroupInfo Load(MCode paramuser)
+        {
+            // A cached entry is returned without contacting the server, so the record can be as
+            // old as the last Update, Desactivate, Reactivate or Delete made through this
+            // instance. Changes made by other clients are not seen here.
+            var result = cache.Get(paramuser);
+            if (result is null)
+            {
+                // On a miss the record is fetched and stored under the same code, so a repeat Load
+                // with that code is answered from the cache.
+                result = userGroupService.Load(paramuser);
+                cache.Put(paramuser, result);
+            }
+            return result;
+        }
+
+        /// See <see cref="IUserGroupService.LoadAsync"/>
+        public async Task<MUserGroupInfo> LoadAsync(MCode paramuser)
+        {
+            var result = cache.Get(paramuser);
+            if (result is null)
+            {
+                // Same read-through rule as Load; the record is stored only after the awaited call
+                // completes, so an exception leaves the cache untouched.
+                result = await userGroupService.LoadAsync(paramuser);
+                cache.Put(paramuser, result);
+            }
+            return result;
+        }
+
+        /// See <see cref="IUserGroupService.Update"/>
+        public void Update(MCode thisinstance, MUserGroupUpdateData paramdata) 
+        { 
+            // The server call comes first, so if it throws the entry is not removed and the cached
+            // record still matches the server's unchanged state.
+            userGroupService.Update(thisinstance, paramdata); 
+            // Removing rather than refreshing means the next Load fetches the updated record from
+            // the server.
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.UpdateAsync"/>
+        public async Task UpdateAsync(MCode thisinstance, MUserGroupUpdateData paramdata) 
+        { 
+            // Removal runs only after the await succeeds; a faulted task leaves the cached entry
+            // in place.
+            await userGroupService.UpdateAsync(thisinstance, paramdata); 
+            cache.Remove(thisinstance);
+        }
+
+
+        /// See <see cref="IUserGroupService.Desactivate"/>
+        public void Desactivate(MCode thisinstance) 
+        { 
+            // Deactivation changes the stored record, so its cached copy is dropped once the
+            // server accepts the call.
+            userGroupService.Desactivate(thisinstance);
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.DesactivateAsync"/>
+        public async Task DesactivateAsync(MCode thisinstance) 
+        { 
+            await userGroupService.DesactivateAsync(thisinstance);
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.Reactivate"/>
+        public void Reactivate(MCode thisinstance)
+        {
+            // Reactivation also changes the stored record, so the entry is dropped after the call
+            // as in Desactivate.
+            userGroupService.Reactivate(thisinstance);
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.ReactivateAsync"/>
+        public async Task ReactivateAsync(MCode thisinstance)
+        {
+            await userGroupService.ReactivateAsync(thisinstance);
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.Delete"/>
+        public void Delete(MCode thisinstance) 
+        { 
+            // After deletion the entry is dropped, so a later Load goes to the server instead of
+            // returning a record that no longer exists.
+            userGroupService.Delete(thisinstance);
+            cache.Remove(thisinstance);
+        }
+
+        /// See <see cref="IUserGroupService.DeleteAsync"/>
+        public async Task DeleteAsync(MCode thisinstance)
+        { 
+            await userGroupService.DeleteAsync(thisinstance);
+            cache.Remove(thisinstance);
+        }
+    }
+}
