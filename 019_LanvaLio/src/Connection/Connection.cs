@@ -311,6 +311,16 @@ namespace LanvaLio.Connection
         }
 
         /// <summary>
+        /// GET without query arguments (the form the newer services call)
+        /// </summary>
+        public Task<T> SendGetAsync<T>(String path, String[] pathArgsNames = null, Messages.IMessage[] pathArgsValues = null) => SendGetAsync<T>(path, pathArgsNames ?? new String[0], pathArgsValues ?? new Messages.IMessage[0], new String[0], new Messages.IMessage[0]);
+
+        /// <summary>
+        /// GET without query arguments (the form the newer services call)
+        /// </summary>
+        public T SendGet<T>(String path, String[] pathArgsNames = null, Messages.IMessage[] pathArgsValues = null) => SendGet<T>(path, pathArgsNames ?? new String[0], pathArgsValues ?? new Messages.IMessage[0], new String[0], new Messages.IMessage[0]);
+
+        /// <summary>
         /// Wrapper for a POST
         /// </summary>
         /// <typeparam name="T">Type of object returned by POST, should be derivated from Message for complex object</typeparam>
@@ -1921,7 +1931,7 @@ namespace LanvaLio.Connection
                     {
                         lock (authenticationHandler.TokenSync)
                         {
-                            if (Context.Tokens != null && String.Equals(requestToken, Context.Tokens.AccessToken) && !Context.Tokens.IsAccessTokenExpired)
+                            if (Context.Tokens != null && String.Equals(requestToken, "Bearer " + Context.Tokens.AccessToken) && !Context.Tokens.IsAccessTokenExpired)
                             {
                                 Context.Tokens.InvalidateAccessToken();
                             }

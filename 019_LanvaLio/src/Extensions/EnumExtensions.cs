@@ -36,6 +36,11 @@ namespace LanvaLio.Extensions
         }
 
         /// <summary>
+        /// Returns the single EnumMember value of an enum member as a string.
+        /// </summary>
+        public static string ToEnumMemberValue(this Enum value) => value.ToEnumMemberValue<string>();
+
+        /// <summary>
         /// Reverse of ToEnumMemberValue; throws when value is null, matches no member, or matches
         /// several.
         /// </summary>

@@ -225,7 +225,7 @@ namespace LanvaLio.Services.API
 
             // The using block disposes the file-backed data once the upload returns or throws, so
             // the file is not left open.
-            using (BinaryData bd = new BinaryData(pFileToUpload))
+            using (BinaryData bd = new BinaryData(pFileToUpload, false))
             {
                 this.UpdateAnalyzeData(pBralelininvoice, bd);
             }
@@ -266,7 +266,7 @@ namespace LanvaLio.Services.API
 
             // The await must stay inside the using block; returning the task without awaiting
             // would dispose the data before the upload reads it.
-            using (BinaryData bd = new BinaryData(pFileToUpload))
+            using (BinaryData bd = new BinaryData(pFileToUpload, false))
             {
                 await this.UpdateAnalyzeDataAsync(pBralelininvoice, bd);
             }
