@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Globalization;
 using System.IO;
+using DrareNo.Base;
 
 namespace DrareNo
 {
@@ -37,7 +38,7 @@ namespace DrareNo
     public void Log(String message)
     {
       // Writes to the config's log and also to the console.
-      Config.Log(ErrorLevel.info, ErrorCode.OK, message);
+      Config.Debug(message);
       Console.WriteLine(message);
     }
 
