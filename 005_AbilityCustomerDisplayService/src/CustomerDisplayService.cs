@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 using Ability.CustomerDisplay.Common;
-using Ability.CustomerDisplay.Common.Config;
+using static Ability.CustomerDisplay.Common.Config;
 using Ability.CustomerDisplay.Common.Events;
 using Ability.CustomerDisplay.Common.Models;
 using Ability.CustomerDisplay.Models;

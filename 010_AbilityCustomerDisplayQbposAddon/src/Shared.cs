@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using Ability.CustomerDisplay.Common;
-using Ability.CustomerDisplay.Common.Config;
+using static Ability.CustomerDisplay.Common.Config;
 using Ability.CustomerDisplay.Models;
 using Ability.CustomerDisplay.Service;
 using Intuit.RSG.AddonContracts.Host;
