@@ -92,7 +92,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
-        string s = (_txnID as QBTypeBase).ToXmlString();
+        string s = _txnID.ToXmlString();
         // A set value whose string is null still yields an empty element rather than no element.
         if (s != null)
           e.InnerText = s;
@@ -102,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_paymentAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("PaymentAmount");
-        string s = (_paymentAmount as QBTypeBase).ToXmlString();
+        string s = _paymentAmount.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -124,7 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_discountAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("DiscountAmount");
-        string s = (_discountAmount as QBTypeBase).ToXmlString();
+        string s = _discountAmount.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -164,7 +164,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eTxnID != null)
       {
         thisObject._txnID = new QBIDType(false);
-        (thisObject._txnID as QBTypeBase).SetAsString(nTxnID.InnerText);
+        thisObject._txnID.SetAsString(nTxnID.InnerText);
       }
 
       XmlElement ePaymentAmount = node["PaymentAmount"];
@@ -172,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (ePaymentAmount != null)
       {
         thisObject._paymentAmount = new QBAmountType(false);
-        (thisObject._paymentAmount as QBTypeBase).SetAsString(nPaymentAmount.InnerText);
+        thisObject._paymentAmount.SetAsString(nPaymentAmount.InnerText);
       }
 
       XmlNodeList nListSetCredit = node.SelectNodes("SetCredit");
@@ -190,7 +190,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eDiscountAmount != null)
       {
         thisObject._discountAmount = new QBAmountType(false);
-        (thisObject._discountAmount as QBTypeBase).SetAsString(nDiscountAmount.InnerText);
+        thisObject._discountAmount.SetAsString(nDiscountAmount.InnerText);
       }
 
       XmlElement eDiscountAccountRef = node["DiscountAccountRef"];

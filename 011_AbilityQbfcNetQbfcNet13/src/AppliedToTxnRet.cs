@@ -132,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
-        string s = (_txnID as QBTypeBase).ToXmlString();
+        string s = _txnID.ToXmlString();
         // A null string still leaves an empty element once the value counts as set.
         if (s != null)
           e.InnerText = s;
@@ -142,7 +142,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_txnType.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnType");
-        string s = (_txnType as QBTypeBase).ToXmlString();
+        string s = _txnType.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_txnDate.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnDate");
-        string s = (_txnDate as QBTypeBase).ToXmlString();
+        string s = _txnDate.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -160,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_refNumber.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("RefNumber");
-        string s = (_refNumber as QBTypeBase).ToXmlString();
+        string s = _refNumber.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -169,7 +169,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_balanceRemaining.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("BalanceRemaining");
-        string s = (_balanceRemaining as QBTypeBase).ToXmlString();
+        string s = _balanceRemaining.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -178,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_amount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("Amount");
-        string s = (_amount as QBTypeBase).ToXmlString();
+        string s = _amount.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -200,7 +200,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_discountAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("DiscountAmount");
-        string s = (_discountAmount as QBTypeBase).ToXmlString();
+        string s = _discountAmount.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -252,7 +252,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eTxnID != null)
       {
         thisObject._txnID = new QBIDType(false);
-        (thisObject._txnID as QBTypeBase).SetAsString(nTxnID.InnerText);
+        thisObject._txnID.SetAsString(nTxnID.InnerText);
       }
 
       XmlElement eTxnType = node["TxnType"];
@@ -260,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eTxnType != null)
       {
         thisObject._txnType = new QBENTxnTypeType(false);
-        (thisObject._txnType as QBTypeBase).SetAsString(nTxnType.InnerText);
+        thisObject._txnType.SetAsString(nTxnType.InnerText);
       }
 
       XmlElement eTxnDate = node["TxnDate"];
@@ -268,7 +268,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eTxnDate != null)
       {
         thisObject._txnDate = new QBDateType(false);
-        (thisObject._txnDate as QBTypeBase).SetAsString(nTxnDate.InnerText);
+        thisObject._txnDate.SetAsString(nTxnDate.InnerText);
       }
 
       XmlElement eRefNumber = node["RefNumber"];
@@ -276,7 +276,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eRefNumber != null)
       {
         thisObject._refNumber = new QBStringType(false);
-        (thisObject._refNumber as QBTypeBase).SetAsString(nRefNumber.InnerText);
+        thisObject._refNumber.SetAsString(nRefNumber.InnerText);
       }
 
       XmlElement eBalanceRemaining = node["BalanceRemaining"];
@@ -284,7 +284,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eBalanceRemaining != null)
       {
         thisObject._balanceRemaining = new QBAmountType(false);
-        (thisObject._balanceRemaining as QBTypeBase).SetAsString(nBalanceRemaining.InnerText);
+        thisObject._balanceRemaining.SetAsString(nBalanceRemaining.InnerText);
       }
 
       XmlElement eAmount = node["Amount"];
@@ -292,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eAmount != null)
       {
         thisObject._amount = new QBAmountType(false);
-        (thisObject._amount as QBTypeBase).SetAsString(nAmount.InnerText);
+        thisObject._amount.SetAsString(nAmount.InnerText);
       }
 
       // Both repeating groups are created only when the XML has at least one entry; otherwise they
@@ -310,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eDiscountAmount != null)
       {
         thisObject._discountAmount = new QBAmountType(false);
-        (thisObject._discountAmount as QBTypeBase).SetAsString(nDiscountAmount.InnerText);
+        thisObject._discountAmount.SetAsString(nDiscountAmount.InnerText);
       }
 
       XmlElement eDiscountAccountRef = node["DiscountAccountRef"];

@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (_txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
-        string s = (_txnID as QBTypeBase).ToXmlString();
+        string s = _txnID.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -62,13 +62,13 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("useMacro");
         e.Attributes.Append(attr);
-        attr.Value = (_txnID as QBTypeBase).GetValueUseMacro();
+        attr.Value = _txnID.GetValueUseMacro();
       }
 
       if (_amount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("Amount");
-        string s = (_amount as QBTypeBase).ToXmlString();
+        string s = _amount.ToXmlString();
         if (s != null)
           e.InnerText = s;
         parent.AppendChild(e);
@@ -87,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eTxnID != null)
       {
         thisObject._txnID = new QBIDType(false);
-        (thisObject._txnID as QBTypeBase).SetAsString(nTxnID.InnerText);
+        thisObject._txnID.SetAsString(nTxnID.InnerText);
       }
 
       XmlElement eAmount = node["Amount"];
@@ -95,7 +95,7 @@ namespace Ability.QbfcNet.QbfcNet13
       if (eAmount != null)
       {
         thisObject._amount = new QBAmountType(false);
-        (thisObject._amount as QBTypeBase).SetAsString(nAmount.InnerText);
+        thisObject._amount.SetAsString(nAmount.InnerText);
       }
 
       return thisObject;

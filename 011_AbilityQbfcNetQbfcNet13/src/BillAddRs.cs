@@ -149,7 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13
             XmlNode a126 = node["BillRet"];
             if (a126 != null)
 			{
-				obj._billRet = (Ability.QbfcNet.QbfcNet13.BillRet.FromXml(a126));
+				obj._billRet = (Zenlenix.QbfcNet.QbfcNet13.BillRet.FromXml(a126));
 			}
             XmlNode a127 = node["ErrorRecovery"];
             if (a127 != null)

@@ -170,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 // The type is fully qualified because the local variable BillRet hides the class
                 // name inside this method.
-                r._billRet = (Ability.QbfcNet.QbfcNet13.BillRet.FromXml(BillRet));
+                r._billRet = (Zenlenix.QbfcNet.QbfcNet13.BillRet.FromXml(BillRet));
             }
             XmlNode ErrorRecovery = node["ErrorRecovery"];
             if (ErrorRecovery != null)

@@ -232,14 +232,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 XmlElement billPaymentCheckRetElement = node["BillPaymentCheckRet"];
                 if (billPaymentCheckRetElement != null)
                 {
-                    billPaymentCheckAddRs._billPaymentCheckRet = BillPaymentCheckRet.FromXml(billPaymentCheckRetElement);
+                    billPaymentCheckAddRs._billPaymentCheckRet = Ability.QbfcNet.QbfcNet13.BillPaymentCheckRet.FromXml(billPaymentCheckRetElement);
                 }
             }
             {
                 XmlElement errorRecoveryElement = node["ErrorRecovery"];
                 if (errorRecoveryElement != null)
                 {
-                    billPaymentCheckAddRs._errorRecovery = ErrorRecovery.FromXml(errorRecoveryElement);
+                    billPaymentCheckAddRs._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(errorRecoveryElement);
                 }
             }
             return billPaymentCheckAddRs;

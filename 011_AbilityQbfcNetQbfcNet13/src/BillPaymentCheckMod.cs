@@ -290,7 +290,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 // The choice is read from the Mod node itself, matching ToXml, which writes its
                 // element directly into the parent.
-                billPaymentCheckMod._orcheckPrint = ORCheckPrint.FromXml(node);
+                billPaymentCheckMod._orcheckPrint = Ability.QbfcNet.QbfcNet13.ORCheckPrint.FromXml(node);
             }
             {
                 XmlElement memo = node["Memo"];

@@ -218,14 +218,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 XmlElement billPaymentCheckRetElement = node["BillPaymentCheckRet"];
                 if (billPaymentCheckRetElement != null)
                 {
-                    billPaymentCheckModRs._billPaymentCheckRet = BillPaymentCheckRet.FromXml(billPaymentCheckRetElement);
+                    billPaymentCheckModRs._billPaymentCheckRet = Ability.QbfcNet.QbfcNet13.BillPaymentCheckRet.FromXml(billPaymentCheckRetElement);
                 }
             }
             {
                 XmlElement errorRecoveryElement = node["ErrorRecovery"];
                 if (errorRecoveryElement != null)
                 {
-                    billPaymentCheckModRs._errorRecovery = ErrorRecovery.FromXml(errorRecoveryElement);
+                    billPaymentCheckModRs._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(errorRecoveryElement);
                 }
             }
             return billPaymentCheckModRs;

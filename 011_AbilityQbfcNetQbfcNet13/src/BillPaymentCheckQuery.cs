@@ -200,7 +200,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                     // The filter choice is always read from the query node itself, whether or not
                     // any filter element is there.
-                    billPaymentCheckQuery._ortxnQuery = ORTxnQuery.FromXml(node);
+                    billPaymentCheckQuery._ortxnQuery = Ability.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
             }
             {
                 XmlElement includeLineItems = node["IncludeLineItems"];

@@ -149,12 +149,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlNode BillPaymentCreditCardRet_element = node["BillPaymentCreditCardRet"];
 			if (BillPaymentCreditCardRet_element != null)
 			{
-				val._billPaymentCreditCardRet = BillPaymentCreditCardRet.FromXml(BillPaymentCreditCardRet_element);
+				val._billPaymentCreditCardRet = Ability.QbfcNet.QbfcNet13.BillPaymentCreditCardRet.FromXml(BillPaymentCreditCardRet_element);
 			}
 			XmlNode ErrorRecovery_element = node["ErrorRecovery"];
 			if (ErrorRecovery_element != null)
 			{
-				val._errorRecovery = ErrorRecovery.FromXml(ErrorRecovery_element);
+				val._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecovery_element);
 			}
 
 			return val;

@@ -147,7 +147,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Always called, with the whole node, because the filter choices sit directly under
 			// the query element and have no wrapper of their own.
-			val._ortxnQuery = ORTxnQuery.FromXml(node);
+			val._ortxnQuery = Ability.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
 			XmlNode IncludeLineItems_element = node["IncludeLineItems"];
 			if (IncludeLineItems_element != null)
 			{

@@ -270,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 			}
 			var _address = node["Address"];
 			if(_address!=null){
-				ret._address = Address.FromXml(_address);
+				ret._address = Ability.QbfcNet.QbfcNet13.Address.FromXml(_address);
 			}
 			var _isToBePrinted = node["IsToBePrinted"];
 			if(_isToBePrinted!=null){

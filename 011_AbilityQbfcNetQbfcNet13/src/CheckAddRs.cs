@@ -156,11 +156,11 @@ namespace Ability.QbfcNet.QbfcNet13  {
 			// Detail.
 			var _checkRet = node["CheckRet"];
 			if(_checkRet!=null){
-				ret._checkRet = CheckRet.FromXml(_checkRet);
+				ret._checkRet = Ability.QbfcNet.QbfcNet13.CheckRet.FromXml(_checkRet);
 			}
 			var _errorRecovery = node["ErrorRecovery"];
 			if(_errorRecovery!=null){
-				ret._errorRecovery = ErrorRecovery.FromXml(_errorRecovery);
+				ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(_errorRecovery);
 			}
 			return ret;
 		}

@@ -163,13 +163,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				System.Xml.XmlNode x;
                 x = node["ClassRet"];
                 if(x!=null)
-                    ret._classRet = ClassRet.FromXml(x);
+                    ret._classRet = Ability.QbfcNet.QbfcNet13.ClassRet.FromXml(x);
 			}
 			{
 				System.Xml.XmlNode x;
                 x = node["ErrorRecovery"];
                 if(x!=null)
-                    ret._errorRecovery = ErrorRecovery.FromXml(x);
+                    ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(x);
 			}
 			return ret;
 		}

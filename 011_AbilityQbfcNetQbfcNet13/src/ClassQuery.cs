@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Always called, even when no filter elements exist, because the filter reads its
 			// children straight from this node.
-			ret._orlistQuery = ORListQuery.FromXml(node);
+			ret._orlistQuery = Ability.QbfcNet.QbfcNet13.ORListQuery.FromXml(node);
 			{
 				var l = node.SelectNodes("IncludeRetElement");
 				if (l!=null && l.Count>0)

@@ -600,7 +600,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Always assigned, whether or not any price element is present. What comes back for a
 			// line without one depends on ORRatePriceLevel.FromXml.
-			obj._orratePriceLevel = Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+			obj._orratePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
 			XmlElement elemClassRef = node["ClassRef"];
 			if (elemClassRef != null)
 			{

@@ -471,7 +471,7 @@ namespace Ability.QbfcNet.QbfcNet13
          // Unlike the other fields, this one is read from the line node itself, because ToXml
          // writes its elements directly under the line. It is assigned whatever FromXml returns,
          // even when no matching element exists.
-         retVal._orratePriceLevel=Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+         retVal._orratePriceLevel=Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
          XmlNode classRef=node["ClassRef"];
          if(classRef!=null)
          {

@@ -504,7 +504,7 @@ namespace Ability.QbfcNet.QbfcNet13
          }
          // ORRate is read from the line node itself, matching the way ToXml writes its elements
          // without a wrapper.
-         retVal._orrate=Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+         retVal._orrate=Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
          XmlNode classRef=node["ClassRef"];
          if(classRef!=null)
          {

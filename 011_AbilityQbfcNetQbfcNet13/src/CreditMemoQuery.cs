@@ -193,7 +193,7 @@ public class CreditMemoQuery : ICreditMemoQuery
         }   
         // The filter is read from the same node rather than a child element, matching how ToXml
         // writes it.
-        result._ortxnQuery = ORTxnQuery.FromXml(node);
+        result._ortxnQuery = Ability.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
         XmlElement tempIncludeLineItems = node["IncludeLineItems"];
         XmlNode tempIncludeLineItems1   = tempIncludeLineItems;
         if(tempIncludeLineItems != null)

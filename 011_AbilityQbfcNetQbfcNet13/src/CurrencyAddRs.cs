@@ -156,13 +156,13 @@ public class CurrencyAddRs : ICurrencyAddRs
         XmlNode tempCurrencyRet1 = tempCurrencyRet;
         if(tempCurrencyRet != null)
         {
-            result._currencyRet = CurrencyRet.FromXml(tempCurrencyRet1);
+            result._currencyRet = Ability.QbfcNet.QbfcNet13.CurrencyRet.FromXml(tempCurrencyRet1);
         }
         XmlElement tempErrorRecovery = node["ErrorRecovery"];
         XmlNode tempErrorRecovery1 = tempErrorRecovery;
         if(tempErrorRecovery != null)
         {
-            result._errorRecovery = ErrorRecovery.FromXml(tempErrorRecovery1);
+            result._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(tempErrorRecovery1);
         }
         return result;
     }

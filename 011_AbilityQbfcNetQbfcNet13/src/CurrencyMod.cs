@@ -195,7 +195,7 @@ public class CurrencyMod : ICurrencyMod
         XmlNode tempCurrencyFormat1 = tempCurrencyFormat;
         if(tempCurrencyFormat != null)
         {
-            result._currencyFormat = CurrencyFormat.FromXml(tempCurrencyFormat1);
+            result._currencyFormat = Ability.QbfcNet.QbfcNet13.CurrencyFormat.FromXml(tempCurrencyFormat1);
         }
         XmlNodeList tempIncludeRetElementList = node.SelectNodes("IncludeRetElement");
         XmlNodeList tempIncludeRetElementList1= tempIncludeRetElementList;

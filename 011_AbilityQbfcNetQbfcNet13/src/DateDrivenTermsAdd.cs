@@ -7,7 +7,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Request object for adding date-driven payment terms. Each field is written to XML only when
     /// set, and read back only when its element is present.
     /// </summary>
-    public class DateDrivenTermsAdd : IDateDrivenTermsAdd, Ability.QbfcNet.IQBBase {
+    public class DateDrivenTermsAdd : IDateDrivenTermsAdd, Ability.QbfcNet.QbfcNet13.IQBBase {
         private QBStringType _name;
         private QBBoolType _isActive;
         private QBIntType _dayOfMonthDue;
@@ -33,49 +33,49 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
 
-        public Ability.QbfcNet.IObjectType Type {
+        public Ability.QbfcNet.QbfcNet13.IObjectType Type {
             get {
                 return this._type;
             }
         }
 
         [XmlElement("Name")]
-        public Ability.QbfcNet.IQBStringType Name {
+        public Ability.QbfcNet.QbfcNet13.IQBStringType Name {
             get {
                 return this._name;
             }
         }
 
         [XmlElement("IsActive")]
-        public Ability.QbfcNet.IQBBoolType IsActive {
+        public Ability.QbfcNet.QbfcNet13.IQBBoolType IsActive {
             get {
                 return this._isActive;
             }
         }
 
         [XmlElement("DayOfMonthDue")]
-        public Ability.QbfcNet.IQBIntType DayOfMonthDue {
+        public Ability.QbfcNet.QbfcNet13.IQBIntType DayOfMonthDue {
             get {
                 return this._dayOfMonthDue;
             }
         }
 
         [XmlElement("DueNextMonthDays")]
-        public Ability.QbfcNet.IQBIntType DueNextMonthDays {
+        public Ability.QbfcNet.QbfcNet13.IQBIntType DueNextMonthDays {
             get {
                 return this._dueNextMonthDays;
             }
         }
 
         [XmlElement("DiscountDayOfMonth")]
-        public Ability.QbfcNet.IQBIntType DiscountDayOfMonth {
+        public Ability.QbfcNet.QbfcNet13.IQBIntType DiscountDayOfMonth {
             get {
                 return this._discountDayOfMonth;
             }
         }
 
         [XmlElement("DiscountPct")]
-        public Ability.QbfcNet.IQBPercentType DiscountPct {
+        public Ability.QbfcNet.QbfcNet13.IQBPercentType DiscountPct {
             get {
                 return this._discountPct;
             }

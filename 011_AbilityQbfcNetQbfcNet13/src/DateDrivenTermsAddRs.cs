@@ -7,7 +7,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Response to a date-driven terms add. It carries status attributes, at most one returned
     /// record, and optional error recovery data.
     /// </summary>
-    public class DateDrivenTermsAddRs : IDateDrivenTermsAddRs, Ability.QbfcNet.IResponse {
+    public class DateDrivenTermsAddRs : IDateDrivenTermsAddRs, Ability.QbfcNet.QbfcNet13.IResponse {
         private string _requestID;
         private int _statusCode;
         private string _statusSeverity;
@@ -25,7 +25,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
 
-        public Ability.QbfcNet.IResponseType Type {
+        public Ability.QbfcNet.QbfcNet13.IResponseType Type {
             get {
                 return this._type;
             }
@@ -56,7 +56,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// <summary>
         /// The single returned record is exposed as the generic detail object.
         /// </summary>
-        public Ability.QbfcNet.IQBBase Detail {
+        public Ability.QbfcNet.QbfcNet13.IQBBase Detail {
             get {
                 return this.DateDrivenTermsRet;
             }

@@ -7,7 +7,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Query request for date-driven terms. Filter criteria live in an ORListQuery that writes its
     /// elements straight into this node.
     /// </summary>
-    public class DateDrivenTermsQuery : IDateDrivenTermsQuery, Ability.QbfcNet.IQBBase {
+    public class DateDrivenTermsQuery : IDateDrivenTermsQuery, Ability.QbfcNet.QbfcNet13.IQBBase {
         private QBENmetaDataType _metaData;
         private ORListQuery _orlistQuery;
         private BSTRList _includeRetElementList;
@@ -20,14 +20,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
 
-        public Ability.QbfcNet.IObjectType Type {
+        public Ability.QbfcNet.QbfcNet13.IObjectType Type {
             get {
                 return this._type;
             }
         }
 
         [XmlAttribute("metaData")]
-        public Ability.QbfcNet.IQBENmetaDataType metaData {
+        public Ability.QbfcNet.QbfcNet13.IQBENmetaDataType metaData {
             get {
                 return this._metaData;
             }

@@ -7,7 +7,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Query response holding any number of returned date-driven terms records, with a retCount
     /// attribute alongside the status fields.
     /// </summary>
-    public class DateDrivenTermsQueryRs : IDateDrivenTermsQueryRs, Ability.QbfcNet.IResponse {
+    public class DateDrivenTermsQueryRs : IDateDrivenTermsQueryRs, Ability.QbfcNet.QbfcNet13.IResponse {
         private string _requestID;
         private int _statusCode;
         private string _statusSeverity;
@@ -21,7 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
 
-        public Ability.QbfcNet.IResponseType Type {
+        public Ability.QbfcNet.QbfcNet13.IResponseType Type {
             get {
                 return this._type;
             }
@@ -43,7 +43,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// The whole list is exposed as the detail object, so it can be null when the response
         /// contained no records.
         /// </summary>
-        public Ability.QbfcNet.IQBBase Detail {
+        public Ability.QbfcNet.QbfcNet13.IQBBase Detail {
             get {
                 return this.DateDrivenTermsRetList;
             }

@@ -4,7 +4,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// <summary>
     /// Typed list of returned date-driven terms records.
     /// </summary>
-    public class DateDrivenTermsRetList : QBBaseListType<IDateDrivenTermsRet>, IDateDrivenTermsRetList, Ability.QbfcNet.IQBBaseListType<IDateDrivenTermsRet> {
+    public class DateDrivenTermsRetList : QBBaseListType<IDateDrivenTermsRet>, IDateDrivenTermsRetList, Ability.QbfcNet.QbfcNet13.IQBBaseListType<IDateDrivenTermsRet> {
         private ObjectType _type = new ObjectType(typeof(Ability.QbfcNet.QbfcNet13.DateDrivenTermsRetList));
         /// <summary>
         /// The init flag is accepted but ignored, and the list always starts empty.
@@ -12,7 +12,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal DateDrivenTermsRetList(bool init) {
         }
 
-        public override Ability.QbfcNet.IObjectType Type {
+        public override Ability.QbfcNet.QbfcNet13.IObjectType Type {
             get {
                 return this._type;
             }

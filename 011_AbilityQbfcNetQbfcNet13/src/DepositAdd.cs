@@ -7,7 +7,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Request for adding a bank deposit, with header fields, optional cash back, currency data,
     /// and any number of deposit lines.
     /// </summary>
-    public class DepositAdd : IDepositAdd, Ability.QbfcNet.IQBBase {
+    public class DepositAdd : IDepositAdd, Ability.QbfcNet.QbfcNet13.IQBBase {
         private QBStringType _defMacro;
         private QBDateType _txnDate;
         private QBBaseRef _depositToAccountRef;
@@ -38,35 +38,35 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
 
-        public Ability.QbfcNet.IObjectType Type {
+        public Ability.QbfcNet.QbfcNet13.IObjectType Type {
             get {
                 return this._type;
             }
         }
 
         [XmlAttribute("defMacro")]
-        public Ability.QbfcNet.IQBStringType defMacro {
+        public Ability.QbfcNet.QbfcNet13.IQBStringType defMacro {
             get {
                 return this._defMacro;
             }
         }
 
         [XmlElement("TxnDate")]
-        public Ability.QbfcNet.IQBDateType TxnDate {
+        public Ability.QbfcNet.QbfcNet13.IQBDateType TxnDate {
             get {
                 return this._txnDate;
             }
         }
 
         [XmlElement("DepositToAccountRef")]
-        public Ability.QbfcNet.IQBBaseRef DepositToAccountRef {
+        public Ability.QbfcNet.QbfcNet13.IQBBaseRef DepositToAccountRef {
             get {
                 return this._depositToAccountRef;
             }
         }
 
         [XmlElement("Memo")]
-        public Ability.QbfcNet.IQBStringType Memo {
+        public Ability.QbfcNet.QbfcNet13.IQBStringType Memo {
             get {
                 return this._memo;
             }
@@ -80,21 +80,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
 
         [XmlElement("CurrencyRef")]
-        public Ability.QbfcNet.IQBBaseRef CurrencyRef {
+        public Ability.QbfcNet.QbfcNet13.IQBBaseRef CurrencyRef {
             get {
                 return this._currencyRef;
             }
         }
 
         [XmlElement("ExchangeRate")]
-        public Ability.QbfcNet.IQBFloatType ExchangeRate {
+        public Ability.QbfcNet.QbfcNet13.IQBFloatType ExchangeRate {
             get {
                 return this._exchangeRate;
             }
         }
 
         [XmlElement("ExternalGUID")]
-        public Ability.QbfcNet.IQBGUIDType ExternalGUID {
+        public Ability.QbfcNet.QbfcNet13.IQBGUIDType ExternalGUID {
             get {
                 return this._externalGUID;
             }

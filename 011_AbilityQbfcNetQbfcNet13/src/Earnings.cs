@@ -58,7 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // The rate choice is always parsed from this node itself, so it is assigned even when
             // no rate elements exist.
-            val._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+            val._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
             return val;
         }
 

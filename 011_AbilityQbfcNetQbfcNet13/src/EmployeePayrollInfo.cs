@@ -117,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 rt._useTimeDataToCreatePaychecks.SetAsString(child.InnerText);
             }
             if ((child = node["SickHours"]) != null) rt._sickHours = Ability.QbfcNet.QbfcNet13.SickHours.FromXml(child);
-            if ((child = node["VacationHours"]) != null) rt._vacationHours = Ability.QbfcNet.QbfcNet13.VacationHours.FromXml(child);
+            if ((child = node["VacationHours"]) != null) rt._vacationHours = Zenlenix.QbfcNet.QbfcNet13.VacationHours.FromXml(child);
             return rt;
         }
     }

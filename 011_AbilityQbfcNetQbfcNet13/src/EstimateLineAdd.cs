@@ -473,7 +473,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Choices read from the whole line node and are always assigned, unlike the optional
 			// fields around them.
-			o._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+			o._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
 			XmlElement xn5 = node["ClassRef"];
 			if (xn5 != null)
 			{

@@ -391,7 +391,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // The whole line node is passed on because ORRate reads its alternatives from this
             // node's own children. Unlike the fields above, it is assigned even when none of those
             // children are present.
-            newObj._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+            newObj._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
             XmlElement xclassref = node["ClassRef"];
             XmlNode classref1 = xclassref;
             if (xclassref != null)

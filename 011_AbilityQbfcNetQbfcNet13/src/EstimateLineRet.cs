@@ -303,7 +303,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			// The rate choice is read from node itself, not from a child element, matching how
 			// ToXml writes it. It is assigned whether or not any rate element is present.
-			obj._orrate= ORRate.FromXml(node);
+			obj._orrate= Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
 			XmlElement ClassRefNode = node["ClassRef"];
 			if(ClassRefNode != null) {
 				obj._classRef= QBBaseRef.FromXml(ClassRefNode);
@@ -331,7 +331,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				obj._salesTaxCodeRef= QBBaseRef.FromXml(SalesTaxCodeRefNode);
 			}
 			// Read from node directly, for the same reason as the rate choice.
-			obj._ormarkupRate= ORMarkupRate.FromXml(node);
+			obj._ormarkupRate= Ability.QbfcNet.QbfcNet13.ORMarkupRate.FromXml(node);
 			XmlElement Other1Node = node["Other1"];
 			if(Other1Node != null) {
 				obj._other1= new QBStringType(false);

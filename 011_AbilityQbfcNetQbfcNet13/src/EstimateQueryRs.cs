@@ -232,7 +232,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // fills it.
             if (_estimateRetList != null)
             {
-                foreach (var child in _estimateRetList)
+                foreach (EstimateRet child in _estimateRetList)
                 {
                     XmlElement xmlElement = parent.OwnerDocument.CreateElement("EstimateRet");
                     parent.AppendChild(xmlElement);

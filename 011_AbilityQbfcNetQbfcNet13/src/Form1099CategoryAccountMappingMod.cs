@@ -101,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // <CategoryAccountMappingMod>
             if (_categoryAccountMappingModList != null)
             {
-                foreach (var child in _categoryAccountMappingModList)
+                foreach (CategoryAccountMappingMod child in _categoryAccountMappingModList)
                 {
                     // The element is attached to the parent before the child fills it.
                     XmlElement xmlElement = parent.OwnerDocument.CreateElement("CategoryAccountMappingMod");

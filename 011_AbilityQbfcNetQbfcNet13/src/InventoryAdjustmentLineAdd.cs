@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			if (ele != null) obj._itemRef = QBBaseRef.FromXml(ele);
 			// Called unconditionally and given the line node itself, because the adjustment
 			// elements sit directly under the line rather than inside a wrapper.
-			obj._ortypeAdjustment = QbfcNet13.ORTypeAdjustment.FromXml(node);
+			obj._ortypeAdjustment = Zenlenix.QbfcNet.QbfcNet13.ORTypeAdjustment.FromXml(node);
 			return obj;
 		}
 

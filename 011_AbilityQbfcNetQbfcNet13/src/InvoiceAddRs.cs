@@ -169,11 +169,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 			XmlNode xmlInvoiceRet = node["InvoiceRet"];
 			if (xmlInvoiceRet != null)
-				 obj._invoiceRet = InvoiceRet.FromXml(xmlInvoiceRet);
+				 obj._invoiceRet = Ability.QbfcNet.QbfcNet13.InvoiceRet.FromXml(xmlInvoiceRet);
 
 			XmlNode xmlErrorRecovery = node["ErrorRecovery"];
 			if (xmlErrorRecovery != null)
-				 obj._errorRecovery = ErrorRecovery.FromXml(xmlErrorRecovery);
+				 obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(xmlErrorRecovery);
 
 			return obj;
 		}

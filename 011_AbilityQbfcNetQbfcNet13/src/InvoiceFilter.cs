@@ -174,21 +174,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 			// The OR filters read from the filter node itself and are always assigned, unlike the
 			// wrapped filters, which stay null when their element is absent.
-			obj._ordateRangeFilter = ORDateRangeFilter.FromXml(node);
+			obj._ordateRangeFilter = Ability.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
 
 			XmlNode xmlEntityFilter = node["EntityFilter"];
 			if (xmlEntityFilter != null)
-				 obj._entityFilter = EntityFilter.FromXml(xmlEntityFilter);
+				 obj._entityFilter = Ability.QbfcNet.QbfcNet13.EntityFilter.FromXml(xmlEntityFilter);
 
 			XmlNode xmlAccountFilter = node["AccountFilter"];
 			if (xmlAccountFilter != null)
-				 obj._accountFilter = AccountFilter.FromXml(xmlAccountFilter);
+				 obj._accountFilter = Ability.QbfcNet.QbfcNet13.AccountFilter.FromXml(xmlAccountFilter);
 
-			obj._orrefNumberFilter = ORRefNumberFilter.FromXml(node);
+			obj._orrefNumberFilter = Ability.QbfcNet.QbfcNet13.ORRefNumberFilter.FromXml(node);
 
 			XmlNode xmlCurrencyFilter = node["CurrencyFilter"];
 			if (xmlCurrencyFilter != null)
-				 obj._currencyFilter = CurrencyFilter.FromXml(xmlCurrencyFilter);
+				 obj._currencyFilter = Ability.QbfcNet.QbfcNet13.CurrencyFilter.FromXml(xmlCurrencyFilter);
 
 			XmlNode xmlPaidStatus = node["PaidStatus"];
 			if (xmlPaidStatus != null)

@@ -440,7 +440,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// The whole line node is passed in so the group can find whichever of its alternative
 			// elements is present.
-			obj._orratePriceLevel = Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+			obj._orratePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
 			
 			var classRefElement = node["ClassRef"];
 			System.Xml.XmlNode classRefNode = classRefElement;

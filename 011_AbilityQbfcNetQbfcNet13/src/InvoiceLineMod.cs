@@ -329,7 +329,7 @@ var value = _other2.ToXmlString();
 		}
 		// Assigned unconditionally because the OR type reads its alternatives from node itself
 		// rather than from a named child.
-		v._orratePriceLevel = Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+		v._orratePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
 
 		{
 			XmlElement e = node["ClassRef"];

@@ -331,7 +331,7 @@ var value = _other2.ToXmlString();
 
 		}
 		// Assigned unconditionally because ORRate reads its alternatives from node itself.
-		v._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+		v._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
 
 		{
 			XmlElement e = node["ClassRef"];

@@ -4,7 +4,6 @@ using Ability;
 using Ability.QbfcNet;
 
 namespace Ability.QbfcNet.QbfcNet13 {
-  using IObjectType=QbfcNet.IObjectType;
 
     /// <summary>
     /// class that models XmlSchemaType `ItemAssembliesCanBuildQuery`

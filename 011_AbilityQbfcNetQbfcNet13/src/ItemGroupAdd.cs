@@ -212,7 +212,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlElement elemBarCode = node["BarCode"];
 			if (elemBarCode != null)
 			{
-				obj._barCode = BarCode.FromXml(elemBarCode);
+				obj._barCode = Ability.QbfcNet.QbfcNet13.BarCode.FromXml(elemBarCode);
 			}
 			XmlElement elemIsActive = node["IsActive"];
 			if (elemIsActive != null)

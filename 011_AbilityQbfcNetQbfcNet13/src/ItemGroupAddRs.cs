@@ -164,12 +164,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlElement elemItemGroupRet = node["ItemGroupRet"];
 			if (elemItemGroupRet != null)
 			{
-				obj._itemGroupRet = ItemGroupRet.FromXml(elemItemGroupRet);
+				obj._itemGroupRet = Ability.QbfcNet.QbfcNet13.ItemGroupRet.FromXml(elemItemGroupRet);
 			}
 			XmlElement elemErrorRecovery = node["ErrorRecovery"];
 			if (elemErrorRecovery != null)
 			{
-				obj._errorRecovery = ErrorRecovery.FromXml(elemErrorRecovery);
+				obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(elemErrorRecovery);
 			}
 			return obj;
 		}

@@ -253,7 +253,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlElement elemBarCode = node["BarCode"];
 			if (elemBarCode != null)
 			{
-				obj._barCode = BarCode.FromXml(elemBarCode);
+				obj._barCode = Ability.QbfcNet.QbfcNet13.BarCode.FromXml(elemBarCode);
 			}
 			XmlElement elemIsActive = node["IsActive"];
 			if (elemIsActive != null)
@@ -286,7 +286,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Always assigned and parsed from this node itself, since ToXml writes the group-line
 			// choice without a wrapper element.
-			obj._oritemGroupLine = ORItemGroupLine.FromXml(node);
+			obj._oritemGroupLine = Ability.QbfcNet.QbfcNet13.ORItemGroupLine.FromXml(node);
 			// Read from direct children of this node, while ToXml writes these entries one level
 			// up; a round trip through ToXml loses them unless the caller passes the outer node.
 			XmlNodeList listIncludeRetElement = node.SelectNodes("IncludeRetElement");

@@ -505,7 +505,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			{
 				// Barcode and reference elements are parsed as whole subtrees by their own FromXml
 				// methods.
-				_itemInventoryMod._barCode = BarCode.FromXml( _barCodeNode );
+				_itemInventoryMod._barCode = Ability.QbfcNet.QbfcNet13.BarCode.FromXml( _barCodeNode );
 			}
 			XmlNode _isActiveNode = node[ "IsActive" ];
 			if ( _isActiveNode != null )

@@ -165,12 +165,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlNode _itemInventoryRetNode = node[ "ItemInventoryRet" ];
 			if ( _itemInventoryRetNode != null )
 			{
-				_itemInventoryModRs._itemInventoryRet = ItemInventoryRet.FromXml( _itemInventoryRetNode );
+				_itemInventoryModRs._itemInventoryRet = Ability.QbfcNet.QbfcNet13.ItemInventoryRet.FromXml( _itemInventoryRetNode );
 			}
 			XmlNode _errorRecoveryNode = node[ "ErrorRecovery" ];
 			if ( _errorRecoveryNode != null )
 			{
-				_itemInventoryModRs._errorRecovery = ErrorRecovery.FromXml( _errorRecoveryNode );
+				_itemInventoryModRs._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml( _errorRecoveryNode );
 			}
 			return _itemInventoryModRs;
 		}

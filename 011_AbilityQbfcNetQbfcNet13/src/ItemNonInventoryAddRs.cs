@@ -184,7 +184,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 // The returned item and the error recovery block are each parsed only from their
                 // first matching child.
-                if (child != null) instance._itemNonInventoryRet = Ability.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(child);
+                if (child != null) instance._itemNonInventoryRet = Zenlenix.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(child);
 
             }
             {

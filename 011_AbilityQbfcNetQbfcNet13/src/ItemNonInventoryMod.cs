@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
+#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs (fuller: it has the IQBBase base): left out of the build
 	public interface IItemNonInventoryMod : IQBBase
 	{
 
@@ -89,6 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         IBSTRList IncludeRetElementList{ get; }
 	}
+#endif
 
 	public class ItemNonInventoryMod : IItemNonInventoryMod
 	{

@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
+#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs: left out of the build
 	public interface IItemNonInventoryModRs : IResponse
 	{
 
@@ -28,6 +29,7 @@ namespace Ability.QbfcNet.QbfcNet13
         IErrorRecovery ErrorRecovery{ get; }
         #endregion
 	}
+#endif
 
 	/// <summary>
 	/// Reply to a non-inventory item change. It carries status attributes and at most one returned
@@ -172,7 +174,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlNode data2 = dataElement;
 			if(dataElement != null)
 			{
-				val._itemNonInventoryRet = Ability.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(data2);
+				val._itemNonInventoryRet = Zenlenix.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(data2);
 			}
 			XmlElement dataElement2 = node["ErrorRecovery"];
 			XmlNode data3 = dataElement2;

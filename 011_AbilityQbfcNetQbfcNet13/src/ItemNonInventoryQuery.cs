@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
+#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs (fuller: it has the IQBBase base): left out of the build
 	public interface IItemNonInventoryQuery : IIteratorRq
 	{
 
@@ -31,6 +32,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <summary>Returns qbSDK owner IDs marked for potential inclusion in the query results.</summary>
         IGUIDList OwnerIDList{ get; }
 	}
+#endif
 
 	/// <summary>
 	/// Search request for non-inventory items. The iterator attributes control paged retrieval, and

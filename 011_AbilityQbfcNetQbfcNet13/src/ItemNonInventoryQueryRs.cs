@@ -3,6 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
+#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs: left out of the build
 	public interface IItemNonInventoryQueryRs : IResponse
 	{
 
@@ -34,6 +35,7 @@ namespace Ability.QbfcNet.QbfcNet13
         IItemNonInventoryRetList ItemNonInventoryRetList{ get; }
         #endregion
 	}
+#endif
 
 	/// <summary>
 	/// Search reply that carries status, paging counters and zero or more returned items.

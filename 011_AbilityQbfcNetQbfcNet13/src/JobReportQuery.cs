@@ -216,33 +216,33 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// The OR wrappers read from the same node as their siblings, because their elements
 			// sit directly under it.
-			obj._orreportPeriod = ORReportPeriod.FromXml(node);
+			obj._orreportPeriod = Ability.QbfcNet.QbfcNet13.ORReportPeriod.FromXml(node);
 		    n = node["ReportAccountFilter"];
 			if (n != null)
 			{
-				obj._reportAccountFilter = ReportAccountFilter.FromXml(n);
+				obj._reportAccountFilter = Ability.QbfcNet.QbfcNet13.ReportAccountFilter.FromXml(n);
 			}
 		    n = node["ReportEntityFilter"];
 			if (n != null)
 			{
-				obj._reportEntityFilter = ReportEntityFilter.FromXml(n);
+				obj._reportEntityFilter = Ability.QbfcNet.QbfcNet13.ReportEntityFilter.FromXml(n);
 			}
 		    n = node["ReportItemFilter"];
 			if (n != null)
 			{
-				obj._reportItemFilter = ReportItemFilter.FromXml(n);
+				obj._reportItemFilter = Ability.QbfcNet.QbfcNet13.ReportItemFilter.FromXml(n);
 			}
 		    n = node["ReportClassFilter"];
 			if (n != null)
 			{
-				obj._reportClassFilter = ReportClassFilter.FromXml(n);
+				obj._reportClassFilter = Ability.QbfcNet.QbfcNet13.ReportClassFilter.FromXml(n);
 			}
 		    n = node["ReportTxnTypeFilter"];
 			if (n != null)
 			{
-				obj._reportTxnTypeFilter = ReportTxnTypeFilter.FromXml(n);
+				obj._reportTxnTypeFilter = Ability.QbfcNet.QbfcNet13.ReportTxnTypeFilter.FromXml(n);
 			}
-			obj._orreportModifiedDate = ORReportModifiedDate.FromXml(node);
+			obj._orreportModifiedDate = Ability.QbfcNet.QbfcNet13.ORReportModifiedDate.FromXml(node);
 		    n = node["ReportDetailLevelFilter"];
 			if (n != null)
 			{

@@ -126,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		    XmlNode childnode = node["ReportRet"];
 			if (childnode != null)
 			{
-				obj._reportRet = ReportRet.FromXml(childnode);
+				obj._reportRet = Ability.QbfcNet.QbfcNet13.ReportRet.FromXml(childnode);
 			}
 		    return obj;
 		}

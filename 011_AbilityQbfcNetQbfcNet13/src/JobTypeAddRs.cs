@@ -136,14 +136,14 @@ namespace Ability.QbfcNet.QbfcNet13
 		    XmlNode childnode = node["JobTypeRet"];
 			if (childnode != null)
 			{
-				obj._jobTypeRet = JobTypeRet.FromXml(childnode);
+				obj._jobTypeRet = Ability.QbfcNet.QbfcNet13.JobTypeRet.FromXml(childnode);
 			}
 		    // ErrorRecovery is read independently of JobTypeRet, so a response may fill either
 		    // one, both or neither.
 		    childnode = node["ErrorRecovery"];
 			if (childnode != null)
 			{
-				obj._errorRecovery = ErrorRecovery.FromXml(childnode);
+				obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(childnode);
 			}
 		    return obj;
 		}

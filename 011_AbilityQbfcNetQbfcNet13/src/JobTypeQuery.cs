@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// ORListQuery reads from the request node itself, because its elements are direct
 			// children.
-			obj._orlistQuery = ORListQuery.FromXml(node);
+			obj._orlistQuery = Ability.QbfcNet.QbfcNet13.ORListQuery.FromXml(node);
 			XmlNodeList nodeList;
 			nodeList = node.SelectNodes("IncludeRetElement");
 			if (nodeList != null && nodeList.Count > 0)

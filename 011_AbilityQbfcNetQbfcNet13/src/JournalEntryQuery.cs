@@ -5,6 +5,7 @@ using System.Xml.XPath;
 namespace Ability.QbfcNet.QbfcNet13 {
 	#region Interfaces
 
+#if QBFC_REPEAT // repeat of the interfaces in QbfcNet.cs (fuller: it has ORTxnQuery): left out of the build
 	/// <summary>Automatically generated from TxnqueryrqTypeJournalEntryQuery. Implements the  via Ability.QbfcNet.QbfcNet13.JournalEntryQuery.</summary>
 	public interface IJournalEntryQuery : IIteratorRq {
 
@@ -26,6 +27,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		IJournalEntryRetList JournalEntryRetList { get; }
 
 	}
+#endif
 
 	/// <summary>JournalEntryRet repeatable list type for aggregate JournalEntryQueryRsType.JournalEntryRet with support for indexing.</summary>
 	public interface IJournalEntryRetList : IQBBaseListType<IJournalEntryRet> {
@@ -135,7 +137,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             XmlAttribute iteratorIDAttr = node.Attributes["iteratorID"]; if (iteratorIDAttr != null) {result._iteratorID = new QBUUIDType(false); result._iteratorID.SetAsString(iteratorIDAttr.Value);}
             // The choice is read from the same element it was written into, since its elements
             // have no wrapper of their own.
-            result._ortxnQuery = ORTxnQuery.FromXml(node);
+            result._ortxnQuery = Ability.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
 			// The indexer returns only the first child element with this name, and any later
 			// duplicates are ignored.
 			XmlNode _includeLineItemsNode = node["IncludeLineItems"]; if (_includeLineItemsNode != null){result._includeLineItems = new QBBoolType(false); result._includeLineItems.SetAsString(_includeLineItemsNode.InnerText);}

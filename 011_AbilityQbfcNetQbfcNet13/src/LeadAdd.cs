@@ -6,6 +6,7 @@ using System.Xml.XPath;
 namespace Ability.QbfcNet.QbfcNet13 {
 	#region Interfaces
 
+#if QBFC_REPEAT // repeat of the interfaces in QbfcNet.cs (fuller: they have the IQBBase base): left out of the build
 	/// <summary>Automatically generated from ListaddrqTypeLeadAdd. Implements the  via Ability.QbfcNet.QbfcNet13.LeadAdd.</summary>
 	public interface ILeadAdd {
 
@@ -62,6 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		IORNameFilter ORNameFilter { get; }
 
 	}
+#endif
 
 	#endregion Interfaces
 
@@ -321,8 +323,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			XmlAttribute _statusSeverityAttr = node.Attributes["statusSeverity"]; if (_statusSeverityAttr != null) result._statusSeverity = _statusSeverityAttr.Value;
 			XmlAttribute _statusMessageAttr = node.Attributes["statusMessage"]; if (_statusMessageAttr != null) result._statusMessage = _statusMessageAttr.Value;
 			// Only the first LeadRet child is read, and its parsing is left to LeadRet.FromXml.
-			XmlNode _leadRetNode = node["LeadRet"]; if (_leadRetNode != null){result._leadRet = LeadRet.FromXml(_leadRetNode);}
-			XmlNode _errorRecoveryNode = node["ErrorRecovery"]; if (_errorRecoveryNode != null){result._errorRecovery = ErrorRecovery.FromXml(_errorRecoveryNode);}
+			XmlNode _leadRetNode = node["LeadRet"]; if (_leadRetNode != null){result._leadRet = Ability.QbfcNet.QbfcNet13.LeadRet.FromXml(_leadRetNode);}
+			XmlNode _errorRecoveryNode = node["ErrorRecovery"]; if (_errorRecoveryNode != null){result._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(_errorRecoveryNode);}
 			return result;
 		}
 
@@ -406,7 +408,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			XmlNode _toModifiedDateNode = node["ToModifiedDate"]; if (_toModifiedDateNode != null){result._toModifiedDate = new QBDateTimeType(false); result._toModifiedDate.SetAsString(_toModifiedDateNode.InnerText);}
 			// The name filter is read from the same element, matching the unwrapped form ToXml
 			// writes.
-			result._ornameFilter = ORNameFilter.FromXml(node);
+			result._ornameFilter = Ability.QbfcNet.QbfcNet13.ORNameFilter.FromXml(node);
 			return result;
 		}
 

@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
             BillToPayElement = node["BillToPay"];
             if (BillToPayElement != null)
             {
-              retObject._billToPay = Ability.QbfcNet.QbfcNet13.BillToPay.FromXml(BillToPayElement);
+              retObject._billToPay = Zenlenix.QbfcNet.QbfcNet13.BillToPay.FromXml(BillToPayElement);
               retObject._orType = ENORBillToPayRet.orbtprBillToPay;
             }
             XmlElement CreditToApplyElement;

@@ -100,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// Please note that there is no verification that no extra nodes exist in XML
 			if (node.Name == "ItemLineRet")
 			{
-				obj._itemLineRet	= Ability.QbfcNet.QbfcNet13.ItemLineRet.FromXml(node);
+				obj._itemLineRet	= Zenlenix.QbfcNet.QbfcNet13.ItemLineRet.FromXml(node);
 				obj._orType			= ENORItemLineRet.orilrItemLineRet;
 			}
 			if (node.Name == "ItemGroupLineRet")

@@ -291,7 +291,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             if (node.Name == "ItemNonInventoryRet")
             {
-                obj._itemNonInventoryRet = Ability.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(node);
+                obj._itemNonInventoryRet = Zenlenix.QbfcNet.QbfcNet13.ItemNonInventoryRet.FromXml(node);
                 obj._orType = ENORItemRet.orirItemNonInventoryRet;
             }
             if (node.Name == "ItemOtherChargeRet")

@@ -90,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // This always runs after the list and overwrites ortype. The filter alternative is
             // reported even when ListIDs were read.
-            or._toDoListFilter = Ability.QbfcNet.QbfcNet13.ToDoListFilter.FromXml(node);
+            or._toDoListFilter = Zenlenix.QbfcNet.QbfcNet13.ToDoListFilter.FromXml(node);
             or._orType = ENORToDoListQuery.ortdlqToDoListFilter;
 
             return or;

@@ -94,7 +94,7 @@ if(elemTxnIDList != null && elemTxnIDList.Count > 0)
 }
 // Unconditional, and it reads from node itself. It follows the TxnID read, so it always replaces
 // that _orType value.
-toObject._vehicleMileageFilter = Ability.QbfcNet.QbfcNet13.VehicleMileageFilter.FromXml(node);
+toObject._vehicleMileageFilter = Zenlenix.QbfcNet.QbfcNet13.VehicleMileageFilter.FromXml(node);
 toObject._orType = ENORVehicleMileageQuery.orvmqVehicleMileageFilter;
 
 			return toObject;

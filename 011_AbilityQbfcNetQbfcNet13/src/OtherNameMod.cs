@@ -9,7 +9,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Request object for changing one "other name" record. Every field is a wrapper whose IsSet
     /// state decides whether ToXml emits it, so a field left unset is not sent at all.
     /// </summary>
-    public class OtherNameMod : Ability.QbfcNet.IOtherNameMod {
+    public class OtherNameMod : Ability.QbfcNet.QbfcNet13.IOtherNameMod {
         private ObjectType _type = new ObjectType (typeof (OtherNameMod));
         private QBIDType _listID;
         private QBStringType _editSequence;

@@ -9,7 +9,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Response to an OtherNameMod request. It holds the status attributes, the changed record and,
     /// if returned, an ErrorRecovery block.
     /// </summary>
-    public class OtherNameModRs : Ability.QbfcNet.IOtherNameModRs {
+    public class OtherNameModRs : Ability.QbfcNet.QbfcNet13.IOtherNameModRs {
         private ResponseType _type = new ResponseType (typeof (OtherNameModRs));
         private string _requestID;
         private int _statusCode;

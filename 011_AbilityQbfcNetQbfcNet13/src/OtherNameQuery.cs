@@ -9,7 +9,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Query request for "other name" records. It holds an optional metaData attribute, the filter,
     /// and repeated IncludeRetElement and OwnerID entries.
     /// </summary>
-    public class OtherNameQuery : Ability.QbfcNet.IOtherNameQuery {
+    public class OtherNameQuery : Ability.QbfcNet.QbfcNet13.IOtherNameQuery {
         private ObjectType _type = new ObjectType (typeof (OtherNameQuery));
         private QBENmetaDataType _metaData;
         private ORListQuery _orlistQuery;

@@ -9,7 +9,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Response to a query. It holds the status attributes, retCount and zero or more returned
     /// records.
     /// </summary>
-    public class OtherNameQueryRs : Ability.QbfcNet.IOtherNameQueryRs {
+    public class OtherNameQueryRs : Ability.QbfcNet.QbfcNet13.IOtherNameQueryRs {
         private ResponseType _type = new ResponseType (typeof (OtherNameQueryRs));
         private string _requestID;
         private int _statusCode;

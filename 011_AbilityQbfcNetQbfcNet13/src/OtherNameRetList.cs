@@ -8,7 +8,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// Typed list of returned records. The init flag is ignored, so the list always starts out
     /// empty.
     /// </summary>
-    public class OtherNameRetList : QBBaseListType<IOtherNameRet>, Ability.QbfcNet.IOtherNameRetList {
+    public class OtherNameRetList : QBBaseListType<IOtherNameRet>, Ability.QbfcNet.QbfcNet13.IOtherNameRetList {
         private ObjectType _type = new ObjectType (typeof (OtherNameRetList));
 
         internal OtherNameRetList (bool init)

@@ -409,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         
       // The choice type is always parsed from the request node itself and gets its own chance to
       // find its element. Its result is assigned even when the choice is absent.
-      ret._orinventorySiteORShipToEntity = ORInventorySiteORShipToEntity.FromXml(node);
+      ret._orinventorySiteORShipToEntity = Ability.QbfcNet.QbfcNet13.ORInventorySiteORShipToEntity.FromXml(node);
       if (null != ((XmlElement)node)["TemplateRef"]) {
         node1=node["TemplateRef"];
         if (node1 != null)

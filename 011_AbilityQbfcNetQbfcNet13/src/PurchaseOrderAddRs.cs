@@ -139,13 +139,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
       if (null != ((XmlElement)node)["PurchaseOrderRet"]) {
         node1=node["PurchaseOrderRet"];
         if (node1 != null)
-          ret._purchaseOrderRet = PurchaseOrderRet.FromXml(node1);
+          ret._purchaseOrderRet = Ability.QbfcNet.QbfcNet13.PurchaseOrderRet.FromXml(node1);
       }
         
       if (null != ((XmlElement)node)["ErrorRecovery"]) {
         node1=node["ErrorRecovery"];
         if (node1 != null)
-          ret._errorRecovery = ErrorRecovery.FromXml(node1);
+          ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(node1);
       }
         
       return ret;

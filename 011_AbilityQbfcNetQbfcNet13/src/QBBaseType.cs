@@ -14,6 +14,10 @@ namespace Ability.QbfcNet.QbfcNet13
         private bool _set;
         private bool _empty;
 
+        protected QBBaseType() { }
+
+        protected QBBaseType(bool init) { }
+
         public virtual T Value
         {
             get

@@ -159,11 +159,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			{
 				// Only the first CurrencyRet child is read, and duplicates are ignored.
 				XmlElement wkNode = (XmlElement)node["CurrencyRet"];
-				if (wkNode != null) retObj._currencyRet = CurrencyRet.FromXml(wkNode);
+				if (wkNode != null) retObj._currencyRet = Ability.QbfcNet.QbfcNet13.CurrencyRet.FromXml(wkNode);
 			}
 			{
 				XmlElement wkNode = (XmlElement)node["ErrorRecovery"];
-				if (wkNode != null) retObj._errorRecovery = ErrorRecovery.FromXml(wkNode);
+				if (wkNode != null) retObj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(wkNode);
 			}
 			return retObj;
 		}
@@ -267,7 +267,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			// The choice is parsed from the query node itself, matching how ToXml writes it
 			// without a wrapper.
-			retObj._orlistQuery = ORListQuery.FromXml(node);
+			retObj._orlistQuery = Ability.QbfcNet.QbfcNet13.ORListQuery.FromXml(node);
 			{
 				// Only direct IncludeRetElement children are matched. With none, the list stays
 				// null rather than empty.
@@ -799,28 +799,28 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			// This is read from the query node itself, since the choice elements sit directly
 			// under it.
-			retObj._orreportPeriod = ORReportPeriod.FromXml(node);
+			retObj._orreportPeriod = Ability.QbfcNet.QbfcNet13.ORReportPeriod.FromXml(node);
 			{
 				XmlElement wkNode = (XmlElement)node["ReportAccountFilter"];
-				if (wkNode != null) retObj._reportAccountFilter = ReportAccountFilter.FromXml(wkNode);
+				if (wkNode != null) retObj._reportAccountFilter = Ability.QbfcNet.QbfcNet13.ReportAccountFilter.FromXml(wkNode);
 			}
 			{
 				XmlElement wkNode = (XmlElement)node["ReportEntityFilter"];
-				if (wkNode != null) retObj._reportEntityFilter = ReportEntityFilter.FromXml(wkNode);
+				if (wkNode != null) retObj._reportEntityFilter = Ability.QbfcNet.QbfcNet13.ReportEntityFilter.FromXml(wkNode);
 			}
 			{
 				XmlElement wkNode = (XmlElement)node["ReportItemFilter"];
-				if (wkNode != null) retObj._reportItemFilter = ReportItemFilter.FromXml(wkNode);
+				if (wkNode != null) retObj._reportItemFilter = Ability.QbfcNet.QbfcNet13.ReportItemFilter.FromXml(wkNode);
 			}
 			{
 				XmlElement wkNode = (XmlElement)node["ReportClassFilter"];
-				if (wkNode != null) retObj._reportClassFilter = ReportClassFilter.FromXml(wkNode);
+				if (wkNode != null) retObj._reportClassFilter = Ability.QbfcNet.QbfcNet13.ReportClassFilter.FromXml(wkNode);
 			}
 			{
 				XmlElement wkNode = (XmlElement)node["ReportTxnTypeFilter"];
-				if (wkNode != null) retObj._reportTxnTypeFilter = ReportTxnTypeFilter.FromXml(wkNode);
+				if (wkNode != null) retObj._reportTxnTypeFilter = Ability.QbfcNet.QbfcNet13.ReportTxnTypeFilter.FromXml(wkNode);
 			}
-			retObj._orreportModifiedDate = ORReportModifiedDate.FromXml(node);
+			retObj._orreportModifiedDate = Ability.QbfcNet.QbfcNet13.ORReportModifiedDate.FromXml(node);
 			{
 				XmlElement wkNode = (XmlElement)node["ReportDetailLevelFilter"];
 				if (wkNode != null) {
@@ -1011,7 +1011,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			{
 				// Only the first ReportRet child is read.
 				XmlElement wkNode = (XmlElement)node["ReportRet"];
-				if (wkNode != null) retObj._reportRet = ReportRet.FromXml(wkNode);
+				if (wkNode != null) retObj._reportRet = Ability.QbfcNet.QbfcNet13.ReportRet.FromXml(wkNode);
 			}
 			return retObj;
 		}

@@ -33,9 +33,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // Ends the session and closes the connection at process exit if the caller never
             // disposed; Close swallows failures, so a second close is harmless.
             AppDomain.CurrentDomain.ProcessExit += (sender, args) => this.Close();
-            _requestProcessor =
-                (RequestProcessor2)
-                System.Activator.CreateInstance(System.Type.GetTypeFromCLSID(new Guid("45F5708E-3B43-4FA8-BE7E-A5F1849214CB")));
+            _requestProcessor = new RequestProcessor2Class();
             // Wraps the processor's own preference object, so preferences put here reach the
             // processor before the session begins.
             _authPreferences = new QBAuthPreferences { AuthPreferences = _requestProcessor.AuthPreferences }; 
@@ -53,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // cleanup at exit.
             AppDomain.CurrentDomain.ProcessExit += (sender, args) => this.Close();
 
-            _requestProcessor = (RequestProcessor2)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("45F5708E-3B43-4FA8-BE7E-A5F1849214CB")));
+            _requestProcessor = new RequestProcessor2Class();
             _authPreferences = new QBAuthPreferences { AuthPreferences = _requestProcessor.AuthPreferences};
             // Preferences must be put before OpenConnection2 and BeginSession below, since they
             // are read when the session starts.

@@ -18,7 +18,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Every request set is fixed to US, version 13.0, so requests built here can use only
 			// fields from that version.
-			var request = session.CreateMsgSetRequest(country: "US", majorVersion: 13, minorVersion: 0);
+			var request = session.CreateMsgSetRequest("US", 13, 0);
 
 			// Row errors should throw an exception by design.
 			// This will cause you to handle the exception explicitly, and by default will fail fast instead of silently corrupting data.

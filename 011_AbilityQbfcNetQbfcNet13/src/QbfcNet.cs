@@ -662,6 +662,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         IORNameFilter ORNameFilter { get; }
     }
 
+#if QBFC_REPEAT // repeat of the interfaces in LeadMod.cs, LeadModRs.cs, LeadQuery.cs, LeadQueryRs.cs: left out of the build
     public interface ILeadMod : IQBBase {
         IQBIDType ListID { get; }
         IQBStringType EditSequence { get; }
@@ -691,6 +692,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public interface ILeadQueryRs : IResponse {
         ILeadRetList LeadRetList { get; }
     }
+#endif
 
     public interface ILeadRet : IQBBase {
         IQBIDType ListID { get; }
@@ -725,6 +727,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         ITxnLineDetailList TxnLineDetailList { get; }
     }
 
+#if QBFC_REPEAT // repeat of the interfaces in ListDataExt.cs, ListDel.cs: left out of the build
     public interface IListDataExt : IQBBase {
         IQBENListDataExtTypeType ListDataExtType { get; }
         IQBBaseRef ListObjRef { get; }
@@ -734,6 +737,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         IQBENListDelTypeType ListDelType { get; }
         IQBIDType ListID { get; }
     }
+#endif
 
     /// <summary>
     /// The delete response echoes ListDelType and ListID and adds TimeDeleted and FullName. Those
@@ -746,11 +750,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         IQBStringType FullName { get; }
     }
 
+#if QBFC_REPEAT // repeat of the interfaces in ListDeletedQuery.cs: left out of the build
     public interface IListDeletedQuery : IQBBase {
         IENListDelTypeList ListDelTypeList { get; }
         IDeletedDateRangeFilter DeletedDateRangeFilter { get; }
         IBSTRList IncludeRetElementList { get; }
     }
+#endif
 
     public interface IListDeletedQueryRs : IResponse {
         IListDeletedRetList ListDeletedRetList { get; }

@@ -1053,7 +1053,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			System.Xml.XmlNode nodeTxnDateRangeFilter = node["TxnDateRangeFilter"];
 			if (nodeTxnDateRangeFilter != null)
 			{
-				result._txnDateRangeFilter = Ability.QbfcNet.QbfcNet13.TxnDateRangeFilter.FromXml(nodeTxnDateRangeFilter);
+				result._txnDateRangeFilter = Zenlenix.QbfcNet.QbfcNet13.TxnDateRangeFilter.FromXml(nodeTxnDateRangeFilter);
 				result._orType = ENORDateRangeFilter.ordrfTxnDateRangeFilter;
 			}
 			return result;

@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			ReportAccountFilter val = new ReportAccountFilter(false);
 			
-			val._orreportAccountFilter = Ability.QbfcNet.QbfcNet13.ORReportAccountFilter.FromXml(node);
+			val._orreportAccountFilter = Zenlenix.QbfcNet.QbfcNet13.ORReportAccountFilter.FromXml(node);
 			
 			return val;
 		}

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			ReportClassFilter val = new ReportClassFilter(false);
 			
-			val._orreportClassFilter = Ability.QbfcNet.QbfcNet13.ORReportClassFilter.FromXml(node);
+			val._orreportClassFilter = Zenlenix.QbfcNet.QbfcNet13.ORReportClassFilter.FromXml(node);
 			
 			return val;
 		}

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			ReportEntityFilter val = new ReportEntityFilter(false);
 			
-			val._orreportEntityFilter = Ability.QbfcNet.QbfcNet13.ORReportEntityFilter.FromXml(node);
+			val._orreportEntityFilter = Zenlenix.QbfcNet.QbfcNet13.ORReportEntityFilter.FromXml(node);
 			
 			return val;
 		}

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			ReportItemFilter val = new ReportItemFilter(false);
 			
-			val._orreportItemFilter = Ability.QbfcNet.QbfcNet13.ORReportItemFilter.FromXml(node);
+			val._orreportItemFilter = Zenlenix.QbfcNet.QbfcNet13.ORReportItemFilter.FromXml(node);
 			
 			return val;
 		}

@@ -160,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // The choice group always receives the whole line node and is assigned whatever
             // FromXml returns. Whether that result can be null for absent elements depends on
             // ORRatePriceLevel.FromXml.
-            rtn._orratePriceLevel=Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+            rtn._orratePriceLevel=Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
             XmlNode XML_classRef; XmlElement XMLEL_classRef = node["ClassRef"]; if(XMLEL_classRef != null) { XML_classRef = XMLEL_classRef;
                 rtn._classRef=QBBaseRef.FromXml(XML_classRef);
             }

@@ -850,7 +850,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // The choice type is handed the whole line node, not a child, and looks for its own
             // alternatives there. A null result keeps the field null.
-            ORRatePriceLevel tempORRatePriceLevel = Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+            ORRatePriceLevel tempORRatePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
             if(tempORRatePriceLevel != null)
                 _val._orratePriceLevel = tempORRatePriceLevel;
 

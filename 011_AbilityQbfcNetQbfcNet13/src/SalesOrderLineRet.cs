@@ -388,7 +388,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// ORRate
-			result._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+			result._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
 
 			// ClassRef
 			{

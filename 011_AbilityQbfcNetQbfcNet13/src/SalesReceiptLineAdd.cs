@@ -517,7 +517,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 obj._unitOfMeasure = new QBStringType(false);
                 obj._unitOfMeasure.SetAsString(nodeUnitOfMeasure.InnerText);
             }
-            obj._orratePriceLevel = Ability.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
+            obj._orratePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
             System.Xml.XmlElement elemClassRef = node["ClassRef"];
             System.Xml.XmlNode nodeClassRef = elemClassRef;
             if ((elemClassRef != null)) {

@@ -464,7 +464,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Choice groups are always rebuilt from the whole line node, whether or not any of
             // their elements are present.
-            r._orratePriceLevel = ORRatePriceLevel.FromXml(node);
+            r._orratePriceLevel = Zenlenix.QbfcNet.QbfcNet13.ORRatePriceLevel.FromXml(node);
             tmpnode = node["ClassRef"];
             if (tmpnode != null)
             {
@@ -498,7 +498,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 r._inventorySiteLocationRef = QBBaseRef.FromXml(tmpnode);
             }
-            r._orserialLotNumber = ORSerialLotNumber.FromXml(node);
+            r._orserialLotNumber = Ability.QbfcNet.QbfcNet13.ORSerialLotNumber.FromXml(node);
             tmpnode = node["ServiceDate"];
             if (tmpnode != null)
             {

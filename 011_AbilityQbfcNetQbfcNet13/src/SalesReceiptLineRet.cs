@@ -561,7 +561,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// ORRate reads from the line node itself because its child elements are siblings of
 			// the other line fields. It is called even when neither choice is present.
-			retObj._orrate = Ability.QbfcNet.QbfcNet13.ORRate.FromXml(node);
+			retObj._orrate = Zenlenix.QbfcNet.QbfcNet13.ORRate.FromXml(node);
 			System.Xml.XmlElement refClassRef = node["ClassRef"];
 			if (null != refClassRef)
 			{

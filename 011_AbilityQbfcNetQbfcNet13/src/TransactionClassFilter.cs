@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
             TransactionClassFilter rec = new TransactionClassFilter(false);
             // The group reads from the same node it was given, not from a child, matching how
             // ToXml writes into the parent.
-            rec._ortransactionClassFilter = Ability.QbfcNet.QbfcNet13.ORTransactionClassFilter.FromXml(node);
+            rec._ortransactionClassFilter = Zenlenix.QbfcNet.QbfcNet13.ORTransactionClassFilter.FromXml(node);
             return rec;
         } // FromXml
     } // TransactionClassFilter

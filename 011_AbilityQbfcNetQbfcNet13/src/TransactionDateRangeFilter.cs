@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
             TransactionDateRangeFilter rec = new TransactionDateRangeFilter(false);
             // The group parses the same node, mirroring ToXml, which writes into the parent rather
             // than into a child element.
-            rec._ortransactionDateRangeFilter = Ability.QbfcNet.QbfcNet13.ORTransactionDateRangeFilter.FromXml(node);
+            rec._ortransactionDateRangeFilter = Zenlenix.QbfcNet.QbfcNet13.ORTransactionDateRangeFilter.FromXml(node);
             return rec;
         } // FromXml
     } // TransactionDateRangeFilter

@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
             TransactionEntityFilter rec = new TransactionEntityFilter(false);
             // The group reads from the same node, matching ToXml, which writes into the parent
             // rather than into a wrapper element.
-            rec._ortransactionEntityFilter = Ability.QbfcNet.QbfcNet13.ORTransactionEntityFilter.FromXml(node);
+            rec._ortransactionEntityFilter = Zenlenix.QbfcNet.QbfcNet13.ORTransactionEntityFilter.FromXml(node);
             return rec;
         } // FromXml
     } // TransactionEntityFilter

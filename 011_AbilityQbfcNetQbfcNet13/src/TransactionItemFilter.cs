@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
             TransactionItemFilter rec = new TransactionItemFilter(false);
             // The group parses this same node, since ToXml emits it into the parent rather than
             // into a child.
-            rec._ortransactionItemFilter = Ability.QbfcNet.QbfcNet13.ORTransactionItemFilter.FromXml(node);
+            rec._ortransactionItemFilter = Zenlenix.QbfcNet.QbfcNet13.ORTransactionItemFilter.FromXml(node);
             return rec;
         } // FromXml
     } // TransactionItemFilter

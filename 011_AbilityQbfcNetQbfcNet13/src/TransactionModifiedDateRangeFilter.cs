@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
             TransactionModifiedDateRangeFilter rec = new TransactionModifiedDateRangeFilter(false);
             // The group reads from the same node, the mirror of ToXml writing into the parent
             // rather than a child element.
-            rec._ortransactionModifiedDateRangeFilter = Ability.QbfcNet.QbfcNet13.ORTransactionModifiedDateRangeFilter.FromXml(node);
+            rec._ortransactionModifiedDateRangeFilter = Zenlenix.QbfcNet.QbfcNet13.ORTransactionModifiedDateRangeFilter.FromXml(node);
             return rec;
         } // FromXml
     } // TransactionModifiedDateRangeFilter

@@ -337,7 +337,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			XmlNode itemMetaDataNode = node["ItemMetaData"];
 			if (itemMetaDataNode != null) {
-				obj._itemMetaData = Ability.QbfcNet.QbfcNet13.ItemMetaData.FromXml(itemMetaDataNode);
+				obj._itemMetaData = Zenlenix.QbfcNet.QbfcNet13.ItemMetaData.FromXml(itemMetaDataNode);
 			}
 			XmlNode jobTypeMetaDataNode = node["JobTypeMetaData"];
 			if (jobTypeMetaDataNode != null) {
@@ -381,7 +381,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			XmlNode vehicleMetaDataNode = node["VehicleMetaData"];
 			if (vehicleMetaDataNode != null) {
-				obj._vehicleMetaData = Ability.QbfcNet.QbfcNet13.VehicleMetaData.FromXml(vehicleMetaDataNode);
+				obj._vehicleMetaData = Zenlenix.QbfcNet.QbfcNet13.VehicleMetaData.FromXml(vehicleMetaDataNode);
 			}
 			XmlNode vendorTypeMetaDataNode = node["VendorTypeMetaData"];
 			if (vendorTypeMetaDataNode != null) {

@@ -198,7 +198,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     }
     XmlNode child04 = node["ErrorRecovery"];
     if (child04 != null) {
-      obj._errorRecovery = ErrorRecovery.FromXml(child04);
+      obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(child04);
     }
       return obj;
     }

@@ -119,19 +119,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
     }
       // ORDateRangeFilter receives the whole node because its elements sit directly under the
       // filter, not in a wrapper.
-      obj._ordateRangeFilter = ORDateRangeFilter.FromXml(node);
+      obj._ordateRangeFilter = Ability.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
     XmlNode child01 = node["EntityFilter"];
     if (child01 != null) {
-      obj._entityFilter = EntityFilter.FromXml(child01);
+      obj._entityFilter = Ability.QbfcNet.QbfcNet13.EntityFilter.FromXml(child01);
     }
     XmlNode child02 = node["AccountFilter"];
     if (child02 != null) {
-      obj._accountFilter = AccountFilter.FromXml(child02);
+      obj._accountFilter = Ability.QbfcNet.QbfcNet13.AccountFilter.FromXml(child02);
     }
-      obj._orrefNumberFilter = ORRefNumberFilter.FromXml(node);
+      obj._orrefNumberFilter = Ability.QbfcNet.QbfcNet13.ORRefNumberFilter.FromXml(node);
     XmlNode child03 = node["CurrencyFilter"];
     if (child03 != null) {
-      obj._currencyFilter = CurrencyFilter.FromXml(child03);
+      obj._currencyFilter = Ability.QbfcNet.QbfcNet13.CurrencyFilter.FromXml(child03);
     }
       return obj;
     }

@@ -100,17 +100,17 @@ namespace Ability.QbfcNet.QbfcNet13 {
       obj._maxReturned = new QBIntType(false);
       obj._maxReturned.SetAsString(child00.InnerText);
     }
-      obj._ordateRangeFilter = ORDateRangeFilter.FromXml(node);
+      obj._ordateRangeFilter = Ability.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
     XmlNode child01 = node["EntityFilter"];
     if (child01 != null) {
-      obj._entityFilter = EntityFilter.FromXml(child01);
+      obj._entityFilter = Ability.QbfcNet.QbfcNet13.EntityFilter.FromXml(child01);
     }
       // The ref-number choice is read from the filter node itself for the same reason as the date
       // range.
-      obj._orrefNumberFilter = ORRefNumberFilter.FromXml(node);
+      obj._orrefNumberFilter = Ability.QbfcNet.QbfcNet13.ORRefNumberFilter.FromXml(node);
     XmlNode child02 = node["CurrencyFilter"];
     if (child02 != null) {
-      obj._currencyFilter = CurrencyFilter.FromXml(child02);
+      obj._currencyFilter = Ability.QbfcNet.QbfcNet13.CurrencyFilter.FromXml(child02);
     }
       return obj;
     }

@@ -100,18 +100,18 @@ namespace Ability.QbfcNet.QbfcNet13 {
       obj._maxReturned = new QBIntType(false);
       obj._maxReturned.SetAsString(child00.InnerText);
     }
-      obj._ordateRangeFilter = ORDateRangeFilter.FromXml(node);
+      obj._ordateRangeFilter = Ability.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
     XmlNode child01 = node["EntityFilter"];
     if (child01 != null) {
-      obj._entityFilter = EntityFilter.FromXml(child01);
+      obj._entityFilter = Ability.QbfcNet.QbfcNet13.EntityFilter.FromXml(child01);
     }
     XmlNode child02 = node["AccountFilter"];
     if (child02 != null) {
-      obj._accountFilter = AccountFilter.FromXml(child02);
+      obj._accountFilter = Ability.QbfcNet.QbfcNet13.AccountFilter.FromXml(child02);
     }
       // The ref-number choice is parsed from this node because its elements sit directly under the
       // filter.
-      obj._orrefNumberFilter = ORRefNumberFilter.FromXml(node);
+      obj._orrefNumberFilter = Ability.QbfcNet.QbfcNet13.ORRefNumberFilter.FromXml(node);
       return obj;
     }
 

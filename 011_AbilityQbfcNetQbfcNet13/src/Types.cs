@@ -377,6 +377,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		///<summary>This list type is used to specify which elements should be returned</summary>
 		IBSTRList IncludeRetElementList { get; }
 	}
+#if QBFC_REPEAT // repeat of the interfaces in IARRefundCreditCard*.cs (fuller): left out of the build
 	/// <summary>
 	/// Besides the created refund, the add response exposes ErrorRecovery. The query response shown
 	/// below does not.
@@ -415,6 +416,7 @@ namespace Ability.QbfcNet.QbfcNet13
 	{
 		IARRefundCreditCardRetList ARRefundCreditCardRetList { get; }
 	}
+#endif
 	/// <summary>
 	/// Returned refunds carry both TotalAmount and TotalAmountInHomeCurrency. ExchangeRate sits
 	/// between the two, and both totals are read-only values from the response.
@@ -797,6 +799,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		///<summary>Default value: True.</summary>
 		IQBBoolType AllowOverride { get; }
 	}
+#if QBFC_REPEAT // repeat of the interfaces in IBarCodeQuery.cs, IBarCodeQueryRs.cs (fuller): left out of the build
 	public interface IBarCodeQuery : IIteratorRq, IQBBase
 	{
 		IBSTRList BarCodeValueList { get; }
@@ -805,6 +808,7 @@ namespace Ability.QbfcNet.QbfcNet13
 	{
 		IBarCodeRetList BarCodeRetList { get; }
 	}
+#endif
 	public interface IBarCodeRet : IQBBase
 	{
 		IQBENListTypeType ListType { get; }

@@ -168,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13
         XmlNode uIExtensionSubscriptionRetNode = uIExtensionSubscriptionRetElement;
         if (uIExtensionSubscriptionRetElement != null)
       {
-        item._uiextensionSubscriptionRet = Ability.QbfcNet.QbfcNet13.UIExtensionSubscriptionRet.FromXml(uIExtensionSubscriptionRetNode);
+        item._uiextensionSubscriptionRet = Zenlenix.QbfcNet.QbfcNet13.UIExtensionSubscriptionRet.FromXml(uIExtensionSubscriptionRetNode);
       }
 
       return item;

@@ -187,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
         XmlNode unitOfMeasureSetRetNode = unitOfMeasureSetRetElement;
         if (unitOfMeasureSetRetElement != null)
       {
-        item._unitOfMeasureSetRet = Ability.QbfcNet.QbfcNet13.UnitOfMeasureSetRet.FromXml(unitOfMeasureSetRetNode);
+        item._unitOfMeasureSetRet = Zenlenix.QbfcNet.QbfcNet13.UnitOfMeasureSetRet.FromXml(unitOfMeasureSetRetNode);
       }
 
 

@@ -95,7 +95,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // nothing. The element is attached to parent first and then filled in by the entry
             // itself.
             if (_rateEntryList != null) {
-                foreach (var item in _rateEntryList) {
+                foreach (RateEntry item in _rateEntryList) {
                     var xtb = parent.OwnerDocument.CreateElement("RateEntry");
                     parent.AppendChild(xtb);
                     item.ToXml(xtb);
@@ -319,11 +319,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // Only the first WorkersCompCodeRet child is read.
             var xtb4 = node["WorkersCompCodeRet"];
             if (xtb4 != null) {
-                ret._workersCompCodeRet = WorkersCompCodeRet.FromXml(xtb4);
+                ret._workersCompCodeRet = Ability.QbfcNet.QbfcNet13.WorkersCompCodeRet.FromXml(xtb4);
             }
             var xtb5 = node["ErrorRecovery"];
             if (xtb5 != null) {
-                ret._errorRecovery = ErrorRecovery.FromXml(xtb5);
+                ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(xtb5);
             }
             return ret;
         }
@@ -478,7 +478,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
             // The name-filter choice reads its elements directly from the same node. Because of
             // that, it is always assigned, whatever the XML contains.
-            ret._ornameFilter = ORNameFilter.FromXml(node);
+            ret._ornameFilter = Ability.QbfcNet.QbfcNet13.ORNameFilter.FromXml(node);
             var xtb5 = node["FromEffectiveDate"];
             if (xtb5 != null) {
                 ret._fromEffectiveDate = new QBDateType(false);
@@ -608,7 +608,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // Each rate entry gets its own RateEntry element, appended before it is filled. An
             // empty list emits nothing.
             if (_rateEntryList != null) {
-                foreach (var item in _rateEntryList) {
+                foreach (RateEntry item in _rateEntryList) {
                     var xtb = parent.OwnerDocument.CreateElement("RateEntry");
                     parent.AppendChild(xtb);
                     item.ToXml(xtb);
@@ -822,11 +822,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
             var xtb4 = node["WorkersCompCodeRet"];
             if (xtb4 != null) {
-                ret._workersCompCodeRet = WorkersCompCodeRet.FromXml(xtb4);
+                ret._workersCompCodeRet = Ability.QbfcNet.QbfcNet13.WorkersCompCodeRet.FromXml(xtb4);
             }
             var xtb5 = node["ErrorRecovery"];
             if (xtb5 != null) {
-                ret._errorRecovery = ErrorRecovery.FromXml(xtb5);
+                ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(xtb5);
             }
             return ret;
         }
@@ -911,7 +911,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 ret._metaData.SetAsString(xta0.Value);
             }
             // The query choice reads from the same node, and it is always assigned.
-            ret._orworkersCompCodeQuery = ORWorkersCompCodeQuery.FromXml(node);
+            ret._orworkersCompCodeQuery = Ability.QbfcNet.QbfcNet13.ORWorkersCompCodeQuery.FromXml(node);
             // Zero IncludeRetElement children leave the list null.
             var xtblst1 = node.SelectNodes("IncludeRetElement");
             if (xtblst1 != null && xtblst1.Count > 0) {

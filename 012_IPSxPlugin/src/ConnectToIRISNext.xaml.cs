@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using IPSxControls;
 using DrareNo;
-using IPSxPlugin.Input;
 using IPSxCore;
 using WPFLocalizeExtension.Engine;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using IPSxControls;
-using IPSxPlugin.Input;
 using DrareNo;
 using IPSxCore;
 using WPFLocalizeExtension.Engine;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using IPSxControls;
 using DrareNo;
-using IPSxPlugin.Input;
 using IPSxCore;
 using WPFLocalizeExtension.Engine;
 

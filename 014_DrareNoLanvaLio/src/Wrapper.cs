@@ -785,6 +785,7 @@ internal class Wrapper : OAuthWebWrapper {
         try {
             batch = GetStandardImportBatch(rule);
         } catch (ICException) {
+            _sbatches.Remove(rule);
             return true;
         }
 

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using DrareNo.Base;
-using Interop.QBFC13;
+using Ability.QbfcNet.QbfcNet13;
 using DrareNo;
 using Config = DrareNo.QuickBooks.Config;
 

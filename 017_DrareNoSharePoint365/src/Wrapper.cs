@@ -23,7 +23,7 @@ namespace DrareNo.SharePoint365
         private Dictionary<string, string> _drives;
         private Dictionary<string, List<ObjectType>> _objectTypes;
         private Dictionary<string, List<IndexField>> _indexFields;
-        private Dictionary<string, List<string>> _choices;
+        private Dictionary<string, List<string>> _choices = new Dictionary<string, List<string>>();
         private OAuthBrokerDelegateBase _oauthBrokerDelegate;
 
         private string _server = "";
@@ -1157,7 +1157,7 @@ namespace DrareNo.SharePoint365
                                             // it at the file length, so the last chunk is shorter.
                                             // With 10,000,000 bytes, after endOffset 8388607 the
                                             // next window is 8388608 to 9999999.
-                                            nextOffset = (endOffset + 4194304) < localFileLength ? endOffset + 4194304 : (int)localFileLength;
+                                            nextOffset = (endOffset + 1 + 4194304) < localFileLength ? endOffset + 1 + 4194304 : (int)localFileLength;
                                             offset = endOffset + 1;
 
                                             endOffset = (nextOffset - 1);
@@ -1525,7 +1525,7 @@ namespace DrareNo.SharePoint365
 
                         DateTime date = Tools.CreateDateTime(expression);
 
-                        indexCard.Add(indexField.Name, string.Format("{0:yyyy}-{1:MM}-{2:dd}T{3:hh}:{4:mm}:{5:ss}Z", date, date, date, date, date, date));
+                        indexCard.Add(indexField.Name, string.Format("{0:yyyy}-{1:MM}-{2:dd}T{3:HH}:{4:mm}:{5:ss}Z", date, date, date, date, date, date));
                     }
                     else if (indexField.Type.Equals("Money", StringComparison.InvariantCultureIgnoreCase) || indexField.Type.Equals("Double", StringComparison.InvariantCultureIgnoreCase) || indexField.Type.Equals("Currency", StringComparison.InvariantCultureIgnoreCase))
                     {

@@ -4,6 +4,7 @@
 // Put) and answers from them. Errors are JSON {nature, message, details}. It reads HTTP itself over a
 // TcpListener: Mono's HttpListener refuses a POST without Content-Length, which is how Mono's
 // HttpWebRequest sends a POST with no body (commit, rollback).
+// The browser sign-in page (GET /pulse_auth/signin) signs in without asking and redirects back.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -76,6 +77,18 @@ namespace LanvaLioServer
             }
         }
 
+        /// <summary>The resource kept at <paramref name="path"/> (below /ws/api/rest/, e.g. ".../unit/code(U1)"), or null.</summary>
+        public JObject Get(string path)
+        {
+            var slash = path.LastIndexOf('/');
+            var code = CodeSegment.Match(path.Substring(slash + 1));
+            JObject item;
+            lock (sync)
+            {
+                return code.Success && Collection(path.Substring(0, slash)).TryGetValue(code.Groups[1].Value, out item) ? item : null;
+            }
+        }
+
         /// <summary>Makes every later REST request whose path contains <paramref name="pathPart"/> fail with <paramref name="nature"/>.</summary>
         public void Fail(string pathPart, string nature)
         {
@@ -138,6 +151,11 @@ namespace LanvaLioServer
                 var rawPath = request.RawUrl.Split('?')[0];
                 var query = request.RawUrl.Contains("?") ? request.RawUrl.Substring(request.RawUrl.IndexOf('?') + 1) : "";
                 var body = request.Body;
+                if (rawPath == AuthPrefix + "signin")
+                {
+                    SignInPage(ParseQuery(query), response);
+                    return;
+                }
                 lock (sync)
                 {
                     if (rawPath.StartsWith(AuthPrefix))
@@ -216,6 +234,24 @@ namespace LanvaLioServer
                     return;
             }
             response.StatusCode = 401;
+        }
+
+        /// <summary>
+        /// The browser sign-in page: it signs the user in without asking and sends the browser back
+        /// to Redirect with a new authorization code and the State it was given.
+        /// </summary>
+        private void SignInPage(Dictionary<string, string> query, Exchange response)
+        {
+            var code = Guid.NewGuid().ToString("N");
+            string state;
+            query.TryGetValue("State", out state);
+            lock (sync)
+            {
+                Requests.Add("GET signin");
+                AuthorizationCodes.Add(code);
+            }
+            response.StatusCode = 302;
+            response.ResponseHeaders["Location"] = query["Redirect"] + "?code=" + code + "&state=" + Uri.EscapeDataString(state ?? "");
         }
 
         private void Tokens(Exchange response, bool withRefreshToken)

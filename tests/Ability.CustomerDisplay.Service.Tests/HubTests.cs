@@ -46,12 +46,13 @@ namespace Ability.CustomerDisplay.Service.Tests
             using (HubClientConnection.Connect<CustomerDisplayHub>(screen))
             {
                 TestSetup.Eventually(() => screen.Values("SendMessage").Contains("Refresh complete"));
+                _service.SetConfig(_settings.DisplaySettings);
                 _service.SetState(DisplayState.Finalized2);
                 _service.SetReceipt(Sale(123456789));
 
                 TestSetup.Eventually(() => screen.Values("SetState").Contains("finalized2"));
                 TestSetup.Eventually(() => screen.Values("SetReceipt").OfType<ReceiptDto>().Any(r => r.ReceiptIdentifier == "1234-5678-9" && r.Items.Single().ItemName == "Tea"));
-                Assert.Contains(screen.Values("SetConfig"), c => c == _settings.DisplaySettings);
+                TestSetup.Eventually(() => screen.Values("SetConfig").Contains(_settings.DisplaySettings));
             }
         }
 

@@ -43,6 +43,8 @@ namespace DrareNo.Api
         /// </summary>
         public bool Initialize(string configFile, string logFile, string section)
         {
+            if (_output == null)
+                return false;
             if (!string.IsNullOrEmpty(section))
                 _output.Config.Section = section;
             return _output.Initialize(configFile, logFile);

@@ -51,15 +51,23 @@ namespace DrareNo.Base
         /// </summary>
         public void Login(string path, string user)
         {
-            _path = path;
-            _user = user;
-            _stored = true;
-            if (!(Delegate.SetTokens(path, user) && Delegate.CheckAccessToken()))
+            if (!(UseStoredTokens(path, user) && Delegate.CheckAccessToken()))
             {
                 Authorize();
                 Delegate.SaveTokens(path, user);
             }
             AuthorizationCompleted?.Invoke(this, new AuthorizationArgs());
+        }
+
+        /// <summary>
+        /// Takes the tokens stored for the user; tokens refreshed later are stored back there.
+        /// </summary>
+        internal bool UseStoredTokens(string path, string user)
+        {
+            _path = path;
+            _user = user;
+            _stored = true;
+            return Delegate.SetTokens(path, user);
         }
 
         private void Authorize()

@@ -70,7 +70,7 @@ namespace DrareNo.Base
         public override bool IsValid()
         {
             OAuthBrokerDelegateBase brokerDelegate = OAuthBrokerDelegate;
-            if (!brokerDelegate.HasTokens() && !(OauthString != null ? brokerDelegate.SetTokens(OauthString) : brokerDelegate.SetTokens(OauthPath, OauthUser)))
+            if (!brokerDelegate.HasTokens() && !(OauthString != null ? brokerDelegate.SetTokens(OauthString) : OAuthBroker.UseStoredTokens(OauthPath, OauthUser)))
                 return false;
             return brokerDelegate.CheckAccessToken();
         }

@@ -43,8 +43,10 @@ namespace DrareNo.LanvaLio.Model
         }
     }
 
+    [DataContract]
     public class AuthorizationCode
     {
+        [DataMember(EmitDefaultValue = false, Name = ("code"))]
         public string Code { get; set; }
     }
 }

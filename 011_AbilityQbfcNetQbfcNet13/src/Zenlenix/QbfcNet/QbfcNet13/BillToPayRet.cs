@@ -62,7 +62,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal static BillToPayRet FromXml(XmlNode node)
 		{
 			BillToPayRet obj = new BillToPayRet(false);
-			obj._orbillToPayRet = global::Zenlenix.QbfcNet.QbfcNet13.ORBillToPayRet.FromXml(node);
+			obj._orbillToPayRet = global::Ability.QbfcNet.QbfcNet13.ORBillToPayRet.FromXml(node);
 			return obj;
 		}
 

@@ -258,14 +258,14 @@ public class CustomerModRs : ICustomerModRs, IResponse
 			XmlNode CustomerRetNode = node["CustomerRet"];
 			if (CustomerRetNode != null)
 				{
-				newObj._customerRet = Zenlenix.QbfcNet.QbfcNet13.CustomerRet.FromXml(CustomerRetNode);
+				newObj._customerRet = Ability.QbfcNet.QbfcNet13.CustomerRet.FromXml(CustomerRetNode);
 				
 				}
 			
 			XmlNode ErrorRecoveryNode = node["ErrorRecovery"];
 			if (ErrorRecoveryNode != null)
 				{
-				newObj._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecoveryNode);
+				newObj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecoveryNode);
 				
 				}
 			

@@ -254,14 +254,14 @@ public class CustomerMsgAddRs : ICustomerMsgAddRs, IResponse
 			XmlNode CustomerMsgRetNode = node["CustomerMsgRet"];
 			if (CustomerMsgRetNode != null)
 				{
-				newObj._customerMsgRet = Zenlenix.QbfcNet.QbfcNet13.CustomerMsgRet.FromXml(CustomerMsgRetNode);
+				newObj._customerMsgRet = Ability.QbfcNet.QbfcNet13.CustomerMsgRet.FromXml(CustomerMsgRetNode);
 				
 				}
 			
 			XmlNode ErrorRecoveryNode = node["ErrorRecovery"];
 			if (ErrorRecoveryNode != null)
 				{
-				newObj._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecoveryNode);
+				newObj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecoveryNode);
 				
 				}
 			

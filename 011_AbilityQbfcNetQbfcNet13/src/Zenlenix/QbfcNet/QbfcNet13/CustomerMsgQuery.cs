@@ -136,7 +136,7 @@ public class CustomerMsgQuery : ICustomerMsgQuery, IQBBase
 			
 			// ORListQuery is always rebuilt from this node, since its choice elements sit directly
 			// under it.
-			newObj._orlistQuery = Zenlenix.QbfcNet.QbfcNet13.ORListQuery.FromXml(node);
+			newObj._orlistQuery = Ability.QbfcNet.QbfcNet13.ORListQuery.FromXml(node);
 			
 			XmlNodeList includeRetElementListList = node.SelectNodes("IncludeRetElement");
 			if ((includeRetElementListList != null) && (includeRetElementListList.Count > 0))

@@ -220,7 +220,7 @@ public class CustomerQuery : ICustomerQuery, IIteratorRq, IQBBase
 			
 			// The filter is always rebuilt from this node, since its elements sit directly under
 			// the query.
-			newObj._orcustomerListQuery = Zenlenix.QbfcNet.QbfcNet13.ORCustomerListQuery.FromXml(node);
+			newObj._orcustomerListQuery = Ability.QbfcNet.QbfcNet13.ORCustomerListQuery.FromXml(node);
 			
 			XmlNodeList includeRetElementListList = node.SelectNodes("IncludeRetElement");
 			if ((includeRetElementListList != null) && (includeRetElementListList.Count > 0))

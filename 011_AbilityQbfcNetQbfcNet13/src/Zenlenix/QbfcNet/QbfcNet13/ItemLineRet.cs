@@ -538,7 +538,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			// This is called on the line node itself, not on a child, because the OR choice
 			// elements sit directly under the line. It is called whether or not either choice is
 			// present.
-			obj._orserialLotNumber = Zenlenix.QbfcNet.QbfcNet13.ORSerialLotNumber.FromXml(node);
+			obj._orserialLotNumber = Ability.QbfcNet.QbfcNet13.ORSerialLotNumber.FromXml(node);
 
 			if ((childNode = node["Desc"]) != null)
 			{

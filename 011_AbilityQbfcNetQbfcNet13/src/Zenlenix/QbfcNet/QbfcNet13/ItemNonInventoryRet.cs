@@ -616,7 +616,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 			// This is read from the item node itself, because the OR choice elements are its
 			// direct children. It runs whether or not either choice appears.
-			obj._orsalesPurchase = Zenlenix.QbfcNet.QbfcNet13.ORSalesPurchase.FromXml(node);
+			obj._orsalesPurchase = Ability.QbfcNet.QbfcNet13.ORSalesPurchase.FromXml(node);
 
 			if ((childNode = node["ExternalGUID"]) != null)
 			{

@@ -113,19 +113,19 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
             ORReportData or = new ORReportData(false);
 
             if (node.Name == "DataRow") {
-                or._dataRow = Zenlenix.QbfcNet.QbfcNet13.DataRow.FromXml(node);
+                or._dataRow = Ability.QbfcNet.QbfcNet13.DataRow.FromXml(node);
                 or._orType = ENORReportData.orrdDataRow;
             }
             if (node.Name == "TextRow") {
-                or._textRow = Zenlenix.QbfcNet.QbfcNet13.TextRow.FromXml(node);
+                or._textRow = Ability.QbfcNet.QbfcNet13.TextRow.FromXml(node);
                 or._orType = ENORReportData.orrdTextRow;
             }
             if (node.Name == "SubtotalRow") {
-                or._subtotalRow = Zenlenix.QbfcNet.QbfcNet13.SubtotalRow.FromXml(node);
+                or._subtotalRow = Ability.QbfcNet.QbfcNet13.SubtotalRow.FromXml(node);
                 or._orType = ENORReportData.orrdSubtotalRow;
             }
             if (node.Name == "TotalRow") {
-                or._totalRow = Zenlenix.QbfcNet.QbfcNet13.TotalRow.FromXml(node);
+                or._totalRow = Ability.QbfcNet.QbfcNet13.TotalRow.FromXml(node);
                 or._orType = ENORReportData.orrdTotalRow;
             }
 

@@ -129,14 +129,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeListIDWithChildren = elementListIDWithChildren;
       if (elementListIDWithChildren != null) {
         result._listIDWithChildren = new QBIDType(false);
-        ((IQBBase)result._listIDWithChildren).SetAsString(nodeListIDWithChildren.InnerText);
+        result._listIDWithChildren.SetAsString(nodeListIDWithChildren.InnerText);
         result._orType = ENORTransactionClassFilter.ortcfListIDWithChildren;
       }
       XmlElement elementFullNameWithChildren = node["FullNameWithChildren"];
       XmlNode nodeFullNameWithChildren = elementFullNameWithChildren;
       if (elementFullNameWithChildren != null) {
         result._fullNameWithChildren = new QBStringType(false);
-        ((IQBBase)result._fullNameWithChildren).SetAsString(nodeFullNameWithChildren.InnerText);
+        result._fullNameWithChildren.SetAsString(nodeFullNameWithChildren.InnerText);
         result._orType = ENORTransactionClassFilter.ortcfFullNameWithChildren;
       }
       return result;

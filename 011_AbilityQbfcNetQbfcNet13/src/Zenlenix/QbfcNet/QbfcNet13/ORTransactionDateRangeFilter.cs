@@ -67,13 +67,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     /// </summary>
     internal static ORTransactionDateRangeFilter FromXml(XmlNode node) {
       ORTransactionDateRangeFilter result = new ORTransactionDateRangeFilter(false);
-      result._txnDateRange = Zenlenix.QbfcNet.QbfcNet13.TxnDateRange.FromXml(node);
+      result._txnDateRange = Ability.QbfcNet.QbfcNet13.TxnDateRange.FromXml(node);
       result._orType = ENORTransactionDateRangeFilter.ortdrfTxnDateRange;
       XmlElement elementDateMacro = node["DateMacro"];
       XmlNode nodeDateMacro = elementDateMacro;
       if (elementDateMacro != null) {
         result._dateMacro = new QBENDateMacroType(false);
-        ((IQBBase)result._dateMacro).SetAsString(nodeDateMacro.InnerText);
+        result._dateMacro.SetAsString(nodeDateMacro.InnerText);
         result._orType = ENORTransactionDateRangeFilter.ortdrfDateMacro;
       }
       return result;

@@ -124,7 +124,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeEntityTypeFilter = elementEntityTypeFilter;
       if (elementEntityTypeFilter != null) {
         result._entityTypeFilter = new QBENEntityTypeFilterType(false);
-        ((IQBBase)result._entityTypeFilter).SetAsString(nodeEntityTypeFilter.InnerText);
+        result._entityTypeFilter.SetAsString(nodeEntityTypeFilter.InnerText);
         result._orType = ENORTransactionEntityFilter.ortefEntityTypeFilter;
       }
       XmlNodeList nodeListID = node.SelectNodes("ListID");
@@ -150,14 +150,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeListIDWithChildren = elementListIDWithChildren;
       if (elementListIDWithChildren != null) {
         result._listIDWithChildren = new QBIDType(false);
-        ((IQBBase)result._listIDWithChildren).SetAsString(nodeListIDWithChildren.InnerText);
+        result._listIDWithChildren.SetAsString(nodeListIDWithChildren.InnerText);
         result._orType = ENORTransactionEntityFilter.ortefListIDWithChildren;
       }
       XmlElement elementFullNameWithChildren = node["FullNameWithChildren"];
       XmlNode nodeFullNameWithChildren = elementFullNameWithChildren;
       if (elementFullNameWithChildren != null) {
         result._fullNameWithChildren = new QBStringType(false);
-        ((IQBBase)result._fullNameWithChildren).SetAsString(nodeFullNameWithChildren.InnerText);
+        result._fullNameWithChildren.SetAsString(nodeFullNameWithChildren.InnerText);
         result._orType = ENORTransactionEntityFilter.ortefFullNameWithChildren;
       }
       return result;

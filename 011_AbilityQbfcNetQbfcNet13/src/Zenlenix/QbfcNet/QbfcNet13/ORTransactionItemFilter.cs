@@ -122,7 +122,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeItemTypeFilter = elementItemTypeFilter;
       if (elementItemTypeFilter != null) {
         result._itemTypeFilter = new QBENItemTypeFilterType(false);
-        ((IQBBase)result._itemTypeFilter).SetAsString(nodeItemTypeFilter.InnerText);
+        result._itemTypeFilter.SetAsString(nodeItemTypeFilter.InnerText);
         result._orType = ENORTransactionItemFilter.ortifItemTypeFilter;
       }
       XmlNodeList nodeListID = node.SelectNodes("ListID");
@@ -148,14 +148,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeListIDWithChildren = elementListIDWithChildren;
       if (elementListIDWithChildren != null) {
         result._listIDWithChildren = new QBIDType(false);
-        ((IQBBase)result._listIDWithChildren).SetAsString(nodeListIDWithChildren.InnerText);
+        result._listIDWithChildren.SetAsString(nodeListIDWithChildren.InnerText);
         result._orType = ENORTransactionItemFilter.ortifListIDWithChildren;
       }
       XmlElement elementFullNameWithChildren = node["FullNameWithChildren"];
       XmlNode nodeFullNameWithChildren = elementFullNameWithChildren;
       if (elementFullNameWithChildren != null) {
         result._fullNameWithChildren = new QBStringType(false);
-        ((IQBBase)result._fullNameWithChildren).SetAsString(nodeFullNameWithChildren.InnerText);
+        result._fullNameWithChildren.SetAsString(nodeFullNameWithChildren.InnerText);
         result._orType = ENORTransactionItemFilter.ortifFullNameWithChildren;
       }
       return result;

@@ -74,13 +74,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     /// </summary>
     internal static ORTransactionModifiedDateRangeFilter FromXml(XmlNode node) {
       ORTransactionModifiedDateRangeFilter result = new ORTransactionModifiedDateRangeFilter(false);
-      result._modifiedDateRange = Zenlenix.QbfcNet.QbfcNet13.ModifiedDateRange.FromXml(node);
+      result._modifiedDateRange = Ability.QbfcNet.QbfcNet13.ModifiedDateRange.FromXml(node);
       result._orType = ENORTransactionModifiedDateRangeFilter.ortmdrfModifiedDateRange;
       XmlElement elementDateMacro = node["DateMacro"];
       XmlNode nodeDateMacro = elementDateMacro;
       if (elementDateMacro != null) {
         result._dateMacro = new QBENDateMacroType(false);
-        ((IQBBase)result._dateMacro).SetAsString(nodeDateMacro.InnerText);
+        result._dateMacro.SetAsString(nodeDateMacro.InnerText);
         result._orType = ENORTransactionModifiedDateRangeFilter.ortmdrfDateMacro;
       }
       return result;

@@ -66,13 +66,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     /// </summary>
     internal static ORTxnDateRangeFilter FromXml(XmlNode node) {
       ORTxnDateRangeFilter result = new ORTxnDateRangeFilter(false);
-      result._txnDateFilter = Zenlenix.QbfcNet.QbfcNet13.TxnDateFilter.FromXml(node);
+      result._txnDateFilter = Ability.QbfcNet.QbfcNet13.TxnDateFilter.FromXml(node);
       result._orType = ENORTxnDateRangeFilter.ortdrfTxnDateFilter;
       XmlElement elementDateMacro = node["DateMacro"];
       XmlNode nodeDateMacro = elementDateMacro;
       if (elementDateMacro != null) {
         result._dateMacro = new QBENDateMacroType(false);
-        ((IQBBase)result._dateMacro).SetAsString(nodeDateMacro.InnerText);
+        result._dateMacro.SetAsString(nodeDateMacro.InnerText);
         result._orType = ENORTxnDateRangeFilter.ortdrfDateMacro;
       }
       return result;

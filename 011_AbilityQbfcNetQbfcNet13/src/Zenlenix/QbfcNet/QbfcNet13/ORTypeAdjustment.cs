@@ -96,7 +96,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlElement elementQuantityAdjustment = node["QuantityAdjustment"];
       XmlNode nodeQuantityAdjustment = elementQuantityAdjustment;
       if (elementQuantityAdjustment != null) {
-        result._quantityAdjustment = Zenlenix.QbfcNet.QbfcNet13.QuantityAdjustment.FromXml(nodeQuantityAdjustment);
+        result._quantityAdjustment = Ability.QbfcNet.QbfcNet13.QuantityAdjustment.FromXml(nodeQuantityAdjustment);
         result._orType = ENORTypeAdjustment.ortaQuantityAdjustment;
       }
       XmlElement elementValueAdjustment = node["ValueAdjustment"];
@@ -108,13 +108,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlElement elementSerialNumberAdjustment = node["SerialNumberAdjustment"];
       XmlNode nodeSerialNumberAdjustment = elementSerialNumberAdjustment;
       if (elementSerialNumberAdjustment != null) {
-        result._serialNumberAdjustment = Zenlenix.QbfcNet.QbfcNet13.SerialNumberAdjustment.FromXml(nodeSerialNumberAdjustment);
+        result._serialNumberAdjustment = Ability.QbfcNet.QbfcNet13.SerialNumberAdjustment.FromXml(nodeSerialNumberAdjustment);
         result._orType = ENORTypeAdjustment.ortaSerialNumberAdjustment;
       }
       XmlElement elementLotNumberAdjustment = node["LotNumberAdjustment"];
       XmlNode nodeLotNumberAdjustment = elementLotNumberAdjustment;
       if (elementLotNumberAdjustment != null) {
-        result._lotNumberAdjustment = Zenlenix.QbfcNet.QbfcNet13.LotNumberAdjustment.FromXml(nodeLotNumberAdjustment);
+        result._lotNumberAdjustment = Ability.QbfcNet.QbfcNet13.LotNumberAdjustment.FromXml(nodeLotNumberAdjustment);
         result._orType = ENORTypeAdjustment.ortaLotNumberAdjustment;
       }
       return result;

@@ -66,12 +66,12 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeSerialNumber = elementSerialNumber;
       if (elementSerialNumber != null) {
         result._serialNumber = new QBStringType(false);
-        ((IQBBase)result._serialNumber).SetAsString(nodeSerialNumber.InnerText);
+        result._serialNumber.SetAsString(nodeSerialNumber.InnerText);
         result._orType = ENORTypeAdjustmentMod.ortamSerialNumber;
       }
       // LotAdjustment is always parsed and always sets ortype afterward, so ortype ends as
       // ortamLotAdjustment even when SerialNumber was found.
-      result._lotAdjustment = Zenlenix.QbfcNet.QbfcNet13.LotAdjustment.FromXml(node);
+      result._lotAdjustment = Ability.QbfcNet.QbfcNet13.LotAdjustment.FromXml(node);
       result._orType = ENORTypeAdjustmentMod.ortamLotAdjustment;
       return result;
     }

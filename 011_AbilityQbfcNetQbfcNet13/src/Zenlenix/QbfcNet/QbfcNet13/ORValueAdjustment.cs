@@ -77,14 +77,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       XmlNode nodeNewValue = elementNewValue;
       if (elementNewValue != null) {
         result._newValue = new QBAmountType(false);
-        ((IQBBase)result._newValue).SetAsString(nodeNewValue.InnerText);
+        result._newValue.SetAsString(nodeNewValue.InnerText);
         result._orType = ENORValueAdjustment.orvaNewValue;
       }
       XmlElement elementValueDifference = node["ValueDifference"];
       XmlNode nodeValueDifference = elementValueDifference;
       if (elementValueDifference != null) {
         result._valueDifference = new QBAmountType(false);
-        ((IQBBase)result._valueDifference).SetAsString(nodeValueDifference.InnerText);
+        result._valueDifference.SetAsString(nodeValueDifference.InnerText);
         result._orType = ENORValueAdjustment.orvaValueDifference;
       }
       return result;

@@ -500,7 +500,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				target._classRef = QBBaseRef.FromXml(ClassRefNode);
 			// Called on the whole node rather than on a child element, because the choice looks
 			// for whichever of its alternative element names is present.
-			target._orinventorySiteORShipToEntity = nsQBFC.ORInventorySiteORShipToEntity.FromXml(node);
+			target._orinventorySiteORShipToEntity = Ability.QbfcNet.QbfcNet13.ORInventorySiteORShipToEntity.FromXml(node);
 			XmlNode TemplateRefNode = node["TemplateRef"];
 			if (TemplateRefNode != null)
 				target._templateRef = QBBaseRef.FromXml(TemplateRefNode);

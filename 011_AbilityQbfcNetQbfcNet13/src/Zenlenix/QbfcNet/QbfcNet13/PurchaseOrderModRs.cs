@@ -181,10 +181,10 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			}
 			XmlNode PurchaseOrderRetNode = node["PurchaseOrderRet"];
 			if (PurchaseOrderRetNode != null)
-				target._purchaseOrderRet = nsQBFC.PurchaseOrderRet.FromXml(PurchaseOrderRetNode);
+				target._purchaseOrderRet = Ability.QbfcNet.QbfcNet13.PurchaseOrderRet.FromXml(PurchaseOrderRetNode);
 			XmlNode ErrorRecoveryNode = node["ErrorRecovery"];
 			if (ErrorRecoveryNode != null)
-				target._errorRecovery = nsQBFC.ErrorRecovery.FromXml(ErrorRecoveryNode);
+				target._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(ErrorRecoveryNode);
 			return target;
 		}
 	}

@@ -284,7 +284,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			
 			// Called with the request node itself, since the or-aggregate's elements sit directly
 			// under it.
-			obj._ortxnQuery = Zenlenix.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
+			obj._ortxnQuery = Ability.QbfcNet.QbfcNet13.ORTxnQuery.FromXml(node);
 			
 			XmlElement includeLineItemsElement = node["IncludeLineItems"];
 			if(includeLineItemsElement != null)

@@ -370,7 +370,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement creditCardTxnInfoElement = node["CreditCardTxnInfo"];
 			if(creditCardTxnInfoElement != null)
 			{
-				obj._creditCardTxnInfo = Zenlenix.QbfcNet.QbfcNet13.CreditCardTxnInfo.FromXml(creditCardTxnInfoElement);
+				obj._creditCardTxnInfo = Ability.QbfcNet.QbfcNet13.CreditCardTxnInfo.FromXml(creditCardTxnInfoElement);
 			}
 			XmlElement externalGUIDElement = node["ExternalGUID"];
 			if(externalGUIDElement != null)
@@ -381,7 +381,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			
 			// Called with the request node itself, since the payment-application elements sit
 			// directly under it.
-			obj._orapplyPayment = Zenlenix.QbfcNet.QbfcNet13.ORApplyPayment.FromXml(node);
+			obj._orapplyPayment = Ability.QbfcNet.QbfcNet13.ORApplyPayment.FromXml(node);
 			
 			// Reads IncludeRetElement only from direct children of the request node.
 			XmlNodeList includeRetElementNodeList = node.SelectNodes("IncludeRetElement");

@@ -312,13 +312,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement receivePaymentRetElement = node["ReceivePaymentRet"];
 			if(receivePaymentRetElement != null)
 			{
-				obj._receivePaymentRet = Zenlenix.QbfcNet.QbfcNet13.ReceivePaymentRet.FromXml(receivePaymentRetElement); 
+				obj._receivePaymentRet = Ability.QbfcNet.QbfcNet13.ReceivePaymentRet.FromXml(receivePaymentRetElement); 
 			}
 			// Only the first ErrorRecovery child is read.
 			XmlElement errorRecoveryElement = node["ErrorRecovery"];
 			if(errorRecoveryElement != null)
 			{
-				obj._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(errorRecoveryElement); 
+				obj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(errorRecoveryElement); 
 			}
 			return obj;
 		}

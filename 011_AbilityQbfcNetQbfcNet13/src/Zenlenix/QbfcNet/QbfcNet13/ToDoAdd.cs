@@ -236,7 +236,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 			}
             // Called on the whole node because ORListRef reads its own child elements, the same
             // way its ToXml writes them.
-            ret._orlistRef = Zenlenix.QbfcNet.QbfcNet13.ORListRef.FromXml(node);
+            ret._orlistRef = Ability.QbfcNet.QbfcNet13.ORListRef.FromXml(node);
 			System.Xml.XmlElement _isDoneNode = node["IsDone"];
 			System.Xml.XmlNode _tmp_IsDone;
 			if (null != (_tmp_IsDone = _isDoneNode)) {

@@ -167,12 +167,12 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 			System.Xml.XmlElement _toDoRetNode = node["ToDoRet"];
 			System.Xml.XmlNode _tmp_toDoRet;
 			if (null != (_tmp_toDoRet = _toDoRetNode)) {
-				ret._toDoRet = Zenlenix.QbfcNet.QbfcNet13.ToDoRet.FromXml(_tmp_toDoRet);
+				ret._toDoRet = Ability.QbfcNet.QbfcNet13.ToDoRet.FromXml(_tmp_toDoRet);
 			}
 			System.Xml.XmlElement _errorRecoveryNode = node["ErrorRecovery"];
 			System.Xml.XmlNode _tmp_errorRecovery;
 			if (null != (_tmp_errorRecovery = _errorRecoveryNode)) {
-				ret._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(_tmp_errorRecovery);
+				ret._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(_tmp_errorRecovery);
 			}
             return ret;
         }

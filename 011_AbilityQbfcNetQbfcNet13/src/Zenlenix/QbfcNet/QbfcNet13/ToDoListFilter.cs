@@ -173,7 +173,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				ret._toModifiedDate.SetAsString(_tmp_ToModifiedDate.InnerText);
 			}
             // Gets the whole node, since ORNameFilter picks out its own child elements.
-            ret._ornameFilter = Zenlenix.QbfcNet.QbfcNet13.ORNameFilter.FromXml(node);
+            ret._ornameFilter = Ability.QbfcNet.QbfcNet13.ORNameFilter.FromXml(node);
 			System.Xml.XmlElement _doneStatusNode = node["DoneStatus"];
 			System.Xml.XmlNode _tmp_DoneStatus;
 			if (null != (_tmp_DoneStatus = _doneStatusNode)) {

@@ -279,7 +279,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				ret._priority.SetAsString(_tmp_Priority.InnerText);
 			}
             // Called on the whole node so ORListRef can find its own children.
-            ret._orlistRef = Zenlenix.QbfcNet.QbfcNet13.ORListRef.FromXml(node);
+            ret._orlistRef = Ability.QbfcNet.QbfcNet13.ORListRef.FromXml(node);
 			System.Xml.XmlElement _isDoneNode = node["IsDone"];
 			System.Xml.XmlNode _tmp_IsDone;
 			if (null != (_tmp_IsDone = _isDoneNode)) {

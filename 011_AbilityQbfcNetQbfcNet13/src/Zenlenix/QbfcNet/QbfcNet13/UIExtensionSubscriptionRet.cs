@@ -152,11 +152,11 @@ namespace Zenlenix.QbfcNet.QbfcNet13
             }
             if ((tmp = node["COMCallbackInfo"]) != null)
             {
-                val._comcallbackInfo = Zenlenix.QbfcNet.QbfcNet13.COMCallbackInfo.FromXml(tmp);
+                val._comcallbackInfo = Ability.QbfcNet.QbfcNet13.COMCallbackInfo.FromXml(tmp);
             }
             if ((tmp = node["MenuExtensionSubscription"]) != null)
             {
-                val._menuExtensionSubscription = Zenlenix.QbfcNet.QbfcNet13.MenuExtensionSubscription.FromXml(tmp);
+                val._menuExtensionSubscription = Ability.QbfcNet.QbfcNet13.MenuExtensionSubscription.FromXml(tmp);
             }
 
 

@@ -245,7 +245,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlNode subnode8 = node["BaseUnit"];
 			if (subnode8 != null)
 			{
-				obj._baseUnit = Zenlenix.QbfcNet.QbfcNet13.BaseUnit.FromXml(subnode8);
+				obj._baseUnit = Ability.QbfcNet.QbfcNet13.BaseUnit.FromXml(subnode8);
 			}
 			// Matches direct RelatedUnit children only. When there are none the list stays null,
 			// not empty. For example, three RelatedUnit elements give a three-entry list in

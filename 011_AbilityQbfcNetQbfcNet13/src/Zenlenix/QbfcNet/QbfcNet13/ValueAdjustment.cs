@@ -58,7 +58,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			ValueAdjustment obj = new ValueAdjustment(false);
 			// Both choices read from the same node because their elements are siblings under it.
-			obj._orquantityAdjustment = Zenlenix.QbfcNet.QbfcNet13.ORQuantityAdjustment.FromXml(node);
+			obj._orquantityAdjustment = Ability.QbfcNet.QbfcNet13.ORQuantityAdjustment.FromXml(node);
 			obj._orvalueAdjustment = Zenlenix.QbfcNet.QbfcNet13.ORValueAdjustment.FromXml(node);
 			return obj;
 		}

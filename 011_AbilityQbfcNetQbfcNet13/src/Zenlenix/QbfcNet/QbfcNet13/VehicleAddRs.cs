@@ -256,14 +256,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			{
 				// Nested records are parsed only when their element exists. Otherwise the field
 				// stays null.
-				retobj._vehicleRet = Zenlenix.QbfcNet.QbfcNet13.VehicleRet.FromXml(availNode_VehicleRet);
+				retobj._vehicleRet = Ability.QbfcNet.QbfcNet13.VehicleRet.FromXml(availNode_VehicleRet);
 			}
 
 			XmlElement nodeErrorRecovery = node["ErrorRecovery"];
 			XmlNode availNode_ErrorRecovery = nodeErrorRecovery;
 			if(nodeErrorRecovery != null)
 			{
-				retobj._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(availNode_ErrorRecovery);
+				retobj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(availNode_ErrorRecovery);
 			}
 
 			return retobj;

@@ -376,7 +376,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 			// Called unconditionally, because the choice elements sit directly under this node and
 			// have no wrapper to test for.
-			retobj._orvehicleMileageAdd = Zenlenix.QbfcNet.QbfcNet13.ORVehicleMileageAdd.FromXml(node);
+			retobj._orvehicleMileageAdd = Ability.QbfcNet.QbfcNet13.ORVehicleMileageAdd.FromXml(node);
 
 			XmlElement nodeNotes = node["Notes"];
 			XmlNode availNode_Notes = nodeNotes;

@@ -254,14 +254,14 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlNode availNode_VehicleMileageRet = nodeVehicleMileageRet;
 			if(nodeVehicleMileageRet != null)
 			{
-				retobj._vehicleMileageRet = Zenlenix.QbfcNet.QbfcNet13.VehicleMileageRet.FromXml(availNode_VehicleMileageRet);
+				retobj._vehicleMileageRet = Ability.QbfcNet.QbfcNet13.VehicleMileageRet.FromXml(availNode_VehicleMileageRet);
 			}
 
 			XmlElement nodeErrorRecovery = node["ErrorRecovery"];
 			XmlNode availNode_ErrorRecovery = nodeErrorRecovery;
 			if(nodeErrorRecovery != null)
 			{
-				retobj._errorRecovery = Zenlenix.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(availNode_ErrorRecovery);
+				retobj._errorRecovery = Ability.QbfcNet.QbfcNet13.ErrorRecovery.FromXml(availNode_ErrorRecovery);
 			}
 
 			return retobj;

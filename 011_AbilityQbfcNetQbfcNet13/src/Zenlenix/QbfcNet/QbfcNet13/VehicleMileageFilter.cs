@@ -105,7 +105,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			}
 
 			// Parsed from this same node, because the date-range elements are its direct children.
-			retobj._ordateRangeFilter = Zenlenix.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
+			retobj._ordateRangeFilter = Ability.QbfcNet.QbfcNet13.ORDateRangeFilter.FromXml(node);
 
 			return retobj;
 		}

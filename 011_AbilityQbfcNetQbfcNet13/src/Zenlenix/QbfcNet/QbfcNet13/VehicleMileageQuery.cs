@@ -185,7 +185,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			}
 
 			// Always parsed from this node, since the choice elements have no wrapper.
-			retobj._orvehicleMileageQuery = Zenlenix.QbfcNet.QbfcNet13.ORVehicleMileageQuery.FromXml(node);
+			retobj._orvehicleMileageQuery = Ability.QbfcNet.QbfcNet13.ORVehicleMileageQuery.FromXml(node);
 
 			XmlNodeList nodelistIncludeRetElement = node.SelectNodes("IncludeRetElement");
 			XmlNodeList availNode_includeRetElementList = nodelistIncludeRetElement;

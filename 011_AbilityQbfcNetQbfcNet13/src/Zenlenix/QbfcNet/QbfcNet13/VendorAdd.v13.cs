@@ -11,7 +11,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 	/// set, and only set fields are written. ToXml writes the elements in a fixed order. FromXml
 	/// looks children up by name, so the order of the input does not matter when reading.
 	/// </summary>
-	public class VendorAdd : Zenlenix.QbfcNet.IVendorAdd, IQBBase
+	public class VendorAdd : Ability.QbfcNet.QbfcNet13.IVendorAdd, IQBBase
 	{
 		private QBStringType _name;
 		private QBBoolType _isActive;
