@@ -140,6 +140,19 @@ namespace LanvaLioServer
                 {
                     Handle(request, request);
                     request.Write(stream);
+                    // Closes gracefully: whatever the client still sends is read, so the close
+                    // doesn't reset the connection before the client has read the answer.
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    client.ReceiveTimeout = 5000;
+                    try
+                    {
+                        while (stream.Read(new byte[4096], 0, 4096) > 0)
+                        {
+                        }
+                    }
+                    catch (IOException)
+                    {
+                    }
                 }
             }
         }
