@@ -90,13 +90,19 @@ public class QbfcNetTests
 <InvoiceAddRs requestID=""2"" statusCode=""3140"" statusSeverity=""Error"" statusMessage=""There is an invalid reference to QuickBooks Customer &quot;Zed&quot;."" />
 </QBXMLMsgsRs></QBXML>";
 
-    // A one-shot stand-in for the QbWebApi service on 127.0.0.1: answers the next request and hands back its body.
-    private static Task<string> AnswerOnce(out string url, HttpStatusCode status, string body)
+    private static int FreePort()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
-        url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+        var port = ((IPEndPoint)probe.LocalEndpoint).Port;
         probe.Stop();
+        return port;
+    }
+
+    // A one-shot stand-in for the QbWebApi service on 127.0.0.1: answers the next request and hands back its body.
+    private static Task<string> AnswerOnce(out string url, HttpStatusCode status, string body)
+    {
+        url = $"http://127.0.0.1:{FreePort()}/";
         var listener = new HttpListener();
         listener.Prefixes.Add(url);
         listener.Start();
@@ -149,6 +155,26 @@ public class QbfcNetTests
         Assert.Equal("There is an invalid reference to QuickBooks Customer \"Zed\".", error.StatusMessage);
         Assert.Null(error.Detail);
         Assert.Equal("sdk log text", response.QbSdkLogError);
+    }
+
+    [Fact]
+    public void WebApiSession_ReachesTheRecordsOfTheDesktopSession()
+    {
+        using (var service = new QbWebApi.QbWebApiServer(FreePort(), "clerk", "s3cret"))
+        using (var desktop = new QBSessionManager())
+        {
+            var web = new QbWebApiSessionManager(service.Url, "clerk", "s3cret");
+            var added = (IBillRet)web.DoRequests(BuildRequestSet(web)).ResponseList.GetAt(0).Detail;
+
+            desktop.OpenConnection("", "Tests");
+            desktop.BeginSession("", ENOpenMode.omDontCare);
+            var query = desktop.CreateMsgSetRequest("US", 13, 0);
+            query.AppendBillQueryRq().ORBillQuery.TxnIDList.Add(added.TxnID.GetValue());
+            var found = ((IBillRetList)desktop.DoRequests(query).ResponseList.GetAt(0).Detail).GetAt(0);
+
+            Assert.Equal("Smith & Sons <Café>", found.VendorRef.FullName.GetValue());
+            Assert.Equal(12.5, found.ExpenseLineRetList.GetAt(0).Amount.GetValue());
+        }
     }
 
     [Theory]
