@@ -39,6 +39,11 @@ namespace Ability.CustomerDisplay.Common
         public string LocatorBaseUrl { get; set; }
         public string LiveUrl { get; set; }
 
+        /// <summary>
+        /// Where the locator points its UDP socket (no packet is sent) to learn this machine's address.
+        /// </summary>
+        public string LocalIpProbeAddress { get; set; } = "8.8.8.8";
+
         public ConfigEmail Email { get; set; } = new ConfigEmail();
 
         public bool ReceiptIncludeIdentifier { get; set; }

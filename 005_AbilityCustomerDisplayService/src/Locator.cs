@@ -10,11 +10,6 @@ public static class Locator
     private static readonly HttpClient HttpClient = new HttpClient();
     private static DateTime _lastUpdate = DateTime.MinValue;
 
-    /// <summary>
-    /// Where GetLocalIp points its UDP socket (no packet is sent) to learn this machine's address.
-    /// </summary>
-    public static string LocalIpProbeAddress { get; set; } = "8.8.8.8";
-
     public static void Update()
     {
         // Only try to update every 2 minutes
@@ -104,7 +99,7 @@ public static class Locator
     {
         var output = "";
         using var socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.IP);
-        socket.Connect(LocalIpProbeAddress, 53);
+        socket.Connect(Config.Settings.LocalIpProbeAddress, 53);
         if (socket.LocalEndPoint is System.Net.IPEndPoint endPoint)
         {
             output = endPoint.Address.ToString();

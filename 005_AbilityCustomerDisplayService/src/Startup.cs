@@ -44,6 +44,8 @@ namespace Ability.CustomerDisplay.Service
                 await next.Invoke();
             });
 
+            app.Use(new PosImages().Invoke);
+
             if (!Directory.Exists(rootPath))
             {
                 Directory.CreateDirectory(rootPath);

@@ -15,6 +15,7 @@ namespace Ability.CustomerDisplay.Common.Tests
             CdsLogger.Write(message, CdsLogger.PosLoggerSeverity.Error);
 
             var version = typeof(CdsLogger).Assembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>()?.InformationalVersion;
+            Assert.NotNull(version);
             var logFile = Config.GetDirectory("Logs").FullName + "\\" + $"AbilityCustomerDisplay.{version}.{DateTime.Now:yyyy-MM-dd}.txt";
             Assert.Contains($" |    ERROR | {message}", File.ReadAllText(logFile));
         }

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Ability.CustomerDisplay.Common;
 using Ability.CustomerDisplay.Common.Events;
 using Ability.CustomerDisplay.Common.Models;
@@ -99,6 +102,29 @@ namespace Ability.CustomerDisplay.QbposAddon.Tests
             Assert.True(picture.HasImage);
             Assert.Equal("iVBORw0KGgo=", picture.ImageBase64);
             Assert.False(none.HasImage);
+        }
+
+        [Fact]
+        public void RunningServiceServesItemPicturesFromThePos()
+        {
+            var addon = new ReceiptAddon(Pos);
+            // As the add-on's constructor subscribes past the licence check.
+            var handler = (CustomerDisplayService.ImageRequestEventHandler)Delegate.CreateDelegate(typeof(CustomerDisplayService.ImageRequestEventHandler), addon, "cdsOnImageRequest");
+            Shared.Cds.ImageRequest += handler;
+            var http = new HttpClient { BaseAddress = new Uri(Config.Settings.Binding) };
+            CustomerDisplayService.Run();
+            try
+            {
+                TestSetup.Eventually(() => http.GetAsync("/").ContinueWith(t => t.Status == TaskStatus.RanToCompletion).Result);
+
+                Assert.Equal(Convert.FromBase64String("iVBORw0KGgo="), http.GetByteArrayAsync("/image/9001").Result);
+                Assert.Equal(HttpStatusCode.NotFound, http.GetAsync("/image/9002").Result.StatusCode);
+            }
+            finally
+            {
+                CustomerDisplayService.Stop();
+                Shared.Cds.ImageRequest -= handler;
+            }
         }
 
         [Fact]

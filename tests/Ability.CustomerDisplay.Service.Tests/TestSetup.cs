@@ -34,10 +34,9 @@ namespace Ability.CustomerDisplay.Service.Tests
         /// </summary>
         public static ConfigSettings Settings(string cloudPrefix)
         {
-            var settings = new ConfigSettings { Binding = FreePrefix().TrimEnd('/'), LocatorBaseUrl = cloudPrefix, LocatorClientId = Guid.NewGuid(), RootPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cds-" + Guid.NewGuid().ToString("N")), Template = "index.html" };
+            var settings = new ConfigSettings { Binding = FreePrefix().TrimEnd('/'), LocatorBaseUrl = cloudPrefix, LocatorClientId = Guid.NewGuid(), LocalIpProbeAddress = "127.0.0.1", RootPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cds-" + Guid.NewGuid().ToString("N")), Template = "index.html" };
             settings.DisplaySettings.Defaults();
             Config.Settings = settings;
-            Locator.LocalIpProbeAddress = "127.0.0.1";
             return settings;
         }
 
