@@ -3,6 +3,10 @@ using System.IO;
 using System.Linq;
 using Xunit;
 
+// Two classes loading DrareNo.Laserfiche.dll at once make Mono's Assembly.LoadFrom fail now and
+// then ("Invalid Image"); the host loads one connector at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DrareNo.Laserfiche.Tests
 {
     /// <summary>
@@ -31,7 +35,7 @@ namespace DrareNo.Laserfiche.Tests
         public void ConnectsAndListsTemplatesWithTheirFields()
         {
             var config = new DrareNo.Api.Config();
-            Assert.True(config.Load("Laserfiche", AppDomain.CurrentDomain.BaseDirectory));
+            Assert.True(config.Load("Laserfiche", AppDomain.CurrentDomain.BaseDirectory), config.GetLastError().Message);
             config.SetParameter("server", _dir);
             config.SetParameter("database", "Docs");
             config.SetParameter("username", "admin");
