@@ -9,7 +9,7 @@ namespace DrareNo.Api
     /// <summary>
     /// Finds a connector by its target name: the class DrareNo.{target}.{className}, in an
     /// assembly already loaded or else in DrareNo.{target}.dll of the base directory (by default
-    /// the folder of DrareNo.dll).
+    /// the folder of DrareNo.dll), whose assemblies then also serve what the connector loads by name.
     /// </summary>
     internal static class Connectors
     {
@@ -22,7 +22,17 @@ namespace DrareNo.Api
             System.Type type = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(typeName)).FirstOrDefault(t => t != null);
             string file = Path.Combine(baseDirectory ?? Path.GetDirectoryName(typeof(Connectors).Assembly.Location), $"DrareNo.{name}.dll");
             if (type == null && File.Exists(file))
+            {
+                // What the connector asks for by name only (e.g. the reader its resources name) is
+                // found beside it.
+                string directory = Path.GetDirectoryName(file);
+                AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
+                {
+                    string dependency = Path.Combine(directory, new AssemblyName(args.Name).Name + ".dll");
+                    return File.Exists(dependency) ? Assembly.LoadFrom(dependency) : null;
+                };
                 type = Assembly.LoadFrom(file).GetType(typeName);
+            }
             if (type == null)
                 throw new ICException(ErrorCode.Config, "Unknown target", $"No {typeName} in {file}");
             return (T)Activator.CreateInstance(type);
