@@ -25,7 +25,7 @@ namespace LanvaLioServer
         private const string AuthPrefix = "/pulse_auth/";
         private static readonly Regex CodeSegment = new Regex(@"^code\((.*)\)$");
 
-        private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener listener;
         private readonly object sync = new object();
         private readonly Dictionary<string, Dictionary<string, JObject>> collections = new Dictionary<string, Dictionary<string, JObject>>();
         private readonly Dictionary<string, string> failures = new Dictionary<string, string>();
@@ -33,10 +33,11 @@ namespace LanvaLioServer
         private readonly HashSet<string> refreshTokens = new HashSet<string>();
         private int counter;
 
-        /// <summary>Starts listening on 127.0.0.1 at a free port.</summary>
-        public DocumentServer(string database = "DB")
+        /// <summary>Starts listening on 127.0.0.1 at <paramref name="port"/> (0: a free port).</summary>
+        public DocumentServer(string database = "DB", int port = 0)
         {
             Database = database;
+            listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Url = new Uri("http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/");
             new Thread(Serve) { IsBackground = true }.Start();
@@ -65,6 +66,9 @@ namespace LanvaLioServer
         public List<string> Actions { get; } = new List<string>();
 
         public int RefreshCount { get; private set; }
+
+        /// <summary>Where each request is written as it is answered ("METHOD path status" and its JSON body), or null.</summary>
+        public TextWriter Log { get; set; }
 
         /// <summary>Stores <paramref name="item"/> as <c>database/code(DB)/{resource}/code({code})</c>.</summary>
         public void Put(string resource, string code, object item)
@@ -139,6 +143,8 @@ namespace LanvaLioServer
                 if (request != null)
                 {
                     Handle(request, request);
+                    Log?.WriteLine(request.HttpMethod + " " + Uri.UnescapeDataString(request.RawUrl) + " " + request.StatusCode
+                        + ((request.Header("Content-Type") ?? "").Contains("json") ? " " + Encoding.UTF8.GetString(request.Body) : ""));
                     request.Write(stream);
                     // Closes gracefully: whatever the client still sends is read, so the close
                     // doesn't reset the connection before the client has read the answer.
