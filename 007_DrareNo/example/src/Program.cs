@@ -7,9 +7,11 @@ namespace DrareNo.Example
 {
     /// <summary>
     /// Files one document the way the capture client does:
-    ///   DrareNo.Example.exe config.xml type name [Label=value ...] [file ...] [--base dir] [--log file]
+    ///   DrareNo.Example.exe config.xml type name [Label=value ...] [file ...] [--base dir] [--log file] [--param name=value ...]
     /// The connector is the config's target, loaded from the base directory (the connectors'
-    /// folder; by default this program's).
+    /// folder; by default this program's); each --param is handed to the connector after Load.
+    /// The document goes inside one batch: StartBatch and StartDocument before it, EndDocument and
+    /// EndBatch after it.
     /// </summary>
     public static class Program
     {
@@ -17,11 +19,12 @@ namespace DrareNo.Example
         {
             if (args.Length < 3)
             {
-                Console.Error.WriteLine("usage: DrareNo.Example config.xml type name [Label=value ...] [file ...] [--base dir] [--log file]");
+                Console.Error.WriteLine("usage: DrareNo.Example config.xml type name [Label=value ...] [file ...] [--base dir] [--log file] [--param name=value ...]");
                 return 2;
             }
 
             var fields = new Dictionary<string, string>();
+            var parameters = new Dictionary<string, string>();
             var files = new List<string>();
             string baseDirectory = null, logFile = null;
             for (int i = 3; i < args.Length; i++)
@@ -30,6 +33,11 @@ namespace DrareNo.Example
                     baseDirectory = args[++i];
                 else if (args[i] == "--log" && i + 1 < args.Length)
                     logFile = args[++i];
+                else if (args[i] == "--param" && i + 1 < args.Length && args[i + 1].Contains("="))
+                {
+                    string parameter = args[++i];
+                    parameters[parameter.Substring(0, parameter.IndexOf('='))] = parameter.Substring(parameter.IndexOf('=') + 1);
+                }
                 else if (args[i].Contains("="))
                     fields[args[i].Substring(0, args[i].IndexOf('='))] = args[i].Substring(args[i].IndexOf('=') + 1);
                 else
@@ -43,12 +51,20 @@ namespace DrareNo.Example
             var output = new Output();
             if (baseDirectory != null)
                 output.SetParameter("baseDirectory", baseDirectory);
-            bool done = output.Load(target) && output.Initialize(args[0], logFile, "");
+            bool done = output.Load(target);
+            if (done)
+            {
+                foreach (var parameter in parameters)
+                    output.SetParameter(parameter.Key, parameter.Value);
+                done = output.Initialize(args[0], logFile, "");
+            }
             if (done)
             {
                 foreach (var field in fields)
                     output.SetField(field.Key, field.Value);
-                done = output.AddObject(args[1], args[2], files);
+                done = output.AddSignal("StartBatch", args[2]) && output.AddSignal("StartDocument", args[2])
+                    && output.AddObject(args[1], args[2], files)
+                    && output.AddSignal("EndDocument", args[2]) && output.AddSignal("EndBatch", args[2]);
                 output.Finalize();
             }
 

@@ -89,6 +89,7 @@ namespace DrareNo.Base
                 bool granted = Delegate.GetAuthorizationCode(context.Request.Url.ToString()) && Delegate.ExchangeAuthorizationCode();
                 byte[] page = Encoding.UTF8.GetBytes(granted ? "Signed in. This window can be closed." : "Sign-in refused.");
                 context.Response.ContentType = "text/plain; charset=utf-8";
+                context.Response.ContentLength64 = page.Length;
                 context.Response.OutputStream.Write(page, 0, page.Length);
                 context.Response.Close();
                 if (!granted)
