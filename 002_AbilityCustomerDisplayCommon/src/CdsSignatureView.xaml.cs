@@ -15,11 +15,11 @@ namespace Ability.CustomerDisplay.Common
         }
 
         /// <summary>
-        /// Closing is cancelled and the window only hidden, so the close button never destroys it.
+        /// The window is hidden and allowed to close, so each closed prompt is released.
         /// </summary>
         private void OnClosing(object sender, CancelEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = false;
             Hide();
         }
 
@@ -69,7 +69,7 @@ namespace Ability.CustomerDisplay.Common
 
         private Action<bool> Callback { get; set; }
         /// <summary>
-        /// Callback fires before Close; closing just hides the window.
+        /// Callback fires before Close; closing releases the window.
         /// </summary>
         private void Accept_Click(object sender, RoutedEventArgs e)
         {
