@@ -23,14 +23,14 @@ namespace Ability.CustomerDisplay.Common
             {
                 _url = value;
                 // Paths like "/Content/a.png" are relative to RootPath and get prefixed with it. A
-                // null value throws here.
-                if (_url.StartsWith("/Content", StringComparison.CurrentCultureIgnoreCase))
+                // row saved without a file keeps a null value.
+                if (_url != null && _url.StartsWith("/Content", StringComparison.CurrentCultureIgnoreCase))
                 {
                     _url = Config.Settings.RootPath + _url;
                 }
                 // Normalises mixed slashes, e.g. RootPath + "/Content/a.png" becomes a backslashed
                 // absolute path.
-                _url = Path.GetFullPath(_url);
+                _url = _url == null ? null : Path.GetFullPath(_url);
                 // UrlFileName and RelativePath derive from Url, so they are notified too.
                 RaisePropertyChanged("Url");
                 RaisePropertyChanged("UrlFileName");
@@ -56,7 +56,7 @@ namespace Ability.CustomerDisplay.Common
         public string RelativePath
         {
             // Reverses the setter, e.g. "<RootPath>\Content\a.png" becomes "/Content/a.png".
-            get { return Url.Replace(Config.Settings.RootPath, "").Replace("\\", "/"); }
+            get { return Url == null ? null : Url.Replace(Config.Settings.RootPath, "").Replace("\\", "/"); }
         }
 
         public string Caption
