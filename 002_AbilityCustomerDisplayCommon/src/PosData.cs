@@ -312,10 +312,10 @@ namespace Ability.CustomerDisplay.Common
                         header.Misc1 = store.Attributes["Misc1"]?.Value;
                         header.Misc2 = store.Attributes["Misc2"]?.Value;
                         header.Misc3 = store.Attributes["Misc3"]?.Value;
-                        var custmsg = Csv.CsvReader.ReadFromText(doc.SelectSingleNode("//ReceiptCustMsg")?.InnerText, new Csv.CsvOptions
+                        var custmsg = Csv.CsvReader.ReadFromText(doc.SelectSingleNode("//ReceiptCustMsg")?.InnerText ?? string.Empty, new Csv.CsvOptions
                         {
                             HeaderMode = Csv.HeaderMode.HeaderAbsent
-                        }).First().Values;
+                        }).FirstOrDefault()?.Values ?? new string[0];
                         header.CustomerMessage = string.Join("\r\n", custmsg);
                         return true;
                     }
@@ -330,7 +330,7 @@ namespace Ability.CustomerDisplay.Common
 
         public void Dispose()
         {
-            _factory.Dispose();
+            _factory?.Dispose();
         }
     }
 }
