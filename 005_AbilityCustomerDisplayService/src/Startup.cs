@@ -76,6 +76,7 @@ namespace Ability.CustomerDisplay.Service
             GlobalHost.HubPipeline.AddModule(new ErrorHandlingPipelineModule());
             GlobalHost.Configuration.MaxIncomingWebSocketMessageSize = null;
             GlobalHost.Configuration.DefaultMessageBufferSize = 100;
+            GlobalHost.DependencyResolver.Register(typeof(JsonSerializer), () => JsonSerializerFactory.Value);
             
             app.Map("/signalr", map =>
             {

@@ -42,6 +42,18 @@ namespace Microsoft.AspNet.SignalR
         public static ConfigurationManager Configuration { get; } = new ConfigurationManager();
         public static HubPipeline HubPipeline { get; } = new HubPipeline();
         public static IConnectionManager ConnectionManager { get; } = new Infrastructure.ConnectionManager();
+        public static DefaultDependencyResolver DependencyResolver { get; } = new DefaultDependencyResolver();
+    }
+
+    /// <summary>
+    /// Keeps the factories registered for a service type. Hub clients here are in-process objects,
+    /// so nothing is serialized and a registered JsonSerializer is only kept.
+    /// </summary>
+    public class DefaultDependencyResolver
+    {
+        private readonly ConcurrentDictionary<Type, Func<object>> _factories = new ConcurrentDictionary<Type, Func<object>>();
+
+        public void Register(Type serviceType, Func<object> activator) => _factories[serviceType] = activator;
     }
 
     public class ConfigurationManager
