@@ -257,8 +257,11 @@ namespace DrareNo
         writer.Flush();
         writer.Close();
       }
-      catch (Exception)
-      { }
+      catch (Exception e)
+      {
+        Log("could not write " + path + ": " + e.Message);
+        throw;
+      }
     }
 
     public void SaveHtml(String path)
