@@ -172,6 +172,7 @@ namespace Ability.CustomerDisplay.QbposAddon
           _customerRequestPayment = null;
           _currentSignatureTypedName = null;
           _customer = null;
+          _currentReceiptComments = "";
         }
         _currentDocSid = docSid;
 
@@ -776,6 +777,9 @@ namespace Ability.CustomerDisplay.QbposAddon
         if (_customerSearch != null)
         {
           _currentReceiptEntity.SetFieldString("BillToLookup", _customerSearch);
+          // The attached customer already matches, so no bill-to change will be reported.
+          if (_customer != null && (_customer.Phone == _customerSearch || _customer.EMail == _customerSearch))
+            _customerFound = true;
           _customerSearch = null;
         }
         if (_customerListId != 0)
