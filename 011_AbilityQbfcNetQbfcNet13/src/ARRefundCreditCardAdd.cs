@@ -210,7 +210,7 @@ namespace Ability.QbfcNet.QbfcNet13
       BSTRList myIncludeRetElementList;
       XmlElement myIncludeRetElementElem;
 
-      // defMacro is the only member tested with a null-conditional, so a null field or an unset
+      // defMacro is tested with a null-conditional, so a null field or an unset
       // value both skip the attribute.
       if(_defMacro?.IsSet()??false) 
       {
@@ -257,7 +257,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
       // Scalar values are written only when IsSet is true. If ToXmlString returns null, the
       // element is still written, but it has no text.
-      if (_txnDate.IsSet()) 
+      if (_txnDate?.IsSet() ?? false) 
       {
         myTxnDateElem = parent.OwnerDocument.CreateElement("TxnDate");
         myTxnDate = _txnDate.ToXmlString();
@@ -267,7 +267,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(myTxnDateElem);
       }
-      if (_refNumber.IsSet()) 
+      if (_refNumber?.IsSet() ?? false) 
       {
         myRefNumberElem = parent.OwnerDocument.CreateElement("RefNumber");
         myRefNumber = _refNumber.ToXmlString();
@@ -299,7 +299,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(myPaymentMethodRefElem);
         }
       }
-      if (_memo.IsSet()) 
+      if (_memo?.IsSet() ?? false) 
       {
         myMemoElem = parent.OwnerDocument.CreateElement("Memo");
         myMemo = _memo.ToXmlString();
@@ -320,7 +320,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(myCreditCardTxnInfoElem);
         }
       }
-      if (_exchangeRate.IsSet()) 
+      if (_exchangeRate?.IsSet() ?? false) 
       {
         myExchangeRateElem = parent.OwnerDocument.CreateElement("ExchangeRate");
         myExchangeRate = _exchangeRate.ToXmlString();
@@ -330,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(myExchangeRateElem);
       }
-      if (_externalGUID.IsSet()) 
+      if (_externalGUID?.IsSet() ?? false) 
       {
         myExternalGUIDElem = parent.OwnerDocument.CreateElement("ExternalGUID");
         myExternalGUID = _externalGUID.ToXmlString();
