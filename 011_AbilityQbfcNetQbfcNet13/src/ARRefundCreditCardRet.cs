@@ -164,13 +164,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Writes only set fields, in a fixed order that matches the element order of the message,
-		/// so reordering these blocks changes the XML produced. Scalar fields are checked with
-		/// IsSet and assume the field is not null, which holds after the init constructor or when
-		/// FromXml found the element.
+		/// so reordering these blocks changes the XML produced. Scalar fields are checked for null
+		/// and then with IsSet, since FromXml leaves a field null when its element is missing.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("TxnID");
 				string text = _txnID.ToXmlString();
@@ -182,7 +181,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement xmlElement2 = parent.OwnerDocument.CreateElement("TimeCreated");
 				string text2 = _timeCreated.ToXmlString();
@@ -192,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement2);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement xmlElement3 = parent.OwnerDocument.CreateElement("TimeModified");
 				string text3 = _timeModified.ToXmlString();
@@ -202,7 +201,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement3);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement xmlElement4 = parent.OwnerDocument.CreateElement("EditSequence");
 				string text4 = _editSequence.ToXmlString();
@@ -212,7 +211,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement4);
 			}
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement xmlElement5 = parent.OwnerDocument.CreateElement("TxnNumber");
 				string text5 = _txnNumber.ToXmlString();
@@ -254,7 +253,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlElement8);
 				}
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement xmlElement9 = parent.OwnerDocument.CreateElement("TxnDate");
 				string text6 = _txnDate.ToXmlString();
@@ -264,7 +263,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement9);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement xmlElement10 = parent.OwnerDocument.CreateElement("RefNumber");
 				string text7 = _refNumber.ToXmlString();
@@ -274,7 +273,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement10);
 			}
-			if (_totalAmount.IsSet())
+			if (_totalAmount != null && _totalAmount.IsSet())
 			{
 				XmlElement xmlElement11 = parent.OwnerDocument.CreateElement("TotalAmount");
 				string text8 = _totalAmount.ToXmlString();
@@ -294,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlElement12);
 				}
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement xmlElement13 = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string text9 = _exchangeRate.ToXmlString();
@@ -304,7 +303,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement13);
 			}
-			if (_totalAmountInHomeCurrency.IsSet())
+			if (_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet())
 			{
 				XmlElement xmlElement14 = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
 				string text10 = _totalAmountInHomeCurrency.ToXmlString();
@@ -344,7 +343,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlElement17);
 				}
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement xmlElement18 = parent.OwnerDocument.CreateElement("Memo");
 				string text11 = _memo.ToXmlString();
@@ -364,7 +363,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlElement19);
 				}
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement xmlElement20 = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string text12 = _externalGUID.ToXmlString();
