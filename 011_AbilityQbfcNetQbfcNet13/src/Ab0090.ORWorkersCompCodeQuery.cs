@@ -106,7 +106,8 @@ namespace Ability.QbfcNet.QbfcNet13
 			// The filter is read from this same node rather than from a child element. This
 			// mirrors ToXml, which writes the filter's content straight into parent.
 			obj._workersCompCodeFilter = Ability.QbfcNet.QbfcNet13.WorkersCompCodeFilter.FromXml(node);
-			obj._orType = ENORWorkersCompCodeQuery.orwccqWorkersCompCodeFilter;
+			if (obj._listIDList == null && obj._fullNameList == null)
+				obj._orType = ENORWorkersCompCodeQuery.orwccqWorkersCompCodeFilter;
 
 			return obj;
 		}
