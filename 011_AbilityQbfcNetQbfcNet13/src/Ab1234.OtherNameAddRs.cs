@@ -68,11 +68,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// All four status attributes are always written, whatever their values. Child elements are
-		/// written only when they produce content.
+		/// statusCode is always written; requestID, statusSeverity and statusMessage only when they
+		/// hold a value. Child elements are written only when they produce content.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute att = parent.OwnerDocument.CreateAttribute("requestID");
 				att.Value = _requestID.ToString();
@@ -83,11 +84,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				att.Value = _statusCode.ToString();
 				parent.Attributes.Append(att);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				att.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(att);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusMessage");
 				att.Value = _statusMessage.ToString();
