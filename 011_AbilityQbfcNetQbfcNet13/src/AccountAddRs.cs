@@ -114,23 +114,32 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
 	/// <summary>
-	/// The four status attributes are written first and always, before the optional child records.
-	/// Each is converted with ToString, so each string field must be non-null when this runs.
+	/// The status attributes are written first, before the optional child records; a null
+	/// requestID, statusSeverity or statusMessage is left out.
 	/// </summary>
 	internal void ToXml(XmlNode parent)
 	{
-    XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-    requestIDAttr.Value = _requestID.ToString();
-    parent.Attributes.Append(requestIDAttr);
+    if (_requestID != null)
+    {
+      XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+      requestIDAttr.Value = _requestID.ToString();
+      parent.Attributes.Append(requestIDAttr);
+    }
     XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
     statusCodeAttr.Value = _statusCode.ToString();
     parent.Attributes.Append(statusCodeAttr);
-    XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-    statusSeverityAttr.Value = _statusSeverity.ToString();
-    parent.Attributes.Append(statusSeverityAttr);
-    XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-    statusMessageAttr.Value = _statusMessage.ToString();
-    parent.Attributes.Append(statusMessageAttr);
+    if (_statusSeverity != null)
+    {
+      XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+      statusSeverityAttr.Value = _statusSeverity.ToString();
+      parent.Attributes.Append(statusSeverityAttr);
+    }
+    if (_statusMessage != null)
+    {
+      XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+      statusMessageAttr.Value = _statusMessage.ToString();
+      parent.Attributes.Append(statusMessageAttr);
+    }
       // A child record is appended only if it wrote something, so a blank AccountRet or
       // ErrorRecovery never appears.
       if (_accountRet != null)
