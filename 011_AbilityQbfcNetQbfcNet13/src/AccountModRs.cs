@@ -145,27 +145,36 @@ namespace Ability.QbfcNet.QbfcNet13
         #region Internal Methods
 
         /// <summary>
-        /// All four status attributes are written unconditionally, and ToString on a null string
-        /// throws. An object parsed from XML missing requestID, statusSeverity or statusMessage
-        /// cannot be written back.
+        /// statusCode is always written; requestID, statusSeverity and statusMessage are written
+        /// only when they hold a value, so an object parsed from XML missing them is written
+        /// back without them.
         /// </summary>
         internal void ToXml(XmlNode parent)
         { 
-			XmlAttribute xmlRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			xmlRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(xmlRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute xmlRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				xmlRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(xmlRequestID);
+			}
 
 			XmlAttribute xmlStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			xmlStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(xmlStatusCode);
 
-			XmlAttribute xmlStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			xmlStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(xmlStatusSeverity);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute xmlStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				xmlStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(xmlStatusSeverity);
+			}
 
-			XmlAttribute xmlStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			xmlStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(xmlStatusMessage);
+			if (_statusMessage != null)
+			{
+				XmlAttribute xmlStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				xmlStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(xmlStatusMessage);
+			}
 
 			AccountRet accountRet;
 			accountRet = _accountRet;
