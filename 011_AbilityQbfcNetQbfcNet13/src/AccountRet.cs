@@ -153,7 +153,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // output object
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("ListID");
                 var val = _listID.ToXmlString();
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("TimeCreated");
                 var val = _timeCreated.ToXmlString();
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("TimeModified");
                 var val = _timeModified.ToXmlString();
@@ -183,7 +183,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("EditSequence");
                 var val = _editSequence.ToXmlString();
@@ -193,7 +193,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("Name");
                 var val = _name.ToXmlString();
@@ -203,7 +203,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_fullName.IsSet())
+            if (_fullName != null && _fullName.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("FullName");
                 var val = _fullName.ToXmlString();
@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsActive");
                 var val = _isActive.ToXmlString();
@@ -235,7 +235,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_sublevel.IsSet())
+            if (_sublevel != null && _sublevel.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("Sublevel");
                 var val = _sublevel.ToXmlString();
@@ -245,7 +245,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_accountType.IsSet())
+            if (_accountType != null && _accountType.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("AccountType");
                 var val = _accountType.ToXmlString();
@@ -255,7 +255,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_detailAccountType.IsSet())
+            if (_detailAccountType != null && _detailAccountType.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("DetailAccountType");
                 var val = _detailAccountType.ToXmlString();
@@ -265,7 +265,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_specialAccountType.IsSet())
+            if (_specialAccountType != null && _specialAccountType.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("SpecialAccountType");
                 var val = _specialAccountType.ToXmlString();
@@ -275,7 +275,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isTaxAccount.IsSet())
+            if (_isTaxAccount != null && _isTaxAccount.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsTaxAccount");
                 var val = _isTaxAccount.ToXmlString();
@@ -285,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_accountNumber.IsSet())
+            if (_accountNumber != null && _accountNumber.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("AccountNumber");
                 var val = _accountNumber.ToXmlString();
@@ -295,7 +295,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_bankNumber.IsSet())
+            if (_bankNumber != null && _bankNumber.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("BankNumber");
                 var val = _bankNumber.ToXmlString();
@@ -305,7 +305,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_lastCheckNumber.IsSet())
+            if (_lastCheckNumber != null && _lastCheckNumber.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("LastCheckNumber");
                 var val = _lastCheckNumber.ToXmlString();
@@ -315,7 +315,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("Desc");
                 var val = _desc.ToXmlString();
@@ -325,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_balance.IsSet())
+            if (_balance != null && _balance.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("Balance");
                 var val = _balance.ToXmlString();
@@ -335,7 +335,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_totalBalance.IsSet())
+            if (_totalBalance != null && _totalBalance.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("TotalBalance");
                 var val = _totalBalance.ToXmlString();
@@ -365,7 +365,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_cashFlowClassification.IsSet())
+            if (_cashFlowClassification != null && _cashFlowClassification.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("CashFlowClassification");
                 var val = _cashFlowClassification.ToXmlString();
