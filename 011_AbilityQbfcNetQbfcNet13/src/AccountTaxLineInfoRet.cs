@@ -40,7 +40,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // output object
-            if (_taxLineID.IsSet())
+            if (_taxLineID != null && _taxLineID.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("TaxLineID");
                 var val = _taxLineID.ToXmlString();
@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_taxLineName.IsSet())
+            if (_taxLineName != null && _taxLineName.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("TaxLineName");
                 var val = _taxLineName.ToXmlString();
