@@ -51,8 +51,8 @@ namespace Ability.QbfcNet.QbfcNet13
         private ObjectType _type = new ObjectType(typeof(VehicleMileageRet));
 
         /// <summary>
-        /// With init true, every field gets a fresh (true) value object, which ToXml needs because
-        /// it calls IsSet on each scalar field without a null check. With init false, every field
+        /// With init true, every field gets a fresh (true) value object, and ToXml skips any
+        /// field that is null. With init false, every field
         /// stays null, and FromXml fills in only the elements it finds.
         /// </summary>
         internal VehicleMileageRet(bool init)
@@ -208,10 +208,10 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            // The scalar fields below are dereferenced directly, while the reference fields
-            // further down are checked for null first. An object built by FromXml that lacked this
+            // The scalar fields below, like the reference fields further down, are checked for
+            // null first. An object built by FromXml that lacked this
             // element has a null field here.
-            if (_txnID.IsSet())
+            if (_txnID != null && _txnID.IsSet())
             {
                 System.Xml.XmlElement x_txnID = parent.OwnerDocument.CreateElement(@"TxnID");
                 string s_txnID = _txnID.ToXmlString();
@@ -220,21 +220,21 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (s_txnID != null) x_txnID.InnerText = s_txnID;
                 parent.AppendChild(x_txnID);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 System.Xml.XmlElement x_timeCreated = parent.OwnerDocument.CreateElement(@"TimeCreated");
                 string s_timeCreated = _timeCreated.ToXmlString();
                 if (s_timeCreated != null) x_timeCreated.InnerText = s_timeCreated;
                 parent.AppendChild(x_timeCreated);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 System.Xml.XmlElement x_timeModified = parent.OwnerDocument.CreateElement(@"TimeModified");
                 string s_timeModified = _timeModified.ToXmlString();
                 if (s_timeModified != null) x_timeModified.InnerText = s_timeModified;
                 parent.AppendChild(x_timeModified);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 System.Xml.XmlElement x_editSequence = parent.OwnerDocument.CreateElement(@"EditSequence");
                 string s_editSequence = _editSequence.ToXmlString();
@@ -287,77 +287,77 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(x_classRef);
                 }
             }	}
-            if (_tripStartDate.IsSet())
+            if (_tripStartDate != null && _tripStartDate.IsSet())
             {
                 System.Xml.XmlElement x_tripStartDate = parent.OwnerDocument.CreateElement(@"TripStartDate");
                 string s_tripStartDate = _tripStartDate.ToXmlString();
                 if (s_tripStartDate != null) x_tripStartDate.InnerText = s_tripStartDate;
                 parent.AppendChild(x_tripStartDate);
             }
-            if (_tripEndDate.IsSet())
+            if (_tripEndDate != null && _tripEndDate.IsSet())
             {
                 System.Xml.XmlElement x_tripEndDate = parent.OwnerDocument.CreateElement(@"TripEndDate");
                 string s_tripEndDate = _tripEndDate.ToXmlString();
                 if (s_tripEndDate != null) x_tripEndDate.InnerText = s_tripEndDate;
                 parent.AppendChild(x_tripEndDate);
             }
-            if (_odometerStart.IsSet())
+            if (_odometerStart != null && _odometerStart.IsSet())
             {
                 System.Xml.XmlElement x_odometerStart = parent.OwnerDocument.CreateElement(@"OdometerStart");
                 string s_odometerStart = _odometerStart.ToXmlString();
                 if (s_odometerStart != null) x_odometerStart.InnerText = s_odometerStart;
                 parent.AppendChild(x_odometerStart);
             }
-            if (_odometerEnd.IsSet())
+            if (_odometerEnd != null && _odometerEnd.IsSet())
             {
                 System.Xml.XmlElement x_odometerEnd = parent.OwnerDocument.CreateElement(@"OdometerEnd");
                 string s_odometerEnd = _odometerEnd.ToXmlString();
                 if (s_odometerEnd != null) x_odometerEnd.InnerText = s_odometerEnd;
                 parent.AppendChild(x_odometerEnd);
             }
-            if (_totalMiles.IsSet())
+            if (_totalMiles != null && _totalMiles.IsSet())
             {
                 System.Xml.XmlElement x_totalMiles = parent.OwnerDocument.CreateElement(@"TotalMiles");
                 string s_totalMiles = _totalMiles.ToXmlString();
                 if (s_totalMiles != null) x_totalMiles.InnerText = s_totalMiles;
                 parent.AppendChild(x_totalMiles);
             }
-            if (_notes.IsSet())
+            if (_notes != null && _notes.IsSet())
             {
                 System.Xml.XmlElement x_notes = parent.OwnerDocument.CreateElement(@"Notes");
                 string s_notes = _notes.ToXmlString();
                 if (s_notes != null) x_notes.InnerText = s_notes;
                 parent.AppendChild(x_notes);
             }
-            if (_billableStatus.IsSet())
+            if (_billableStatus != null && _billableStatus.IsSet())
             {
                 System.Xml.XmlElement x_billableStatus = parent.OwnerDocument.CreateElement(@"BillableStatus");
                 string s_billableStatus = _billableStatus.ToXmlString();
                 if (s_billableStatus != null) x_billableStatus.InnerText = s_billableStatus;
                 parent.AppendChild(x_billableStatus);
             }
-            if (_standardMileageRate.IsSet())
+            if (_standardMileageRate != null && _standardMileageRate.IsSet())
             {
                 System.Xml.XmlElement x_standardMileageRate = parent.OwnerDocument.CreateElement(@"StandardMileageRate");
                 string s_standardMileageRate = _standardMileageRate.ToXmlString();
                 if (s_standardMileageRate != null) x_standardMileageRate.InnerText = s_standardMileageRate;
                 parent.AppendChild(x_standardMileageRate);
             }
-            if (_standardMileageTotalAmount.IsSet())
+            if (_standardMileageTotalAmount != null && _standardMileageTotalAmount.IsSet())
             {
                 System.Xml.XmlElement x_standardMileageTotalAmount = parent.OwnerDocument.CreateElement(@"StandardMileageTotalAmount");
                 string s_standardMileageTotalAmount = _standardMileageTotalAmount.ToXmlString();
                 if (s_standardMileageTotalAmount != null) x_standardMileageTotalAmount.InnerText = s_standardMileageTotalAmount;
                 parent.AppendChild(x_standardMileageTotalAmount);
             }
-            if (_billableRate.IsSet())
+            if (_billableRate != null && _billableRate.IsSet())
             {
                 System.Xml.XmlElement x_billableRate = parent.OwnerDocument.CreateElement(@"BillableRate");
                 string s_billableRate = _billableRate.ToXmlString();
                 if (s_billableRate != null) x_billableRate.InnerText = s_billableRate;
                 parent.AppendChild(x_billableRate);
             }
-            if (_billableAmount.IsSet())
+            if (_billableAmount != null && _billableAmount.IsSet())
             {
                 System.Xml.XmlElement x_billableAmount = parent.OwnerDocument.CreateElement(@"BillableAmount");
                 string s_billableAmount = _billableAmount.ToXmlString();
@@ -507,8 +507,8 @@ namespace Ability.QbfcNet.QbfcNet13
         private ObjectType _type = new ObjectType(typeof(VehicleRet));
 
         /// <summary>
-        /// init true assigns every field, which ToXml needs because it calls IsSet on each field
-        /// without a null check. init false leaves them all null so that FromXml can fill them in.
+        /// init true assigns every field, and ToXml skips any field that is null.
+        /// init false leaves them all null so that FromXml can fill them in.
         /// </summary>
         internal VehicleRet(bool init)
         {
@@ -572,11 +572,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Writes the set fields in declaration order, from ListID through Desc. Every field here
-        /// is a scalar type, so each one must be non-null.
+        /// is a scalar type, and a null one writes nothing.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 System.Xml.XmlElement x_listID = parent.OwnerDocument.CreateElement(@"ListID");
                 string s_listID = _listID.ToXmlString();
@@ -584,42 +584,42 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (s_listID != null) x_listID.InnerText = s_listID;
                 parent.AppendChild(x_listID);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 System.Xml.XmlElement x_timeCreated = parent.OwnerDocument.CreateElement(@"TimeCreated");
                 string s_timeCreated = _timeCreated.ToXmlString();
                 if (s_timeCreated != null) x_timeCreated.InnerText = s_timeCreated;
                 parent.AppendChild(x_timeCreated);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 System.Xml.XmlElement x_timeModified = parent.OwnerDocument.CreateElement(@"TimeModified");
                 string s_timeModified = _timeModified.ToXmlString();
                 if (s_timeModified != null) x_timeModified.InnerText = s_timeModified;
                 parent.AppendChild(x_timeModified);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 System.Xml.XmlElement x_editSequence = parent.OwnerDocument.CreateElement(@"EditSequence");
                 string s_editSequence = _editSequence.ToXmlString();
                 if (s_editSequence != null) x_editSequence.InnerText = s_editSequence;
                 parent.AppendChild(x_editSequence);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 System.Xml.XmlElement x_name = parent.OwnerDocument.CreateElement(@"Name");
                 string s_name = _name.ToXmlString();
                 if (s_name != null) x_name.InnerText = s_name;
                 parent.AppendChild(x_name);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 System.Xml.XmlElement x_isActive = parent.OwnerDocument.CreateElement(@"IsActive");
                 string s_isActive = _isActive.ToXmlString();
                 if (s_isActive != null) x_isActive.InnerText = s_isActive;
                 parent.AppendChild(x_isActive);
             }
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 System.Xml.XmlElement x_desc = parent.OwnerDocument.CreateElement(@"Desc");
                 string s_desc = _desc.ToXmlString();
