@@ -20,8 +20,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
     /// <summary>
     /// With init false every field stays null so FromXml can fill only the elements it finds.
-    /// Fields absent from the XML then stay null, and ToXml would throw on the IsSet calls for such
-    /// an object.
+    /// Fields absent from the XML then stay null, and ToXml skips them.
     /// </summary>
     internal AppliedToTxnMod(bool init)
     {
@@ -89,7 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(XmlNode parent)
     {
 
-      if (_txnID.IsSet())
+      if (_txnID != null && _txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
         string s = _txnID.ToXmlString();
@@ -99,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_paymentAmount.IsSet())
+      if (_paymentAmount != null && _paymentAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("PaymentAmount");
         string s = _paymentAmount.ToXmlString();
@@ -121,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (_discountAmount.IsSet())
+      if (_discountAmount != null && _discountAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("DiscountAmount");
         string s = _discountAmount.ToXmlString();
