@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(XmlNode parent)
     {
 
-      if (_txnID.IsSet())
+      if (_txnID != null && _txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
         string s = _txnID.ToXmlString();
@@ -139,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_txnType.IsSet())
+      if (_txnType != null && _txnType.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnType");
         string s = _txnType.ToXmlString();
@@ -148,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_txnDate.IsSet())
+      if (_txnDate != null && _txnDate.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnDate");
         string s = _txnDate.ToXmlString();
@@ -157,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_refNumber.IsSet())
+      if (_refNumber != null && _refNumber.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("RefNumber");
         string s = _refNumber.ToXmlString();
@@ -166,7 +166,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_balanceRemaining.IsSet())
+      if (_balanceRemaining != null && _balanceRemaining.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("BalanceRemaining");
         string s = _balanceRemaining.ToXmlString();
@@ -175,7 +175,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(e);
       }
 
-      if (_amount.IsSet())
+      if (_amount != null && _amount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("Amount");
         string s = _amount.ToXmlString();
@@ -197,7 +197,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (_discountAmount.IsSet())
+      if (_discountAmount != null && _discountAmount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("DiscountAmount");
         string s = _discountAmount.ToXmlString();
