@@ -8,7 +8,7 @@ namespace Ability.QbfcNet.QbfcNet13
 {
 	/// <summary>
 	/// Bill creation request. The init constructor builds every member so the property getters
-	/// never return null. FromXml leaves absent members null, and ToXml guards only some members
+	/// never return null. FromXml leaves absent members null, and ToXml guards every member
 	/// against null.
 	/// </summary>
 	public class BillAdd : IBillAdd
@@ -239,10 +239,10 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem121.HasChildNodes)
 					parent.AppendChild(elem121);
 			}
-            // Unlike the reference members, the scalar members are not null-checked here, so ToXml
-            // assumes they exist. On an object built by FromXml from XML without this element, the
+            // Like the reference members, the scalar members are null-checked here, since on an
+            // object built by FromXml from XML without this element, the
             // field is null.
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement node122 = parent.OwnerDocument.CreateElement("TxnDate");
 				string xmltext122 = _txnDate.ToXmlString();
@@ -251,7 +251,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(node122);
             }
-            if (_dueDate.IsSet())
+            if (_dueDate != null && _dueDate.IsSet())
             {
                 XmlElement node123 = parent.OwnerDocument.CreateElement("DueDate");
 				string xmltext123 = _dueDate.ToXmlString();
@@ -260,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(node123);
             }
-            if (_refNumber.IsSet())
+            if (_refNumber != null && _refNumber.IsSet())
             {
                 XmlElement node124 = parent.OwnerDocument.CreateElement("RefNumber");
 				string xmltext124 = _refNumber.ToXmlString();
@@ -276,7 +276,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem125.HasChildNodes)
 					parent.AppendChild(elem125);
 			}
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement node126 = parent.OwnerDocument.CreateElement("Memo");
 				string xmltext126 = _memo.ToXmlString();
@@ -285,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(node126);
             }
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement node127 = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string xmltext127 = _isTaxIncluded.ToXmlString();
@@ -301,7 +301,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem128.HasChildNodes)
 					parent.AppendChild(elem128);
 			}
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement node129 = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string xmltext129 = _exchangeRate.ToXmlString();
@@ -310,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(node129);
             }
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement node130 = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string xmltext130 = _externalGUID.ToXmlString();
