@@ -87,23 +87,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
   		/// <summary>
-  		/// Calls ToString on the three status strings without a null check, so it needs requestID,
-  		/// statusSeverity and statusMessage to all be set first.
+  		/// Writes requestID, statusSeverity and statusMessage only when they are set; statusCode
+  		/// is always written.
   		/// </summary>
   		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrrequestID0 = parent.OwnerDocument.CreateAttribute("requestID");
-			attrrequestID0.Value = _requestID.ToString();
-			parent.Attributes.Append(attrrequestID0);
+			if (_requestID != null)
+			{
+				XmlAttribute attrrequestID0 = parent.OwnerDocument.CreateAttribute("requestID");
+				attrrequestID0.Value = _requestID.ToString();
+				parent.Attributes.Append(attrrequestID0);
+			}
 			XmlAttribute attrstatusCode1 = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrstatusCode1.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrstatusCode1);
-			XmlAttribute attrstatusSeverity2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrstatusSeverity2.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrstatusSeverity2);
-			XmlAttribute attrstatusMessage3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrstatusMessage3.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrstatusMessage3);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute attrstatusSeverity2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrstatusSeverity2.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrstatusSeverity2);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute attrstatusMessage3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrstatusMessage3.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrstatusMessage3);
+			}
 			if (_billRet != null)
 			{
 				XmlElement elem126 = parent.OwnerDocument.CreateElement("BillRet");
