@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
             // MaxReturned is written as set; the 1 to 999999 range in the property doc is not
             // checked here.
-            if (_maxReturned.IsSet())
+            if (_maxReturned != null && _maxReturned.IsSet())
             {
                 XmlElement node109 = parent.OwnerDocument.CreateElement("MaxReturned");
 				string xmltext109 = _maxReturned.ToXmlString();
@@ -131,9 +131,9 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem122.HasChildNodes)
 					parent.AppendChild(elem122);
 			}
-            // Like MaxReturned, PaidStatus is not null-checked, so this assumes the object was
-            // built with init true or that the element was present.
-            if (_paidStatus.IsSet())
+            // Like MaxReturned, PaidStatus is written only when the object exists, which holds
+            // when it was built with init true or the element was present.
+            if (_paidStatus != null && _paidStatus.IsSet())
             {
                 XmlElement node123 = parent.OwnerDocument.CreateElement("PaidStatus");
 				string xmltext123 = _paidStatus.ToXmlString();
