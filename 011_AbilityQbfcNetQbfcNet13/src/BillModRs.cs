@@ -78,11 +78,12 @@ namespace Ability.QbfcNet.QbfcNet13
         public IQBBase Detail { get { return BillRet; } }
 
         /// <summary>
-        /// All four status attributes are written with no null check. The strings must be set, or
-        /// ToString throws, which happens with any response read without those attributes.
+        /// The string status attributes are written only when set, so a response read without
+        /// them omits them. The status code is always written.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -94,11 +95,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();
