@@ -113,8 +113,8 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            // This is the only field checked for null before its IsSet call. The other scalar
-            // fields throw on a parsed object whose element was missing.
+            // Scalar fields are checked for null before their IsSet call, since a parsed object
+            // leaves them null when their element was missing.
             if ((_defMacro?.IsSet() ?? false)) { XmlAttribute attr = parent.OwnerDocument.CreateAttribute("defMacro"); attr.Value = _defMacro.ToString(); parent.Attributes.Append(attr); }
             QBBaseRef _payeeEntityRef_c;
             if ((_payeeEntityRef_c = _payeeEntityRef) != null)
@@ -136,9 +136,8 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element);
                 }
             }
-            // Throws NullReferenceException when _txnDate is null, which happens on an object read
-            // from XML that had no TxnDate element.
-            if (_txnDate.IsSet())
+            // _txnDate is null on an object read from XML that had no TxnDate element.
+            if ((_txnDate?.IsSet() ?? false))
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("TxnDate");
                 String val = _txnDate.ToXmlString();
@@ -163,7 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 // parent, with no wrapper.
                 _orcheckPrint_c.ToXml(parent);
             }
-            if (_memo.IsSet())
+            if ((_memo?.IsSet() ?? false))
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("Memo");
                 String val = _memo.ToXmlString();
@@ -171,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_exchangeRate.IsSet())
+            if ((_exchangeRate?.IsSet() ?? false))
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("ExchangeRate");
                 String val = _exchangeRate.ToXmlString();
@@ -179,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_externalGUID.IsSet())
+            if ((_externalGUID?.IsSet() ?? false))
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("ExternalGUID");
                 String val = _externalGUID.ToXmlString();
