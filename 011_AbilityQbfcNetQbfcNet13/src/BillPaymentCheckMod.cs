@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // An element is written only when its value was set; an empty string counts as set and
             // produces an empty element, which clears the field on the receiving side.
-            if (_txnID.IsSet())
+            if (_txnID != null && _txnID.IsSet())
             {
                 XmlElement txnID = parent.OwnerDocument.CreateElement("TxnID");
                 string txnIDValue = _txnID.ToXmlString();
@@ -140,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(txnID);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string editSequenceValue = _editSequence.ToXmlString();
@@ -150,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(editSequence);
             }
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement txnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string txnDateValue = _txnDate.ToXmlString();
@@ -171,7 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(bankAccountRef);
                 }
             }
-            if (_amount.IsSet())
+            if (_amount != null && _amount.IsSet())
             {
                 XmlElement amount = parent.OwnerDocument.CreateElement("Amount");
                 string amountValue = _amount.ToXmlString();
@@ -181,7 +181,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(amount);
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement exchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string exchangeRateValue = _exchangeRate.ToXmlString();
@@ -197,7 +197,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 _orcheckPrint.ToXml(parent);
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement memo = parent.OwnerDocument.CreateElement("Memo");
                 string memoValue = _memo.ToXmlString();
