@@ -129,11 +129,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// All four status strings must be non-null, or ToString throws before any child element is
-        /// written.
+        /// A null requestID, statusSeverity or statusMessage is omitted.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
                 requestID.Value = _requestID.ToString();
@@ -144,11 +144,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 statusCode.Value = _statusCode.ToString();
                 parent.Attributes.Append(statusCode);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusSeverity.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(statusSeverity);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusMessage.Value = _statusMessage.ToString();
