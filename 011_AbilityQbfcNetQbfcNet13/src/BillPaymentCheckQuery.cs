@@ -133,9 +133,9 @@ namespace Ability.QbfcNet.QbfcNet13
                 // branch decides the element name.
                 _ortxnQuery.ToXml(parent);
             }
-            // This member has no null check, so a query built by FromXml without IncludeLineItems
-            // throws here when written back.
-            if (_includeLineItems.IsSet())
+            // A query built by FromXml without IncludeLineItems leaves this member null, so it is
+            // skipped when written back.
+            if (_includeLineItems != null && _includeLineItems.IsSet())
             {
                 XmlElement includeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
                 string includeLineItemsValue = _includeLineItems.ToXmlString();
