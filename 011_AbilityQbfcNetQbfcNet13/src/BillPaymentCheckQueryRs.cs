@@ -139,11 +139,12 @@ namespace Ability.QbfcNet.QbfcNet13
         public IBillPaymentCheckRetList BillPaymentCheckRetList { get { return _billPaymentCheckRetList; } }
 
         /// <summary>
-        /// All seven attributes are written unconditionally; the three strings must be non-null,
-        /// and the counts are written as 0 even when the response never had them.
+        /// The strings requestID, statusSeverity, statusMessage and iteratorID are written only when set;
+        /// the counts are written as 0 even when the response never had them.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
                 requestID.Value = this._requestID.ToString();
@@ -154,11 +155,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 statusCode.Value = this._statusCode.ToString();
                 parent.Attributes.Append(statusCode);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusSeverity.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(statusSeverity);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusMessage.Value = _statusMessage.ToString();
@@ -174,10 +177,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 iteratorRemainingCount.Value = this._iteratorRemainingCount.ToString();
                 parent.Attributes.Append(iteratorRemainingCount);
             }
+            if (this._iteratorID != null)
             {
                 XmlAttribute iteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-                // iteratorID is only present for iterated queries, so for a response read without
-                // it this field is null and ToString throws.
+                // iteratorID is only present for iterated queries, so it is written only when
+                // this field is set.
                 iteratorID.Value = this._iteratorID.ToString();
                 parent.Attributes.Append(iteratorID);
             }
