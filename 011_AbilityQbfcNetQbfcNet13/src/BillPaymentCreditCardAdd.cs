@@ -107,10 +107,10 @@ namespace Ability.QbfcNet.QbfcNet13
 				_apaccountRef.ToXml(element);
 				if (element.HasChildNodes) parent.AppendChild(element);
 			}
-			// Unlike the refs, these scalar blocks do not check for null. An instance built by
-			// FromXml lacks the field when the element was absent, so calling ToXml on it throws
-			// NullReferenceException here.
-			if (_txnDate.IsSet())
+			// Like the refs, these scalar blocks check for null. An instance built by
+			// FromXml lacks the field when the element was absent, so the element is skipped
+			// here.
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TxnDate");
 
@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_creditCardAccountRef.ToXml(element);
 				if (element.HasChildNodes) parent.AppendChild(element);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("RefNumber");
 
@@ -140,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(element);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("Memo");
 
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(element);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("ExchangeRate");
 
@@ -162,7 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(element);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("ExternalGUID");
 
