@@ -86,22 +86,31 @@ namespace Ability.QbfcNet.QbfcNet13
 		
 		/// <summary>
 		/// Each status string is converted with ToString(). A null value, for example from an
-		/// attribute missing in the parsed reply, throws NullReferenceException.
+		/// attribute missing in the parsed reply, is left out of the output.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			if (_billPaymentCreditCardRet != null)
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("BillPaymentCreditCardRet");
