@@ -88,9 +88,9 @@ namespace Ability.QbfcNet.QbfcNet13
 				// holds no ORTxnQuery tag.
 				_ortxnQuery.ToXml(parent);
 			}
-			// There is no null check here. After FromXml without an IncludeLineItems element this
-			// field is null and ToXml throws.
-			if (_includeLineItems.IsSet())
+			// After FromXml without an IncludeLineItems element this
+			// field is null.
+			if (_includeLineItems != null && _includeLineItems.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("IncludeLineItems");
 
