@@ -73,33 +73,44 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// All seven attributes are always written. _requestID, the status strings and _iteratorID
-		/// are converted with ToString(), so a null value in any of them, such as a reply parsed
-		/// without iteratorID, throws NullReferenceException.
+		/// statusCode and the counts are always written; requestID, the status strings and
+		/// iteratorID only when set.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			XmlAttribute retCountAttr = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttr.Value = _retCount.ToString();
 			parent.Attributes.Append(retCountAttr);
 			XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttr);
-			XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttr.Value = _iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttr);
+			if (_iteratorID != null)
+			{
+				XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttr.Value = _iteratorID;
+				parent.Attributes.Append(iteratorIDAttr);
+			}
 			if (_billPaymentCreditCardRetList != null)
 			{
 				foreach(BillPaymentCreditCardRet item in _billPaymentCreditCardRetList)
