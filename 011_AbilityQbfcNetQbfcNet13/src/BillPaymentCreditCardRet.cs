@@ -187,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Scalar fields are written only when marked as set. An unset value produces no
 			// element at all rather than an empty one.
-			if ( _txnID.IsSet() )
+			if ( _txnID != null && _txnID.IsSet() )
 			{
 				XmlElement txnID = parent.OwnerDocument.CreateElement( "TxnID" );
 				string txnID_string = _txnID.ToXmlString();
@@ -197,7 +197,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					txnID.InnerText = txnID_string;
 				parent.AppendChild( txnID );
 			}
-			if ( _timeCreated.IsSet() )
+			if ( _timeCreated != null && _timeCreated.IsSet() )
 			{
 				XmlElement timeCreated = parent.OwnerDocument.CreateElement( "TimeCreated" );
 				string timeCreated_string = _timeCreated.ToXmlString();
@@ -205,7 +205,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					timeCreated.InnerText = timeCreated_string;
 				parent.AppendChild( timeCreated );
 			}
-			if ( _timeModified.IsSet() )
+			if ( _timeModified != null && _timeModified.IsSet() )
 			{
 				XmlElement timeModified = parent.OwnerDocument.CreateElement( "TimeModified" );
 				string timeModified_string = _timeModified.ToXmlString();
@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					timeModified.InnerText = timeModified_string;
 				parent.AppendChild( timeModified );
 			}
-			if ( _editSequence.IsSet() )
+			if ( _editSequence != null && _editSequence.IsSet() )
 			{
 				XmlElement editSequence = parent.OwnerDocument.CreateElement( "EditSequence" );
 				string editSequence_string = _editSequence.ToXmlString();
@@ -221,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					editSequence.InnerText = editSequence_string;
 				parent.AppendChild( editSequence );
 			}
-			if ( _txnNumber.IsSet() )
+			if ( _txnNumber != null && _txnNumber.IsSet() )
 			{
 				XmlElement txnNumber = parent.OwnerDocument.CreateElement( "TxnNumber" );
 				string txnNumber_string = _txnNumber.ToXmlString();
@@ -247,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if ( aPAccountRef.HasChildNodes )
 					parent.AppendChild( aPAccountRef );
 			}
-			if ( _txnDate.IsSet() )
+			if ( _txnDate != null && _txnDate.IsSet() )
 			{
 				XmlElement txnDate = parent.OwnerDocument.CreateElement( "TxnDate" );
 				string txnDate_string = _txnDate.ToXmlString();
@@ -262,7 +262,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if ( creditCardAccountRef.HasChildNodes )
 					parent.AppendChild( creditCardAccountRef );
 			}
-			if ( _amount.IsSet() )
+			if ( _amount != null && _amount.IsSet() )
 			{
 				XmlElement amount = parent.OwnerDocument.CreateElement( "Amount" );
 				string amount_string = _amount.ToXmlString();
@@ -277,7 +277,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if ( currencyRef.HasChildNodes )
 					parent.AppendChild( currencyRef );
 			}
-			if ( _exchangeRate.IsSet() )
+			if ( _exchangeRate != null && _exchangeRate.IsSet() )
 			{
 				XmlElement exchangeRate = parent.OwnerDocument.CreateElement( "ExchangeRate" );
 				string exchangeRate_string = _exchangeRate.ToXmlString();
@@ -285,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					exchangeRate.InnerText = exchangeRate_string;
 				parent.AppendChild( exchangeRate );
 			}
-			if ( _amountInHomeCurrency.IsSet() )
+			if ( _amountInHomeCurrency != null && _amountInHomeCurrency.IsSet() )
 			{
 				XmlElement amountInHomeCurrency = parent.OwnerDocument.CreateElement( "AmountInHomeCurrency" );
 				string amountInHomeCurrency_string = _amountInHomeCurrency.ToXmlString();
@@ -293,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					amountInHomeCurrency.InnerText = amountInHomeCurrency_string;
 				parent.AppendChild( amountInHomeCurrency );
 			}
-			if ( _refNumber.IsSet() )
+			if ( _refNumber != null && _refNumber.IsSet() )
 			{
 				XmlElement refNumber = parent.OwnerDocument.CreateElement( "RefNumber" );
 				string refNumber_string = _refNumber.ToXmlString();
@@ -301,7 +301,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					refNumber.InnerText = refNumber_string;
 				parent.AppendChild( refNumber );
 			}
-			if ( _memo.IsSet() )
+			if ( _memo != null && _memo.IsSet() )
 			{
 				XmlElement memo = parent.OwnerDocument.CreateElement( "Memo" );
 				string memo_string = _memo.ToXmlString();
@@ -309,7 +309,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					memo.InnerText = memo_string;
 				parent.AppendChild( memo );
 			}
-			if ( _externalGUID.IsSet() )
+			if ( _externalGUID != null && _externalGUID.IsSet() )
 			{
 				XmlElement externalGUID = parent.OwnerDocument.CreateElement( "ExternalGUID" );
 				string externalGUID_string = _externalGUID.ToXmlString();
