@@ -82,9 +82,9 @@ namespace Ability.QbfcNet.QbfcNet13
 			// ORBillQuery writes its own child elements straight onto the parent, with no wrapper
 			// element, so it must come before the include flags to keep element order.
 			_orbillQuery?.ToXml(parent);
-			// Unlike the attributes above, these flags are not null-checked, so a query from
-			// FromXml without IncludeLineItems throws NullReferenceException here.
-			if (_includeLineItems.IsSet())
+			// Like the attributes above, these flags are skipped when unset or null, so a query
+			// from FromXml without IncludeLineItems writes no such element.
+			if (_includeLineItems?.IsSet() ?? false)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				var v = _includeLineItems.ToXmlString();
@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elem.InnerText = v;
 				parent.AppendChild(elem);
 			}
-			if (_includeLinkedTxns.IsSet())
+			if (_includeLinkedTxns?.IsSet() ?? false)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 				var v = _includeLinkedTxns.ToXmlString();
@@ -215,33 +215,45 @@ namespace Ability.QbfcNet.QbfcNet13
 		[System.Xml.Serialization.XmlElementAttribute("BillRet")]
 		public IBillRetList BillRetList => _billRetList;
 		/// <summary>
-		/// Every attribute is written unconditionally through ToString, so a response parsed
-		/// without requestID, statusSeverity, statusMessage or iteratorID throws
-		/// NullReferenceException here.
+		/// Numeric attributes are always written; string attributes are written only when present,
+		/// so a response parsed without requestID, statusSeverity, statusMessage or iteratorID
+		/// omits them.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 			XmlAttribute attrRetCount = parent.OwnerDocument.CreateAttribute("retCount");
 			attrRetCount.Value = _retCount.ToString();
 			parent.Attributes.Append(attrRetCount);
 			XmlAttribute attrIteratorRemainingCount = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			attrIteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(attrIteratorRemainingCount);
-			XmlAttribute attrIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-			attrIteratorID.Value = _iteratorID.ToString();
-			parent.Attributes.Append(attrIteratorID);
+			if (_iteratorID != null)
+			{
+				XmlAttribute attrIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+				attrIteratorID.Value = _iteratorID.ToString();
+				parent.Attributes.Append(attrIteratorID);
+			}
 			if (_billRetList != null)
             {
 				// Each BillRet writes into its own element, which is appended before it is filled.
