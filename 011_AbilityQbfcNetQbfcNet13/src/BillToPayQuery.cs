@@ -66,9 +66,8 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes)
 					parent.AppendChild(elem);
 			}
-			// DueDate is not null-checked, so a query parsed without DueDate throws
-			// NullReferenceException here.
-			if (_dueDate.IsSet())
+			// DueDate is written only if present and set.
+			if (_dueDate?.IsSet() ?? false)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("DueDate");
 				var v = _dueDate.ToXmlString();
@@ -167,23 +166,31 @@ namespace Ability.QbfcNet.QbfcNet13
 		[System.Xml.Serialization.XmlElementAttribute("BillToPayRet")]
 		public IBillToPayRetList BillToPayRetList => _billToPayRetList;
 		/// <summary>
-		/// Attributes are written unconditionally, so null requestID, statusSeverity or
-		/// statusMessage from parsing throws NullReferenceException.
+		/// A null requestID, statusSeverity or statusMessage from parsing leaves its attribute out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 			XmlAttribute attrRetCount = parent.OwnerDocument.CreateAttribute("retCount");
 			attrRetCount.Value = _retCount.ToString();
 			parent.Attributes.Append(attrRetCount);
