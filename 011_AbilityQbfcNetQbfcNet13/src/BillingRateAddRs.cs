@@ -136,26 +136,34 @@ namespace Ability.QbfcNet.QbfcNet13
         #region internal Methods
 
         /// <summary>
-        /// Status attributes are written unconditionally, so a null requestID, statusSeverity or
-        /// statusMessage makes ToString throw before any element is emitted.
+        /// statusCode is always written; requestID, statusSeverity and statusMessage only when set.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            System.Xml.XmlAttribute attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute_requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attribute_requestID);
+            if (_requestID != null)
+            {
+                System.Xml.XmlAttribute attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute_requestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attribute_requestID);
+            }
 
             System.Xml.XmlAttribute attribute_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute_statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attribute_statusCode);
 
-            System.Xml.XmlAttribute attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute_statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attribute_statusSeverity);
+            if (_statusSeverity != null)
+            {
+                System.Xml.XmlAttribute attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute_statusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attribute_statusSeverity);
+            }
 
-            System.Xml.XmlAttribute attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute_statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attribute_statusMessage);
+            if (_statusMessage != null)
+            {
+                System.Xml.XmlAttribute attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute_statusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attribute_statusMessage);
+            }
             
             // The child element is built detached and appended only if the record wrote something,
             // so an empty record produces no element.
