@@ -23,7 +23,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IQBIntType MaxCapacity => _maxCapacity;
 
 		/// <summary>
-		/// With init false the field stays null, and ToXml would throw on it until FromXml sets it.
+		/// With init false the field stays null, and ToXml writes no element for it until FromXml sets it.
 		/// </summary>
 		internal BillingRateMetaData(bool init)
 		{
@@ -35,7 +35,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml(XmlNode parent)
 		{
-			if (_maxCapacity.IsSet())
+			if (_maxCapacity != null && _maxCapacity.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("MaxCapacity");
 				string text = _maxCapacity.ToXmlString();
