@@ -129,26 +129,34 @@ namespace Ability.QbfcNet.QbfcNet13
         #region internal Methods
 
         /// <summary>
-        /// Status attributes are written unconditionally; a null string field throws on ToString
-        /// before any record is emitted.
+        /// Status attributes are written when set; a null string field is left out of the output.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            System.Xml.XmlAttribute attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute_requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attribute_requestID);
+            if (_requestID != null)
+            {
+                System.Xml.XmlAttribute attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute_requestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attribute_requestID);
+            }
 
             System.Xml.XmlAttribute attribute_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute_statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attribute_statusCode);
 
-            System.Xml.XmlAttribute attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute_statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attribute_statusSeverity);
+            if (_statusSeverity != null)
+            {
+                System.Xml.XmlAttribute attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute_statusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attribute_statusSeverity);
+            }
 
-            System.Xml.XmlAttribute attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute_statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attribute_statusMessage);
+            if (_statusMessage != null)
+            {
+                System.Xml.XmlAttribute attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute_statusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attribute_statusMessage);
+            }
             System.Xml.XmlAttribute attribute_retCount = parent.OwnerDocument.CreateAttribute("retCount");
             attribute_retCount.Value = _retCount.ToString();
             parent.Attributes.Append(attribute_retCount);
