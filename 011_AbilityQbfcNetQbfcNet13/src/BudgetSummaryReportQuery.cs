@@ -51,9 +51,9 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IQBENSummarizeBudgetRowsByType SummarizeBudgetRowsBy => _summarizeBudgetRowsBy;
 		internal void ToXml(XmlNode parent)
         {
-			// None of these fields are null-checked, so a query from FromXml missing any of these
-			// elements throws NullReferenceException in ToXml.
-			if (_budgetSummaryReportType.IsSet())
+			// Fields left null by FromXml for missing elements are skipped here
+			// rather than written.
+			if (_budgetSummaryReportType?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("BudgetSummaryReportType");
 				var v = _budgetSummaryReportType.ToXmlString();
@@ -61,7 +61,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elem.InnerText = v;
 				parent.AppendChild(elem);
 			}
-			if (_displayReport.IsSet())
+			if (_displayReport?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("DisplayReport");
 				var v = _displayReport.ToXmlString();
@@ -69,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elem.InnerText = v;
 				parent.AppendChild(elem);
 			}
-			if (_fiscalYear.IsSet())
+			if (_fiscalYear?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("FiscalYear");
 				var v = _fiscalYear.ToXmlString();
@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elem.InnerText = v;
 				parent.AppendChild(elem);
 			}
-			if (_budgetCriterion.IsSet())
+			if (_budgetCriterion?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("BudgetCriterion");
 				var v = _budgetCriterion.ToXmlString();
@@ -96,7 +96,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes)
 					parent.AppendChild(elem);
 			}
-			if (_summarizeBudgetColumnsBy.IsSet())
+			if (_summarizeBudgetColumnsBy?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("SummarizeBudgetColumnsBy");
 				var v = _summarizeBudgetColumnsBy.ToXmlString();
@@ -104,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elem.InnerText = v;
 				parent.AppendChild(elem);
 			}
-			if (_summarizeBudgetRowsBy.IsSet())
+			if (_summarizeBudgetRowsBy?.IsSet() == true)
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("SummarizeBudgetRowsBy");
 				var v = _summarizeBudgetRowsBy.ToXmlString();
