@@ -50,24 +50,31 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IReportRet ReportRet { get{ return _reportRet; } }
 
 		/// <summary>
-		/// All four status attributes are always written. Each is converted with ToString, so a
-		/// null requestID, severity or message throws NullReferenceException; a reply built by
-		/// FromXml without those attributes cannot be written back out.
+		/// statusCode is always written; a null requestID, severity or message is left out.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			System.Xml.XmlAttribute RequestIDAttr= parent.OwnerDocument.CreateAttribute("requestID");
-			RequestIDAttr.Value=_requestID.ToString();
-			parent.Attributes.Append(RequestIDAttr);
+			if (_requestID!=null)
+			{
+				System.Xml.XmlAttribute RequestIDAttr= parent.OwnerDocument.CreateAttribute("requestID");
+				RequestIDAttr.Value=_requestID.ToString();
+				parent.Attributes.Append(RequestIDAttr);
+			}
 			System.Xml.XmlAttribute StatusCodeAttr= parent.OwnerDocument.CreateAttribute("statusCode");
 			StatusCodeAttr.Value=_statusCode.ToString();
 			parent.Attributes.Append(StatusCodeAttr);
-			System.Xml.XmlAttribute StatusSeverityAttr= parent.OwnerDocument.CreateAttribute("statusSeverity");
-			StatusSeverityAttr.Value=_statusSeverity.ToString();
-			parent.Attributes.Append(StatusSeverityAttr);
-			System.Xml.XmlAttribute StatusMessageAttr= parent.OwnerDocument.CreateAttribute("statusMessage");
-			StatusMessageAttr.Value=_statusMessage.ToString();
-			parent.Attributes.Append(StatusMessageAttr);
+			if (_statusSeverity!=null)
+			{
+				System.Xml.XmlAttribute StatusSeverityAttr= parent.OwnerDocument.CreateAttribute("statusSeverity");
+				StatusSeverityAttr.Value=_statusSeverity.ToString();
+				parent.Attributes.Append(StatusSeverityAttr);
+			}
+			if (_statusMessage!=null)
+			{
+				System.Xml.XmlAttribute StatusMessageAttr= parent.OwnerDocument.CreateAttribute("statusMessage");
+				StatusMessageAttr.Value=_statusMessage.ToString();
+				parent.Attributes.Append(StatusMessageAttr);
+			}
 			if (_reportRet!=null)
 			{
 				XmlElement parentElement = parent.OwnerDocument.CreateElement("ReportRet");
