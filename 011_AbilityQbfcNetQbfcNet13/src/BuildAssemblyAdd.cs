@@ -103,10 +103,9 @@ namespace Ability.QbfcNet.QbfcNet13
       // ORSerialLotNumber writes its chosen alternative straight into parent with no wrapper
       // element, so its element names appear as direct children of the build request.
       if(_orserialLotNumber!=null) _orserialLotNumber.ToXml(parent);
-      // From here on the scalar fields are dereferenced without a null check. An object from
-      // FromXml has null for any element that was absent, so calling ToXml on it throws
-      // NullReferenceException unless every one of these elements was present.
-      if (_txnDate.IsSet())
+      // From here on the scalar fields are null-checked, because an object from FromXml has null
+      // for any element that was absent; such fields are simply not written.
+      if (_txnDate?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("TxnDate");
         string val=_txnDate.ToXmlString();
@@ -114,35 +113,35 @@ namespace Ability.QbfcNet.QbfcNet13
         if(val!=null) element.InnerText=val;
         parent.AppendChild(element);
       }
-      if (_refNumber.IsSet())
+      if (_refNumber?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("RefNumber");
         string val=_refNumber.ToXmlString();
         if(val!=null) element.InnerText=val;
         parent.AppendChild(element);
       }
-      if (_memo.IsSet())
+      if (_memo?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("Memo");
         string val=_memo.ToXmlString();
         if(val!=null) element.InnerText=val;
         parent.AppendChild(element);
       }
-      if (_quantityToBuild.IsSet())
+      if (_quantityToBuild?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("QuantityToBuild");
         string val=_quantityToBuild.ToXmlString();
         if(val!=null) element.InnerText=val;
         parent.AppendChild(element);
       }
-      if (_markPendingIfRequired.IsSet())
+      if (_markPendingIfRequired?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("MarkPendingIfRequired");
         string val=_markPendingIfRequired.ToXmlString();
         if(val!=null) element.InnerText=val;
         parent.AppendChild(element);
       }
-      if (_externalGUID.IsSet())
+      if (_externalGUID?.IsSet() ?? false)
       {
         XmlElement element= parent.OwnerDocument.CreateElement("ExternalGUID");
         string val=_externalGUID.ToXmlString();
@@ -164,8 +163,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Builds the request from XML. Absent elements leave their fields null, so an empty node
-		/// gives an object whose ToXml will throw at the first scalar field.
+		/// Builds the request from XML. Absent elements leave their fields null, and ToXml skips
+		/// such fields.
 		/// </summary>
 		internal static BuildAssemblyAdd FromXml(System.Xml.XmlNode node)
 		{
