@@ -100,19 +100,28 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             XmlAttribute requestID=  parent.OwnerDocument.CreateAttribute("requestID");
-            requestID.Value=_requestID.ToString();
-            parent.Attributes.Append(requestID);
+            if(_requestID!=null)
+            {
+                requestID.Value=_requestID;
+                parent.Attributes.Append(requestID);
+            }
             XmlAttribute statusCode=  parent.OwnerDocument.CreateAttribute("statusCode");
             // statusCode is an int and is always written, even when it was never parsed and still
             // holds 0.
             statusCode.Value=_statusCode.ToString();
             parent.Attributes.Append(statusCode);
             XmlAttribute statusSeverity=  parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity.Value=_statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverity);
+            if(_statusSeverity!=null)
+            {
+                statusSeverity.Value=_statusSeverity;
+                parent.Attributes.Append(statusSeverity);
+            }
             XmlAttribute statusMessage=  parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage.Value=_statusMessage.ToString();
-            parent.Attributes.Append(statusMessage);
+            if(_statusMessage!=null)
+            {
+                statusMessage.Value=_statusMessage;
+                parent.Attributes.Append(statusMessage);
+            }
             BuildAssemblyRet _BuildAssemblyRet= _buildAssemblyRet;
             if (_BuildAssemblyRet != null)
             {
