@@ -115,9 +115,8 @@ namespace Ability.QbfcNet.QbfcNet13
                 // The filter choice writes its own elements directly under parent.
                 _ORBuildAssemblyQuery.ToXml(parent);
             }
-            // Unlike the attributes above, this field is not null-checked, so it relies on a
-            // non-null wrapper.
-            if(_includeComponentLineItems.IsSet())
+            // Like the attributes above, a null wrapper is treated as unset.
+            if(_includeComponentLineItems?.IsSet() ?? false)
             {
                 XmlElement IncludeComponentLineItemsX= parent.OwnerDocument.CreateElement("IncludeComponentLineItems");
                 string IncludeComponentLineItemsXinnerText = _includeComponentLineItems.ToXmlString();
