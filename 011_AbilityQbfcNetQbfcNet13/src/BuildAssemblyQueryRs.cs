@@ -89,23 +89,32 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All seven attributes are written whether or not they were read, so count fields that
-        /// were never parsed appear as 0.
+        /// statusCode and the counts are always written, so counts that were never parsed appear
+        /// as 0; requestID, statusSeverity, statusMessage and iteratorID only when they are set.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             XmlAttribute requestID=  parent.OwnerDocument.CreateAttribute("requestID");
-            requestID.Value=_requestID.ToString();
-            parent.Attributes.Append(requestID);
+            if(_requestID!=null)
+            {
+                requestID.Value=_requestID;
+                parent.Attributes.Append(requestID);
+            }
             XmlAttribute statusCode=  parent.OwnerDocument.CreateAttribute("statusCode");
             statusCode.Value=_statusCode.ToString();
             parent.Attributes.Append(statusCode);
             XmlAttribute statusSeverity=  parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity.Value=_statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverity);
+            if(_statusSeverity!=null)
+            {
+                statusSeverity.Value=_statusSeverity;
+                parent.Attributes.Append(statusSeverity);
+            }
             XmlAttribute statusMessage=  parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage.Value=_statusMessage.ToString();
-            parent.Attributes.Append(statusMessage);
+            if(_statusMessage!=null)
+            {
+                statusMessage.Value=_statusMessage;
+                parent.Attributes.Append(statusMessage);
+            }
             XmlAttribute retCount=  parent.OwnerDocument.CreateAttribute("retCount");
             retCount.Value=_retCount.ToString();
             parent.Attributes.Append(retCount);
@@ -113,8 +122,11 @@ namespace Ability.QbfcNet.QbfcNet13
             iteratorRemainingCount.Value=_iteratorRemainingCount.ToString();
             parent.Attributes.Append(iteratorRemainingCount);
             XmlAttribute iteratorID=  parent.OwnerDocument.CreateAttribute("iteratorID");
-            iteratorID.Value=_iteratorID.ToString();
-            parent.Attributes.Append(iteratorID);
+            if(_iteratorID!=null)
+            {
+                iteratorID.Value=_iteratorID;
+                parent.Attributes.Append(iteratorID);
+            }
             BuildAssemblyRetList _BuildAssemblyRetList= _buildAssemblyRetList;
             if (_BuildAssemblyRetList != null)
             {
