@@ -255,9 +255,9 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// <param name="parent">node that receives the elements</param>
 		internal void ToXml(XmlNode parent)
 		{
-			// IsSet is called without a null check, so an instance read by FromXml that lacked
-			// TxnID throws here; the same holds for every other IsSet-guarded field below.
-			if (_txnID.IsSet())
+			// A field is checked for null before IsSet, so an instance read by FromXml that lacked
+			// TxnID skips it; the same holds for every other IsSet-guarded field below.
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement txnID	 = parent.OwnerDocument.CreateElement("TxnID");
 				string txnIDText = _txnID.ToXmlString();
@@ -267,7 +267,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					txnID.InnerText = txnIDText;
 				parent.AppendChild(txnID);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement timeCreated	 = parent.OwnerDocument.CreateElement("TimeCreated");
 				string timeCreatedText = _timeCreated.ToXmlString();
@@ -275,7 +275,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					timeCreated.InnerText = timeCreatedText;
 				parent.AppendChild(timeCreated);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement timeModified	 = parent.OwnerDocument.CreateElement("TimeModified");
 				string timeModifiedText = _timeModified.ToXmlString();
@@ -283,7 +283,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					timeModified.InnerText = timeModifiedText;
 				parent.AppendChild(timeModified);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement editSequence	 = parent.OwnerDocument.CreateElement("EditSequence");
 				string editSequenceText = _editSequence.ToXmlString();
@@ -291,7 +291,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					editSequence.InnerText = editSequenceText;
 				parent.AppendChild(editSequence);
 			}
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement txnNumber	 = parent.OwnerDocument.CreateElement("TxnNumber");
 				string txnNumberText = _txnNumber.ToXmlString();
@@ -330,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Elements are appended in this fixed order, and that order is the element order in
 			// the output.
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement txnDate	 = parent.OwnerDocument.CreateElement("TxnDate");
 				string txnDateText = _txnDate.ToXmlString();
@@ -338,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					txnDate.InnerText = txnDateText;
 				parent.AppendChild(txnDate);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement refNumber	 = parent.OwnerDocument.CreateElement("RefNumber");
 				string refNumberText = _refNumber.ToXmlString();
@@ -346,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					refNumber.InnerText = refNumberText;
 				parent.AppendChild(refNumber);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo	 = parent.OwnerDocument.CreateElement("Memo");
 				string memoText = _memo.ToXmlString();
@@ -354,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					memo.InnerText = memoText;
 				parent.AppendChild(memo);
 			}
-			if (_isPending.IsSet())
+			if (_isPending != null && _isPending.IsSet())
 			{
 				XmlElement isPending	 = parent.OwnerDocument.CreateElement("IsPending");
 				string isPendingText = _isPending.ToXmlString();
@@ -362,7 +362,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					isPending.InnerText = isPendingText;
 				parent.AppendChild(isPending);
 			}
-			if (_quantityToBuild.IsSet())
+			if (_quantityToBuild != null && _quantityToBuild.IsSet())
 			{
 				XmlElement quantityToBuild	 = parent.OwnerDocument.CreateElement("QuantityToBuild");
 				string quantityToBuildText = _quantityToBuild.ToXmlString();
@@ -370,7 +370,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					quantityToBuild.InnerText = quantityToBuildText;
 				parent.AppendChild(quantityToBuild);
 			}
-			if (_quantityCanBuild.IsSet())
+			if (_quantityCanBuild != null && _quantityCanBuild.IsSet())
 			{
 				XmlElement quantityCanBuild	 = parent.OwnerDocument.CreateElement("QuantityCanBuild");
 				string quantityCanBuildText = _quantityCanBuild.ToXmlString();
@@ -378,7 +378,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					quantityCanBuild.InnerText = quantityCanBuildText;
 				parent.AppendChild(quantityCanBuild);
 			}
-			if (_quantityOnHand.IsSet())
+			if (_quantityOnHand != null && _quantityOnHand.IsSet())
 			{
 				XmlElement quantityOnHand	 = parent.OwnerDocument.CreateElement("QuantityOnHand");
 				string quantityOnHandText = _quantityOnHand.ToXmlString();
@@ -386,7 +386,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					quantityOnHand.InnerText = quantityOnHandText;
 				parent.AppendChild(quantityOnHand);
 			}
-			if (_quantityOnSalesOrder.IsSet())
+			if (_quantityOnSalesOrder != null && _quantityOnSalesOrder.IsSet())
 			{
 				XmlElement quantityOnSalesOrder	 = parent.OwnerDocument.CreateElement("QuantityOnSalesOrder");
 				string quantityOnSalesOrderText = _quantityOnSalesOrder.ToXmlString();
@@ -394,7 +394,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					quantityOnSalesOrder.InnerText = quantityOnSalesOrderText;
 				parent.AppendChild(quantityOnSalesOrder);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement externalGUID	 = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string externalGUIDText = _externalGUID.ToXmlString();
