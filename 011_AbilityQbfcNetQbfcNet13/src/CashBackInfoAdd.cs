@@ -68,8 +68,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// <param name="parent">node that receives the attributes and elements</param>
 		internal void ToXml(XmlNode parent)
 		{
-			// defMacro is the only field checked for null before IsSet, because it is written as
-			// an attribute and may be absent after FromXml.
+			// Each field is checked for null before IsSet, because any of them may be absent
+			// after FromXml.
 			if (_defMacro != null && _defMacro.IsSet())
 			{
 				XmlAttribute defMacro = parent.OwnerDocument.CreateAttribute("defMacro");
@@ -84,9 +84,8 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (accountRef.HasChildNodes)
 					parent.AppendChild(accountRef);
 			}
-			// No null check here: an instance from FromXml without Memo throws; the same applies
-			// to Amount.
-			if (_memo.IsSet())
+			// Memo and Amount may be null after FromXml when the source lacks them.
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo	 = parent.OwnerDocument.CreateElement("Memo");
 				string memoText = _memo.ToXmlString();
@@ -94,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					memo.InnerText = memoText;
 				parent.AppendChild(memo);
 			}
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement amount	 = parent.OwnerDocument.CreateElement("Amount");
 				string amountText = _amount.ToXmlString();
