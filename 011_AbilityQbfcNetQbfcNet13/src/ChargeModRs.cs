@@ -117,12 +117,13 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region ToXml
         /// <summary>
-        /// Writes all four status attributes unconditionally, then writes the child elements only
-        /// if they produced content. The string fields are dereferenced by ToString(), so each must
-        /// be non-null here.
+        /// Writes statusCode always and each string status attribute only when it is set, then
+        /// writes the child elements only if they produced content. A null string field is skipped,
+        /// since ToString() would dereference it.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
                 attribute.Value = _requestID.ToString();
@@ -133,11 +134,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attribute.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attribute.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attribute.Value = _statusMessage.ToString();
