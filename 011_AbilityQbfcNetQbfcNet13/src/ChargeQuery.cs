@@ -143,9 +143,9 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 this._orchargeTxnQuery.ToXml(parent);
             }
-            // _includeLinkedTxns has no null check, so it must exist. An instance from FromXml
-            // without IncludeLinkedTxns would fail here.
-            if (this._includeLinkedTxns.IsSet())
+            // _includeLinkedTxns is null-checked, so an instance from FromXml without
+            // IncludeLinkedTxns serializes correctly.
+            if ((this._includeLinkedTxns != null) && this._includeLinkedTxns.IsSet())
             {
                 XmlElement newChild = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
                 string str = this._includeLinkedTxns.ToXmlString();
