@@ -80,27 +80,32 @@ namespace Ability.QbfcNet.QbfcNet13  {
 
 		#region ToFromXml
 		/// <summary>
-		/// Every attribute is written unconditionally, so a response whose string fields were never
-		/// set (for example one read from XML lacking requestID) throws a NullReferenceException
-		/// here.
+		/// Every attribute is written, except string fields that were never set (for example
+		/// requestID when read from XML lacking it), which are skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
 
-			var requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID!=null) {
+				var requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 
 			var statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
 
-			var statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
+			if (_statusSeverity!=null) {
+				var statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
 
-			var statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusMessage!=null) {
+				var statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 
 			var retCountAttr = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttr.Value = _retCount.ToString();
@@ -110,9 +115,11 @@ namespace Ability.QbfcNet.QbfcNet13  {
 			iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttr);
 
-			var iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttr.Value = _iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttr);
+			if (_iteratorID!=null) {
+				var iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttr.Value = _iteratorID.ToString();
+				parent.Attributes.Append(iteratorIDAttr);
+			}
 
 			// Each charge becomes its own ChargeRet element directly under the response node, with
 			// no wrapping list element.
