@@ -215,31 +215,31 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal void ToXml(XmlNode parent) {
             // A scalar field yields an element only when IsSet is true; if ToXmlString returns
             // null the element is still written, but empty.
-            if (_txnID.IsSet()) {
+            if (_txnID != null && _txnID.IsSet()) {
                 XmlElement TxnID = parent.OwnerDocument.CreateElement("TxnID");
                 string __TxnID = _txnID.ToXmlString();
                 if (__TxnID != null) TxnID.InnerText = __TxnID;
                 parent.AppendChild(TxnID);
             }
-            if (_timeCreated.IsSet()) {
+            if (_timeCreated != null && _timeCreated.IsSet()) {
                 XmlElement TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 string __TimeCreated = _timeCreated.ToXmlString();
                 if (__TimeCreated != null) TimeCreated.InnerText = __TimeCreated;
                 parent.AppendChild(TimeCreated);
             }
-            if (_timeModified.IsSet()) {
+            if (_timeModified != null && _timeModified.IsSet()) {
                 XmlElement TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 string __TimeModified = _timeModified.ToXmlString();
                 if (__TimeModified != null) TimeModified.InnerText = __TimeModified;
                 parent.AppendChild(TimeModified);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string __EditSequence = _editSequence.ToXmlString();
                 if (__EditSequence != null) EditSequence.InnerText = __EditSequence;
                 parent.AppendChild(EditSequence);
             }
-            if (_txnNumber.IsSet()) {
+            if (_txnNumber != null && _txnNumber.IsSet()) {
                 XmlElement TxnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
                 string __TxnNumber = _txnNumber.ToXmlString();
                 if (__TxnNumber != null) TxnNumber.InnerText = __TxnNumber;
@@ -254,13 +254,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (CustomerRef.HasChildNodes)
                     parent.AppendChild(CustomerRef);
             }
-            if (_txnDate.IsSet()) {
+            if (_txnDate != null && _txnDate.IsSet()) {
                 XmlElement TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string __TxnDate = _txnDate.ToXmlString();
                 if (__TxnDate != null) TxnDate.InnerText = __TxnDate;
                 parent.AppendChild(TxnDate);
             }
-            if (_refNumber.IsSet()) {
+            if (_refNumber != null && _refNumber.IsSet()) {
                 XmlElement RefNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string __RefNumber = _refNumber.ToXmlString();
                 if (__RefNumber != null) RefNumber.InnerText = __RefNumber;
@@ -287,13 +287,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (InventorySiteLocationRef.HasChildNodes)
                     parent.AppendChild(InventorySiteLocationRef);
             }
-            if (_quantity.IsSet()) {
+            if (_quantity != null && _quantity.IsSet()) {
                 XmlElement Quantity = parent.OwnerDocument.CreateElement("Quantity");
                 string __Quantity = _quantity.ToXmlString();
                 if (__Quantity != null) Quantity.InnerText = __Quantity;
                 parent.AppendChild(Quantity);
             }
-            if (_unitOfMeasure.IsSet()) {
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()) {
                 XmlElement UnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string __UnitOfMeasure = _unitOfMeasure.ToXmlString();
                 if (__UnitOfMeasure != null) UnitOfMeasure.InnerText = __UnitOfMeasure;
@@ -306,25 +306,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (OverrideUOMSetRef.HasChildNodes)
                     parent.AppendChild(OverrideUOMSetRef);
             }
-            if (_rate.IsSet()) {
+            if (_rate != null && _rate.IsSet()) {
                 XmlElement Rate = parent.OwnerDocument.CreateElement("Rate");
                 string __Rate = _rate.ToXmlString();
                 if (__Rate != null) Rate.InnerText = __Rate;
                 parent.AppendChild(Rate);
             }
-            if (_amount.IsSet()) {
+            if (_amount != null && _amount.IsSet()) {
                 XmlElement Amount = parent.OwnerDocument.CreateElement("Amount");
                 string __Amount = _amount.ToXmlString();
                 if (__Amount != null) Amount.InnerText = __Amount;
                 parent.AppendChild(Amount);
             }
-            if (_balanceRemaining.IsSet()) {
+            if (_balanceRemaining != null && _balanceRemaining.IsSet()) {
                 XmlElement BalanceRemaining = parent.OwnerDocument.CreateElement("BalanceRemaining");
                 string __BalanceRemaining = _balanceRemaining.ToXmlString();
                 if (__BalanceRemaining != null) BalanceRemaining.InnerText = __BalanceRemaining;
                 parent.AppendChild(BalanceRemaining);
             }
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 XmlElement Desc = parent.OwnerDocument.CreateElement("Desc");
                 string __Desc = _desc.ToXmlString();
                 if (__Desc != null) Desc.InnerText = __Desc;
@@ -344,25 +344,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (ClassRef.HasChildNodes)
                     parent.AppendChild(ClassRef);
             }
-            if (_billedDate.IsSet()) {
+            if (_billedDate != null && _billedDate.IsSet()) {
                 XmlElement BilledDate = parent.OwnerDocument.CreateElement("BilledDate");
                 string __BilledDate = _billedDate.ToXmlString();
                 if (__BilledDate != null) BilledDate.InnerText = __BilledDate;
                 parent.AppendChild(BilledDate);
             }
-            if (_dueDate.IsSet()) {
+            if (_dueDate != null && _dueDate.IsSet()) {
                 XmlElement DueDate = parent.OwnerDocument.CreateElement("DueDate");
                 string __DueDate = _dueDate.ToXmlString();
                 if (__DueDate != null) DueDate.InnerText = __DueDate;
                 parent.AppendChild(DueDate);
             }
-            if (_isPaid.IsSet()) {
+            if (_isPaid != null && _isPaid.IsSet()) {
                 XmlElement IsPaid = parent.OwnerDocument.CreateElement("IsPaid");
                 string __IsPaid = _isPaid.ToXmlString();
                 if (__IsPaid != null) IsPaid.InnerText = __IsPaid;
                 parent.AppendChild(IsPaid);
             }
-            if (_externalGUID.IsSet()) {
+            if (_externalGUID != null && _externalGUID.IsSet()) {
                 XmlElement ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string __ExternalGUID = _externalGUID.ToXmlString();
                 if (__ExternalGUID != null) ExternalGUID.InnerText = __ExternalGUID;
@@ -389,8 +389,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
 
         /// <summary>
-        /// Only elements present in node get a field; absent ones stay null, so a record read back
-        /// then written with ToXml reaches IsSet on null scalar fields that had no element.
+        /// Only elements present in node get a field; absent ones stay null, and ToXml writes
+        /// nothing for a null field.
         /// </summary>
         internal static ChargeRet FromXml(XmlNode node) {
             ChargeRet cvalue = new ChargeRet(false);
