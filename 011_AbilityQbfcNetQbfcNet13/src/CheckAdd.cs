@@ -140,21 +140,21 @@ namespace Ability.QbfcNet.QbfcNet13  {
 					parent.AppendChild(childElement);
 				}
 			}
-			// Scalar fields are dereferenced without a null check, so calling ToXml on an object
-			// from FromXml whose element was missing throws here.
-			if(_refNumber.IsSet()){
+			// Scalar fields may be null on an object from FromXml whose element was missing,
+			// so they are checked with the null-conditional.
+			if(_refNumber?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("RefNumber");
 				var v = _refNumber.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
 				parent.AppendChild(childElement );
 			}
-			if(_txnDate.IsSet()){
+			if(_txnDate?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("TxnDate");
 				var v = _txnDate.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
 				parent.AppendChild(childElement );
 			}
-			if(_memo.IsSet()){
+			if(_memo?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("Memo");
 				var v = _memo.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
@@ -167,13 +167,13 @@ namespace Ability.QbfcNet.QbfcNet13  {
 					parent.AppendChild(childElement);
 				}
 			}
-			if(_isToBePrinted.IsSet()){
+			if(_isToBePrinted?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				var v = _isToBePrinted.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
 				parent.AppendChild(childElement );
 			}
-			if(_isTaxIncluded.IsSet()){
+			if(_isTaxIncluded?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				var v = _isTaxIncluded.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
@@ -186,13 +186,13 @@ namespace Ability.QbfcNet.QbfcNet13  {
 					parent.AppendChild(childElement);
 				}
 			}
-			if(_exchangeRate.IsSet()){
+			if(_exchangeRate?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("ExchangeRate");
 				var v = _exchangeRate.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
 				parent.AppendChild(childElement );
 			}
-			if(_externalGUID.IsSet()){
+			if(_externalGUID?.IsSet() ?? false){
 				var childElement = parent.OwnerDocument.CreateElement("ExternalGUID");
 				var v = _externalGUID.ToXmlString();
 				if(v!=null){ childElement.InnerText = v; }
