@@ -336,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			//TxnID
-			if(_txnID.IsSet())
+			if(_txnID!=null && _txnID.IsSet())
 			{
 				// An element is still appended when ToXmlString returns null; it is then empty
 				// rather than absent.
@@ -349,7 +349,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemTxnID);
 			}
 			//EditSequence
-			if(_editSequence.IsSet())
+			if(_editSequence!=null && _editSequence.IsSet())
 			{
 				XmlElement elemEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string tmpEditSequence = _editSequence.ToXmlString();
@@ -382,7 +382,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			//RefNumber
-			if(_refNumber.IsSet())
+			if(_refNumber!=null && _refNumber.IsSet())
 			{
 				XmlElement elemRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string tmpRefNumber = _refNumber.ToXmlString();
@@ -393,7 +393,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemRefNumber);
 			}
 			//TxnDate
-			if(_txnDate.IsSet())
+			if(_txnDate!=null && _txnDate.IsSet())
 			{
 				XmlElement elemTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string tmpTxnDate = _txnDate.ToXmlString();
@@ -404,7 +404,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemTxnDate);
 			}
 			//Memo
-			if(_memo.IsSet())
+			if(_memo!=null && _memo.IsSet())
 			{
 				XmlElement elemMemo = parent.OwnerDocument.CreateElement("Memo");
 				string tmpMemo = _memo.ToXmlString();
@@ -425,7 +425,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			//IsToBePrinted
-			if(_isToBePrinted.IsSet())
+			if(_isToBePrinted!=null && _isToBePrinted.IsSet())
 			{
 				XmlElement elemIsToBePrinted = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string tmpIsToBePrinted = _isToBePrinted.ToXmlString();
@@ -436,7 +436,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemIsToBePrinted);
 			}
 			//IsTaxIncluded
-			if(_isTaxIncluded.IsSet())
+			if(_isTaxIncluded!=null && _isTaxIncluded.IsSet())
 			{
 				XmlElement elemIsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string tmpIsTaxIncluded = _isTaxIncluded.ToXmlString();
@@ -457,7 +457,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			//ExchangeRate
-			if(_exchangeRate.IsSet())
+			if(_exchangeRate!=null && _exchangeRate.IsSet())
 			{
 				XmlElement elemExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string tmpExchangeRate = _exchangeRate.ToXmlString();
@@ -480,7 +480,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			//ClearExpenseLines
-			if(_clearExpenseLines.IsSet())
+			if(_clearExpenseLines!=null && _clearExpenseLines.IsSet())
 			{
 				// ClearExpenseLines comes before the ExpenseLineMod entries in the output,
 				// matching the order in which the request schema lists them.
@@ -503,7 +503,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			//ClearItemLines
-			if(_clearItemLines.IsSet())
+			if(_clearItemLines!=null && _clearItemLines.IsSet())
 			{
 				// ClearItemLines comes before the item line entries, following the same ordering
 				// rule as the expense lines.
