@@ -19,8 +19,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region constructor
 		/// <summary>
-		/// With init false every field starts null. The null-conditional tests in ToXml cover only
-		/// the three attributes.
+		/// With init false every field starts null. The null-conditional tests in ToXml cover the
+		/// three attributes and the two flags.
 		/// </summary>
 		internal CheckQuery(bool init)
 		{
@@ -188,7 +188,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_ortxnQuery.ToXml(parent);
 			}
 			//IncludeLineItems
-			if(_includeLineItems.IsSet())
+			if(_includeLineItems?.IsSet() ?? false)
 			{
 				XmlElement elemIncludeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string tmpIncludeLineItems = _includeLineItems.ToXmlString();
@@ -199,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemIncludeLineItems);
 			}
 			//IncludeLinkedTxns
-			if(_includeLinkedTxns.IsSet())
+			if(_includeLinkedTxns?.IsSet() ?? false)
 			{
 				XmlElement elemIncludeLinkedTxns = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 				string tmpIncludeLinkedTxns = _includeLinkedTxns.ToXmlString();
