@@ -82,9 +82,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             {
                 var x = _listID;
-                // No null check before IsSet, so every scalar member must exist; one left null by
-                // FromXml throws here.
-                if (x.IsSet())
+                // A scalar member left null by FromXml is skipped, like an unset one.
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("ListID");
@@ -97,7 +96,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var x = _editSequence;
-                if (x.IsSet())
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("EditSequence");
@@ -110,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var x = _name;
-                if (x.IsSet())
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("Name");
@@ -123,7 +122,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var x = _isActive;
-                if (x.IsSet())
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("IsActive");
