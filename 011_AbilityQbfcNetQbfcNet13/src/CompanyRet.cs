@@ -192,7 +192,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal void ToXml(XmlNode parent) {
             // Simple values are written only when IsSet() reports a value. An unset field produces
             // no element at all, rather than an empty one.
-            if (_isSampleCompany.IsSet()) {
+            if (_isSampleCompany != null && _isSampleCompany.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("IsSampleCompany");
                 string val1 = _isSampleCompany.ToXmlString();
                 // A null string from ToXmlString still leaves an empty element in the output,
@@ -200,13 +200,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_companyName.IsSet()) {
+            if (_companyName != null && _companyName.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("CompanyName");
                 string val1 = _companyName.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_legalCompanyName.IsSet()) {
+            if (_legalCompanyName != null && _legalCompanyName.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("LegalCompanyName");
                 string val1 = _legalCompanyName.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
@@ -245,67 +245,67 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (tmpElem.HasChildNodes)
                     parent.AppendChild(tmpElem);
             }
-            if (_phone.IsSet()) {
+            if (_phone != null && _phone.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("Phone");
                 string val1 = _phone.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_fax.IsSet()) {
+            if (_fax != null && _fax.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("Fax");
                 string val1 = _fax.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_email.IsSet()) {
+            if (_email != null && _email.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("Email");
                 string val1 = _email.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_companyEmailForCustomer.IsSet()) {
+            if (_companyEmailForCustomer != null && _companyEmailForCustomer.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("CompanyEmailForCustomer");
                 string val1 = _companyEmailForCustomer.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_companyWebSite.IsSet()) {
+            if (_companyWebSite != null && _companyWebSite.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("CompanyWebSite");
                 string val1 = _companyWebSite.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_firstMonthFiscalYear.IsSet()) {
+            if (_firstMonthFiscalYear != null && _firstMonthFiscalYear.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("FirstMonthFiscalYear");
                 string val1 = _firstMonthFiscalYear.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_firstMonthIncomeTaxYear.IsSet()) {
+            if (_firstMonthIncomeTaxYear != null && _firstMonthIncomeTaxYear.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("FirstMonthIncomeTaxYear");
                 string val1 = _firstMonthIncomeTaxYear.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_companyType.IsSet()) {
+            if (_companyType != null && _companyType.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("CompanyType");
                 string val1 = _companyType.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_ein.IsSet()) {
+            if (_ein != null && _ein.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("EIN");
                 string val1 = _ein.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_ssn.IsSet()) {
+            if (_ssn != null && _ssn.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("SSN");
                 string val1 = _ssn.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_taxForm.IsSet()) {
+            if (_taxForm != null && _taxForm.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("TaxForm");
                 string val1 = _taxForm.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
