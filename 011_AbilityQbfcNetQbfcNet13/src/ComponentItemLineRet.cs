@@ -104,19 +104,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
             if (_orserialLotNumber != null) {
                 _orserialLotNumber.ToXml(parent);
             }
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("Desc");
                 string val1 = _desc.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_quantityOnHand.IsSet()) {
+            if (_quantityOnHand != null && _quantityOnHand.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("QuantityOnHand");
                 string val1 = _quantityOnHand.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_quantityNeeded.IsSet()) {
+            if (_quantityNeeded != null && _quantityNeeded.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("QuantityNeeded");
                 string val1 = _quantityNeeded.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
