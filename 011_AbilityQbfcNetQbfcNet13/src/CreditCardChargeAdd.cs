@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			/// </summary>
 			internal void ToXml(System.Xml.XmlNode parent)
 			{
-				// Only defMacro is null-guarded, because it is the one member read from an
+				// defMacro is written as an attribute, because it is the one member read from an
 				// attribute rather than a child element.
 				if (_defMacro?.IsSet() ?? false)
 				{
@@ -99,30 +99,30 @@ namespace Ability.QbfcNet.QbfcNet13
 					val2.ToXml(elemVal2);
 					if (elemVal2.HasChildNodes) parent.AppendChild(elemVal2);
 				}
-				// These value fields are dereferenced without a null check, so an object from
-				// FromXml missing e.g. TxnDate throws here.
-				if (_txnDate.IsSet())
+				// These value fields are null on an object from FromXml missing e.g. TxnDate, so
+				// they are null-guarded.
+				if (_txnDate?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("TxnDate");
 					string str = _txnDate.ToXmlString();
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				if (_refNumber.IsSet())
+				if (_refNumber?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("RefNumber");
 					string str = _refNumber.ToXmlString();
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				if (_memo.IsSet())
+				if (_memo?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("Memo");
 					string str = _memo.ToXmlString();
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				if (_isTaxIncluded.IsSet())
+				if (_isTaxIncluded?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 					string str = _isTaxIncluded.ToXmlString();
@@ -135,14 +135,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					val3.ToXml(elemVal3);
 					if (elemVal3.HasChildNodes) parent.AppendChild(elemVal3);
 				}
-				if (_exchangeRate.IsSet())
+				if (_exchangeRate?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("ExchangeRate");
 					string str = _exchangeRate.ToXmlString();
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				if (_externalGUID.IsSet())
+				if (_externalGUID?.IsSet() ?? false)
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("ExternalGUID");
 					string str = _externalGUID.ToXmlString();
