@@ -82,28 +82,37 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
     /// <summary>
-    /// The four status attributes are written first. ToString on a null string field throws, so
-    /// every status field must be set before the instance is written.
+    /// The status attributes are written first; a null requestID, statusSeverity or
+    /// statusMessage is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
       // attributes
 
-      XmlAttribute nodeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      nodeRequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(nodeRequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute nodeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        nodeRequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(nodeRequestID);
+      }
 
       XmlAttribute nodeStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       nodeStatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(nodeStatusCode);
 
-      XmlAttribute nodeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      nodeStatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(nodeStatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute nodeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        nodeStatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(nodeStatusSeverity);
+      }
 
-      XmlAttribute nodeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      nodeStatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(nodeStatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute nodeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        nodeStatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(nodeStatusMessage);
+      }
 
       // elements
 
