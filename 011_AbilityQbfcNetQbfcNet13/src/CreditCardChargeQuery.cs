@@ -115,7 +115,7 @@ namespace Ability.QbfcNet.QbfcNet13
         nodeORTxnQuery.ToXml(parent);
       // Only the presence of this element is tested through IsSet. A null from the conversion
       // still yields an empty element.
-      if (_includeLineItems.IsSet())
+      if (_includeLineItems?.IsSet() == true)
       {
         XmlElement child = parent.OwnerDocument.CreateElement("IncludeLineItems");
         if (_includeLineItems.ToXmlString() is var includeLineItems and not null)
