@@ -135,21 +135,30 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attRequestID);
+            if (_requestID != null)
+            {
+                XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attRequestID);
+            }
 
             XmlAttribute attStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attStatusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attStatusCode);
 
-            XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attStatusSeverity);
+            }
 
-            XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attStatusMessage);
+            }
 
             XmlAttribute attretCount = parent.OwnerDocument.CreateAttribute("retCount");
             attretCount.Value = _retCount.ToString();
@@ -159,9 +168,12 @@ namespace Ability.QbfcNet.QbfcNet13
             attiteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
             parent.Attributes.Append(attiteratorRemainingCount);
 
-            XmlAttribute attiteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attiteratorID.Value = _iteratorID.ToString();
-            parent.Attributes.Append(attiteratorID);
+            if (_iteratorID != null)
+            {
+                XmlAttribute attiteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+                attiteratorID.Value = _iteratorID.ToString();
+                parent.Attributes.Append(attiteratorID);
+            }
         
             // The field is copied to a local before the null test, and the loop runs on that
             // local.
