@@ -171,9 +171,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// changes the order of children in the written XML.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			// Only set fields are written. Unlike the reference and list fields, this step has no
-			// null check, so it relies on the field having been created.
-			if (_txnID.IsSet()) {
+			// Only set fields are written. Like the reference and list fields, this step skips a
+			// field that was never created.
+			if (_txnID != null && _txnID.IsSet()) {
 				XmlElement elemtxnID = parent.OwnerDocument.CreateElement("TxnID");
 				string sTxnID = _txnID.ToXmlString();
 				// A null string still produces an empty TxnID element, because the element is
@@ -181,25 +181,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (sTxnID != null) { elemtxnID.InnerText = sTxnID; }
 				parent.AppendChild(elemtxnID);
 			}
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				XmlElement elemtimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string sTimeCreated = _timeCreated.ToXmlString();
 				if (sTimeCreated != null) { elemtimeCreated.InnerText = sTimeCreated; }
 				parent.AppendChild(elemtimeCreated);
 			}
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				XmlElement elemtimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string sTimeModified = _timeModified.ToXmlString();
 				if (sTimeModified != null) { elemtimeModified.InnerText = sTimeModified; }
 				parent.AppendChild(elemtimeModified);
 			}
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				XmlElement elemeditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sEditSequence = _editSequence.ToXmlString();
 				if (sEditSequence != null) { elemeditSequence.InnerText = sEditSequence; }
 				parent.AppendChild(elemeditSequence);
 			}
-			if (_txnNumber.IsSet()) {
+			if (_txnNumber != null && _txnNumber.IsSet()) {
 				XmlElement elemtxnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
 				string sTxnNumber = _txnNumber.ToXmlString();
 				if (sTxnNumber != null) { elemtxnNumber.InnerText = sTxnNumber; }
@@ -221,13 +221,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				payeeEntityRef.ToXml(elempayeeEntityRef);
 				if (elempayeeEntityRef.HasChildNodes) { parent.AppendChild(elempayeeEntityRef); }
 			}
-			if (_txnDate.IsSet()) {
+			if (_txnDate != null && _txnDate.IsSet()) {
 				XmlElement elemtxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string sTxnDate = _txnDate.ToXmlString();
 				if (sTxnDate != null) { elemtxnDate.InnerText = sTxnDate; }
 				parent.AppendChild(elemtxnDate);
 			}
-			if (_amount.IsSet()) {
+			if (_amount != null && _amount.IsSet()) {
 				XmlElement elemamount = parent.OwnerDocument.CreateElement("Amount");
 				string sAmount = _amount.ToXmlString();
 				if (sAmount != null) { elemamount.InnerText = sAmount; }
@@ -239,31 +239,31 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				currencyRef.ToXml(elemcurrencyRef);
 				if (elemcurrencyRef.HasChildNodes) { parent.AppendChild(elemcurrencyRef); }
 			}
-			if (_exchangeRate.IsSet()) {
+			if (_exchangeRate != null && _exchangeRate.IsSet()) {
 				XmlElement elemexchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string sExchangeRate = _exchangeRate.ToXmlString();
 				if (sExchangeRate != null) { elemexchangeRate.InnerText = sExchangeRate; }
 				parent.AppendChild(elemexchangeRate);
 			}
-			if (_amountInHomeCurrency.IsSet()) {
+			if (_amountInHomeCurrency != null && _amountInHomeCurrency.IsSet()) {
 				XmlElement elemamountInHomeCurrency = parent.OwnerDocument.CreateElement("AmountInHomeCurrency");
 				string sAmountInHomeCurrency = _amountInHomeCurrency.ToXmlString();
 				if (sAmountInHomeCurrency != null) { elemamountInHomeCurrency.InnerText = sAmountInHomeCurrency; }
 				parent.AppendChild(elemamountInHomeCurrency);
 			}
-			if (_refNumber.IsSet()) {
+			if (_refNumber != null && _refNumber.IsSet()) {
 				XmlElement elemrefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string sRefNumber = _refNumber.ToXmlString();
 				if (sRefNumber != null) { elemrefNumber.InnerText = sRefNumber; }
 				parent.AppendChild(elemrefNumber);
 			}
-			if (_memo.IsSet()) {
+			if (_memo != null && _memo.IsSet()) {
 				XmlElement elemmemo = parent.OwnerDocument.CreateElement("Memo");
 				string sMemo = _memo.ToXmlString();
 				if (sMemo != null) { elemmemo.InnerText = sMemo; }
 				parent.AppendChild(elemmemo);
 			}
-			if (_isTaxIncluded.IsSet()) {
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet()) {
 				XmlElement elemisTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string sIsTaxIncluded = _isTaxIncluded.ToXmlString();
 				if (sIsTaxIncluded != null) { elemisTaxIncluded.InnerText = sIsTaxIncluded; }
@@ -275,7 +275,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				salesTaxCodeRef.ToXml(elemsalesTaxCodeRef);
 				if (elemsalesTaxCodeRef.HasChildNodes) { parent.AppendChild(elemsalesTaxCodeRef); }
 			}
-			if (_externalGUID.IsSet()) {
+			if (_externalGUID != null && _externalGUID.IsSet()) {
 				XmlElement elemexternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string sExternalGUID = _externalGUID.ToXmlString();
 				if (sExternalGUID != null) { elemexternalGUID.InnerText = sExternalGUID; }
