@@ -180,9 +180,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            // defMacro is the only member here whose set check also allows null. The other value
-            // members are called directly in ToXml, so they must not be null when it runs. That
-            // holds after the true constructor, but not always after FromXml.
+            // Every value member's set check also allows null, so a member that FromXml did not
+            // create is skipped and adds no element.
             if (_defMacro?.IsSet() ?? false ) 
             {
               XmlAttribute attdefMacro = parent.OwnerDocument.CreateAttribute("defMacro");
@@ -217,7 +216,7 @@ namespace Ability.QbfcNet.QbfcNet13
         
             // A set value is always written as an element. When ToXmlString gives null the element
             // is still added, just with no text.
-            if (_txnDate.IsSet()) 
+            if (_txnDate?.IsSet() ?? false) 
             {
               XmlElement node_txnDate = parent.OwnerDocument.CreateElement("TxnDate");
               string v_txnDate = _txnDate.ToXmlString();
@@ -228,7 +227,7 @@ namespace Ability.QbfcNet.QbfcNet13
               parent.AppendChild(node_txnDate);
             }
         
-            if (_refNumber.IsSet()) 
+            if (_refNumber?.IsSet() ?? false) 
             {
               XmlElement node_refNumber = parent.OwnerDocument.CreateElement("RefNumber");
               string v_refNumber = _refNumber.ToXmlString();
@@ -239,7 +238,7 @@ namespace Ability.QbfcNet.QbfcNet13
               parent.AppendChild(node_refNumber);
             }
         
-            if (_memo.IsSet()) 
+            if (_memo?.IsSet() ?? false) 
             {
               XmlElement node_memo = parent.OwnerDocument.CreateElement("Memo");
               string v_memo = _memo.ToXmlString();
@@ -250,7 +249,7 @@ namespace Ability.QbfcNet.QbfcNet13
               parent.AppendChild(node_memo);
             }
         
-            if (_isTaxIncluded.IsSet()) 
+            if (_isTaxIncluded?.IsSet() ?? false) 
             {
               XmlElement node_isTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
               string v_isTaxIncluded = _isTaxIncluded.ToXmlString();
@@ -272,7 +271,7 @@ namespace Ability.QbfcNet.QbfcNet13
               }
             }
         
-            if (_exchangeRate.IsSet()) 
+            if (_exchangeRate?.IsSet() ?? false) 
             {
               XmlElement node_exchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
               string v_exchangeRate = _exchangeRate.ToXmlString();
@@ -283,7 +282,7 @@ namespace Ability.QbfcNet.QbfcNet13
               parent.AppendChild(node_exchangeRate);
             }
         
-            if (_externalGUID.IsSet()) 
+            if (_externalGUID?.IsSet() ?? false) 
             {
               XmlElement node_externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
               string v_externalGUID = _externalGUID.ToXmlString();
