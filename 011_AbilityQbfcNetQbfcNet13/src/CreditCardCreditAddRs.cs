@@ -138,21 +138,30 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attRequestID);
+            if (_requestID != null)
+            {
+                XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attRequestID);
+            }
 
             XmlAttribute attStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attStatusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attStatusCode);
 
-            XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attStatusSeverity);
+            }
 
-            XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attStatusMessage);
+            }
         
             CreditCardCreditRet __creditCardCreditRet;
             if ((__creditCardCreditRet = _creditCardCreditRet) != null) 
