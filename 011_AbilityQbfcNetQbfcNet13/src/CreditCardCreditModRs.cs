@@ -128,13 +128,14 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// The four status attributes are written without checks, so ToString on a null request ID,
-		/// severity or message throws NullReferenceException. The code is always written, 0 if it
+		/// The request ID, severity and message attributes are written only when they are set.
+		/// The code is always written, 0 if it
 		/// was never parsed.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			#region requestID
+			if(this._requestID != null)
 			{
     			XmlAttribute __requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
     			__requestIDAttribute.Value = this._requestID.ToString();
@@ -149,6 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region statusSeverity
+			if(this._statusSeverity != null)
 			{
     			XmlAttribute __statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
     			__statusSeverityAttribute.Value = this._statusSeverity.ToString();
@@ -156,6 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region statusMessage
+			if(this._statusMessage != null)
 			{
     			XmlAttribute __statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
     			__statusMessageAttribute.Value = this._statusMessage.ToString();
