@@ -138,9 +138,9 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region IncludeLineItems
-			// Unlike the attribute checks above, this has no null guard, so it throws when
-			// IncludeLineItems was missing from the parsed XML.
-			if(this._includeLineItems.IsSet())
+			// Like the attribute checks above, the null-conditional check lets IncludeLineItems
+			// be left out when it was missing from the parsed XML.
+			if(this._includeLineItems?.IsSet() == true)
 			{
 				System.Xml.XmlElement __IncludeLineItemsElement = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string __IncludeLineItemsValue = this._includeLineItems.ToXmlString();
