@@ -120,13 +120,13 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// All seven attributes are written without any checks; request ID, severity, message or
-		/// iterator ID left null throws here, and a missing iterator ID on a query that did not
-		/// iterate hits this too.
+		/// A null request ID, severity, message or iterator ID is skipped; the code and counts are
+		/// always written.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			#region requestID
+			if(this._requestID != null)
 			{
     			XmlAttribute __requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
     			__requestIDAttribute.Value = this._requestID.ToString();
@@ -141,6 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region statusSeverity
+			if(this._statusSeverity != null)
 			{
     			XmlAttribute __statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
     			__statusSeverityAttribute.Value = this._statusSeverity.ToString();
@@ -148,6 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region statusMessage
+			if(this._statusMessage != null)
 			{
     			XmlAttribute __statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
     			__statusMessageAttribute.Value = this._statusMessage.ToString();
@@ -169,6 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region iteratorID
+			if(this._iteratorID != null)
 			{
     			XmlAttribute __iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
     			__iteratorIDAttribute.Value = this._iteratorID.ToString();
