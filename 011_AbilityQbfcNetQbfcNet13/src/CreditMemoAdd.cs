@@ -332,10 +332,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			// Simple values are dereferenced without a null check, so this method expects an
-			// object made with init true. After FromXml, any of these elements that was missing
-			// from the input leaves its field null, and calling ToXml on that object throws here.
-			if(_txnDate.IsSet()) {
+			// Simple values are checked for null because FromXml only creates them when the
+			// element is present in the input; a missing or unset value writes no element.
+			if((_txnDate==null?false:_txnDate.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"TxnDate");
 				string nodeStr = _txnDate.ToXmlString();
 				// If IsSet is true but ToXmlString returns null, an empty element is still
@@ -346,7 +345,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_refNumber.IsSet()) {
+			if((_refNumber==null?false:_refNumber.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"RefNumber");
 				string nodeStr = _refNumber.ToXmlString();
 				if(nodeStr != null){
@@ -369,7 +368,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_isPending.IsSet()) {
+			if((_isPending==null?false:_isPending.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"IsPending");
 				string nodeStr = _isPending.ToXmlString();
 				if(nodeStr != null){
@@ -378,7 +377,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_ponumber.IsSet()) {
+			if((_ponumber==null?false:_ponumber.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"PONumber");
 				string nodeStr = _ponumber.ToXmlString();
 				if(nodeStr != null){
@@ -394,7 +393,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_dueDate.IsSet()) {
+			if((_dueDate==null?false:_dueDate.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"DueDate");
 				string nodeStr = _dueDate.ToXmlString();
 				if(nodeStr != null){
@@ -410,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_fob.IsSet()) {
+			if((_fob==null?false:_fob.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"FOB");
 				string nodeStr = _fob.ToXmlString();
 				if(nodeStr != null){
@@ -419,7 +418,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_shipDate.IsSet()) {
+			if((_shipDate==null?false:_shipDate.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"ShipDate");
 				string nodeStr = _shipDate.ToXmlString();
 				if(nodeStr != null){
@@ -442,7 +441,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_memo.IsSet()) {
+			if((_memo==null?false:_memo.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"Memo");
 				string nodeStr = _memo.ToXmlString();
 				if(nodeStr != null){
@@ -458,7 +457,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_isToBePrinted.IsSet()) {
+			if((_isToBePrinted==null?false:_isToBePrinted.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"IsToBePrinted");
 				string nodeStr = _isToBePrinted.ToXmlString();
 				if(nodeStr != null){
@@ -467,7 +466,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_isToBeEmailed.IsSet()) {
+			if((_isToBeEmailed==null?false:_isToBeEmailed.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"IsToBeEmailed");
 				string nodeStr = _isToBeEmailed.ToXmlString();
 				if(nodeStr != null){
@@ -476,7 +475,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_isTaxIncluded.IsSet()) {
+			if((_isTaxIncluded==null?false:_isTaxIncluded.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"IsTaxIncluded");
 				string nodeStr = _isTaxIncluded.ToXmlString();
 				if(nodeStr != null){
@@ -492,7 +491,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(wrapper.HasChildNodes) parent.AppendChild(wrapper);
 			}
 		
-			if(_other.IsSet()) {
+			if((_other==null?false:_other.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"Other");
 				string nodeStr = _other.ToXmlString();
 				if(nodeStr != null){
@@ -501,7 +500,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_exchangeRate.IsSet()) {
+			if((_exchangeRate==null?false:_exchangeRate.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"ExchangeRate");
 				string nodeStr = _exchangeRate.ToXmlString();
 				if(nodeStr != null){
@@ -510,7 +509,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	      parent.AppendChild(node);
 			}
 		
-			if(_externalGUID.IsSet()) {
+			if((_externalGUID==null?false:_externalGUID.IsSet())) {
         XmlElement node = parent.OwnerDocument.CreateElement(@"ExternalGUID");
 				string nodeStr = _externalGUID.ToXmlString();
 				if(nodeStr != null){
