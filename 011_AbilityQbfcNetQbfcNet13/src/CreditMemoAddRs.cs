@@ -120,27 +120,32 @@ namespace Ability.QbfcNet.QbfcNet13 {
 	}
 	
 		/// <summary>
-		/// All four status attributes are written every time. The three string fields are
-		/// dereferenced with ToString, so a null requestID, severity or message, as FromXml leaves
-		/// it when the attribute is absent, throws here.
+		/// The statusCode attribute is written every time. Each of the three string attributes is
+		/// written only when its field is not null, as FromXml leaves it when the attribute is absent.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
 
-			XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute(@"requestID");
-			requestIDAttrib.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttrib);
+			if(_requestID!=null){
+				XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute(@"requestID");
+				requestIDAttrib.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttrib);
+			}
 
 			XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute(@"statusCode");
 			statusCodeAttrib.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttrib);
 
-			XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute(@"statusSeverity");
-			statusSeverityAttrib.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttrib);
+			if(_statusSeverity!=null){
+				XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute(@"statusSeverity");
+				statusSeverityAttrib.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttrib);
+			}
 
-			XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute(@"statusMessage");
-			statusMessageAttrib.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttrib);
+			if(_statusMessage!=null){
+				XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute(@"statusMessage");
+				statusMessageAttrib.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttrib);
+			}
 
 			CreditMemoRet creditMemoRet = _creditMemoRet;
 			if(creditMemoRet!=null){
