@@ -386,8 +386,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary> 
 		internal void ToXml(XmlNode parent) 
 		{ 
-			// Only defMacro is checked with a null-conditional. Its null result counts as not set,
-			// so a null _defMacro writes no attribute.
+			// defMacro and the plain value fields are checked with a null-conditional. A null result
+			// counts as not set, so a null _defMacro writes no attribute.
 			if (_defMacro?.IsSet() ?? false) 
 			{ 
 				XmlAttribute attrdefMacro = parent.OwnerDocument.CreateAttribute("defMacro");
@@ -409,23 +409,23 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemItemRef.HasChildNodes)
 					parent.AppendChild(elemItemRef);
 			}
-			// Unlike the reference fields, the plain value fields call IsSet without a null check.
-			// This relies on the constructor having created them with init true.
-			if (_desc.IsSet()) 
+			// Unlike the reference fields, the plain value fields are tested with IsSet, and a
+			// null field (left so by FromXml) counts as not set.
+			if (_desc?.IsSet() ?? false) 
 			{ 
 				XmlElement elemDesc = parent.OwnerDocument.CreateElement("Desc");
 				string xmlDesc = _desc.ToXmlString();
 				if (xmlDesc != null) elemDesc.InnerText = xmlDesc;
 				parent.AppendChild(elemDesc);
 			}
-			if (_quantity.IsSet()) 
+			if (_quantity?.IsSet() ?? false) 
 			{ 
 				XmlElement elemQuantity = parent.OwnerDocument.CreateElement("Quantity");
 				string xmlQuantity = _quantity.ToXmlString();
 				if (xmlQuantity != null) elemQuantity.InnerText = xmlQuantity;
 				parent.AppendChild(elemQuantity);
 			}
-			if (_unitOfMeasure.IsSet()) 
+			if (_unitOfMeasure?.IsSet() ?? false) 
 			{ 
 				XmlElement elemUnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string xmlUnitOfMeasure = _unitOfMeasure.ToXmlString();
@@ -450,14 +450,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemClassRef.HasChildNodes)
 					parent.AppendChild(elemClassRef);
 			}
-			if (_amount.IsSet()) 
+			if (_amount?.IsSet() ?? false) 
 			{ 
 				XmlElement elemAmount = parent.OwnerDocument.CreateElement("Amount");
 				string xmlAmount = _amount.ToXmlString();
 				if (xmlAmount != null) elemAmount.InnerText = xmlAmount;
 				parent.AppendChild(elemAmount);
 			}
-			if (_taxAmount.IsSet()) 
+			if (_taxAmount?.IsSet() ?? false) 
 			{ 
 				XmlElement elemTaxAmount = parent.OwnerDocument.CreateElement("TaxAmount");
 				string xmlTaxAmount = _taxAmount.ToXmlString();
@@ -487,7 +487,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			{ 
 				tmpORSerialLotNumber.ToXml(parent);
 			}
-			if (_serviceDate.IsSet()) 
+			if (_serviceDate?.IsSet() ?? false) 
 			{ 
 				XmlElement elemServiceDate = parent.OwnerDocument.CreateElement("ServiceDate");
 				string xmlServiceDate = _serviceDate.ToXmlString();
@@ -502,7 +502,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemSalesTaxCodeRef.HasChildNodes)
 					parent.AppendChild(elemSalesTaxCodeRef);
 			}
-			if (_isTaxable.IsSet()) 
+			if (_isTaxable?.IsSet() ?? false) 
 			{ 
 				XmlElement elemIsTaxable = parent.OwnerDocument.CreateElement("IsTaxable");
 				string xmlIsTaxable = _isTaxable.ToXmlString();
@@ -517,14 +517,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemOverrideItemAccountRef.HasChildNodes)
 					parent.AppendChild(elemOverrideItemAccountRef);
 			}
-			if (_other1.IsSet()) 
+			if (_other1?.IsSet() ?? false) 
 			{ 
 				XmlElement elemOther1 = parent.OwnerDocument.CreateElement("Other1");
 				string xmlOther1 = _other1.ToXmlString();
 				if (xmlOther1 != null) elemOther1.InnerText = xmlOther1;
 				parent.AppendChild(elemOther1);
 			}
-			if (_other2.IsSet()) 
+			if (_other2?.IsSet() ?? false) 
 			{ 
 				XmlElement elemOther2 = parent.OwnerDocument.CreateElement("Other2");
 				string xmlOther2 = _other2.ToXmlString();
