@@ -128,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
-			if( _txnLineID.IsSet() )
+			if( _txnLineID != null && _txnLineID.IsSet() )
 			{
 				XmlElement xmlTxnLineID = parent.OwnerDocument.CreateElement( "TxnLineID" );
 				string tempTxnLineID = _txnLineID.ToXmlString();
@@ -144,21 +144,21 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(xmlItemGroupRef.HasChildNodes)
 					parent.AppendChild( xmlItemGroupRef );
 			}
-			if( _desc.IsSet() )
+			if( _desc != null && _desc.IsSet() )
 			{
 				XmlElement xmlDesc = parent.OwnerDocument.CreateElement( "Desc" );
 				string tempDesc = _desc.ToXmlString();
 				if( tempDesc != null ) xmlDesc.InnerText = tempDesc;
 				parent.AppendChild( xmlDesc );
 			}
-			if( _quantity.IsSet() )
+			if( _quantity != null && _quantity.IsSet() )
 			{
 				XmlElement xmlQuantity = parent.OwnerDocument.CreateElement( "Quantity" );
 				string tempQuantity = _quantity.ToXmlString();
 				if( tempQuantity != null ) xmlQuantity.InnerText = tempQuantity;
 				parent.AppendChild( xmlQuantity );
 			}
-			if( _unitOfMeasure.IsSet() )
+			if( _unitOfMeasure != null && _unitOfMeasure.IsSet() )
 			{
 				XmlElement xmlUnitOfMeasure = parent.OwnerDocument.CreateElement( "UnitOfMeasure" );
 				string tempUnitOfMeasure = _unitOfMeasure.ToXmlString();
@@ -174,21 +174,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// The flag and the amount are written from their string forms, and an unset value adds
 			// no element.
-			if( _isPrintItemsInGroup.IsSet() )
+			if( _isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet() )
 			{
 				XmlElement xmlIsPrintItemsInGroup = parent.OwnerDocument.CreateElement( "IsPrintItemsInGroup" );
 				string tempIsPrintItemsInGroup = _isPrintItemsInGroup.ToXmlString();
 				if( tempIsPrintItemsInGroup != null ) xmlIsPrintItemsInGroup.InnerText = tempIsPrintItemsInGroup;
 				parent.AppendChild( xmlIsPrintItemsInGroup );
 			}
-			if( _totalAmount.IsSet() )
+			if( _totalAmount != null && _totalAmount.IsSet() )
 			{
 				XmlElement xmlTotalAmount = parent.OwnerDocument.CreateElement( "TotalAmount" );
 				string tempTotalAmount = _totalAmount.ToXmlString();
 				if( tempTotalAmount != null ) xmlTotalAmount.InnerText = tempTotalAmount;
 				parent.AppendChild( xmlTotalAmount );
 			}
-			if( _serviceDate.IsSet() )
+			if( _serviceDate != null && _serviceDate.IsSet() )
 			{
 				XmlElement xmlServiceDate = parent.OwnerDocument.CreateElement( "ServiceDate" );
 				string tempServiceDate = _serviceDate.ToXmlString();
