@@ -252,7 +252,7 @@ namespace Ability.QbfcNet.QbfcNet13
       {
          // A scalar element is written only if its value reports IsSet. If ToXmlString returns
          // null, the element is still appended, just with no text.
-         if(_txnLineID.IsSet())
+         if(_txnLineID!=null && _txnLineID.IsSet())
          {
             XmlElement txnLineID=parent.OwnerDocument.CreateElement("TxnLineID");
             string txnLineIDXmlVal0=_txnLineID.ToXmlString();
@@ -273,7 +273,7 @@ namespace Ability.QbfcNet.QbfcNet13
                parent.AppendChild(itemRef);
             }
          }
-         if(_desc.IsSet())
+         if(_desc!=null && _desc.IsSet())
          {
             XmlElement desc=parent.OwnerDocument.CreateElement("Desc");
             string descXmlVal0=_desc.ToXmlString();
@@ -283,7 +283,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(desc);
          }
-         if(_quantity.IsSet())
+         if(_quantity!=null && _quantity.IsSet())
          {
             XmlElement quantity=parent.OwnerDocument.CreateElement("Quantity");
             string quantityXmlVal0=_quantity.ToXmlString();
@@ -293,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(quantity);
          }
-         if(_unitOfMeasure.IsSet())
+         if(_unitOfMeasure!=null && _unitOfMeasure.IsSet())
          {
             XmlElement unitOfMeasure=parent.OwnerDocument.CreateElement("UnitOfMeasure");
             string unitOfMeasureXmlVal0=_unitOfMeasure.ToXmlString();
@@ -327,7 +327,7 @@ namespace Ability.QbfcNet.QbfcNet13
                parent.AppendChild(classRef);
             }
          }
-         if(_amount.IsSet())
+         if(_amount!=null && _amount.IsSet())
          {
             XmlElement amount=parent.OwnerDocument.CreateElement("Amount");
             string amountXmlVal0=_amount.ToXmlString();
@@ -337,7 +337,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(amount);
          }
-         if(_taxAmount.IsSet())
+         if(_taxAmount!=null && _taxAmount.IsSet())
          {
             XmlElement taxAmount=parent.OwnerDocument.CreateElement("TaxAmount");
             string taxAmountXmlVal0=_taxAmount.ToXmlString();
@@ -371,7 +371,7 @@ namespace Ability.QbfcNet.QbfcNet13
          {
             _orserialLotNumber.ToXml(parent);
          }
-         if(_serviceDate.IsSet())
+         if(_serviceDate!=null && _serviceDate.IsSet())
          {
             XmlElement serviceDate=parent.OwnerDocument.CreateElement("ServiceDate");
             string serviceDateXmlVal0=_serviceDate.ToXmlString();
@@ -399,7 +399,7 @@ namespace Ability.QbfcNet.QbfcNet13
                parent.AppendChild(overrideItemAccountRef);
             }
          }
-         if(_other1.IsSet())
+         if(_other1!=null && _other1.IsSet())
          {
             XmlElement other1=parent.OwnerDocument.CreateElement("Other1");
             string other1XmlVal0=_other1.ToXmlString();
@@ -409,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(other1);
          }
-         if(_other2.IsSet())
+         if(_other2!=null && _other2.IsSet())
          {
             XmlElement other2=parent.OwnerDocument.CreateElement("Other2");
             string other2XmlVal0=_other2.ToXmlString();
