@@ -270,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13
       /// </summary>
       internal void ToXml(System.Xml.XmlNode parent)
       {
-         if(_txnLineID.IsSet())
+         if(_txnLineID!=null && _txnLineID.IsSet())
          {
             XmlElement txnLineID=parent.OwnerDocument.CreateElement("TxnLineID");
             string txnLineIDXmlVal0=_txnLineID.ToXmlString();
@@ -289,7 +289,7 @@ namespace Ability.QbfcNet.QbfcNet13
                parent.AppendChild(itemRef);
             }
          }
-         if(_desc.IsSet())
+         if(_desc!=null && _desc.IsSet())
          {
             XmlElement desc=parent.OwnerDocument.CreateElement("Desc");
             string descXmlVal0=_desc.ToXmlString();
@@ -299,7 +299,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(desc);
          }
-         if(_quantity.IsSet())
+         if(_quantity!=null && _quantity.IsSet())
          {
             XmlElement quantity=parent.OwnerDocument.CreateElement("Quantity");
             string quantityXmlVal0=_quantity.ToXmlString();
@@ -309,7 +309,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(quantity);
          }
-         if(_unitOfMeasure.IsSet())
+         if(_unitOfMeasure!=null && _unitOfMeasure.IsSet())
          {
             XmlElement unitOfMeasure=parent.OwnerDocument.CreateElement("UnitOfMeasure");
             string unitOfMeasureXmlVal0=_unitOfMeasure.ToXmlString();
@@ -343,7 +343,7 @@ namespace Ability.QbfcNet.QbfcNet13
                parent.AppendChild(classRef);
             }
          }
-         if(_amount.IsSet())
+         if(_amount!=null && _amount.IsSet())
          {
             XmlElement amount=parent.OwnerDocument.CreateElement("Amount");
             string amountXmlVal0=_amount.ToXmlString();
@@ -353,7 +353,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(amount);
          }
-         if(_taxAmount.IsSet())
+         if(_taxAmount!=null && _taxAmount.IsSet())
          {
             XmlElement taxAmount=parent.OwnerDocument.CreateElement("TaxAmount");
             string taxAmountXmlVal0=_taxAmount.ToXmlString();
@@ -385,7 +385,7 @@ namespace Ability.QbfcNet.QbfcNet13
          {
             _orserialLotNumber.ToXml(parent);
          }
-         if(_serviceDate.IsSet())
+         if(_serviceDate!=null && _serviceDate.IsSet())
          {
             XmlElement serviceDate=parent.OwnerDocument.CreateElement("ServiceDate");
             string serviceDateXmlVal0=_serviceDate.ToXmlString();
@@ -406,7 +406,7 @@ namespace Ability.QbfcNet.QbfcNet13
          }
          // IsTaxable follows the scalar rule: it is written when set, even if its text comes out
          // null.
-         if(_isTaxable.IsSet())
+         if(_isTaxable!=null && _isTaxable.IsSet())
          {
             XmlElement isTaxable=parent.OwnerDocument.CreateElement("IsTaxable");
             string isTaxableXmlVal0=_isTaxable.ToXmlString();
@@ -416,7 +416,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(isTaxable);
          }
-         if(_other1.IsSet())
+         if(_other1!=null && _other1.IsSet())
          {
             XmlElement other1=parent.OwnerDocument.CreateElement("Other1");
             string other1XmlVal0=_other1.ToXmlString();
@@ -426,7 +426,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             parent.AppendChild(other1);
          }
-         if(_other2.IsSet())
+         if(_other2!=null && _other2.IsSet())
          {
             XmlElement other2=parent.OwnerDocument.CreateElement("Other2");
             string other2XmlVal0=_other2.ToXmlString();
