@@ -270,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// Scalar fields are written only when IsSet is true. A set field whose value string is
 			// null still produces an empty element, which is different from leaving the element
 			// out.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("TxnID");
 				string val = _txnID.ToXmlString();
@@ -279,7 +279,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("EditSequence");
 				string val = _editSequence.ToXmlString();
@@ -327,7 +327,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("TxnDate");
 				string val = _txnDate.ToXmlString();
@@ -336,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("RefNumber");
 				string val = _refNumber.ToXmlString();
@@ -365,7 +365,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_isPending.IsSet())
+			if (_isPending != null && _isPending.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("IsPending");
 				string val = _isPending.ToXmlString();
@@ -374,7 +374,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_ponumber.IsSet())
+			if (_ponumber != null && _ponumber.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("PONumber");
 				string val = _ponumber.ToXmlString();
@@ -392,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("DueDate");
 				string val = _dueDate.ToXmlString();
@@ -410,7 +410,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_fob.IsSet())
+			if (_fob != null && _fob.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("FOB");
 				string val = _fob.ToXmlString();
@@ -419,7 +419,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_shipDate.IsSet())
+			if (_shipDate != null && _shipDate.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("ShipDate");
 				string val = _shipDate.ToXmlString();
@@ -446,7 +446,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("Memo");
 				string val = _memo.ToXmlString();
@@ -464,7 +464,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_isToBePrinted.IsSet())
+			if (_isToBePrinted != null && _isToBePrinted.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string val = _isToBePrinted.ToXmlString();
@@ -473,7 +473,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_isToBeEmailed.IsSet())
+			if (_isToBeEmailed != null && _isToBeEmailed.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string val = _isToBeEmailed.ToXmlString();
@@ -482,7 +482,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string val = _isTaxIncluded.ToXmlString();
@@ -500,7 +500,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(container);
 			}
 
-			if (_other.IsSet())
+			if (_other != null && _other.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("Other");
 				string val = _other.ToXmlString();
@@ -509,7 +509,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(entry);
 			}
 
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement entry = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string val = _exchangeRate.ToXmlString();
