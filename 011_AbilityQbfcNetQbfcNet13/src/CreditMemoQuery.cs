@@ -121,9 +121,9 @@ public class CreditMemoQuery : ICreditMemoQuery
             // own.
             tempOrtxnQuery.ToXml(parent);
         }
-        // There is no null check here, so a FromXml result with no IncludeLineItems element throws
-        // when written back.
-        if(_includeLineItems.IsSet())
+        // A FromXml result with no IncludeLineItems element leaves the field null, so no element is
+        // written back.
+        if(_includeLineItems != null && _includeLineItems.IsSet())
         {
             XmlElement tempIncludeLineItems  = parent.OwnerDocument.CreateElement("IncludeLineItems");
 			string tempIncludeLineItemsStr   = _includeLineItems.ToXmlString();
@@ -135,7 +135,7 @@ public class CreditMemoQuery : ICreditMemoQuery
             }
             parent.AppendChild(tempIncludeLineItems);
         }
-        if(_includeLinkedTxns.IsSet())
+        if(_includeLinkedTxns != null && _includeLinkedTxns.IsSet())
         {
             XmlElement tempIncludeLinkedTxns  = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 			string tempIncludeLinkedTxnsStr   = _includeLinkedTxns.ToXmlString();
