@@ -88,27 +88,39 @@ public class CreditMemoQueryRs : ICreditMemoQueryRs
     //methods
     internal void ToXml(XmlNode parent)
     {
-        XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-        tempRequestID.Value = _requestID.ToString();
-        parent.Attributes.Append(tempRequestID);
+        if(_requestID != null)
+        {
+            XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+            tempRequestID.Value = _requestID.ToString();
+            parent.Attributes.Append(tempRequestID);
+        }
         XmlAttribute tempStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
         tempStatusCode.Value = _statusCode.ToString();
         parent.Attributes.Append(tempStatusCode);
-        XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-        tempStatusSeverity.Value = _statusSeverity.ToString();
-        parent.Attributes.Append(tempStatusSeverity);
-        XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-        tempStatusMessage.Value = _statusMessage.ToString();
-        parent.Attributes.Append(tempStatusMessage);
+        if(_statusSeverity != null)
+        {
+            XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            tempStatusSeverity.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(tempStatusSeverity);
+        }
+        if(_statusMessage != null)
+        {
+            XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+            tempStatusMessage.Value = _statusMessage.ToString();
+            parent.Attributes.Append(tempStatusMessage);
+        }
         XmlAttribute tempRetCount = parent.OwnerDocument.CreateAttribute("retCount");
         tempRetCount.Value = _retCount.ToString();
         parent.Attributes.Append(tempRetCount);
         XmlAttribute tempIteratorRemainingCount = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
         tempIteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
         parent.Attributes.Append(tempIteratorRemainingCount);
-        XmlAttribute tempIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-        tempIteratorID.Value = _iteratorID.ToString();
-        parent.Attributes.Append(tempIteratorID);
+        if(_iteratorID != null)
+        {
+            XmlAttribute tempIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+            tempIteratorID.Value = _iteratorID.ToString();
+            parent.Attributes.Append(tempIteratorID);
+        }
         CreditMemoRetList tempCreditMemoRetList = _creditMemoRetList;
         if(tempCreditMemoRetList != null)
         {
