@@ -377,7 +377,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// A scalar is written only when IsSet reports a value. An unset field produces no
 			// element at all, not an empty one.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TxnID");
 
@@ -389,7 +389,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TimeCreated");
 
@@ -399,7 +399,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TimeModified");
 
@@ -409,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("EditSequence");
 
@@ -419,7 +419,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TxnNumber");
 
@@ -464,7 +464,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TxnDate");
 
@@ -474,7 +474,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("RefNumber");
 
@@ -518,7 +518,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_isPending.IsSet())
+			if (_isPending != null && _isPending.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("IsPending");
 
@@ -528,7 +528,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_ponumber.IsSet())
+			if (_ponumber != null && _ponumber.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("PONumber");
 
@@ -546,7 +546,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("DueDate");
 
@@ -564,7 +564,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_fob.IsSet())
+			if (_fob != null && _fob.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("FOB");
 
@@ -574,7 +574,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_shipDate.IsSet())
+			if (_shipDate != null && _shipDate.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("ShipDate");
 
@@ -592,7 +592,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_subtotal.IsSet())
+			if (_subtotal != null && _subtotal.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("Subtotal");
 
@@ -610,7 +610,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_salesTaxPercentage.IsSet())
+			if (_salesTaxPercentage != null && _salesTaxPercentage.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("SalesTaxPercentage");
 
@@ -620,7 +620,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_salesTaxTotal.IsSet())
+			if (_salesTaxTotal != null && _salesTaxTotal.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("SalesTaxTotal");
 
@@ -630,7 +630,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_totalAmount.IsSet())
+			if (_totalAmount != null && _totalAmount.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("TotalAmount");
 
@@ -640,7 +640,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_creditRemaining.IsSet())
+			if (_creditRemaining != null && _creditRemaining.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("CreditRemaining");
 
@@ -658,7 +658,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("ExchangeRate");
 
@@ -668,7 +668,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_creditRemainingInHomeCurrency.IsSet())
+			if (_creditRemainingInHomeCurrency != null && _creditRemainingInHomeCurrency.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("CreditRemainingInHomeCurrency");
 
@@ -678,7 +678,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("Memo");
 
@@ -696,7 +696,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_isToBePrinted.IsSet())
+			if (_isToBePrinted != null && _isToBePrinted.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("IsToBePrinted");
 
@@ -706,7 +706,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_isToBeEmailed.IsSet())
+			if (_isToBeEmailed != null && _isToBeEmailed.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 
@@ -716,7 +716,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 
@@ -734,7 +734,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (newElement.HasChildNodes)
 					parent.AppendChild(newElement);
 			}
-			if (_other.IsSet())
+			if (_other != null && _other.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("Other");
 
@@ -744,7 +744,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 				parent.AppendChild(newElement);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement newElement = parent.OwnerDocument.CreateElement("ExternalGUID");
 
