@@ -48,8 +48,8 @@ public class CurrencyExchangeRate : ICurrencyExchangeRate
     //methods
     internal void ToXml(XmlNode parent)
     {
-        // Not null-guarded. An instance from FromXml without this element throws when written.
-        if(_isAmountsEnteredInHomeCurrency.IsSet())
+        // Null when FromXml found no such element; then nothing is written.
+        if(_isAmountsEnteredInHomeCurrency != null && _isAmountsEnteredInHomeCurrency.IsSet())
         {
             XmlElement tempIsAmountsEnteredInHomeCurrency  = parent.OwnerDocument.CreateElement("IsAmountsEnteredInHomeCurrency");
 			string tempIsAmountsEnteredInHomeCurrencyStr   = _isAmountsEnteredInHomeCurrency.ToXmlString();
@@ -71,7 +71,7 @@ public class CurrencyExchangeRate : ICurrencyExchangeRate
                 parent.AppendChild(tempCurrencyRef1);
             }
         }
-        if(_exchangeRate.IsSet())
+        if(_exchangeRate != null && _exchangeRate.IsSet())
         {
             XmlElement tempExchangeRate  = parent.OwnerDocument.CreateElement("ExchangeRate");
 			string tempExchangeRateStr   = _exchangeRate.ToXmlString();
