@@ -63,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (this._isAutomaticLoginAllowed.IsSet())
+      if (this._isAutomaticLoginAllowed != null && this._isAutomaticLoginAllowed.IsSet())
       {
         XmlElement isAutomaticLoginAllowedNode = parent.OwnerDocument.CreateElement("IsAutomaticLoginAllowed");
         string isAutomaticLoginAllowedValue = this._isAutomaticLoginAllowed.ToXmlString();
@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
           isAutomaticLoginAllowedNode.InnerText = isAutomaticLoginAllowedValue;
         parent.AppendChild(isAutomaticLoginAllowedNode);
       }
-      if (this._automaticLoginUserName.IsSet())
+      if (this._automaticLoginUserName != null && this._automaticLoginUserName.IsSet())
       {
         XmlElement automaticLoginUserNameNode = parent.OwnerDocument.CreateElement("AutomaticLoginUserName");
         string automaticLoginUserNameValue = this._automaticLoginUserName.ToXmlString();
@@ -79,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13
           automaticLoginUserNameNode.InnerText = automaticLoginUserNameValue;
         parent.AppendChild(automaticLoginUserNameNode);
       }
-      if (this._isPersonalDataAccessAllowed.IsSet())
+      if (this._isPersonalDataAccessAllowed != null && this._isPersonalDataAccessAllowed.IsSet())
       {
         XmlElement isPersonalDataAccessAllowedNode = parent.OwnerDocument.CreateElement("IsPersonalDataAccessAllowed");
         string isPersonalDataAccessAllowedValue = this._isPersonalDataAccessAllowed.ToXmlString();
