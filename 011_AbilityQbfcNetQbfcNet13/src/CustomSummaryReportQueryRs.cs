@@ -107,11 +107,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// Writes the four status attributes first, then the report. ToString is called on each
-		/// string field, so all three string attributes must have been set before this runs.
+		/// Writes the four status attributes first, then the report. A string attribute whose
+		/// field is null is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
 				requestIDAttribute.Value = _requestID.ToString();
@@ -122,11 +123,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				statusCodeAttribute.Value = _statusCode.ToString();
 				parent.Attributes.Append(statusCodeAttribute);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				statusSeverityAttribute.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(statusSeverityAttribute);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 				statusMessageAttribute.Value = _statusMessage.ToString();
