@@ -213,10 +213,9 @@ namespace Ability.QbfcNet.QbfcNet13
 
         internal void ToXml(XmlNode parent) 
         {
-            {
-                // Each attribute is written unconditionally, so a null requestID, statusSeverity
-                // or statusMessage throws here. A response read from XML that lacked any of these
-                // attributes cannot be written back as is.
+            if (_requestID != null) {
+                // String attributes are written only when set, so a response read from XML that
+                // lacked any of them is written back without them.
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
                 attribute.Value = _requestID.ToString();
                 parent.Attributes.Append(attribute);
@@ -228,12 +227,12 @@ namespace Ability.QbfcNet.QbfcNet13
                 attribute.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute);
             }
-            {
+            if (_statusSeverity != null) {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attribute.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attribute);
             }
-            {
+            if (_statusMessage != null) {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attribute.Value = _statusMessage.ToString();
                 parent.Attributes.Append(attribute);
