@@ -196,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Simple values are written only when set. The element is still appended if
             // ToXmlString returns null, giving an empty tag rather than none.
-            if (_maxReturned.IsSet()) {
+            if (_maxReturned != null && _maxReturned.IsSet()) {
                 XmlElement element = parent.OwnerDocument.CreateElement("MaxReturned");
                 string innerText;
                 // A null string leaves InnerText untouched, so the element is emitted with no
@@ -206,7 +206,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element);
             }
-            if (_activeStatus.IsSet()) {
+            if (_activeStatus != null && _activeStatus.IsSet()) {
                 XmlElement element = parent.OwnerDocument.CreateElement("ActiveStatus");
                 string innerText;
                 if ((innerText = _activeStatus.ToXmlString()) != null) {
@@ -214,7 +214,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element);
             }
-            if (_fromModifiedDate.IsSet()) {
+            if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) {
                 XmlElement element = parent.OwnerDocument.CreateElement("FromModifiedDate");
                 string innerText;
                 if ((innerText = _fromModifiedDate.ToXmlString()) != null) {
@@ -222,7 +222,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element);
             }
-            if (_toModifiedDate.IsSet()) {
+            if (_toModifiedDate != null && _toModifiedDate.IsSet()) {
                 XmlElement element = parent.OwnerDocument.CreateElement("ToModifiedDate");
                 string innerText;
                 if ((innerText = _toModifiedDate.ToXmlString()) != null) {
@@ -274,7 +274,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 XmlNode elementNode;
                 if (element != null) {
                     // A fresh value object replaces the field only when the element is present;
-                    // otherwise the field stays null and ToXml would throw on its IsSet call.
+                    // otherwise the field stays null and ToXml skips it.
                     filter._maxReturned = new QBIntType(false);
                     filter._maxReturned.SetAsString((elementNode = element).InnerText);
                 }
