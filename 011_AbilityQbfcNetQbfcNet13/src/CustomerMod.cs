@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			#region "ListID"
 			// Scalar fields follow one pattern: they are written only when IsSet() is true. A set
 			// field whose ToXmlString returns null still produces an element, just an empty one.
-			if (_listID.IsSet())
+			if (_listID!=null && _listID.IsSet())
 			{
 				XmlElement elemListID= parent.OwnerDocument.CreateElement("ListID");
 				string strListID = _listID.ToXmlString();
@@ -429,7 +429,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "EditSequence"
-			if (_editSequence.IsSet())
+			if (_editSequence!=null && _editSequence.IsSet())
 			{
 				XmlElement elemEditSequence= parent.OwnerDocument.CreateElement("EditSequence");
 				string strEditSequence = _editSequence.ToXmlString();
@@ -438,7 +438,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Name"
-			if (_name.IsSet())
+			if (_name!=null && _name.IsSet())
 			{
 				XmlElement elemName= parent.OwnerDocument.CreateElement("Name");
 				string strName = _name.ToXmlString();
@@ -447,7 +447,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "IsActive"
-			if (_isActive.IsSet())
+			if (_isActive!=null && _isActive.IsSet())
 			{
 				XmlElement elemIsActive= parent.OwnerDocument.CreateElement("IsActive");
 				string strIsActive = _isActive.ToXmlString();
@@ -479,7 +479,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "CompanyName"
-			if (_companyName.IsSet())
+			if (_companyName!=null && _companyName.IsSet())
 			{
 				XmlElement elemCompanyName= parent.OwnerDocument.CreateElement("CompanyName");
 				string strCompanyName = _companyName.ToXmlString();
@@ -488,7 +488,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Salutation"
-			if (_salutation.IsSet())
+			if (_salutation!=null && _salutation.IsSet())
 			{
 				XmlElement elemSalutation= parent.OwnerDocument.CreateElement("Salutation");
 				string strSalutation = _salutation.ToXmlString();
@@ -497,7 +497,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "FirstName"
-			if (_firstName.IsSet())
+			if (_firstName!=null && _firstName.IsSet())
 			{
 				XmlElement elemFirstName= parent.OwnerDocument.CreateElement("FirstName");
 				string strFirstName = _firstName.ToXmlString();
@@ -506,7 +506,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "MiddleName"
-			if (_middleName.IsSet())
+			if (_middleName!=null && _middleName.IsSet())
 			{
 				XmlElement elemMiddleName= parent.OwnerDocument.CreateElement("MiddleName");
 				string strMiddleName = _middleName.ToXmlString();
@@ -515,7 +515,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "LastName"
-			if (_lastName.IsSet())
+			if (_lastName!=null && _lastName.IsSet())
 			{
 				XmlElement elemLastName= parent.OwnerDocument.CreateElement("LastName");
 				string strLastName = _lastName.ToXmlString();
@@ -524,7 +524,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Suffix"
-			if (_suffix.IsSet())
+			if (_suffix!=null && _suffix.IsSet())
 			{
 				XmlElement elemSuffix= parent.OwnerDocument.CreateElement("Suffix");
 				string strSuffix = _suffix.ToXmlString();
@@ -533,7 +533,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "JobTitle"
-			if (_jobTitle.IsSet())
+			if (_jobTitle!=null && _jobTitle.IsSet())
 			{
 				XmlElement elemJobTitle= parent.OwnerDocument.CreateElement("JobTitle");
 				string strJobTitle = _jobTitle.ToXmlString();
@@ -580,7 +580,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "PrintAs"
-			if (_printAs.IsSet())
+			if (_printAs!=null && _printAs.IsSet())
 			{
 				XmlElement elemPrintAs= parent.OwnerDocument.CreateElement("PrintAs");
 				string strPrintAs = _printAs.ToXmlString();
@@ -589,7 +589,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Phone"
-			if (_phone.IsSet())
+			if (_phone!=null && _phone.IsSet())
 			{
 				XmlElement elemPhone= parent.OwnerDocument.CreateElement("Phone");
 				string strPhone = _phone.ToXmlString();
@@ -598,7 +598,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Mobile"
-			if (_mobile.IsSet())
+			if (_mobile!=null && _mobile.IsSet())
 			{
 				XmlElement elemMobile= parent.OwnerDocument.CreateElement("Mobile");
 				string strMobile = _mobile.ToXmlString();
@@ -607,7 +607,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Pager"
-			if (_pager.IsSet())
+			if (_pager!=null && _pager.IsSet())
 			{
 				XmlElement elemPager= parent.OwnerDocument.CreateElement("Pager");
 				string strPager = _pager.ToXmlString();
@@ -616,7 +616,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "AltPhone"
-			if (_altPhone.IsSet())
+			if (_altPhone!=null && _altPhone.IsSet())
 			{
 				XmlElement elemAltPhone= parent.OwnerDocument.CreateElement("AltPhone");
 				string strAltPhone = _altPhone.ToXmlString();
@@ -625,7 +625,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Fax"
-			if (_fax.IsSet())
+			if (_fax!=null && _fax.IsSet())
 			{
 				XmlElement elemFax= parent.OwnerDocument.CreateElement("Fax");
 				string strFax = _fax.ToXmlString();
@@ -634,7 +634,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Email"
-			if (_email.IsSet())
+			if (_email!=null && _email.IsSet())
 			{
 				XmlElement elemEmail= parent.OwnerDocument.CreateElement("Email");
 				string strEmail = _email.ToXmlString();
@@ -643,7 +643,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Cc"
-			if (_Cc.IsSet())
+			if (_Cc!=null && _Cc.IsSet())
 			{
 				XmlElement elemCc= parent.OwnerDocument.CreateElement("Cc");
 				string strCc = _Cc.ToXmlString();
@@ -652,7 +652,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Contact"
-			if (_contact.IsSet())
+			if (_contact!=null && _contact.IsSet())
 			{
 				XmlElement elemContact= parent.OwnerDocument.CreateElement("Contact");
 				string strContact = _contact.ToXmlString();
@@ -661,7 +661,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "AltContact"
-			if (_altContact.IsSet())
+			if (_altContact!=null && _altContact.IsSet())
 			{
 				XmlElement elemAltContact= parent.OwnerDocument.CreateElement("AltContact");
 				string strAltContact = _altContact.ToXmlString();
@@ -746,7 +746,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			#endregion
 			#region "SalesTaxCountry"
 			// Enum-backed value. It is written as the string ToXmlString gives, only when set.
-			if (_salesTaxCountry.IsSet())
+			if (_salesTaxCountry!=null && _salesTaxCountry.IsSet())
 			{
 				XmlElement elemSalesTaxCountry= parent.OwnerDocument.CreateElement("SalesTaxCountry");
 				string strSalesTaxCountry = _salesTaxCountry.ToXmlString();
@@ -755,7 +755,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "ResaleNumber"
-			if (_resaleNumber.IsSet())
+			if (_resaleNumber!=null && _resaleNumber.IsSet())
 			{
 				XmlElement elemResaleNumber= parent.OwnerDocument.CreateElement("ResaleNumber");
 				string strResaleNumber = _resaleNumber.ToXmlString();
@@ -764,7 +764,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "AccountNumber"
-			if (_accountNumber.IsSet())
+			if (_accountNumber!=null && _accountNumber.IsSet())
 			{
 				XmlElement elemAccountNumber= parent.OwnerDocument.CreateElement("AccountNumber");
 				string strAccountNumber = _accountNumber.ToXmlString();
@@ -775,7 +775,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			#region "CreditLimit"
 			// Amount value. Its text form comes entirely from ToXmlString, and this block adds no
 			// formatting of its own.
-			if (_creditLimit.IsSet())
+			if (_creditLimit!=null && _creditLimit.IsSet())
 			{
 				XmlElement elemCreditLimit= parent.OwnerDocument.CreateElement("CreditLimit");
 				string strCreditLimit = _creditLimit.ToXmlString();
@@ -804,7 +804,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "JobStatus"
-			if (_jobStatus.IsSet())
+			if (_jobStatus!=null && _jobStatus.IsSet())
 			{
 				XmlElement elemJobStatus= parent.OwnerDocument.CreateElement("JobStatus");
 				string strJobStatus = _jobStatus.ToXmlString();
@@ -815,7 +815,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			#region "JobStartDate"
 			// Date fields take their text from ToXmlString. Each of the three job dates is written
 			// on its own, with no check of one against another.
-			if (_jobStartDate.IsSet())
+			if (_jobStartDate!=null && _jobStartDate.IsSet())
 			{
 				XmlElement elemJobStartDate= parent.OwnerDocument.CreateElement("JobStartDate");
 				string strJobStartDate = _jobStartDate.ToXmlString();
@@ -824,7 +824,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "JobProjectedEndDate"
-			if (_jobProjectedEndDate.IsSet())
+			if (_jobProjectedEndDate!=null && _jobProjectedEndDate.IsSet())
 			{
 				XmlElement elemJobProjectedEndDate= parent.OwnerDocument.CreateElement("JobProjectedEndDate");
 				string strJobProjectedEndDate = _jobProjectedEndDate.ToXmlString();
@@ -833,7 +833,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "JobEndDate"
-			if (_jobEndDate.IsSet())
+			if (_jobEndDate!=null && _jobEndDate.IsSet())
 			{
 				XmlElement elemJobEndDate= parent.OwnerDocument.CreateElement("JobEndDate");
 				string strJobEndDate = _jobEndDate.ToXmlString();
@@ -842,7 +842,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "JobDesc"
-			if (_jobDesc.IsSet())
+			if (_jobDesc!=null && _jobDesc.IsSet())
 			{
 				XmlElement elemJobDesc= parent.OwnerDocument.CreateElement("JobDesc");
 				string strJobDesc = _jobDesc.ToXmlString();
@@ -860,7 +860,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "Notes"
-			if (_notes.IsSet())
+			if (_notes!=null && _notes.IsSet())
 			{
 				XmlElement elemNotes= parent.OwnerDocument.CreateElement("Notes");
 				string strNotes = _notes.ToXmlString();
@@ -883,7 +883,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "IsStatementWithParent"
-			if (_isStatementWithParent.IsSet())
+			if (_isStatementWithParent!=null && _isStatementWithParent.IsSet())
 			{
 				XmlElement elemIsStatementWithParent= parent.OwnerDocument.CreateElement("IsStatementWithParent");
 				string strIsStatementWithParent = _isStatementWithParent.ToXmlString();
@@ -892,7 +892,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "DeliveryMethod"
-			if (_deliveryMethod.IsSet())
+			if (_deliveryMethod!=null && _deliveryMethod.IsSet())
 			{
 				XmlElement elemDeliveryMethod= parent.OwnerDocument.CreateElement("DeliveryMethod");
 				string strDeliveryMethod = _deliveryMethod.ToXmlString();
@@ -901,7 +901,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "PreferredDeliveryMethod"
-			if (_preferredDeliveryMethod.IsSet())
+			if (_preferredDeliveryMethod!=null && _preferredDeliveryMethod.IsSet())
 			{
 				XmlElement elemPreferredDeliveryMethod= parent.OwnerDocument.CreateElement("PreferredDeliveryMethod");
 				string strPreferredDeliveryMethod = _preferredDeliveryMethod.ToXmlString();
@@ -919,7 +919,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region "TaxRegistrationNumber"
-			if (_taxRegistrationNumber.IsSet())
+			if (_taxRegistrationNumber!=null && _taxRegistrationNumber.IsSet())
 			{
 				XmlElement elemTaxRegistrationNumber= parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
 				string strTaxRegistrationNumber = _taxRegistrationNumber.ToXmlString();
