@@ -47,7 +47,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (this._maxCapacity.IsSet())
+      if (this._maxCapacity != null && this._maxCapacity.IsSet())
       {
         XmlElement maxCapacityNode = parent.OwnerDocument.CreateElement("MaxCapacity");
         string maxCapacityValue = this._maxCapacity.ToXmlString();
