@@ -302,7 +302,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Scalar pattern: the element is written only when the wrapper reports IsSet. If IsSet
             // is true but ToXmlString returns null, an empty element is still appended.
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 XmlElement listID = parent.OwnerDocument.CreateElement("ListID");
                 var listIDString = _listID.ToXmlString();
@@ -314,7 +314,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(listID);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 XmlElement timeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 var timeCreatedString = _timeCreated.ToXmlString();
@@ -324,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(timeCreated);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 XmlElement timeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 var timeModifiedString = _timeModified.ToXmlString();
@@ -334,7 +334,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(timeModified);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 var editSequenceString = _editSequence.ToXmlString();
@@ -344,7 +344,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(editSequence);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement name = parent.OwnerDocument.CreateElement("Name");
                 var nameString = _name.ToXmlString();
@@ -354,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(name);
             }
-            if (_fullName.IsSet())
+            if (_fullName != null && _fullName.IsSet())
             {
                 XmlElement fullName = parent.OwnerDocument.CreateElement("FullName");
                 var fullNameString = _fullName.ToXmlString();
@@ -364,7 +364,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(fullName);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
                 var isActiveString = _isActive.ToXmlString();
@@ -396,7 +396,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(parentRef);
                 }
             }
-            if (_sublevel.IsSet())
+            if (_sublevel != null && _sublevel.IsSet())
             {
                 XmlElement sublevel = parent.OwnerDocument.CreateElement("Sublevel");
                 var sublevelString = _sublevel.ToXmlString();
@@ -406,7 +406,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(sublevel);
             }
-            if (_companyName.IsSet())
+            if (_companyName != null && _companyName.IsSet())
             {
                 XmlElement companyName = parent.OwnerDocument.CreateElement("CompanyName");
                 var companyNameString = _companyName.ToXmlString();
@@ -416,7 +416,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(companyName);
             }
-            if (_salutation.IsSet())
+            if (_salutation != null && _salutation.IsSet())
             {
                 XmlElement salutation = parent.OwnerDocument.CreateElement("Salutation");
                 var salutationString = _salutation.ToXmlString();
@@ -426,7 +426,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(salutation);
             }
-            if (_firstName.IsSet())
+            if (_firstName != null && _firstName.IsSet())
             {
                 XmlElement firstName = parent.OwnerDocument.CreateElement("FirstName");
                 var firstNameString = _firstName.ToXmlString();
@@ -436,7 +436,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(firstName);
             }
-            if (_middleName.IsSet())
+            if (_middleName != null && _middleName.IsSet())
             {
                 XmlElement middleName = parent.OwnerDocument.CreateElement("MiddleName");
                 var middleNameString = _middleName.ToXmlString();
@@ -446,7 +446,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(middleName);
             }
-            if (_lastName.IsSet())
+            if (_lastName != null && _lastName.IsSet())
             {
                 XmlElement lastName = parent.OwnerDocument.CreateElement("LastName");
                 var lastNameString = _lastName.ToXmlString();
@@ -456,7 +456,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(lastName);
             }
-            if (_suffix.IsSet())
+            if (_suffix != null && _suffix.IsSet())
             {
                 XmlElement suffix = parent.OwnerDocument.CreateElement("Suffix");
                 var suffixString = _suffix.ToXmlString();
@@ -466,7 +466,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(suffix);
             }
-            if (_jobTitle.IsSet())
+            if (_jobTitle != null && _jobTitle.IsSet())
             {
                 XmlElement jobTitle = parent.OwnerDocument.CreateElement("JobTitle");
                 var jobTitleString = _jobTitle.ToXmlString();
@@ -538,7 +538,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     }
                 }
             }
-            if (_printAs.IsSet())
+            if (_printAs != null && _printAs.IsSet())
             {
                 XmlElement printAs = parent.OwnerDocument.CreateElement("PrintAs");
                 var printAsString = _printAs.ToXmlString();
@@ -548,7 +548,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(printAs);
             }
-            if (_phone.IsSet())
+            if (_phone != null && _phone.IsSet())
             {
                 XmlElement phone = parent.OwnerDocument.CreateElement("Phone");
                 var phoneString = _phone.ToXmlString();
@@ -558,7 +558,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(phone);
             }
-            if (_mobile.IsSet())
+            if (_mobile != null && _mobile.IsSet())
             {
                 XmlElement mobile = parent.OwnerDocument.CreateElement("Mobile");
                 var mobileString = _mobile.ToXmlString();
@@ -568,7 +568,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(mobile);
             }
-            if (_pager.IsSet())
+            if (_pager != null && _pager.IsSet())
             {
                 XmlElement pager = parent.OwnerDocument.CreateElement("Pager");
                 var pagerString = _pager.ToXmlString();
@@ -578,7 +578,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(pager);
             }
-            if (_altPhone.IsSet())
+            if (_altPhone != null && _altPhone.IsSet())
             {
                 XmlElement altPhone = parent.OwnerDocument.CreateElement("AltPhone");
                 var altPhoneString = _altPhone.ToXmlString();
@@ -588,7 +588,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(altPhone);
             }
-            if (_fax.IsSet())
+            if (_fax != null && _fax.IsSet())
             {
                 XmlElement fax = parent.OwnerDocument.CreateElement("Fax");
                 var faxString = _fax.ToXmlString();
@@ -598,7 +598,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(fax);
             }
-            if (_email.IsSet())
+            if (_email != null && _email.IsSet())
             {
                 XmlElement email = parent.OwnerDocument.CreateElement("Email");
                 var emailString = _email.ToXmlString();
@@ -608,7 +608,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(email);
             }
-            if (_Cc.IsSet())
+            if (_Cc != null && _Cc.IsSet())
             {
                 XmlElement cc = parent.OwnerDocument.CreateElement("Cc");
                 var ccString = _Cc.ToXmlString();
@@ -618,7 +618,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(cc);
             }
-            if (_contact.IsSet())
+            if (_contact != null && _contact.IsSet())
             {
                 XmlElement contact = parent.OwnerDocument.CreateElement("Contact");
                 var contactString = _contact.ToXmlString();
@@ -628,7 +628,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(contact);
             }
-            if (_altContact.IsSet())
+            if (_altContact != null && _altContact.IsSet())
             {
                 XmlElement altContact = parent.OwnerDocument.CreateElement("AltContact");
                 var altContactString = _altContact.ToXmlString();
@@ -698,7 +698,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Balance and TotalBalance use the scalar pattern. Their text form comes entirely from
             // QBAmountType.ToXmlString.
-            if (_balance.IsSet())
+            if (_balance != null && _balance.IsSet())
             {
                 XmlElement balance = parent.OwnerDocument.CreateElement("Balance");
                 var balanceString = _balance.ToXmlString();
@@ -708,7 +708,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(balance);
             }
-            if (_totalBalance.IsSet())
+            if (_totalBalance != null && _totalBalance.IsSet())
             {
                 XmlElement totalBalance = parent.OwnerDocument.CreateElement("TotalBalance");
                 var totalBalanceString = _totalBalance.ToXmlString();
@@ -738,7 +738,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(itemSalesTaxRef);
                 }
             }
-            if (_salesTaxCountry.IsSet())
+            if (_salesTaxCountry != null && _salesTaxCountry.IsSet())
             {
                 XmlElement salesTaxCountry = parent.OwnerDocument.CreateElement("SalesTaxCountry");
                 var salesTaxCountryString = _salesTaxCountry.ToXmlString();
@@ -748,7 +748,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(salesTaxCountry);
             }
-            if (_resaleNumber.IsSet())
+            if (_resaleNumber != null && _resaleNumber.IsSet())
             {
                 XmlElement resaleNumber = parent.OwnerDocument.CreateElement("ResaleNumber");
                 var resaleNumberString = _resaleNumber.ToXmlString();
@@ -758,7 +758,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(resaleNumber);
             }
-            if (_accountNumber.IsSet())
+            if (_accountNumber != null && _accountNumber.IsSet())
             {
                 XmlElement accountNumber = parent.OwnerDocument.CreateElement("AccountNumber");
                 var accountNumberString = _accountNumber.ToXmlString();
@@ -768,7 +768,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(accountNumber);
             }
-            if (_creditLimit.IsSet())
+            if (_creditLimit != null && _creditLimit.IsSet())
             {
                 XmlElement creditLimit = parent.OwnerDocument.CreateElement("CreditLimit");
                 var creditLimitString = _creditLimit.ToXmlString();
@@ -799,7 +799,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(creditCardInfo);
                 }
             }
-            if (_jobStatus.IsSet())
+            if (_jobStatus != null && _jobStatus.IsSet())
             {
                 XmlElement jobStatus = parent.OwnerDocument.CreateElement("JobStatus");
                 var jobStatusString = _jobStatus.ToXmlString();
@@ -809,7 +809,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(jobStatus);
             }
-            if (_jobStartDate.IsSet())
+            if (_jobStartDate != null && _jobStartDate.IsSet())
             {
                 XmlElement jobStartDate = parent.OwnerDocument.CreateElement("JobStartDate");
                 var jobStartDateString = _jobStartDate.ToXmlString();
@@ -819,7 +819,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(jobStartDate);
             }
-            if (_jobProjectedEndDate.IsSet())
+            if (_jobProjectedEndDate != null && _jobProjectedEndDate.IsSet())
             {
                 XmlElement jobProjectedEndDate = parent.OwnerDocument.CreateElement("JobProjectedEndDate");
                 var jobProjectedEndDateString = _jobProjectedEndDate.ToXmlString();
@@ -829,7 +829,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(jobProjectedEndDate);
             }
-            if (_jobEndDate.IsSet())
+            if (_jobEndDate != null && _jobEndDate.IsSet())
             {
                 XmlElement jobEndDate = parent.OwnerDocument.CreateElement("JobEndDate");
                 var jobEndDateString = _jobEndDate.ToXmlString();
@@ -839,7 +839,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(jobEndDate);
             }
-            if (_jobDesc.IsSet())
+            if (_jobDesc != null && _jobDesc.IsSet())
             {
                 XmlElement jobDesc = parent.OwnerDocument.CreateElement("JobDesc");
                 var jobDescString = _jobDesc.ToXmlString();
@@ -859,7 +859,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(jobTypeRef);
                 }
             }
-            if (_notes.IsSet())
+            if (_notes != null && _notes.IsSet())
             {
                 XmlElement notes = parent.OwnerDocument.CreateElement("Notes");
                 var notesString = _notes.ToXmlString();
@@ -883,7 +883,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     }
                 }
             }
-            if (_isStatementWithParent.IsSet())
+            if (_isStatementWithParent != null && _isStatementWithParent.IsSet())
             {
                 XmlElement isStatementWithParent = parent.OwnerDocument.CreateElement("IsStatementWithParent");
                 var isStatementWithParentString = _isStatementWithParent.ToXmlString();
@@ -893,7 +893,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(isStatementWithParent);
             }
-            if (_deliveryMethod.IsSet())
+            if (_deliveryMethod != null && _deliveryMethod.IsSet())
             {
                 XmlElement deliveryMethod = parent.OwnerDocument.CreateElement("DeliveryMethod");
                 var deliveryMethodString = _deliveryMethod.ToXmlString();
@@ -903,7 +903,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(deliveryMethod);
             }
-            if (_preferredDeliveryMethod.IsSet())
+            if (_preferredDeliveryMethod != null && _preferredDeliveryMethod.IsSet())
             {
                 XmlElement preferredDeliveryMethod = parent.OwnerDocument.CreateElement("PreferredDeliveryMethod");
                 var preferredDeliveryMethodString = _preferredDeliveryMethod.ToXmlString();
@@ -923,7 +923,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(priceLevelRef);
                 }
             }
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 var externalGUIDString = _externalGUID.ToXmlString();
@@ -933,7 +933,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
                 parent.AppendChild(externalGUID);
             }
-            if (_taxRegistrationNumber.IsSet())
+            if (_taxRegistrationNumber != null && _taxRegistrationNumber.IsSet())
             {
                 XmlElement taxRegistrationNumber = parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
                 var taxRegistrationNumberString = _taxRegistrationNumber.ToXmlString();
