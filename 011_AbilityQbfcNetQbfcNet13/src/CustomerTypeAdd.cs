@@ -53,7 +53,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// ParentRef, IncludeRetElement.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      if (_name.IsSet()) {
+      if (_name != null && _name.IsSet()) {
         System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Name");
         string text = _name.ToXmlString();
         if (text != null)
@@ -62,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
 
-      if (_isActive.IsSet()) {
+      if (_isActive != null && _isActive.IsSet()) {
         System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
         string text = _isActive.ToXmlString();
         if (text != null)
@@ -93,8 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Fields with no matching element stay null, so ToXml on the result needs _name and _isActive
-    /// present or it throws.
+    /// Fields with no matching element stay null, and ToXml on the result skips them.
     /// </summary>
     internal static CustomerTypeAdd FromXml(System.Xml.XmlNode node) {
       var v = new CustomerTypeAdd(false);
