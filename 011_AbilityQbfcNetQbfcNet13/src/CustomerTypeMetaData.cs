@@ -43,7 +43,7 @@ using System.Xml.Serialization;
          /// nothing is added, so parent can end up with no children.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_maxCapacity.IsSet()){
+            if(_maxCapacity!=null && _maxCapacity.IsSet()){
                 XmlElement myMaxCapacity = parent.OwnerDocument.CreateElement("MaxCapacity");
                 string my_MaxCapacity = _maxCapacity.ToXmlString();
                 // When ToXmlString returns null, the element is still appended, just with no text.
