@@ -16,8 +16,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		//
 		internal DataEvent( bool init )
 		{
-			// init false leaves all fields null; ToXml calls IsSet on the string and time fields
-			// without null checks, so a DataEvent read without one of them throws when written.
+			// init false leaves all fields null; ToXml skips any string or time field
+			// that is still null, so a DataEvent read without one of them writes without it.
 			if (false == init)
 			{
 				return;
@@ -111,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		//
 		internal void ToXml( XmlNode parent )
 		{
-			if (_companyFilePath.IsSet())
+			if (null != _companyFilePath && _companyFilePath.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "CompanyFilePath" ); 
 				String value = _companyFilePath.ToXmlString();
@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_orlistTxnEvent.ToXml( parent );
 			}
 
-			if (_lastRestoreTime.IsSet())
+			if (null != _lastRestoreTime && _lastRestoreTime.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "LastRestoreTime" ); 
 				String value = _lastRestoreTime.ToXmlString();
@@ -152,7 +152,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_lastCondenseTime.IsSet())
+			if (null != _lastCondenseTime && _lastCondenseTime.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "LastCondenseTime" ); 
 				String value = _lastCondenseTime.ToXmlString();
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_dataEventRecoveryTime.IsSet())
+			if (null != _dataEventRecoveryTime && _dataEventRecoveryTime.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "DataEventRecoveryTime" ); 
 				String value = _dataEventRecoveryTime.ToXmlString();
