@@ -10,7 +10,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		ObjectType _type = new ObjectType(typeof(DataEventSubscriptionQuery));
 
 		/// <summary>
-		/// Null after FromXml when the query held no SubscriberID; ToXml then throws on IsSet.
+		/// Null after FromXml when the query held no SubscriberID; ToXml then writes no SubscriberID.
 		/// </summary>
 		QBGUIDType _subscriberID;
 
@@ -41,7 +41,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if ( _subscriberID.IsSet() )
+			if ( _subscriberID != null && _subscriberID.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("SubscriberID");
 				string val = _subscriberID.ToXmlString();
