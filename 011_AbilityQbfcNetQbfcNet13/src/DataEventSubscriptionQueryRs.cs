@@ -95,24 +95,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Throws if any status string is still null, because ToString is called on it without a
-		/// check.
+		/// requestID, statusSeverity and statusMessage are written only when present.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			RequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(RequestID);
+			if ( _requestID != null )
+			{
+				XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				RequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(RequestID);
+			}
 			XmlAttribute StatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			// Writes "0" when the status code was missing or unparsable on read.
 			StatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(StatusCode);
-			XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			StatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(StatusSeverity);
-			XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			StatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(StatusMessage);
+			if ( _statusSeverity != null )
+			{
+				XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				StatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(StatusSeverity);
+			}
+			if ( _statusMessage != null )
+			{
+				XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				StatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(StatusMessage);
+			}
 
 			DataEventSubscriptionRet DataEventSubscriptionRet = _dataEventSubscriptionRet;
 			if ( DataEventSubscriptionRet != null )
