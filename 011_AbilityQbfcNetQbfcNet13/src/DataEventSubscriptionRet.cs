@@ -16,8 +16,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		//
 		internal DataEventSubscriptionRet( bool init )
 		{
-			// init false leaves every field null; the seven scalar fields are dereferenced in
-			// ToXml without null checks, so writing a read result missing any of them throws.
+			// init false leaves every field null; ToXml skips any field that is still null,
+			// so writing a read result missing some of them writes only what was read.
 			if (false == init)
 			{
 				return;
@@ -146,7 +146,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Output order follows the field order below; readers that expect this sequence depend
 			// on it staying so.
-			if (_subscriberID.IsSet())
+			if (null != _subscriberID && _subscriberID.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "SubscriberID" ); 
 				String value = _subscriberID.ToXmlString();
@@ -157,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_timeCreated.IsSet())
+			if (null != _timeCreated && _timeCreated.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "TimeCreated" ); 
 				String value = _timeCreated.ToXmlString();
@@ -168,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_timeLastProcessed.IsSet())
+			if (null != _timeLastProcessed && _timeLastProcessed.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "TimeLastProcessed" ); 
 				String value = _timeLastProcessed.ToXmlString();
@@ -191,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 
-			if (_deliveryPolicy.IsSet())
+			if (null != _deliveryPolicy && _deliveryPolicy.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "DeliveryPolicy" ); 
 				String value = _deliveryPolicy.ToXmlString();
@@ -202,7 +202,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_trackLostEvents.IsSet())
+			if (null != _trackLostEvents && _trackLostEvents.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "TrackLostEvents" ); 
 				String value = _trackLostEvents.ToXmlString();
@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_deliverOwnEvents.IsSet())
+			if (null != _deliverOwnEvents && _deliverOwnEvents.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "DeliverOwnEvents" ); 
 				String value = _deliverOwnEvents.ToXmlString();
