@@ -104,23 +104,31 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Throws if a status string was never read in, because ToString is called on the null
-		/// field.
+		/// The string attributes are written only when they were read in.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			RequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(RequestID);
+			if ( _requestID != null )
+			{
+				XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				RequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(RequestID);
+			}
 			XmlAttribute StatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			StatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(StatusCode);
-			XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			StatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(StatusSeverity);
-			XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			StatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(StatusMessage);
+			if ( _statusSeverity != null )
+			{
+				XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				StatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(StatusSeverity);
+			}
+			if ( _statusMessage != null )
+			{
+				XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				StatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(StatusMessage);
+			}
 
 			DataExtRet DataExtRet = _dataExtRet;
 			if ( DataExtRet != null )
