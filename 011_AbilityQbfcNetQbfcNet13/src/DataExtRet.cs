@@ -73,26 +73,26 @@ using System.Xml.Serialization;
          /// set.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_ownerID.IsSet()){
+            if(_ownerID != null && _ownerID.IsSet()){
                 XmlElement myOwnerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string my_OwnerID = _ownerID.ToXmlString();
                 // A null text still yields an empty element.
                 if(my_OwnerID!=null){myOwnerID.InnerText = my_OwnerID;}
                 parent.AppendChild(myOwnerID);
             }
-            if(_dataExtName.IsSet()){
+            if(_dataExtName != null && _dataExtName.IsSet()){
                 XmlElement myDataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string my_DataExtName = _dataExtName.ToXmlString();
                 if(my_DataExtName!=null){myDataExtName.InnerText = my_DataExtName;}
                 parent.AppendChild(myDataExtName);
             }
-            if(_dataExtType.IsSet()){
+            if(_dataExtType != null && _dataExtType.IsSet()){
                 XmlElement myDataExtType = parent.OwnerDocument.CreateElement("DataExtType");
                 string my_DataExtType = _dataExtType.ToXmlString();
                 if(my_DataExtType!=null){myDataExtType.InnerText = my_DataExtType;}
                 parent.AppendChild(myDataExtType);
             }
-            if(_dataExtValue.IsSet()){
+            if(_dataExtValue != null && _dataExtValue.IsSet()){
                 XmlElement myDataExtValue = parent.OwnerDocument.CreateElement("DataExtValue");
                 string my_DataExtValue = _dataExtValue.ToXmlString();
                 if(my_DataExtValue!=null){myDataExtValue.InnerText = my_DataExtValue;}
