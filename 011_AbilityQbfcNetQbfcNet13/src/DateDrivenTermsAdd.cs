@@ -94,9 +94,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// empty.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            // There is no null guard on the scalar fields. An instance built with init false and
-            // then read from XML missing this element would throw here.
-            if (this._name.IsSet()) {
+            // A scalar field left null by FromXml is treated as unset and produces no element.
+            if (((this._name != null) && this._name.IsSet())) {
                 XmlElement nodeName = parent.OwnerDocument.CreateElement("Name");
                 string valueName = this._name.ToXmlString();
                 // A set value whose string form is null still yields an empty element rather than
@@ -106,7 +105,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeName);
             }
-            if (this._isActive.IsSet()) {
+            if (((this._isActive != null) && this._isActive.IsSet())) {
                 XmlElement nodeIsActive = parent.OwnerDocument.CreateElement("IsActive");
                 string valueIsActive = this._isActive.ToXmlString();
                 if ((valueIsActive != null)) {
@@ -114,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeIsActive);
             }
-            if (this._dayOfMonthDue.IsSet()) {
+            if (((this._dayOfMonthDue != null) && this._dayOfMonthDue.IsSet())) {
                 XmlElement nodeDayOfMonthDue = parent.OwnerDocument.CreateElement("DayOfMonthDue");
                 string valueDayOfMonthDue = this._dayOfMonthDue.ToXmlString();
                 if ((valueDayOfMonthDue != null)) {
@@ -122,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeDayOfMonthDue);
             }
-            if (this._dueNextMonthDays.IsSet()) {
+            if (((this._dueNextMonthDays != null) && this._dueNextMonthDays.IsSet())) {
                 XmlElement nodeDueNextMonthDays = parent.OwnerDocument.CreateElement("DueNextMonthDays");
                 string valueDueNextMonthDays = this._dueNextMonthDays.ToXmlString();
                 if ((valueDueNextMonthDays != null)) {
@@ -130,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeDueNextMonthDays);
             }
-            if (this._discountDayOfMonth.IsSet()) {
+            if (((this._discountDayOfMonth != null) && this._discountDayOfMonth.IsSet())) {
                 XmlElement nodeDiscountDayOfMonth = parent.OwnerDocument.CreateElement("DiscountDayOfMonth");
                 string valueDiscountDayOfMonth = this._discountDayOfMonth.ToXmlString();
                 if ((valueDiscountDayOfMonth != null)) {
@@ -138,7 +137,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeDiscountDayOfMonth);
             }
-            if (this._discountPct.IsSet()) {
+            if (((this._discountPct != null) && this._discountPct.IsSet())) {
                 XmlElement nodeDiscountPct = parent.OwnerDocument.CreateElement("DiscountPct");
                 string valueDiscountPct = this._discountPct.ToXmlString();
                 if ((valueDiscountPct != null)) {
