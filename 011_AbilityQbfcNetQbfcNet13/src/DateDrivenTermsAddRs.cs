@@ -105,23 +105,28 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
 
         /// <summary>
-        /// Writes the four status attributes unconditionally. Calling ToString on a null requestID,
-        /// severity or message throws, so an instance read from XML lacking any of these cannot be
-        /// written back.
+        /// Writes statusCode always, and requestID, severity and message only when they are set,
+        /// so an instance read from XML lacking any of these is written back without them.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attributeRequestID.Value = (this._requestID.ToString());
-            parent.Attributes.Append(attributeRequestID);
+            if ((this._requestID != null)) {
+                XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attributeRequestID.Value = (this._requestID.ToString());
+                parent.Attributes.Append(attributeRequestID);
+            }
             XmlAttribute attributeStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attributeStatusCode.Value = (this._statusCode.ToString());
             parent.Attributes.Append(attributeStatusCode);
-            XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attributeStatusSeverity.Value = (this._statusSeverity.ToString());
-            parent.Attributes.Append(attributeStatusSeverity);
-            XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attributeStatusMessage.Value = (this._statusMessage.ToString());
-            parent.Attributes.Append(attributeStatusMessage);
+            if ((this._statusSeverity != null)) {
+                XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attributeStatusSeverity.Value = (this._statusSeverity.ToString());
+                parent.Attributes.Append(attributeStatusSeverity);
+            }
+            if ((this._statusMessage != null)) {
+                XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attributeStatusMessage.Value = (this._statusMessage.ToString());
+                parent.Attributes.Append(attributeStatusMessage);
+            }
             if ((this._dateDrivenTermsRet != null)) {
                 XmlElement nodeDateDrivenTermsRet = parent.OwnerDocument.CreateElement("DateDrivenTermsRet");
                 ((Ability.QbfcNet.QbfcNet13.DateDrivenTermsRet)(this._dateDrivenTermsRet)).ToXml(nodeDateDrivenTermsRet);
