@@ -92,22 +92,28 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
 
         /// <summary>
-        /// As in the add response, null status strings make this method throw. retCount is written
+        /// Null status strings are left out of the output rather than written. retCount is written
         /// as given and is never recomputed from the list size.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attributeRequestID.Value = (this._requestID.ToString());
-            parent.Attributes.Append(attributeRequestID);
+            if ((this._requestID != null)) {
+                XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attributeRequestID.Value = (this._requestID.ToString());
+                parent.Attributes.Append(attributeRequestID);
+            }
             XmlAttribute attributeStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attributeStatusCode.Value = (this._statusCode.ToString());
             parent.Attributes.Append(attributeStatusCode);
-            XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attributeStatusSeverity.Value = (this._statusSeverity.ToString());
-            parent.Attributes.Append(attributeStatusSeverity);
-            XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attributeStatusMessage.Value = (this._statusMessage.ToString());
-            parent.Attributes.Append(attributeStatusMessage);
+            if ((this._statusSeverity != null)) {
+                XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attributeStatusSeverity.Value = (this._statusSeverity.ToString());
+                parent.Attributes.Append(attributeStatusSeverity);
+            }
+            if ((this._statusMessage != null)) {
+                XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attributeStatusMessage.Value = (this._statusMessage.ToString());
+                parent.Attributes.Append(attributeStatusMessage);
+            }
             XmlAttribute attributeretCount = parent.OwnerDocument.CreateAttribute("retCount");
             attributeretCount.Value = (this._retCount.ToString());
             parent.Attributes.Append(attributeretCount);
