@@ -127,7 +127,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 attributedefMacro.Value = (this._defMacro.ToString());
                 parent.Attributes.Append(attributedefMacro);
             }
-            if (this._txnDate.IsSet()) {
+            if (((this._txnDate != null) && this._txnDate.IsSet())) {
                 XmlElement nodeTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string valueTxnDate = this._txnDate.ToXmlString();
                 if ((valueTxnDate != null)) {
@@ -144,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(nodeDepositToAccountRef);
                 }
             }
-            if (this._memo.IsSet()) {
+            if (((this._memo != null) && this._memo.IsSet())) {
                 XmlElement nodeMemo = parent.OwnerDocument.CreateElement("Memo");
                 string valueMemo = this._memo.ToXmlString();
                 if ((valueMemo != null)) {
@@ -166,7 +166,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(nodeCurrencyRef);
                 }
             }
-            if (this._exchangeRate.IsSet()) {
+            if (((this._exchangeRate != null) && this._exchangeRate.IsSet())) {
                 XmlElement nodeExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string valueExchangeRate = this._exchangeRate.ToXmlString();
                 if ((valueExchangeRate != null)) {
@@ -174,7 +174,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(nodeExchangeRate);
             }
-            if (this._externalGUID.IsSet()) {
+            if (((this._externalGUID != null) && this._externalGUID.IsSet())) {
                 XmlElement nodeExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string valueExternalGUID = this._externalGUID.ToXmlString();
                 if ((valueExternalGUID != null)) {
