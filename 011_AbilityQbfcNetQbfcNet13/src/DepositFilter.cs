@@ -82,7 +82,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // Element
-            if (_maxReturned.IsSet())
+            if (_maxReturned != null && _maxReturned.IsSet())
             {
                 XmlElement elemMaxReturned = parent.OwnerDocument.CreateElement("MaxReturned");
                 string strMaxReturned = _maxReturned.ToXmlString();
