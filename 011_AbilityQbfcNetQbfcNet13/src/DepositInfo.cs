@@ -115,8 +115,8 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// Reference fields are checked for null and simple values are not, so an object read from
-        /// XML without Memo, CheckNumber or Amount throws here.
+        /// Reference fields and simple values are checked for null, so an object read from XML
+        /// without Memo, CheckNumber or Amount leaves those elements out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
@@ -138,14 +138,14 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Memo and CheckNumber go between AccountRef and PaymentMethodRef, which keeps the
             // field order.
-            if( this._memo.IsSet() ) 
+            if( this._memo != null && this._memo.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Memo");
                 string str = this._memo.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._checkNumber.IsSet() ) 
+            if( this._checkNumber != null && this._checkNumber.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("CheckNumber");
                 string str = this._checkNumber.ToXmlString();
@@ -165,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
             // Amount is last, and its text comes from QBAmountType.ToXmlString.
-            if( this._amount.IsSet() ) 
+            if( this._amount != null && this._amount.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Amount");
                 string str = this._amount.ToXmlString();
