@@ -113,8 +113,8 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// The simple-valued fields are dereferenced without a null check, so a partly read object
-        /// throws on Memo, CheckNumber or Amount.
+        /// The simple-valued fields are written only when present, so a partly read object
+        /// skips a missing Memo, CheckNumber or Amount.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
@@ -136,14 +136,14 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Order follows DepositInfo: the references, then Memo and CheckNumber, then the other
             // references, then Amount.
-            if( this._memo.IsSet() ) 
+            if( this._memo != null && this._memo.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Memo");
                 string str = this._memo.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._checkNumber.IsSet() ) 
+            if( this._checkNumber != null && this._checkNumber.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("CheckNumber");
                 string str = this._checkNumber.ToXmlString();
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
             // Amount is written only once it has been set.
-            if( this._amount.IsSet() ) 
+            if( this._amount != null && this._amount.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Amount");
                 string str = this._amount.ToXmlString();
