@@ -77,10 +77,9 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            // Value fields are dereferenced without a null check, so calling ToXml on an instance
-            // built by FromXml with that element absent would throw; only instances built with
-            // init true avoid that.
-            if ( _txnType.IsSet() ) {
+            // Value fields are null-checked before use, so an element that was absent when FromXml
+            // built the instance is skipped.
+            if ( _txnType != null && _txnType.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnType");
                 var str = _txnType.ToXmlString();
                 // A set value whose string form is null still produces an empty element rather
@@ -88,25 +87,25 @@ namespace Ability.QbfcNet.QbfcNet13
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _txnID.IsSet() ) {
+            if ( _txnID != null && _txnID.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnID");
                 var str = _txnID.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _txnLineID.IsSet() ) {
+            if ( _txnLineID != null && _txnLineID.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnLineID");
                 var str = _txnLineID.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _paymentTxnLineID.IsSet() ) {
+            if ( _paymentTxnLineID != null && _paymentTxnLineID.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("PaymentTxnLineID");
                 var str = _paymentTxnLineID.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            // Reference fields are null-checked instead, and an element is appended only if the
+            // Reference fields are null-checked as well, and an element is appended only if the
             // reference wrote at least one child, so an empty reference leaves no trace in the
             // output.
             var entityRef = _entityRef;
@@ -121,13 +120,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 accountRef.ToXml(val);
                 if ( val.HasChildNodes ) parent.AppendChild(val);
             }
-            if ( _memo.IsSet() ) {
+            if ( _memo != null && _memo.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("Memo");
                 var str = _memo.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _checkNumber.IsSet() ) {
+            if ( _checkNumber != null && _checkNumber.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("CheckNumber");
                 var str = _checkNumber.ToXmlString();
                 if ( str != null ) val.InnerText = str;
@@ -145,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 classRef.ToXml(val);
                 if ( val.HasChildNodes ) parent.AppendChild(val);
             }
-            if ( _amount.IsSet() ) {
+            if ( _amount != null && _amount.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("Amount");
                 var str = _amount.ToXmlString();
                 if ( str != null ) val.InnerText = str;
