@@ -39,9 +39,8 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal DepositMod(bool init)
         {
-            // With init false every field stays null, and ToXml then throws on the unguarded IsSet
-            // calls, so instances from FromXml must have every simple field present to be written
-            // again.
+            // With init false every field stays null, and ToXml skips any field that is still
+            // null, so instances from FromXml write only the fields that were present.
             if (!init)
                 return;
 
@@ -125,7 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // Element
-            if (_txnID.IsSet())
+            if (_txnID != null && _txnID.IsSet())
             {
                 XmlElement elemTxnID = parent.OwnerDocument.CreateElement("TxnID");
                 string strTxnID = _txnID.ToXmlString();
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     elemTxnID.InnerText = strTxnID;
                 parent.AppendChild(elemTxnID);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement elemEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string strEditSequence = _editSequence.ToXmlString();
@@ -141,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     elemEditSequence.InnerText = strEditSequence;
                 parent.AppendChild(elemEditSequence);
             }
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement elemTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string strTxnDate = _txnDate.ToXmlString();
@@ -158,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (elemDepositToAccountRef.HasChildNodes)
                     parent.AppendChild(elemDepositToAccountRef);
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement elemMemo = parent.OwnerDocument.CreateElement("Memo");
                 string strMemo = _memo.ToXmlString();
@@ -180,7 +179,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (elemCurrencyRef.HasChildNodes)
                     parent.AppendChild(elemCurrencyRef);
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement elemExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string strExchangeRate = _exchangeRate.ToXmlString();
