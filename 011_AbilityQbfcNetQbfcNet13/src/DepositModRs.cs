@@ -123,11 +123,13 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // requestID attribute
 
-            XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            // All four status fields must be non-null here or ToString throws; instances parsed
-            // without one of these attributes cannot be serialised.
-            attrRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attrRequestID);
+            // The string attributes are written only when set.
+            if (_requestID != null)
+            {
+                XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attrRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attrRequestID);
+            }
 
             // statusCode attribute
 
@@ -137,15 +139,21 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // statusSeverity attribute
 
-            XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attrStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attrStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attrStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attrStatusSeverity);
+            }
 
             // statusMessage attribute
 
-            XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attrStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attrStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attrStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attrStatusMessage);
+            }
 
             if (_depositRet != null)
             {
