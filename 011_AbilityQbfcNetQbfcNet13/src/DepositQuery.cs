@@ -126,9 +126,9 @@ namespace Ability.QbfcNet.QbfcNet13
             // must come before IncludeLineItems to keep the element order.
             if (_ordepositQuery != null)
                 _ordepositQuery.ToXml(parent);
-            // Unlike the attribute checks above, this has no null guard, so a query parsed without
-            // IncludeLineItems throws here when written again.
-            if (_includeLineItems.IsSet())
+            // Like the attribute checks above, this has a null guard, so a query parsed without
+            // IncludeLineItems writes no such element.
+            if (_includeLineItems?.IsSet() ?? false)
             {
                 XmlElement elemIncludeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
                 string strIncludeLineItems = _includeLineItems.ToXmlString();
