@@ -63,20 +63,27 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 		   	XmlAttribute _requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			// Any string field that was never set is null here, so ToXml throws unless requestID,
-			// statusSeverity, statusMessage and iteratorID were all present when this object was
-			// read.
-			_requestIDAttribute.Value = _requestID.ToString() ;
-			parent.Attributes.Append(_requestIDAttribute);
+			// Any string field that was never set is null here, and its attribute is then omitted.
+			if(_requestID != null)
+			{
+				_requestIDAttribute.Value = _requestID.ToString() ;
+				parent.Attributes.Append(_requestIDAttribute);
+			}
 		   	XmlAttribute _statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			_statusCodeAttribute.Value = _statusCode.ToString() ;
 			parent.Attributes.Append(_statusCodeAttribute);
 		   	XmlAttribute _statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			_statusSeverityAttribute.Value = _statusSeverity.ToString() ;
-			parent.Attributes.Append(_statusSeverityAttribute);
+			if(_statusSeverity != null)
+			{
+				_statusSeverityAttribute.Value = _statusSeverity.ToString() ;
+				parent.Attributes.Append(_statusSeverityAttribute);
+			}
 		   	XmlAttribute _statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			_statusMessageAttribute.Value = _statusMessage.ToString() ;
-			parent.Attributes.Append(_statusMessageAttribute);
+			if(_statusMessage != null)
+			{
+				_statusMessageAttribute.Value = _statusMessage.ToString() ;
+				parent.Attributes.Append(_statusMessageAttribute);
+			}
 		   	XmlAttribute _retCountAttribute = parent.OwnerDocument.CreateAttribute("retCount");
 			_retCountAttribute.Value = _retCount.ToString() ;
 			parent.Attributes.Append(_retCountAttribute);
@@ -84,8 +91,11 @@ namespace Ability.QbfcNet.QbfcNet13
 			_iteratorRemainingCountAttribute.Value = _iteratorRemainingCount.ToString() ;
 			parent.Attributes.Append(_iteratorRemainingCountAttribute);
 		   	XmlAttribute _iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
-			_iteratorIDAttribute.Value = _iteratorID.ToString() ;
-			parent.Attributes.Append(_iteratorIDAttribute);
+			if(_iteratorID != null)
+			{
+				_iteratorIDAttribute.Value = _iteratorID.ToString() ;
+				parent.Attributes.Append(_iteratorIDAttribute);
+			}
 		   // A null list writes no DepositRet elements, and only the attributes are emitted.
 		   if ( _depositRetList != null )
 		   foreach(DepositRet _item in _depositRetList)
