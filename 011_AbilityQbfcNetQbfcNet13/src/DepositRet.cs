@@ -97,39 +97,39 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            // Value fields are used without a null check, so this throws for an instance parsed
-            // from a response that lacked the element.
-            if ( _txnID.IsSet() ) {
+            // Value fields are checked for null, so an instance parsed from a response that
+            // lacked the element simply omits it.
+            if ( _txnID != null && _txnID.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnID");
                 var str = _txnID.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _timeCreated.IsSet() ) {
+            if ( _timeCreated != null && _timeCreated.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TimeCreated");
                 var str = _timeCreated.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _timeModified.IsSet() ) {
+            if ( _timeModified != null && _timeModified.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TimeModified");
                 var str = _timeModified.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _editSequence.IsSet() ) {
+            if ( _editSequence != null && _editSequence.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("EditSequence");
                 var str = _editSequence.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _txnNumber.IsSet() ) {
+            if ( _txnNumber != null && _txnNumber.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnNumber");
                 var str = _txnNumber.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _txnDate.IsSet() ) {
+            if ( _txnDate != null && _txnDate.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("TxnDate");
                 var str = _txnDate.ToXmlString();
                 if ( str != null ) val.InnerText = str;
@@ -141,13 +141,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 depositToAccountRef.ToXml(val);
                 if ( val.HasChildNodes ) parent.AppendChild(val);
             }
-            if ( _memo.IsSet() ) {
+            if ( _memo != null && _memo.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("Memo");
                 var str = _memo.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _depositTotal.IsSet() ) {
+            if ( _depositTotal != null && _depositTotal.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("DepositTotal");
                 var str = _depositTotal.ToXmlString();
                 if ( str != null ) val.InnerText = str;
@@ -159,13 +159,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 currencyRef.ToXml(val);
                 if ( val.HasChildNodes ) parent.AppendChild(val);
             }
-            if ( _exchangeRate.IsSet() ) {
+            if ( _exchangeRate != null && _exchangeRate.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("ExchangeRate");
                 var str = _exchangeRate.ToXmlString();
                 if ( str != null ) val.InnerText = str;
                 parent.AppendChild(val);
             }
-            if ( _depositTotalInHomeCurrency.IsSet() ) {
+            if ( _depositTotalInHomeCurrency != null && _depositTotalInHomeCurrency.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("DepositTotalInHomeCurrency");
                 var str = _depositTotalInHomeCurrency.ToXmlString();
                 if ( str != null ) val.InnerText = str;
@@ -179,7 +179,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 cashBackInfoRet.ToXml(val);
                 if ( val.HasChildNodes ) parent.AppendChild(val);
             }
-            if ( _externalGUID.IsSet() ) {
+            if ( _externalGUID != null && _externalGUID.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("ExternalGUID");
                 var str = _externalGUID.ToXmlString();
                 if ( str != null ) val.InnerText = str;
