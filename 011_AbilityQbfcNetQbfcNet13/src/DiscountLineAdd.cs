@@ -43,9 +43,9 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             var ordiscountLineAdd = _ordiscountLineAdd;
             if ( ordiscountLineAdd != null ) ordiscountLineAdd.ToXml(parent);
-            // IsTaxable is used without a null check, so an instance from FromXml without that
-            // element throws here.
-            if ( _isTaxable.IsSet() ) {
+            // IsTaxable may be null on an instance from FromXml without that
+            // element, so it is checked here.
+            if ( _isTaxable != null && _isTaxable.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("IsTaxable");
                 var str = _isTaxable.ToXmlString();
                 if ( str != null ) val.InnerText = str;
