@@ -43,9 +43,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             var ordiscountLineRet = _ordiscountLineRet;
             if ( ordiscountLineRet != null ) ordiscountLineRet.ToXml(parent);
-            // This throws if IsTaxable is null, which happens after FromXml when that element is
-            // missing.
-            if ( _isTaxable.IsSet() ) {
+            // IsTaxable is null after FromXml when that element is missing, and is then skipped.
+            if ( _isTaxable != null && _isTaxable.IsSet() ) {
                 var val = parent.OwnerDocument.CreateElement("IsTaxable");
                 var str = _isTaxable.ToXmlString();
                 if ( str != null ) val.InnerText = str;
