@@ -171,23 +171,32 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Attributes are written in the same order that FromXml reads them: requestID,
             // statusCode, statusSeverity, statusMessage. Each one is appended to the parent node
-            // passed in by the caller.
-            System.Xml.XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
-           attrrequestID.Value =
-                        this._requestID.ToString();
-            parent.Attributes.Append(attrrequestID);          
+            // passed in by the caller; a string attribute that is null is left out.
+            if (this._requestID != null)
+            {
+                System.Xml.XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
+               attrrequestID.Value =
+                            this._requestID.ToString();
+                parent.Attributes.Append(attrrequestID);          
+            }
             System.Xml.XmlAttribute attrstatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
            attrstatusCode.Value =
                         this._statusCode.ToString();
             parent.Attributes.Append(attrstatusCode);          
-            System.Xml.XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-           attrstatusSeverity.Value =
-                        this._statusSeverity.ToString();
-            parent.Attributes.Append(attrstatusSeverity);          
-            System.Xml.XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-           attrstatusMessage.Value =
-                        this._statusMessage.ToString();
-            parent.Attributes.Append(attrstatusMessage);          
+            if (this._statusSeverity != null)
+            {
+                System.Xml.XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+               attrstatusSeverity.Value =
+                            this._statusSeverity.ToString();
+                parent.Attributes.Append(attrstatusSeverity);          
+            }
+            if (this._statusMessage != null)
+            {
+                System.Xml.XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+               attrstatusMessage.Value =
+                            this._statusMessage.ToString();
+                parent.Attributes.Append(attrstatusMessage);          
+            }
             
             {
                 // A null child writes nothing, which is the case for a reply parsed without that
