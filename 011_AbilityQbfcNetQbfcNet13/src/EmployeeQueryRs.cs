@@ -64,10 +64,11 @@ namespace Ability.QbfcNet.QbfcNet13
     public IEmployeeRetList EmployeeRetList { get {return _employeeRetList;} }
 
     /// <summary>
-    /// All five attributes are always written; a null status string makes its ToString call throw.
+    /// The numeric attributes are always written; a null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
+      if (_requestID != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("requestID");
         xa.Value = _requestID.ToString();
@@ -78,11 +79,13 @@ namespace Ability.QbfcNet.QbfcNet13
         xa.Value = _statusCode.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusSeverity != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusSeverity");
         xa.Value = _statusSeverity.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusMessage != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusMessage");
         xa.Value = _statusMessage.ToString();
