@@ -55,7 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Only a value that has been set is written, so an unset capacity produces no empty
 			// MaxCapacity element.
-			if (_maxCapacity.IsSet())
+			if (_maxCapacity != null && _maxCapacity.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("MaxCapacity");
 				string ts = _maxCapacity.ToXmlString();
