@@ -63,11 +63,12 @@ namespace Ability.QbfcNet.QbfcNet13
     public IOREntityRetList OREntityRetList { get {return _orentityRetList;} }
 
     /// <summary>
-    /// All seven attributes are always written; a null string, including an iteratorID absent from
-    /// the parsed node, makes its ToString call throw.
+    /// The numeric attributes are always written; a null string attribute, such as an iteratorID
+    /// absent from the parsed node, is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
+      if (_requestID != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("requestID");
         xa.Value = _requestID.ToString();
@@ -78,11 +79,13 @@ namespace Ability.QbfcNet.QbfcNet13
         xa.Value = _statusCode.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusSeverity != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusSeverity");
         xa.Value = _statusSeverity.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusMessage != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusMessage");
         xa.Value = _statusMessage.ToString();
@@ -98,6 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
         xa.Value = _iteratorRemainingCount.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_iteratorID != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("iteratorID");
         xa.Value = _iteratorID.ToString();
