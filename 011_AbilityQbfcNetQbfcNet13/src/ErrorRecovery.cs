@@ -107,21 +107,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			if (_orlistOwnerTxn != null) _orlistOwnerTxn.ToXml(parent);
 			// Each scalar field is emitted only when set, in the fixed order TxnNumber,
 			// EditSequence, ExternalGUID; keep this order when adding fields.
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnNumber");
 				string ts = _txnNumber.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("EditSequence");
 				string ts = _editSequence.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string ts = _externalGUID.ToXmlString();
