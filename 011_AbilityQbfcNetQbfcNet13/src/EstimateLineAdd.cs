@@ -323,21 +323,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			}			
 			// Scalar fields are written only when set; element order here follows the field order
 			// and must stay as it is.
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Desc");
 				string ts = _desc.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Quantity");
 				string ts = _quantity.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string ts = _unitOfMeasure.ToXmlString();
@@ -356,21 +356,21 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(field1);
 				}
 			}			
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Amount");
 				string ts = _amount.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TaxAmount");
 				string ts = _taxAmount.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_optionForPriceRuleConflict.IsSet())
+			if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
 				string ts = _optionForPriceRuleConflict.ToXmlString();
@@ -416,14 +416,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(field1);
 				}
 			}			
-			if (_other1.IsSet())
+			if (_other1 != null && _other1.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Other1");
 				string ts = _other1.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_other2.IsSet())
+			if (_other2 != null && _other2.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Other2");
 				string ts = _other2.ToXmlString();
