@@ -162,21 +162,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			}			
 			// Scalar fields appear only when set, in the order Desc, Quantity, UnitOfMeasure; the
 			// output depends on this order.
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Desc");
 				string ts = _desc.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Quantity");
 				string ts = _quantity.ToXmlString();
 				if (ts != null) field.InnerText = ts;
 				parent.AppendChild(field);
 			}			
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string ts = _unitOfMeasure.ToXmlString();
