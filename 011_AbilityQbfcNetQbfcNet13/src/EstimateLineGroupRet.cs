@@ -142,7 +142,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {//paste xml to parent
             
             // Only set values are emitted, which keeps unset fields out of the output entirely.
-            if (this._txnLineID.IsSet())
+            if (this._txnLineID != null && this._txnLineID.IsSet())
             {
                 XmlElement xttxnlineid = parent.OwnerDocument.CreateElement("TxnLineID");
                 string value1 = this._txnLineID.ToXmlString();
@@ -160,19 +160,19 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(xtitemgroupref);
                 }
             }
-            if (this._desc.IsSet()) {
+            if (this._desc != null && this._desc.IsSet()) {
                 XmlElement xtdesc = parent.OwnerDocument.CreateElement("Desc");
                 string value3 = this._desc.ToXmlString();
                 if (value3 != null) { xtdesc.InnerText = value3; }
                 parent.AppendChild(xtdesc);
             }
-            if (this._quantity.IsSet()) {
+            if (this._quantity != null && this._quantity.IsSet()) {
                 XmlElement xttxnlineid = parent.OwnerDocument.CreateElement("Quantity");
                 string value2 = this._quantity.ToXmlString();
                 if (value2 != null) { xttxnlineid.InnerText = value2; }
                 parent.AppendChild(xttxnlineid);
             }
-            if (this._unitOfMeasure.IsSet()) {
+            if (this._unitOfMeasure != null && this._unitOfMeasure.IsSet()) {
                 XmlElement xtunitofmeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string value4 = this._unitOfMeasure.ToXmlString();
                 if (value4 != null) { xtunitofmeasure.InnerText = value4; }
@@ -187,14 +187,14 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // The flag is written as the text that its type gives from ToXmlString, not as a .NET
             // bool literal.
-            if (this._isPrintItemsInGroup.IsSet())
+            if (this._isPrintItemsInGroup != null && this._isPrintItemsInGroup.IsSet())
             {
                 XmlElement xtisprintitemsingroup = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
                 string value7 = this._isPrintItemsInGroup.ToXmlString();
                 if (value7 != null) { xtisprintitemsingroup.InnerText = value7; }
                 parent.AppendChild(xtisprintitemsingroup);
             }
-            if (this._totalAmount.IsSet())
+            if (this._totalAmount != null && this._totalAmount.IsSet())
             {
                 XmlElement xttotalamount = parent.OwnerDocument.CreateElement("TotalAmount");
                 string value8 = this._totalAmount.ToXmlString();
