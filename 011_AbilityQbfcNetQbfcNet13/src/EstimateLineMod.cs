@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {//paste xml to parent
             
             // Unset scalars are skipped, so only the values the caller assigned reach the request.
-            if (this._txnLineID.IsSet())
+            if (this._txnLineID != null && this._txnLineID.IsSet())
             {
                 XmlElement xttxnlineid = parent.OwnerDocument.CreateElement("TxnLineID");
                 string value1 = this._txnLineID.ToXmlString();
@@ -231,19 +231,19 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(xtitemref);
                 }
             }
-            if (this._desc.IsSet()) {
+            if (this._desc != null && this._desc.IsSet()) {
                 XmlElement xtdesc = parent.OwnerDocument.CreateElement("Desc");
                 string value3 = this._desc.ToXmlString();
                 if (value3 != null) { xtdesc.InnerText = value3; }
                 parent.AppendChild(xtdesc);
             }
-            if (this._quantity.IsSet()) {
+            if (this._quantity != null && this._quantity.IsSet()) {
                 XmlElement xttxnlineid = parent.OwnerDocument.CreateElement("Quantity");
                 string value2 = this._quantity.ToXmlString();
                 if (value2 != null) { xttxnlineid.InnerText = value2; }
                 parent.AppendChild(xttxnlineid);
             }
-            if (this._unitOfMeasure.IsSet()) {
+            if (this._unitOfMeasure != null && this._unitOfMeasure.IsSet()) {
                 XmlElement xtunitofmeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string value4 = this._unitOfMeasure.ToXmlString();
                 if (value4 != null) { xtunitofmeasure.InnerText = value4; }
@@ -270,14 +270,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (xtclassref.HasChildNodes) { parent.AppendChild(xtclassref); }
             }
             // Amount and TaxAmount each get their own element, and Amount always comes first.
-            if (this._amount.IsSet())
+            if (this._amount != null && this._amount.IsSet())
             {
                 XmlElement xttotalamount = parent.OwnerDocument.CreateElement("Amount");
                 string value8 = this._amount.ToXmlString();
                 if (value8 != null) { xttotalamount.InnerText = value8; }
                 parent.AppendChild(xttotalamount);
             }
-            if (this._taxAmount.IsSet())
+            if (this._taxAmount != null && this._taxAmount.IsSet())
             {
                 XmlElement xttotalamount = parent.OwnerDocument.CreateElement("TaxAmount");
                 string value8 = this._taxAmount.ToXmlString();
@@ -285,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(xttotalamount);
             }
             // The enum is written as the text returned by its ToXmlString.
-            if (this._optionForPriceRuleConflict.IsSet())
+            if (this._optionForPriceRuleConflict != null && this._optionForPriceRuleConflict.IsSet())
             {
                 XmlElement xtoptionforpricerulecon = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
                 string value9 = this._optionForPriceRuleConflict.ToXmlString();
@@ -322,14 +322,14 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 this._ormarkupRatePriceLevel.ToXml(parent);
             }
-            if (this._other1.IsSet())
+            if (this._other1 != null && this._other1.IsSet())
             {
                 XmlElement xttxnlineid1 = parent.OwnerDocument.CreateElement("Other1");
                 string value10 = this._other1.ToXmlString();
                 if (value10 != null) { xttxnlineid1.InnerText = value10; }
                 parent.AppendChild(xttxnlineid1);
             }
-            if (this._other2.IsSet()) {
+            if (this._other2 != null && this._other2.IsSet()) {
                 XmlElement tttxnlineid1 = parent.OwnerDocument.CreateElement("Other2");
                  string value11 = this._other2.ToXmlString();
                 if (value11 != null) { tttxnlineid1.InnerText = value11; }
