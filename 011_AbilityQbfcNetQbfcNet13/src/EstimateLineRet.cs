@@ -138,9 +138,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// written only when IsSet; references only when they produced child nodes.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			// The scalar blocks below call IsSet without a null check, so a line built by FromXml
-			// whose scalar element was missing would throw here.
-			if(_txnLineID.IsSet()) {
+			// The scalar blocks check for null before IsSet, so a line built by FromXml whose scalar
+			// element was missing skips that element.
+			if(_txnLineID != null && _txnLineID.IsSet()) {
 				XmlElement TxnLineIDNode = parent.OwnerDocument.CreateElement("TxnLineID");
 				string TxnLineIDNodeString = _txnLineID.ToXmlString();
 				// A null string still leaves the element in place, written as an empty element.
@@ -156,21 +156,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(ItemRefElement.HasChildNodes)
 					parent.AppendChild(ItemRefElement);
 			}
-			if(_desc.IsSet()) {
+			if(_desc != null && _desc.IsSet()) {
 				XmlElement DescNode = parent.OwnerDocument.CreateElement("Desc");
 				string DescNodeString = _desc.ToXmlString();
 				if(DescNodeString != null)
 					DescNode.InnerText = DescNodeString;
 				parent.AppendChild(DescNode);
 			}
-			if(_quantity.IsSet()) {
+			if(_quantity != null && _quantity.IsSet()) {
 				XmlElement QuantityNode = parent.OwnerDocument.CreateElement("Quantity");
 				string QuantityNodeString = _quantity.ToXmlString();
 				if(QuantityNodeString != null)
 					QuantityNode.InnerText = QuantityNodeString;
 				parent.AppendChild(QuantityNode);
 			}
-			if(_unitOfMeasure.IsSet()) {
+			if(_unitOfMeasure != null && _unitOfMeasure.IsSet()) {
 				XmlElement UnitOfMeasureNode = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string UnitOfMeasureNodeString = _unitOfMeasure.ToXmlString();
 				if(UnitOfMeasureNodeString != null)
@@ -197,14 +197,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(ClassRefElement.HasChildNodes)
 					parent.AppendChild(ClassRefElement);
 			}
-			if(_amount.IsSet()) {
+			if(_amount != null && _amount.IsSet()) {
 				XmlElement AmountNode = parent.OwnerDocument.CreateElement("Amount");
 				string AmountNodeString = _amount.ToXmlString();
 				if(AmountNodeString != null)
 					AmountNode.InnerText = AmountNodeString;
 				parent.AppendChild(AmountNode);
 			}
-			if(_taxAmount.IsSet()) {
+			if(_taxAmount != null && _taxAmount.IsSet()) {
 				XmlElement TaxAmountNode = parent.OwnerDocument.CreateElement("TaxAmount");
 				string TaxAmountNodeString = _taxAmount.ToXmlString();
 				if(TaxAmountNodeString != null)
@@ -237,14 +237,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			if(ORMarkupRateNode != null) {
 				ORMarkupRateNode.ToXml(parent);
 			}
-			if(_other1.IsSet()) {
+			if(_other1 != null && _other1.IsSet()) {
 				XmlElement Other1Node = parent.OwnerDocument.CreateElement("Other1");
 				string Other1NodeString = _other1.ToXmlString();
 				if(Other1NodeString != null)
 					Other1Node.InnerText = Other1NodeString;
 				parent.AppendChild(Other1Node);
 			}
-			if(_other2.IsSet()) {
+			if(_other2 != null && _other2.IsSet()) {
 				XmlElement Other2Node = parent.OwnerDocument.CreateElement("Other2");
 				string Other2NodeString = _other2.ToXmlString();
 				if(Other2NodeString != null)
