@@ -99,12 +99,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Writes all four status attributes unconditionally. A null requestID, statusSeverity or
-		/// statusMessage makes the ToString call throw, which happens when FromXml read a node
-		/// missing those attributes.
+		/// Writes the status attributes, omitting a string attribute that is null, as when FromXml
+		/// read a node missing it.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
 				requestID.Value = _requestID.ToString();
@@ -115,11 +115,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				statusCode.Value = _statusCode.ToString();
 				parent.Attributes.Append(statusCode);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				statusSeverity.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(statusSeverity);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
 				statusMessage.Value = _statusMessage.ToString();
