@@ -172,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 			// TxnID
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				XmlElement TxnID = parent.OwnerDocument.CreateElement("TxnID");
 				// The element is appended before its text is known. If ToXmlString returns null,
@@ -189,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TimeCreated
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				parent.AppendChild(TimeCreated);
@@ -203,7 +203,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TimeModified
-			if(_timeModified.IsSet())
+			if(_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				parent.AppendChild(TimeModified);
@@ -217,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// EditSequence
-			if(_editSequence.IsSet())
+			if(_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				parent.AppendChild(EditSequence);
@@ -231,7 +231,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TxnNumber
-			if(_txnNumber.IsSet())
+			if(_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement TxnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
 				parent.AppendChild(TxnNumber);
@@ -301,7 +301,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TxnDate
-			if(_txnDate.IsSet())
+			if(_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				parent.AppendChild(TxnDate);
@@ -315,7 +315,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// RefNumber
-			if(_refNumber.IsSet())
+			if(_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement RefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				parent.AppendChild(RefNumber);
@@ -399,7 +399,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// IsActive
-			if(_isActive.IsSet())
+			if(_isActive != null && _isActive.IsSet())
 			{
 				XmlElement IsActive = parent.OwnerDocument.CreateElement("IsActive");
 				parent.AppendChild(IsActive);
@@ -413,7 +413,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// PONumber
-			if(_ponumber.IsSet())
+			if(_ponumber != null && _ponumber.IsSet())
 			{
 				XmlElement PONumber = parent.OwnerDocument.CreateElement("PONumber");
 				parent.AppendChild(PONumber);
@@ -444,7 +444,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// DueDate
-			if(_dueDate.IsSet())
+			if(_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement DueDate = parent.OwnerDocument.CreateElement("DueDate");
 				parent.AppendChild(DueDate);
@@ -475,7 +475,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// FOB
-			if(_fob.IsSet())
+			if(_fob != null && _fob.IsSet())
 			{
 				XmlElement FOB = parent.OwnerDocument.CreateElement("FOB");
 				parent.AppendChild(FOB);
@@ -489,7 +489,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// Subtotal
-			if(_subtotal.IsSet())
+			if(_subtotal != null && _subtotal.IsSet())
 			{
 				XmlElement Subtotal = parent.OwnerDocument.CreateElement("Subtotal");
 				parent.AppendChild(Subtotal);
@@ -520,7 +520,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// SalesTaxPercentage
-			if(_salesTaxPercentage.IsSet())
+			if(_salesTaxPercentage != null && _salesTaxPercentage.IsSet())
 			{
 				XmlElement SalesTaxPercentage = parent.OwnerDocument.CreateElement("SalesTaxPercentage");
 				parent.AppendChild(SalesTaxPercentage);
@@ -534,7 +534,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// SalesTaxTotal
-			if(_salesTaxTotal.IsSet())
+			if(_salesTaxTotal != null && _salesTaxTotal.IsSet())
 			{
 				XmlElement SalesTaxTotal = parent.OwnerDocument.CreateElement("SalesTaxTotal");
 				parent.AppendChild(SalesTaxTotal);
@@ -548,7 +548,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TotalAmount
-			if(_totalAmount.IsSet())
+			if(_totalAmount != null && _totalAmount.IsSet())
 			{
 				XmlElement TotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
 				parent.AppendChild(TotalAmount);
@@ -579,7 +579,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// ExchangeRate
-			if(_exchangeRate.IsSet())
+			if(_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement ExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				parent.AppendChild(ExchangeRate);
@@ -593,7 +593,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// TotalAmountInHomeCurrency
-			if(_totalAmountInHomeCurrency.IsSet())
+			if(_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet())
 			{
 				XmlElement TotalAmountInHomeCurrency = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
 				parent.AppendChild(TotalAmountInHomeCurrency);
@@ -607,7 +607,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// Memo
-			if(_memo.IsSet())
+			if(_memo != null && _memo.IsSet())
 			{
 				XmlElement Memo = parent.OwnerDocument.CreateElement("Memo");
 				parent.AppendChild(Memo);
@@ -638,7 +638,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// IsToBeEmailed
-			if(_isToBeEmailed.IsSet())
+			if(_isToBeEmailed != null && _isToBeEmailed.IsSet())
 			{
 				XmlElement IsToBeEmailed = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				parent.AppendChild(IsToBeEmailed);
@@ -652,7 +652,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// IsTaxIncluded
-			if(_isTaxIncluded.IsSet())
+			if(_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement IsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				parent.AppendChild(IsTaxIncluded);
@@ -683,7 +683,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// Other
-			if(_other.IsSet())
+			if(_other != null && _other.IsSet())
 			{
 				XmlElement Other = parent.OwnerDocument.CreateElement("Other");
 				parent.AppendChild(Other);
@@ -697,7 +697,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		
 			// ExternalGUID
-			if(_externalGUID.IsSet())
+			if(_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				parent.AppendChild(ExternalGUID);
