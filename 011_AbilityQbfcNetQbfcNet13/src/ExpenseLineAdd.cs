@@ -74,7 +74,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // The null-conditional guard lets an object from FromXml without a defMacro attribute
-            // skip it; the other value fields here are dereferenced directly.
+            // skip it; the other value fields here use the same guard.
             if (_defMacro?.IsSet() ?? false)
             {
                 var atr = parent.OwnerDocument.CreateAttribute("defMacro");
@@ -90,9 +90,9 @@ namespace Ability.QbfcNet.QbfcNet13
                 // so an unset reference leaves no empty element.
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            // Throws if _amount is null, which happens after FromXml when the Amount element was
-            // absent.
-            if (_amount.IsSet())
+            // _amount is null after FromXml when the Amount element was absent, and is then
+            // skipped.
+            if (_amount?.IsSet() ?? false)
             {
                 var elem = parent.OwnerDocument.CreateElement("Amount");
                 var elemVal = _amount.ToXmlString();
@@ -101,14 +101,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (elemVal != null) elem.InnerText = elemVal;
                 parent.AppendChild(elem);
             }
-            if (_taxAmount.IsSet())
+            if (_taxAmount?.IsSet() ?? false)
             {
                 var elem = parent.OwnerDocument.CreateElement("TaxAmount");
                 var elemVal = _taxAmount.ToXmlString();
                 if (elemVal != null) elem.InnerText = elemVal;
                 parent.AppendChild(elem);
             }
-            if (_memo.IsSet())
+            if (_memo?.IsSet() ?? false)
             {
                 var elem = parent.OwnerDocument.CreateElement("Memo");
                 var elemVal = _memo.ToXmlString();
@@ -136,7 +136,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 salesTaxCodeRef.ToXml(elem);
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_billableStatus.IsSet())
+            if (_billableStatus?.IsSet() ?? false)
             {
                 var elem = parent.OwnerDocument.CreateElement("BillableStatus");
                 var elemVal = _billableStatus.ToXmlString();
