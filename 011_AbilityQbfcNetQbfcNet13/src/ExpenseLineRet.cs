@@ -70,9 +70,9 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            // Throws if _txnLineID is null, which happens when the source XML had no TxnLineID;
+            // _txnLineID is null when the source XML had no TxnLineID, and is then skipped;
             // likewise for the other plain value fields.
-            if (_txnLineID.IsSet())
+            if (_txnLineID != null && _txnLineID.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("TxnLineID");
                 var elemVal = _txnLineID.ToXmlString();
@@ -87,21 +87,21 @@ namespace Ability.QbfcNet.QbfcNet13
                 // Reference elements with no content are left out.
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_amount.IsSet())
+            if (_amount != null && _amount.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Amount");
                 var elemVal = _amount.ToXmlString();
                 if (elemVal != null) elem.InnerText = elemVal;
                 parent.AppendChild(elem);
             }
-            if (_taxAmount.IsSet())
+            if (_taxAmount != null && _taxAmount.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("TaxAmount");
                 var elemVal = _taxAmount.ToXmlString();
                 if (elemVal != null) elem.InnerText = elemVal;
                 parent.AppendChild(elem);
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Memo");
                 var elemVal = _memo.ToXmlString();
@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 salesTaxCodeRef.ToXml(elem);
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_billableStatus.IsSet())
+            if (_billableStatus != null && _billableStatus.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("BillableStatus");
                 var elemVal = _billableStatus.ToXmlString();
