@@ -165,23 +165,32 @@ namespace Ability.QbfcNet.QbfcNet13
         #region Experimental
 
         /// <summary>
-        /// The four status attributes are always written, and the string ones need non-null values
-        /// for ToString to succeed.
+        /// The status code is always written; the optional string attributes are written only
+        /// when they have values.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttribute.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttribute);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttribute.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttribute);
+            }
             XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttribute.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttribute);
-            XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttribute.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttribute);
-            XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttribute.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttribute);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttribute.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttribute);
+            }
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttribute.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttribute);
+            }
 
             // The Ret is filled before it is attached and is added only when it has content, so an
             // empty mapping leaves no element behind.
