@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Methods
 
 		internal void ToXml(XmlNode parent) {
-			if (_isFiling1099Misc.IsSet()) {
+			if (_isFiling1099Misc != null && _isFiling1099Misc.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("IsFiling1099Misc");
 				string val = _isFiling1099Misc.ToXmlString();
 				if (val!=null) ele.InnerText = val;
