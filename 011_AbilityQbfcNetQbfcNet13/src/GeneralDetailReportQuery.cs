@@ -112,7 +112,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 		internal void ToXml(System.Xml.XmlNode parent) {
 		// IsSet gates output, so a value left unset is omitted rather than written empty. If
 		// ToXmlString returns null, the tag is still appended, with no text.
-		if(_generalDetailReportType.IsSet()) {
+		if(_generalDetailReportType != null && _generalDetailReportType.IsSet()) {
 				var elGeneralDetailReportType = parent.OwnerDocument.CreateElement("GeneralDetailReportType");
 				var valueGeneralDetailReportType = _generalDetailReportType.ToXmlString();
 				if(valueGeneralDetailReportType != null) {
@@ -120,7 +120,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 				}
 				parent.AppendChild(elGeneralDetailReportType);
 			}
-			if(_displayReport.IsSet()) {
+			if(_displayReport != null && _displayReport.IsSet()) {
 				var elDisplayReport = parent.OwnerDocument.CreateElement("DisplayReport");
 				var valueDisplayReport = _displayReport.ToXmlString();
 				if(valueDisplayReport != null) {
@@ -177,7 +177,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 			// Same rule as the report period: the modified-date choice adds its own element
 			// directly under parent.
 			_orreportModifiedDate?.ToXml(parent);
-			if(_reportDetailLevelFilter.IsSet()) {
+			if(_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet()) {
 				var elReportDetailLevelFilter = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
 				var valueReportDetailLevelFilter = _reportDetailLevelFilter.ToXmlString();
 				if(valueReportDetailLevelFilter != null) {
@@ -185,7 +185,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 				}
 				parent.AppendChild(elReportDetailLevelFilter);
 			}
-			if(_reportPostingStatusFilter.IsSet()) {
+			if(_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet()) {
 				var elReportPostingStatusFilter = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
 				var valueReportPostingStatusFilter = _reportPostingStatusFilter.ToXmlString();
 				if(valueReportPostingStatusFilter != null) {
@@ -193,7 +193,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 				}
 				parent.AppendChild(elReportPostingStatusFilter);
 			}
-			if(_summarizeRowsBy.IsSet()) {
+			if(_summarizeRowsBy != null && _summarizeRowsBy.IsSet()) {
 				var elSummarizeRowsBy = parent.OwnerDocument.CreateElement("SummarizeRowsBy");
 				var valueSummarizeRowsBy = _summarizeRowsBy.ToXmlString();
 				if(valueSummarizeRowsBy != null) {
@@ -213,7 +213,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 					elIncludeColumn.AppendChild(parent.OwnerDocument.CreateTextNode(QBENIncludeColumnType.asString(item)));
 				}
 			}
-			if(_includeAccounts.IsSet()) {
+			if(_includeAccounts != null && _includeAccounts.IsSet()) {
 				var elIncludeAccounts = parent.OwnerDocument.CreateElement("IncludeAccounts");
 				var valueIncludeAccounts = _includeAccounts.ToXmlString();
 				if(valueIncludeAccounts != null) {
@@ -221,7 +221,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 				}
 				parent.AppendChild(elIncludeAccounts);
 			}
-			if(_reportOpenBalanceAsOf.IsSet()) {
+			if(_reportOpenBalanceAsOf != null && _reportOpenBalanceAsOf.IsSet()) {
 				var elReportOpenBalanceAsOf = parent.OwnerDocument.CreateElement("ReportOpenBalanceAsOf");
 				var valueReportOpenBalanceAsOf = _reportOpenBalanceAsOf.ToXmlString();
 				if(valueReportOpenBalanceAsOf != null) {
@@ -229,7 +229,7 @@ public class GeneralDetailReportQuery : IGeneralDetailReportQuery, IQBBase {
 				}
 				parent.AppendChild(elReportOpenBalanceAsOf);
 			}
-			if(_reportBasis.IsSet()) {
+			if(_reportBasis != null && _reportBasis.IsSet()) {
 				var elReportBasis = parent.OwnerDocument.CreateElement("ReportBasis");
 				var valueReportBasis = _reportBasis.ToXmlString();
 				if(valueReportBasis != null) {
