@@ -76,11 +76,11 @@ public class GeneralDetailReportQueryRs : IGeneralDetailReportQueryRs, IResponse
 		}
 		
 		/// <summary>
-		/// All four status attributes are written on every call, even at their defaults. An
-		/// unparsed statusCode of 0, for example, is written as statusCode="0".
+		/// statusCode is written on every call, even at its default: an unparsed statusCode of 0
+		/// is written as statusCode="0". The string attributes are written only when set.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-			{
+			if(_requestID != null) {
 				var att = parent.OwnerDocument.CreateAttribute("requestID");
 				att.Value = (_requestID).ToString();
 				parent.Attributes.Append(att);
@@ -90,12 +90,12 @@ public class GeneralDetailReportQueryRs : IGeneralDetailReportQueryRs, IResponse
 				att.Value = (_statusCode).ToString();
 				parent.Attributes.Append(att);
 			}
-			{
+			if(_statusSeverity != null) {
 				var att = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				att.Value = (_statusSeverity).ToString();
 				parent.Attributes.Append(att);
 			}
-			{
+			if(_statusMessage != null) {
 				var att = parent.OwnerDocument.CreateAttribute("statusMessage");
 				att.Value = (_statusMessage).ToString();
 				parent.Attributes.Append(att);
