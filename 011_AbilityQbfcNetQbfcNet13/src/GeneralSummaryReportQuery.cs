@@ -33,9 +33,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// IsSet on the value fields without null checks.
     /// </summary>
     internal GeneralSummaryReportQuery(bool init)  {
-      // Fields left null here are guarded by null checks for the filters and OR groups, but not
-      // for the value fields. ToXml on an instance built by FromXml from XML that lacked, say,
-      // DisplayReport fails at _displayReport.IsSet().
+      // Fields left null here are guarded by null checks in ToXml, for the filters and OR groups
+      // as well as the value fields. ToXml on an instance built by FromXml from XML that lacked,
+      // say, DisplayReport simply leaves that element out.
       if (!init) { return; }
       _generalSummaryReportType = new QBENGeneralSummaryReportTypeType(true);
       _displayReport = new QBBoolType(true);
@@ -98,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// the request.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      if (_generalSummaryReportType.IsSet()) {
+      if (_generalSummaryReportType != null && _generalSummaryReportType.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("GeneralSummaryReportType");
         String valueText = _generalSummaryReportType.ToXmlString();
         // A set value whose text is null still produces the element, just with no text.
@@ -106,7 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         parent.AppendChild(element);
       }
 
-      if (_displayReport.IsSet()) {
+      if (_displayReport != null && _displayReport.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("DisplayReport");
         String valueText = _displayReport.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
@@ -189,56 +189,56 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
       }
 
-      if (_reportDetailLevelFilter.IsSet()) {
+      if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
         String valueText = _reportDetailLevelFilter.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_reportPostingStatusFilter.IsSet()) {
+      if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
         String valueText = _reportPostingStatusFilter.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_summarizeColumnsBy.IsSet()) {
+      if (_summarizeColumnsBy != null && _summarizeColumnsBy.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("SummarizeColumnsBy");
         String valueText = _summarizeColumnsBy.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_includeSubcolumns.IsSet()) {
+      if (_includeSubcolumns != null && _includeSubcolumns.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("IncludeSubcolumns");
         String valueText = _includeSubcolumns.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_reportCalendar.IsSet()) {
+      if (_reportCalendar != null && _reportCalendar.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReportCalendar");
         String valueText = _reportCalendar.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_returnRows.IsSet()) {
+      if (_returnRows != null && _returnRows.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReturnRows");
         String valueText = _returnRows.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_returnColumns.IsSet()) {
+      if (_returnColumns != null && _returnColumns.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReturnColumns");
         String valueText = _returnColumns.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
         parent.AppendChild(element);
       }
 
-      if (_reportBasis.IsSet()) {
+      if (_reportBasis != null && _reportBasis.IsSet()) {
         XmlElement element = (XmlElement) parent.OwnerDocument.CreateElement("ReportBasis");
         String valueText = _reportBasis.ToXmlString();
         if (valueText != null) { element.InnerText = valueText; }
