@@ -49,12 +49,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public IReportRet ReportRet { get { return _reportRet; } }
 
     /// <summary>
-    /// Writes the four status attributes on parent. Each string is dereferenced with ToString(), so
-    /// any of them left null, as it is after a constructor call or a FromXml without that
-    /// attribute, throws here.
+    /// Writes the status attributes on parent. A string left null, as it is after a constructor
+    /// call or a FromXml without that attribute, is not written.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      {
+      if (_requestID != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
         attr.Value = _requestID.ToString();
         parent.Attributes.Append(attr);
@@ -66,13 +65,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         parent.Attributes.Append(attr);
       }
 
-      {
+      if (_statusSeverity != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
         attr.Value = _statusSeverity.ToString();
         parent.Attributes.Append(attr);
       }
 
-      {
+      if (_statusMessage != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
         attr.Value = _statusMessage.ToString();
         parent.Attributes.Append(attr);
