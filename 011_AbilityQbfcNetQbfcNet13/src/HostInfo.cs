@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_productName.IsSet())
+			if (_productName != null && _productName.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ProductName");
 				string _value = _productName.ToXmlString();
@@ -81,7 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_majorVersion.IsSet())
+			if (_majorVersion != null && _majorVersion.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("MajorVersion");
 				string _value = _majorVersion.ToXmlString();
@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_minorVersion.IsSet())
+			if (_minorVersion != null && _minorVersion.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("MinorVersion");
 				string _value = _minorVersion.ToXmlString();
@@ -101,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_country.IsSet())
+			if (_country != null && _country.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("Country");
 				string _value = _country.ToXmlString();
