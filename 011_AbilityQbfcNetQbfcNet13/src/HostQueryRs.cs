@@ -46,12 +46,12 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public IHostRet HostRet { get { return _hostRet; } }
 
     /// <summary>
-    /// Each string status field is dereferenced with ToString(), so a field left null, because it
-    /// was never set or its attribute was missing during FromXml, throws here. The attributes go on
+    /// Each string status field is written only when set, so a field left null, because it
+    /// was never set or its attribute was missing during FromXml, is omitted. The attributes go on
     /// parent itself.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      {
+      if (_requestID != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
         attr.Value = _requestID.ToString();
         parent.Attributes.Append(attr);
@@ -63,13 +63,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         parent.Attributes.Append(attr);
       }
 
-      {
+      if (_statusSeverity != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
         attr.Value = _statusSeverity.ToString();
         parent.Attributes.Append(attr);
       }
 
-      {
+      if (_statusMessage != null) {
         XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
         attr.Value = _statusMessage.ToString();
         parent.Attributes.Append(attr);
