@@ -124,25 +124,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Methods
 
 		internal void ToXml(XmlNode parent) {
-			if (_productName.IsSet()) {
+			if (_productName != null && _productName.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("ProductName");
 				string val = _productName.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_majorVersion.IsSet()) {
+			if (_majorVersion != null && _majorVersion.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("MajorVersion");
 				string val = _majorVersion.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_minorVersion.IsSet()) {
+			if (_minorVersion != null && _minorVersion.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("MinorVersion");
 				string val = _minorVersion.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_country.IsSet()) {
+			if (_country != null && _country.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("Country");
 				string val = _country.ToXmlString();
 				if (val!=null) ele.InnerText = val;
@@ -159,13 +159,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 					// rather than being dropped.
 					ele.AppendChild(parent.OwnerDocument.CreateTextNode(c4.ToString()));
 				}
-			if (_isAutomaticLogin.IsSet()) {
+			if (_isAutomaticLogin != null && _isAutomaticLogin.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("IsAutomaticLogin");
 				string val = _isAutomaticLogin.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_qbfileMode.IsSet()) {
+			if (_qbfileMode != null && _qbfileMode.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("QBFileMode");
 				string val = _qbfileMode.ToXmlString();
 				if (val!=null) ele.InnerText = val;
