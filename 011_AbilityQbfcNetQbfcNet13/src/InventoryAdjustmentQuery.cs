@@ -11,7 +11,7 @@ namespace Ability.QbfcNet.QbfcNet13
 	{
 		/// <summary>
 		/// Each optional field stays null after FromXml unless its attribute or element was
-		/// present. ToXml checks for null only on some of them.
+		/// present. ToXml skips a field that is null.
 		/// </summary>
 		private QBENmetaDataType _metaData;
 		private QBENiteratorType _iterator;
@@ -145,7 +145,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			{
 				_orinventoryAdjustmentQuery.ToXml(parent);
 			}
-			if (_includeLineItems.IsSet())
+			if (_includeLineItems != null && _includeLineItems.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string tempString = _includeLineItems.ToXmlString();
