@@ -87,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_activeStatus.IsSet())
+			if (_activeStatus != null && _activeStatus.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("ActiveStatus");
 				string tempString = _activeStatus.ToXmlString();
@@ -97,7 +97,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_fromModifiedDate.IsSet())
+			if (_fromModifiedDate != null && _fromModifiedDate.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				string tempString = _fromModifiedDate.ToXmlString();
@@ -107,7 +107,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_toModifiedDate.IsSet())
+			if (_toModifiedDate != null && _toModifiedDate.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				string tempString = _toModifiedDate.ToXmlString();
