@@ -28,8 +28,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Passing false leaves every field null. FromXml relies on this and fills in only the
-        /// elements that are present. Any other caller must pass true before calling ToXml, because
-        /// ToXml calls IsSet on the scalar fields without a null check.
+        /// elements that are present. ToXml skips any scalar field that is null.
         /// </summary>
         internal InventorySiteMod(bool init)
         {
@@ -100,7 +99,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("ListID");
                 var val = this._listID.ToXmlString();
@@ -108,21 +107,21 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("EditSequence");
                 var val = this._editSequence.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("Name");
                 var val = this._name.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("IsActive");
                 var val = this._isActive.ToXmlString();
@@ -138,35 +137,35 @@ namespace Ability.QbfcNet.QbfcNet13
                     if (xmlChildEl.HasChildNodes) parent.AppendChild(xmlChildEl);
                 }
             }
-            if (this._siteDesc.IsSet())
+            if (this._siteDesc != null && this._siteDesc.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("SiteDesc");
                 var val = this._siteDesc.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._contact.IsSet())
+            if (this._contact != null && this._contact.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("Contact");
                 var val = this._contact.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._phone.IsSet())
+            if (this._phone != null && this._phone.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("Phone");
                 var val = this._phone.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._fax.IsSet())
+            if (this._fax != null && this._fax.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("Fax");
                 var val = this._fax.ToXmlString();
                 if (val != null) xmlChildEl.InnerText = val;
                 parent.AppendChild(xmlChildEl);
             }
-            if (this._email.IsSet())
+            if (this._email != null && this._email.IsSet())
             {
                 var xmlChildEl = parent.OwnerDocument.CreateElement("Email");
                 var val = this._email.ToXmlString();
@@ -208,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal static InventorySiteMod FromXml(XmlNode node)
         {
             // Only elements present in the XML are materialised. Missing ones stay null, and ToXml
-            // would then throw on them.
+            // skips them.
             InventorySiteMod ret = new InventorySiteMod(false);
 
             {
