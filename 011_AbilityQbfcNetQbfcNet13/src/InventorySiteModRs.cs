@@ -81,12 +81,13 @@ namespace Ability.QbfcNet.QbfcNet13
         #region overrides
 
         /// <summary>
-        /// Writes the four status attributes unconditionally. Each string field must be non-null,
-        /// or the ToString call throws. That is the case after a FromXml in which any of these
-        /// attributes was absent.
+        /// Writes statusCode unconditionally. Each string status attribute is written only when its
+        /// field is non-null; a field stays null after a FromXml in which that attribute was
+        /// absent.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("requestID");
                 xmlAttr.Value = _requestID.ToString();
@@ -97,11 +98,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 xmlAttr.Value = _statusCode.ToString();
                 parent.Attributes.Append(xmlAttr);
             }
+            if (_statusSeverity != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 xmlAttr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(xmlAttr);
             }
+            if (_statusMessage != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 xmlAttr.Value = _statusMessage.ToString();
