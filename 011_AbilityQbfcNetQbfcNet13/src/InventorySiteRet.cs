@@ -164,7 +164,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// Once a scalar is set, its element is always written. If ToXmlString returns null,
 			// the element is still appended but left empty, so "set but no text" yields an empty
 			// tag rather than no tag.
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("ListID");
 				var value = _listID.ToXmlString();
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("TimeCreated");
 				var value = _timeCreated.ToXmlString();
@@ -182,7 +182,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("TimeModified");
 				var value = _timeModified.ToXmlString();
@@ -191,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("EditSequence");
 				var value = _editSequence.ToXmlString();
@@ -200,7 +200,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Name");
 				var value = _name.ToXmlString();
@@ -209,7 +209,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("IsActive");
 				var value = _isActive.ToXmlString();
@@ -229,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(el);
 			}
 			
-			if (_isDefaultSite.IsSet())
+			if (_isDefaultSite != null && _isDefaultSite.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("IsDefaultSite");
 				var value = _isDefaultSite.ToXmlString();
@@ -238,7 +238,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_siteDesc.IsSet())
+			if (_siteDesc != null && _siteDesc.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("SiteDesc");
 				var value = _siteDesc.ToXmlString();
@@ -247,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_contact.IsSet())
+			if (_contact != null && _contact.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Contact");
 				var value = _contact.ToXmlString();
@@ -256,7 +256,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_phone.IsSet())
+			if (_phone != null && _phone.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Phone");
 				var value = _phone.ToXmlString();
@@ -265,7 +265,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_fax.IsSet())
+			if (_fax != null && _fax.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Fax");
 				var value = _fax.ToXmlString();
@@ -274,7 +274,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_email.IsSet())
+			if (_email != null && _email.IsSet())
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Email");
 				var value = _email.ToXmlString();
