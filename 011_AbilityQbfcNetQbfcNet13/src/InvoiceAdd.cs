@@ -279,7 +279,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Plain values are written only when IsSet() is true. If ToXmlString() returns null
             // the element is still added, but with no text.
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("TxnDate");
                 string val = this._txnDate.ToXmlString();
@@ -287,7 +287,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("RefNumber");
                 string val = this._refNumber.ToXmlString();
@@ -309,7 +309,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._isPending.IsSet())
+            if (this._isPending != null && this._isPending.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsPending");
                 string val = this._isPending.ToXmlString();
@@ -317,7 +317,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._isFinanceCharge.IsSet())
+            if (this._isFinanceCharge != null && this._isFinanceCharge.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsFinanceCharge");
                 string val = this._isFinanceCharge.ToXmlString();
@@ -325,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._ponumber.IsSet())
+            if (this._ponumber != null && this._ponumber.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("PONumber");
                 string val = this._ponumber.ToXmlString();
@@ -340,7 +340,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._dueDate.IsSet())
+            if (this._dueDate != null && this._dueDate.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("DueDate");
                 string val = this._dueDate.ToXmlString();
@@ -355,7 +355,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._fob.IsSet())
+            if (this._fob != null && this._fob.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("FOB");
                 string val = this._fob.ToXmlString();
@@ -363,7 +363,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._shipDate.IsSet())
+            if (this._shipDate != null && this._shipDate.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ShipDate");
                 string val = this._shipDate.ToXmlString();
@@ -385,7 +385,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._memo.IsSet())
+            if (this._memo != null && this._memo.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Memo");
                 string val = this._memo.ToXmlString();
@@ -400,7 +400,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._isToBePrinted.IsSet())
+            if (this._isToBePrinted != null && this._isToBePrinted.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsToBePrinted");
                 string val = this._isToBePrinted.ToXmlString();
@@ -408,7 +408,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._isToBeEmailed.IsSet())
+            if (this._isToBeEmailed != null && this._isToBeEmailed.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsToBeEmailed");
                 string val = this._isToBeEmailed.ToXmlString();
@@ -416,7 +416,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string val = this._isTaxIncluded.ToXmlString();
@@ -431,7 +431,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (child.HasChildNodes)
                     parent.AppendChild(child);
             }
-            if (this._other.IsSet())
+            if (this._other != null && this._other.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Other");
                 string val = this._other.ToXmlString();
@@ -439,7 +439,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._exchangeRate.IsSet())
+            if (this._exchangeRate != null && this._exchangeRate.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string val = this._exchangeRate.ToXmlString();
@@ -447,7 +447,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string val = this._externalGUID.ToXmlString();
