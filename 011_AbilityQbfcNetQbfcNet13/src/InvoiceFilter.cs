@@ -88,7 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 			// Scalar members are emitted only when set. A set value whose string form is null
 			// still produces an empty element.
-			if (_maxReturned.IsSet())
+			if (_maxReturned != null && _maxReturned.IsSet())
 			{
 				
 				XmlElement xmlMaxReturned = parent.OwnerDocument.CreateElement("MaxReturned");
@@ -148,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 							
 
-			if (_paidStatus.IsSet())
+			if (_paidStatus != null && _paidStatus.IsSet())
 			{
 				
 				XmlElement xmlPaidStatus = parent.OwnerDocument.CreateElement("PaidStatus");
