@@ -224,7 +224,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(el);
 			}
 			
-			if (_desc.IsSet())
+			if (_desc?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Desc");
 				var value = _desc.ToXmlString();
@@ -234,7 +234,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_quantity.IsSet())
+			if (_quantity?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Quantity");
 				var value = _quantity.ToXmlString();
@@ -243,7 +243,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				var value = _unitOfMeasure.ToXmlString();
@@ -268,7 +268,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(el);
 			}
 			
-			if (_amount.IsSet())
+			if (_amount?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Amount");
 				var value = _amount.ToXmlString();
@@ -277,7 +277,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_taxAmount.IsSet())
+			if (_taxAmount?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("TaxAmount");
 				var value = _taxAmount.ToXmlString();
@@ -286,7 +286,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_optionForPriceRuleConflict.IsSet())
+			if (_optionForPriceRuleConflict?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
 				var value = _optionForPriceRuleConflict.ToXmlString();
@@ -319,7 +319,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_orserialLotNumber.ToXml(parent);
 			}
 			
-			if (_serviceDate.IsSet())
+			if (_serviceDate?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("ServiceDate");
 				var value = _serviceDate.ToXmlString();
@@ -336,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(el);
 			}
 			
-			if (_isTaxable.IsSet())
+			if (_isTaxable?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("IsTaxable");
 				var value = _isTaxable.ToXmlString();
@@ -353,7 +353,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(el);
 			}
 			
-			if (_other1.IsSet())
+			if (_other1?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Other1");
 				var value = _other1.ToXmlString();
@@ -362,7 +362,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 			
-			if (_other2.IsSet())
+			if (_other2?.IsSet() == true)
 			{
 				System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Other2");
 				var value = _other2.ToXmlString();
