@@ -149,7 +149,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-        if (_txnLineID.IsSet())
+        if (_txnLineID != null && _txnLineID.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("TxnLineID");
         String child_data = _txnLineID.ToXmlString();
@@ -174,7 +174,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         }
         
         }
-        if (_desc.IsSet())
+        if (_desc != null && _desc.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("Desc");
         String child_data = _desc.ToXmlString();
@@ -187,7 +187,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         }
         // Quantity and TotalAmount are written with each holder's own ToXmlString format. Once a
         // holder is set, the element is appended even if it has no text.
-        if (_quantity.IsSet())
+        if (_quantity != null && _quantity.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("Quantity");
         String child_data = _quantity.ToXmlString();
@@ -198,7 +198,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_unitOfMeasure.IsSet())
+        if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("UnitOfMeasure");
         String child_data = _unitOfMeasure.ToXmlString();
@@ -225,7 +225,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         }
         // IsPrintItemsInGroup is emitted only when set. An unset holder writes nothing rather than
         // a default value.
-        if (_isPrintItemsInGroup.IsSet())
+        if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
         String child_data = _isPrintItemsInGroup.ToXmlString();
@@ -236,7 +236,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_totalAmount.IsSet())
+        if (_totalAmount != null && _totalAmount.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("TotalAmount");
         String child_data = _totalAmount.ToXmlString();
@@ -247,7 +247,7 @@ public class InvoiceLineGroupRet : IInvoiceLineGroupRet, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_serviceDate.IsSet())
+        if (_serviceDate != null && _serviceDate.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("ServiceDate");
         String child_data = _serviceDate.ToXmlString();
