@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             _orinvoiceQuery?.ToXml(parent);
             // Only set flags are written. An unset flag produces no element rather than an empty
             // one.
-            if(_includeLineItems.IsSet())
+            if(_includeLineItems?.IsSet() == true)
             {
                 var el_includeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
 
@@ -140,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
                 parent.AppendChild(el_includeLineItems);
             }
-            if(_includeLinkedTxns.IsSet())
+            if(_includeLinkedTxns?.IsSet() == true)
             {
                 var el_includeLinkedTxns = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 
@@ -339,32 +339,44 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
         /// <summary>
-        /// Writes every status attribute unconditionally, then one InvoiceRet child element per
+        /// Writes every status attribute that holds a value, then one InvoiceRet child element per
         /// list entry. Each child is built by the entry's own ToXml.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            var attr_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attr_requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attr_requestID);
+            if(_requestID != null)
+            {
+              var attr_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+              attr_requestID.Value = _requestID.ToString();
+              parent.Attributes.Append(attr_requestID);
+            }
             var attr_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attr_statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attr_statusCode);
-            var attr_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attr_statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attr_statusSeverity);
-            var attr_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attr_statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attr_statusMessage);
+            if(_statusSeverity != null)
+            {
+              var attr_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+              attr_statusSeverity.Value = _statusSeverity.ToString();
+              parent.Attributes.Append(attr_statusSeverity);
+            }
+            if(_statusMessage != null)
+            {
+              var attr_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+              attr_statusMessage.Value = _statusMessage.ToString();
+              parent.Attributes.Append(attr_statusMessage);
+            }
             var attr_retCount = parent.OwnerDocument.CreateAttribute("retCount");
             attr_retCount.Value = _retCount.ToString();
             parent.Attributes.Append(attr_retCount);
             var attr_iteratorRemainingCount = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
             attr_iteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
             parent.Attributes.Append(attr_iteratorRemainingCount);
-            var attr_iteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attr_iteratorID.Value = _iteratorID.ToString();
-            parent.Attributes.Append(attr_iteratorID);
+            if(_iteratorID != null)
+            {
+              var attr_iteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+              attr_iteratorID.Value = _iteratorID.ToString();
+              parent.Attributes.Append(attr_iteratorID);
+            }
             if(_invoiceRetList != null )
             {
                 // Each InvoiceRet element is appended before it is filled, so it sits in the tree
