@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if(el_ItemInventoryAssemblyRef.HasChildNodes)
                     parent.AppendChild(el_ItemInventoryAssemblyRef);
             }
-            if(_txnDate.IsSet())
+            if(_txnDate != null && _txnDate.IsSet())
             {
                 var el_TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 
