@@ -74,23 +74,32 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
         /// <summary>
-        /// The four status attributes are always written. The result element is appended only if it
-        /// produced child nodes.
+        /// statusCode is always written; the string status attributes only when set. The result
+        /// element is appended only if it produced child nodes.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            var attr_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attr_requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attr_requestID);
+            if(_requestID != null)
+            {
+                var attr_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attr_requestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attr_requestID);
+            }
             var attr_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attr_statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attr_statusCode);
-            var attr_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attr_statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attr_statusSeverity);
-            var attr_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attr_statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attr_statusMessage);
+            if(_statusSeverity != null)
+            {
+                var attr_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attr_statusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attr_statusSeverity);
+            }
+            if(_statusMessage != null)
+            {
+                var attr_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attr_statusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attr_statusMessage);
+            }
             if(_itemAssembliesCanBuildRet != null)
             {
                 System.Xml.XmlElement el_ItemAssembliesCanBuildRet = parent.OwnerDocument.CreateElement("ItemAssembliesCanBuildRet");
