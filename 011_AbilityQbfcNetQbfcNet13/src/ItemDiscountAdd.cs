@@ -122,7 +122,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // Simple values are written only when set. An unset Name produces no element.
-            if(_name.IsSet())
+            if(_name != null && _name.IsSet())
             {
                 var el_Name = parent.OwnerDocument.CreateElement("Name");
 
@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if(el_BarCode.HasChildNodes)
                     parent.AppendChild(el_BarCode);
             }
-            if(_isActive.IsSet())
+            if(_isActive != null && _isActive.IsSet())
             {
                 var el_IsActive = parent.OwnerDocument.CreateElement("IsActive");
 
@@ -165,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if(el_ParentRef.HasChildNodes)
                     parent.AppendChild(el_ParentRef);
             }
-            if(_itemDesc.IsSet())
+            if(_itemDesc != null && _itemDesc.IsSet())
             {
                 var el_ItemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 
@@ -192,7 +192,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if(el_AccountRef.HasChildNodes)
                     parent.AppendChild(el_AccountRef);
             }
-            if(_externalGUID.IsSet())
+            if(_externalGUID != null && _externalGUID.IsSet())
             {
                 var el_ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 
