@@ -103,6 +103,22 @@ namespace Ability.CustomerDisplay.Common.Tests
         }
 
         [Fact]
+        public async Task ReceiptHeaderIsReadWhenTheCustomerMessageIsEmpty()
+        {
+            TestDb.Execute("UPDATE QBPOS.Preferences SET PreferenceValue = :p0 WHERE PreferenceNO = 1",
+                "<Preferences><QBStores StoreNum=\"1\"><QBStore Number=\"1\" Name=\"First\" /></QBStores><ReceiptCustMsg /></Preferences>");
+            var header = new ReceiptHeader();
+
+            using (var posData = TestDb.OpenPosData())
+            {
+                Assert.True(await posData.PopulateReceiptHeader(header));
+            }
+
+            Assert.Equal("First", header.CompanyName);
+            Assert.Equal("", header.CustomerMessage);
+        }
+
+        [Fact]
         public void RefusesToReadWhenNotReady()
         {
             using (var posData = new PosData(19))
