@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Ability.CustomerDisplay.Common;
 using Ability.CustomerDisplay.Common.Events;
@@ -144,6 +145,24 @@ namespace Ability.CustomerDisplay.QbposAddon.Tests
             Assert.Equal("5550199", added["LastName"]);
             Assert.Equal("true", added["IsOkToEMail"]);
             Assert.Contains(screen.Values("TotalCustomer").OfType<TotalCustomerMessage>(), m => m.SkipProcessing == true);
+        }
+
+        [Fact]
+        public void DisplayUpdateOfTheAttachedCustomerModifiesThemWithoutAddingAnother()
+        {
+            var addon = new ReceiptAddon(Pos);
+            // As the add-on's constructor subscribes past the licence check.
+            using (Pos.WhenDocumentChanged.DistinctUntilChanged(x => Shared.GetValue<long>(x, "BillToCustSID")).Subscribe(x => Call(addon, "posOnCustomerChanged", x)))
+            using (Pos.WhenDocumentChanged.Subscribe(x => Call(addon, "posOnReceiptChanged", x)))
+            {
+                Pos.RaiseChanged(Receipt(5003, Coffee, "", ", BillToCustSID: 7001"));
+
+                Assert.True(((Task<bool>)Call(addon, "cdsOnCustomerSearch", "5550101")).Result);
+                Call(addon, "cdsOnUpdateCustomer", null, new UpdateCustomerEventArgs(new CustomerModel { FirstName = "Ann", EMail = "ann@example.com" }));
+                TestSetup.Eventually(() => Pos.Log.Contains("BillToLookup 7001: 7001") || Pos.Log.Contains("BillToLookup 7002: 7002"));
+            }
+            Assert.Contains("qbposXML CustomerModRs 0", Pos.Log);
+            Assert.Single(Pos.Customers);
         }
     }
 }
