@@ -203,7 +203,8 @@ namespace Ability.QbfcNet.QbfcNet13
 			// The filter reads its elements from this same node, since they are not wrapped in an
 			// element of their own.
 			orarRefundCreditCardQuery._arrefundCreditCardFilter = Ability.QbfcNet.QbfcNet13.ARRefundCreditCardFilter.FromXml(node);
-			orarRefundCreditCardQuery._orType = ENORARRefundCreditCardQuery.orarrccqARRefundCreditCardFilter;
+			if (orarRefundCreditCardQuery._txnIDList == null && orarRefundCreditCardQuery._refNumberList == null && orarRefundCreditCardQuery._refNumberCaseSensitiveList == null)
+				orarRefundCreditCardQuery._orType = ENORARRefundCreditCardQuery.orarrccqARRefundCreditCardFilter;
 			#endregion arrefundCreditCardFilter
 
 			#endregion elemetns
