@@ -170,7 +170,8 @@ namespace Ability.QbfcNet.QbfcNet13
 			// The filter is read from this same node, because its elements sit beside the ListID
 			// and FullName elements rather than inside a wrapper.
 			orAccountListQuery._accountListFilter = Ability.QbfcNet.QbfcNet13.AccountListFilter.FromXml(node);
-			orAccountListQuery._orType = ENORAccountListQuery.oralqAccountListFilter;
+			if (orAccountListQuery._listIDList == null && orAccountListQuery._fullNameList == null)
+				orAccountListQuery._orType = ENORAccountListQuery.oralqAccountListFilter;
 			#endregion accountListFilter
 
 			#endregion elemetns
