@@ -168,7 +168,8 @@ namespace Ability.QbfcNet.QbfcNet13
 			// The filter reads its elements from this same node, since they sit beside ListID and
 			// FullName rather than in a wrapper.
 			orBillingRateQuery._billingRateFilter = Ability.QbfcNet.QbfcNet13.BillingRateFilter.FromXml(node);
-			orBillingRateQuery._orType = ENORBillingRateQuery.orbrqBillingRateFilter;
+			if (orBillingRateQuery._listIDList == null && orBillingRateQuery._fullNameList == null)
+				orBillingRateQuery._orType = ENORBillingRateQuery.orbrqBillingRateFilter;
 			#endregion billingRateFilter
 
 			#endregion elemetns
