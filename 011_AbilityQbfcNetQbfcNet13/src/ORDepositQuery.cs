@@ -66,7 +66,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 val._orType = ENORDepositQuery.ordqTxnIDList;
             }
             val._depositFilter = Ability.QbfcNet.QbfcNet13.DepositFilter.FromXml(node);
-            val._orType = ENORDepositQuery.ordqDepositFilter;
+            if (val._txnIDList == null)
+                val._orType = ENORDepositQuery.ordqDepositFilter;
             return val;
         }
         #endregion
