@@ -61,7 +61,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 val._orType = ENORHomeCurrencyAdjustment.orhcaIsHomeCurrencyAdjustment;
             }
             val._currencyExchangeRate = Ability.QbfcNet.QbfcNet13.CurrencyExchangeRate.FromXml(node);
-            val._orType = ENORHomeCurrencyAdjustment.orhcaCurrencyExchangeRate;
+            if (val._isHomeCurrencyAdjustment == null)
+                val._orType = ENORHomeCurrencyAdjustment.orhcaCurrencyExchangeRate;
             return val;
         }
         #endregion
