@@ -110,10 +110,10 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 val._orType = ENORInventoryAdjustmentQuery.oriaqRefNumberCaseSensitiveList;
             }
-            // The filter is always parsed and ortype always ends as oriaqTxnFilterWithItemFilter,
-            // whatever lists were found before it.
+            // The filter is always parsed; ortype names it only when no list was found before it.
             val._txnFilterWithItemFilter = Ability.QbfcNet.QbfcNet13.TxnFilterWithItemFilter.FromXml(node);
-            val._orType = ENORInventoryAdjustmentQuery.oriaqTxnFilterWithItemFilter;
+            if (val._txnIDList == null && val._refNumberList == null && val._refNumberCaseSensitiveList == null)
+                val._orType = ENORInventoryAdjustmentQuery.oriaqTxnFilterWithItemFilter;
             return val;
         }
         #endregion
