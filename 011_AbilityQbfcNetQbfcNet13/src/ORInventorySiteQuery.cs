@@ -81,10 +81,10 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 val._orType = ENORInventorySiteQuery.orisqFullNameList;
             }
-            // The filter is always parsed and ortype always ends as orisqInventorySiteFilter, even
-            // when IDs or names were found.
+            // The filter is always parsed; ortype names it only when no IDs or names were found.
             val._inventorySiteFilter = Ability.QbfcNet.QbfcNet13.InventorySiteFilter.FromXml(node);
-            val._orType = ENORInventorySiteQuery.orisqInventorySiteFilter;
+            if (val._listIDList == null && val._fullNameList == null)
+                val._orType = ENORInventorySiteQuery.orisqInventorySiteFilter;
             return val;
         }
         #endregion
