@@ -156,10 +156,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 obj._orType = ENORInvoiceQuery.oriqRefNumberCaseSensitiveList;
             }
-            // Runs unconditionally, so ortype always ends as oriqInvoiceFilter, overriding any
-            // list type set above.
+            // Runs unconditionally; ortype becomes oriqInvoiceFilter only when no list was read
+            // above.
             obj._invoiceFilter = Ability.QbfcNet.QbfcNet13.InvoiceFilter.FromXml(node);
-            obj._orType = ENORInvoiceQuery.oriqInvoiceFilter;
+            if (obj._txnIDList == null && obj._refNumberList == null && obj._refNumberCaseSensitiveList == null)
+                obj._orType = ENORInvoiceQuery.oriqInvoiceFilter;
             return obj;
         }
     }
