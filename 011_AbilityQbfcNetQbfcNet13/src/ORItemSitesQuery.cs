@@ -71,9 +71,9 @@ namespace Ability.QbfcNet.QbfcNet13
 					obj._orType = ENORItemSitesQuery.orisqListIDList;
 				}
 			}
-			// The filter is always parsed from the same node, and ortype is always set last. So a
-			// response with ListIDs still reports orisqItemSitesFilter.
-			obj._itemSitesFilter = QbfcNet13.ItemSitesFilter.FromXml(node);obj._orType = ENORItemSitesQuery.orisqItemSitesFilter;
+			// The filter is always parsed from the same node; ortype names it only when no ListID
+			// was read.
+			obj._itemSitesFilter = QbfcNet13.ItemSitesFilter.FromXml(node);if (obj._listIDList == null) obj._orType = ENORItemSitesQuery.orisqItemSitesFilter;
 			return obj;
 		}
 	}
