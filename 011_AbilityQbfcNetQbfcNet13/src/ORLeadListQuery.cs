@@ -100,9 +100,9 @@ namespace Ability.QbfcNet.QbfcNet13
 					obj._orType = ENORLeadListQuery.orllqNameList;
 				}
 			}
-			// The filter is always parsed and ortype is overwritten unconditionally. So the final
-			// ortype is always orllqLeadListFilter, whatever lists were found.
-			obj._leadListFilter = QbfcNet13.LeadListFilter.FromXml(node);obj._orType = ENORLeadListQuery.orllqLeadListFilter;
+			// The filter is always parsed; ortype is orllqLeadListFilter only when no list was
+			// found.
+			obj._leadListFilter = QbfcNet13.LeadListFilter.FromXml(node);if (obj._listIDList == null && obj._nameList == null) obj._orType = ENORLeadListQuery.orllqLeadListFilter;
 			return obj;
 		}
 	}
