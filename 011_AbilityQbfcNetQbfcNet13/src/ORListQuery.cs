@@ -98,9 +98,9 @@ namespace Ability.QbfcNet.QbfcNet13
 					obj._orType = ENORListQuery.orlqFullNameList;
 				}
 			}
-			// This runs regardless of the earlier blocks. ortype always ends as orlqListFilter
-			// after parsing.
-			obj._listFilter = QbfcNet13.ListFilter.FromXml(node);obj._orType = ENORListQuery.orlqListFilter;
+			// This runs regardless of the earlier blocks; ortype is orlqListFilter only when no
+			// list was read.
+			obj._listFilter = QbfcNet13.ListFilter.FromXml(node);if (obj._listIDList == null && obj._fullNameList == null) obj._orType = ENORListQuery.orlqListFilter;
 			return obj;
 		}
 	}
