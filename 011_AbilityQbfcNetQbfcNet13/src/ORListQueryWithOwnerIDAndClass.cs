@@ -102,9 +102,9 @@ namespace Ability.QbfcNet.QbfcNet13
 					obj._orType = ENORListQueryWithOwnerIDAndClass.orlqwoidacFullNameList;
 				}
 			}
-			// The filter is parsed unconditionally from the same node. Its ortype assignment
-			// overrides any list branch recorded above.
-			obj._listWithClassFilter = QbfcNet13.ListWithClassFilter.FromXml(node);obj._orType = ENORListQueryWithOwnerIDAndClass.orlqwoidacListWithClassFilter;
+			// The filter is parsed unconditionally from the same node; ortype names it only when
+			// no list was recorded above.
+			obj._listWithClassFilter = QbfcNet13.ListWithClassFilter.FromXml(node);if (obj._listIDList == null && obj._fullNameList == null) obj._orType = ENORListQueryWithOwnerIDAndClass.orlqwoidacListWithClassFilter;
 			return obj;
 		}
 	}
