@@ -116,9 +116,10 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Fill PaymentMethodListFilter
 			ret._paymentMethodListFilter = Ability.QbfcNet.QbfcNet13.PaymentMethodListFilter.FromXml(node);
-			// This runs whether or not a filter element exists, so ortype always ends as the
-			// filter choice even when ListID or FullName nodes were read.
-			ret._orType = ENORPaymentMethodListQuery.orpmlqPaymentMethodListFilter;
+			// This runs whether or not a filter element exists; ortype is the filter choice only
+			// when no ListID or FullName nodes were read.
+			if (ret._listIDList == null && ret._fullNameList == null)
+				ret._orType = ENORPaymentMethodListQuery.orpmlqPaymentMethodListFilter;
 			return ret;
 		}
 	}
