@@ -72,9 +72,10 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Fill PriceLevelPerItemCurrency
 			ret._priceLevelPerItemCurrency = Ability.QbfcNet.QbfcNet13.PriceLevelPerItemCurrency.FromXml(node);
-			// This always runs after the percentage check, so ortype ends as per-item pricing even
-			// when only a fixed percentage was present.
-			ret._orType = ENORPriceLevel.orplPriceLevelPerItemCurrency;
+			// This always runs after the percentage check; ortype is per-item pricing only when no
+			// fixed percentage was present.
+			if (ret._priceLevelFixedPercentage == null)
+				ret._orType = ENORPriceLevel.orplPriceLevelPerItemCurrency;
 			return ret;
 		}
 	}
