@@ -114,9 +114,10 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Fill PriceLevelFilter
 			ret._priceLevelFilter = Ability.QbfcNet.QbfcNet13.PriceLevelFilter.FromXml(node);
-			// This is unconditional, so ortype always reports the filter choice even when only
-			// ListID or FullName elements were read.
-			ret._orType = ENORPriceLevelQuery.orplqPriceLevelFilter;
+			// This is unconditional; ortype reports the filter choice only when no ListID or
+			// FullName elements were read.
+			if (ret._listIDList == null && ret._fullNameList == null)
+				ret._orType = ENORPriceLevelQuery.orplqPriceLevelFilter;
 			return ret;
 		}
 	}
