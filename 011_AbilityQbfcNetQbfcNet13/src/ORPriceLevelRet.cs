@@ -96,9 +96,10 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 			t._priceLevelPerItemRetCurrency = Ability.QbfcNet.QbfcNet13.PriceLevelPerItemRetCurrency.FromXml (node);
-			// This always overwrites the value set above, so ortype read from XML is always
-			// orplrPriceLevelPerItemRetCurrency.
-			t._orType = ENORPriceLevelRet.orplrPriceLevelPerItemRetCurrency;
+			// ortype is orplrPriceLevelPerItemRetCurrency only when no fixed percentage was read
+			// above.
+			if (t._priceLevelFixedPercentage == null)
+				t._orType = ENORPriceLevelRet.orplrPriceLevelPerItemRetCurrency;
 			return t;
 		}
 	}
