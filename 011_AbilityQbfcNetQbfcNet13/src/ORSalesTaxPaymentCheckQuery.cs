@@ -155,11 +155,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 or._orType = ENORSalesTaxPaymentCheckQuery.orstpcqRefNumberCaseSensitiveList;
             }
 
-            // The filter is always parsed from the same node and always sets ortype last. So
-            // ortype ends as the filter alternative even when a list was read, and the filter
-            // field is never null after parsing.
+            // The filter is always parsed from the same node, so the filter field is never null
+            // after parsing; ortype names the filter only when no list was read.
             or._txnFilterWithItemFilter = Ability.QbfcNet.QbfcNet13.TxnFilterWithItemFilter.FromXml(node);
-            or._orType = ENORSalesTaxPaymentCheckQuery.orstpcqTxnFilterWithItemFilter;
+            if (or._txnIDList == null && or._refNumberList == null && or._refNumberCaseSensitiveList == null)
+                or._orType = ENORSalesTaxPaymentCheckQuery.orstpcqTxnFilterWithItemFilter;
 
             return or;
         }
