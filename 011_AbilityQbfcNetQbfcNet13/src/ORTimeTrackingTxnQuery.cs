@@ -90,10 +90,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 or._orType = ENORTimeTrackingTxnQuery.ortttqTxnIDList;
             }
 
-            // The filter is parsed and ortype set to it unconditionally after the list. A query
-            // read by TxnID therefore still reports the filter alternative.
+            // The filter is always parsed after the list; ortype names it only when no TxnID was
+            // read.
             or._timeTrackingTxnFilter = Ability.QbfcNet.QbfcNet13.TimeTrackingTxnFilter.FromXml(node);
-            or._orType = ENORTimeTrackingTxnQuery.ortttqTimeTrackingTxnFilter;
+            if (or._txnIDList == null)
+                or._orType = ENORTimeTrackingTxnQuery.ortttqTimeTrackingTxnFilter;
 
             return or;
         }
