@@ -88,10 +88,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 or._orType = ENORToDoListQuery.ortdlqListIDList;
             }
 
-            // This always runs after the list and overwrites ortype. The filter alternative is
-            // reported even when ListIDs were read.
+            // This always runs after the list; the filter alternative is reported only when no
+            // ListIDs were read.
             or._toDoListFilter = Zenlenix.QbfcNet.QbfcNet13.ToDoListFilter.FromXml(node);
-            or._orType = ENORToDoListQuery.ortdlqToDoListFilter;
+            if (or._listIDList == null)
+                or._orType = ENORToDoListQuery.ortdlqToDoListFilter;
 
             return or;
         }
