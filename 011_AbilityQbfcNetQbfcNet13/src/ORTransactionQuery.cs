@@ -89,10 +89,11 @@ namespace Ability.QbfcNet.QbfcNet13
                 or._orType = ENORTransactionQuery.ortqTxnIDList;
             }
 
-            // This runs regardless of what came before and sets ortype last. ortype is always the
-            // filter alternative after parsing.
+            // This runs regardless of what came before; ortype is the filter alternative only
+            // when no TxnID was read.
             or._transactionFilter = Ability.QbfcNet.QbfcNet13.TransactionFilter.FromXml(node);
-            or._orType = ENORTransactionQuery.ortqTransactionFilter;
+            if (or._txnIDList == null)
+                or._orType = ENORTransactionQuery.ortqTransactionFilter;
 
             return or;
         }
