@@ -172,14 +172,13 @@ if(elemRefNumberCaseSensitiveList != null && elemRefNumberCaseSensitiveList.Coun
 	toObject._orType = ENORTransferInventoryQuery.ortiqRefNumberCaseSensitiveList;
 }
 // Runs with no presence check and reads from node itself, because this filter has no wrapper
-// element. _orType is therefore ortiqTxnFilterNoCurrency whenever no SiteFilter element is found,
-// even when ID or RefNumber lists were read.
+// element. _orType becomes ortiqTxnFilterNoCurrency only when no ID or RefNumber list was read.
 toObject._txnFilterNoCurrency = Ability.QbfcNet.QbfcNet13.TxnFilterNoCurrency.FromXml(node);
-toObject._orType = ENORTransferInventoryQuery.ortiqTxnFilterNoCurrency;
+if (toObject._txnIDList == null && toObject._refNumberList == null && toObject._refNumberCaseSensitiveList == null)
+	toObject._orType = ENORTransferInventoryQuery.ortiqTxnFilterNoCurrency;
 XmlElement elemSiteFilter = node["SiteFilter"];
 XmlNode nodeSiteFilter = elemSiteFilter;
-// SiteFilter is the only branch here able to replace ortiqTxnFilterNoCurrency, because it is
-// checked after the unconditional filter read.
+// SiteFilter is checked last, so it replaces any branch chosen above.
 if(elemSiteFilter != null)
 {
 	toObject._siteFilter = Ability.QbfcNet.QbfcNet13.SiteFilter.FromXml(nodeSiteFilter);
