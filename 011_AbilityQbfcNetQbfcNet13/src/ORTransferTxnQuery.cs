@@ -91,11 +91,11 @@ if(elemTxnIDList != null && elemTxnIDList.Count > 0)
 	}
 	toObject._orType = ENORTransferTxnQuery.orttqTxnIDList;
 }
-// Runs whether or not TxnID elements were found, and overwrites _orType. A request read by TxnID
-// therefore still reports orttqTransferTxnFilter, and _transferTxnFilter is never null after
-// FromXml.
+// Runs whether or not TxnID elements were found, so _transferTxnFilter is never null after
+// FromXml; _orType names the filter only when no TxnID was read.
 toObject._transferTxnFilter = Ability.QbfcNet.QbfcNet13.TransferTxnFilter.FromXml(node);
-toObject._orType = ENORTransferTxnQuery.orttqTransferTxnFilter;
+if (toObject._txnIDList == null)
+	toObject._orType = ENORTransferTxnQuery.orttqTransferTxnFilter;
 
 			return toObject;
 		}
