@@ -153,10 +153,10 @@ if(elemRefNumberCaseSensitiveList != null && elemRefNumberCaseSensitiveList.Coun
 	}
 	toObject._orType = ENORTxnNoAccountQuery.ortnaqRefNumberCaseSensitiveList;
 }
-// Unconditional, and it reads from node itself. It runs after the list reads, so it always
-// replaces their _orType.
+// Unconditional, and it reads from node itself. It sets _orType only when no list was read.
 toObject._txnFilterNoAccount = Ability.QbfcNet.QbfcNet13.TxnFilterNoAccount.FromXml(node);
-toObject._orType = ENORTxnNoAccountQuery.ortnaqTxnFilterNoAccount;
+if (toObject._txnIDList == null && toObject._refNumberList == null && toObject._refNumberCaseSensitiveList == null)
+	toObject._orType = ENORTxnNoAccountQuery.ortnaqTxnFilterNoAccount;
 
 			return toObject;
 		}
