@@ -151,10 +151,10 @@ if(elemRefNumberCaseSensitiveList != null && elemRefNumberCaseSensitiveList.Coun
 	}
 	toObject._orType = ENORTxnQuery.ortqRefNumberCaseSensitiveList;
 }
-// Always runs and always replaces _orType. A request holding only TxnID elements still reports
-// ortqTxnFilter.
+// Always runs; _orType becomes ortqTxnFilter only when no list was read.
 toObject._txnFilter = Ability.QbfcNet.QbfcNet13.TxnFilter.FromXml(node);
-toObject._orType = ENORTxnQuery.ortqTxnFilter;
+if (toObject._txnIDList == null && toObject._refNumberList == null && toObject._refNumberCaseSensitiveList == null)
+	toObject._orType = ENORTxnQuery.ortqTxnFilter;
 
 			return toObject;
 		}
