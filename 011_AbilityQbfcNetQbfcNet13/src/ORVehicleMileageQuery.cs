@@ -92,10 +92,10 @@ if(elemTxnIDList != null && elemTxnIDList.Count > 0)
 	}
 	toObject._orType = ENORVehicleMileageQuery.orvmqTxnIDList;
 }
-// Unconditional, and it reads from node itself. It follows the TxnID read, so it always replaces
-// that _orType value.
+// Unconditional, and it reads from node itself. It sets _orType only when no TxnID was read.
 toObject._vehicleMileageFilter = Zenlenix.QbfcNet.QbfcNet13.VehicleMileageFilter.FromXml(node);
-toObject._orType = ENORVehicleMileageQuery.orvmqVehicleMileageFilter;
+if (toObject._txnIDList == null)
+	toObject._orType = ENORVehicleMileageQuery.orvmqVehicleMileageFilter;
 
 			return toObject;
 		}
