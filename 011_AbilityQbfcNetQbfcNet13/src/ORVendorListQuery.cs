@@ -123,10 +123,11 @@ if(elemFullNameList != null && elemFullNameList.Count > 0)
 	}
 	toObject._orType = ENORVendorListQuery.orvlqFullNameList;
 }
-// Always runs, reading filter fields from node itself. It replaces _orType even when ID or name
-// lists were found, so ortype alone cannot tell which branch the XML used.
+// Always runs, reading filter fields from node itself. It sets _orType only when no ID or name
+// list was found.
 toObject._vendorListFilter = Ability.QbfcNet.QbfcNet13.VendorListFilter.FromXml(node);
-toObject._orType = ENORVendorListQuery.orvlqVendorListFilter;
+if (toObject._listIDList == null && toObject._fullNameList == null)
+	toObject._orType = ENORVendorListQuery.orvlqVendorListFilter;
 
 			return toObject;
 		}
