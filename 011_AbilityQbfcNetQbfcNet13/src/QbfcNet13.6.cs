@@ -148,11 +148,11 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				result._orType = ENORBillQuery.orbqRefNumberCaseSensitiveList;
 			}
-			// This runs whether or not any filter elements exist, so after this line _orType is
-			// always orbqBillFilter. The list choices set above never survive, even when only
-			// TxnID elements were present.
+			// This runs whether or not any filter elements exist; _orType is orbqBillFilter only
+			// when no list was read above.
 			result._billFilter = Ability.QbfcNet.QbfcNet13.BillFilter.FromXml(node);
-			result._orType = ENORBillQuery.orbqBillFilter;
+			if (result._txnIDList == null && result._refNumberList == null && result._refNumberCaseSensitiveList == null)
+				result._orType = ENORBillQuery.orbqBillFilter;
 			return result;
 		}
 	}
@@ -301,10 +301,11 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				result._orType = ENORBuildAssemblyQuery.orbaqRefNumberCaseSensitiveList;
 			}
-			// This step is unconditional, so the returned ortype is always
-			// orbaqBuildAssemblyFilter, whatever lists were read.
+			// This step is unconditional; ortype is orbaqBuildAssemblyFilter only when no list was
+			// read.
 			result._buildAssemblyFilter = Ability.QbfcNet.QbfcNet13.BuildAssemblyFilter.FromXml(node);
-			result._orType = ENORBuildAssemblyQuery.orbaqBuildAssemblyFilter;
+			if (result._txnIDList == null && result._refNumberList == null && result._refNumberCaseSensitiveList == null)
+				result._orType = ENORBuildAssemblyQuery.orbaqBuildAssemblyFilter;
 			return result;
 		}
 	}
@@ -453,10 +454,10 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				result._orType = ENORChargeTxnQuery.orctqRefNumberCaseSensitiveList;
 			}
-			// The filter is always parsed and _orType is always overwritten here, so the list
-			// kinds are never reported by ortype.
+			// The filter is always parsed; _orType names it only when no list was read.
 			result._chargeFilter = Ability.QbfcNet.QbfcNet13.ChargeFilter.FromXml(node);
-			result._orType = ENORChargeTxnQuery.orctqChargeFilter;
+			if (result._txnIDList == null && result._refNumberList == null && result._refNumberCaseSensitiveList == null)
+				result._orType = ENORChargeTxnQuery.orctqChargeFilter;
 			return result;
 		}
 	}
@@ -855,10 +856,10 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				result._orType = ENORCustomerListQuery.orclqFullNameList;
 			}
-			// This always runs, so ortype always ends as orclqCustomerListFilter and the earlier
-			// assignments have no lasting effect.
+			// This always runs; ortype is orclqCustomerListFilter only when no list was read.
 			result._customerListFilter = Ability.QbfcNet.QbfcNet13.CustomerListFilter.FromXml(node);
-			result._orType = ENORCustomerListQuery.orclqCustomerListFilter;
+			if (result._listIDList == null && result._fullNameList == null)
+				result._orType = ENORCustomerListQuery.orclqCustomerListFilter;
 			return result;
 		}
 	}
