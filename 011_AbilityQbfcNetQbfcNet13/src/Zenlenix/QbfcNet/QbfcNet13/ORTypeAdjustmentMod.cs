@@ -69,10 +69,11 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         result._serialNumber.SetAsString(nodeSerialNumber.InnerText);
         result._orType = ENORTypeAdjustmentMod.ortamSerialNumber;
       }
-      // LotAdjustment is always parsed and always sets ortype afterward, so ortype ends as
-      // ortamLotAdjustment even when SerialNumber was found.
+      // LotAdjustment is always parsed; ortype is ortamLotAdjustment only when no SerialNumber
+      // was found.
       result._lotAdjustment = Ability.QbfcNet.QbfcNet13.LotAdjustment.FromXml(node);
-      result._orType = ENORTypeAdjustmentMod.ortamLotAdjustment;
+      if (result._serialNumber == null)
+        result._orType = ENORTypeAdjustmentMod.ortamLotAdjustment;
       return result;
     }
   } // ORTypeAdjustmentMod
