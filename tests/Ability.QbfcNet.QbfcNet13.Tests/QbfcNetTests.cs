@@ -221,4 +221,18 @@ public class QbfcNetTests
         Assert.Equal(new DateTime(2024, 3, 5), row.Date);
         Assert.Equal(12.50m, row.Amount);
     }
+
+    [Fact]
+    public void PriceLevelResponse_ReportsTheFixedPercentageBranch()
+    {
+        const string xml = @"<QBXML><QBXMLMsgsRs><PriceLevelQueryRs requestID=""0"" statusCode=""0"" statusSeverity=""Info"" statusMessage=""Status OK"">
+  <PriceLevelRet><ListID>80000001-1</ListID><Name>Wholesale</Name><PriceLevelType>FixedPercentage</PriceLevelType><PriceLevelFixedPercentage>-10.00</PriceLevelFixedPercentage></PriceLevelRet>
+</PriceLevelQueryRs></QBXMLMsgsRs></QBXML>";
+        var rs = (IPriceLevelQueryRs)new QbWebApiSessionManager("http://127.0.0.1/", "u", "p").ToMsgSetResponse(xml, "US", 13, 0).ResponseList.GetAt(0);
+
+        var or = rs.PriceLevelRetList.GetAt(0).ORPriceLevelRet;
+
+        Assert.Equal(ENORPriceLevelRet.orplrPriceLevelFixedPercentage, or.ortype);
+        Assert.Equal(-10.0, or.PriceLevelFixedPercentage.GetValue());
+    }
 }
