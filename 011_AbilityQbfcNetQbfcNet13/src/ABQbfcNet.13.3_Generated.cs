@@ -106,15 +106,13 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region --Xml serializers--
         /// <summary>
-        /// Every field is read without a null check, so all fields must be non-null here. The init
-        /// constructor guarantees this; FromXml does not fill the fields whose elements were
-        /// missing.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // Only fields marked as set are written, so an untouched field leaves no element at
             // all rather than an empty one.
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 // Elements are appended in this fixed sequence. The output order follows the order
                 // of these blocks, not the order in which fields were set.
@@ -124,56 +122,56 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TimeCreated");
                 string value = _timeCreated.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TimeModified");
                 string value = _timeModified.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("EditSequence");
                 string value = _editSequence.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("Name");
                 string value = _name.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("IsActive");
                 string value = _isActive.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_stdDueDays.IsSet())
+            if (_stdDueDays != null && _stdDueDays.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("StdDueDays");
                 string value = _stdDueDays.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_stdDiscountDays.IsSet())
+            if (_stdDiscountDays != null && _stdDiscountDays.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("StdDiscountDays");
                 string value = _stdDiscountDays.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_discountPct.IsSet())
+            if (_discountPct != null && _discountPct.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("DiscountPct");
                 string value = _discountPct.ToXmlString();
@@ -506,19 +504,18 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region --Xml serializers--
         /// <summary>
-        /// Both fields are read without a null check, so this needs an instance built with init
-        /// true or one whose XML had both elements.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_taxLineID.IsSet())
+            if (_taxLineID != null && _taxLineID.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TaxLineID");
                 string value = _taxLineID.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_taxLineName.IsSet())
+            if (_taxLineName != null && _taxLineName.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TaxLineName");
                 string value = _taxLineName.ToXmlString();
@@ -590,7 +587,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_maxCapacity.IsSet())
+            if (_maxCapacity != null && _maxCapacity.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("MaxCapacity");
                 string value = _maxCapacity.ToXmlString();
@@ -699,54 +696,53 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region --Xml serializers--
         /// <summary>
-        /// As in the other Ret aggregates, the fields are read without null checks and written in a
-        /// fixed sequence, each only when set.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("ListID");
                 string value = _listID.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TimeCreated");
                 string value = _timeCreated.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("TimeModified");
                 string value = _timeModified.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("EditSequence");
                 string value = _editSequence.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("Name");
                 string value = _name.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("IsActive");
                 string value = _isActive.ToXmlString();
                 if (value != null) node.InnerText = value;
                 parent.AppendChild(node);
             }
-            if (_templateType.IsSet())
+            if (_templateType != null && _templateType.IsSet())
             {
                 // TemplateType is written through its own ToXmlString, so the enum decides its own
                 // text.
@@ -850,12 +846,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region --Xml serializers--
         /// <summary>
-        /// The field must be non-null. Instances from FromXml without a MaxCapacity element have it
-        /// null.
+        /// A field left null by FromXml is skipped. Instances from FromXml without a MaxCapacity
+        /// element have it null.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_maxCapacity.IsSet())
+            if (_maxCapacity != null && _maxCapacity.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("MaxCapacity");
                 string value = _maxCapacity.ToXmlString();
@@ -1071,11 +1067,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
         #region --Xml serializers--
         /// <summary>
-        /// The field must be non-null here. FromXml leaves it null when FirstDayOfWeek is missing.
+        /// A field left null by FromXml is skipped. FromXml leaves it null when FirstDayOfWeek is
+        /// missing.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_firstDayOfWeek.IsSet())
+            if (_firstDayOfWeek != null && _firstDayOfWeek.IsSet())
             {
                 System.Xml.XmlNode node = parent.OwnerDocument.CreateElement("FirstDayOfWeek");
                 string value = _firstDayOfWeek.ToXmlString();

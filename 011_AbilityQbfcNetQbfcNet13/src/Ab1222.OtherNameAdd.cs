@@ -101,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Name");
 				string val = _name.ToXmlString();
@@ -111,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_isActive.IsSet())
+			if(_isActive != null && _isActive.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("IsActive");
 				string val = _isActive.ToXmlString();
@@ -119,7 +119,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_companyName.IsSet())
+			if(_companyName != null && _companyName.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("CompanyName");
 				string val = _companyName.ToXmlString();
@@ -127,7 +127,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_salutation.IsSet())
+			if(_salutation != null && _salutation.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Salutation");
 				string val = _salutation.ToXmlString();
@@ -135,7 +135,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_firstName.IsSet())
+			if(_firstName != null && _firstName.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("FirstName");
 				string val = _firstName.ToXmlString();
@@ -143,7 +143,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_middleName.IsSet())
+			if(_middleName != null && _middleName.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("MiddleName");
 				string val = _middleName.ToXmlString();
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_lastName.IsSet())
+			if(_lastName != null && _lastName.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("LastName");
 				string val = _lastName.ToXmlString();
@@ -169,7 +169,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(ele.HasChildNodes)
 					parent.AppendChild(ele);
 			}
-			if(_phone.IsSet())
+			if(_phone != null && _phone.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Phone");
 				string val = _phone.ToXmlString();
@@ -177,7 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_altPhone.IsSet())
+			if(_altPhone != null && _altPhone.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("AltPhone");
 				string val = _altPhone.ToXmlString();
@@ -185,7 +185,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_fax.IsSet())
+			if(_fax != null && _fax.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Fax");
 				string val = _fax.ToXmlString();
@@ -193,7 +193,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_email.IsSet())
+			if(_email != null && _email.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Email");
 				string val = _email.ToXmlString();
@@ -201,7 +201,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_contact.IsSet())
+			if(_contact != null && _contact.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Contact");
 				string val = _contact.ToXmlString();
@@ -209,7 +209,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_altContact.IsSet())
+			if(_altContact != null && _altContact.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("AltContact");
 				string val = _altContact.ToXmlString();
@@ -217,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_accountNumber.IsSet())
+			if(_accountNumber != null && _accountNumber.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("AccountNumber");
 				string val = _accountNumber.ToXmlString();
@@ -225,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_notes.IsSet())
+			if(_notes != null && _notes.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("Notes");
 				string val = _notes.ToXmlString();
@@ -233,7 +233,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if(_externalGUID.IsSet())
+			if(_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement ele = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string val = _externalGUID.ToXmlString();

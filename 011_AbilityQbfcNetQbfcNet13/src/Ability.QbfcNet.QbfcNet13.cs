@@ -29,7 +29,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (element.HasChildNodes == true)
 						parent.AppendChild(element);
 			}
-			if (_txnDate.IsSet() == true) {
+			if (_txnDate != null && _txnDate.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("TxnDate");
 				string val = _txnDate.ToXmlString();
 				// A null string still leaves the element in place, written as an empty tag,
@@ -37,7 +37,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_quantityCanBuild.IsSet() == true) {
+			if (_quantityCanBuild != null && _quantityCanBuild.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("QuantityCanBuild");
 				string val = _quantityCanBuild.ToXmlString();
 				if (val != null) element.InnerText = val;
@@ -128,49 +128,49 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// changes the order of the output elements.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_listID.IsSet() == true) {
+			if (_listID != null && _listID.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("ListID");
 				string val = _listID.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_timeCreated.IsSet() == true) {
+			if (_timeCreated != null && _timeCreated.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeCreated");
 				string val = _timeCreated.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_timeModified.IsSet() == true) {
+			if (_timeModified != null && _timeModified.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeModified");
 				string val = _timeModified.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_editSequence.IsSet() == true) {
+			if (_editSequence != null && _editSequence.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("EditSequence");
 				string val = _editSequence.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_name.IsSet() == true) {
+			if (_name != null && _name.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("Name");
 				string val = _name.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_fullName.IsSet() == true) {
+			if (_fullName != null && _fullName.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("FullName");
 				string val = _fullName.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_barCodeValue.IsSet() == true) {
+			if (_barCodeValue != null && _barCodeValue.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string val = _barCodeValue.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_isActive.IsSet() == true) {
+			if (_isActive != null && _isActive.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("IsActive");
 				string val = _isActive.ToXmlString();
 				if (val != null) element.InnerText = val;
@@ -188,13 +188,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (element.HasChildNodes == true)
 						parent.AppendChild(element);
 			}
-			if (_sublevel.IsSet() == true) {
+			if (_sublevel != null && _sublevel.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("Sublevel");
 				string val = _sublevel.ToXmlString();
 				if (val != null) element.InnerText = val;
 				parent.AppendChild(element);
 			}
-			if (_itemDesc.IsSet() == true) {
+			if (_itemDesc != null && _itemDesc.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("ItemDesc");
 				string val = _itemDesc.ToXmlString();
 				if (val != null) element.InnerText = val;
@@ -217,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (element.HasChildNodes == true)
 						parent.AppendChild(element);
 			}
-			if (_externalGUID.IsSet() == true) {
+			if (_externalGUID != null && _externalGUID.IsSet() == true) {
 				XmlElement element = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string val = _externalGUID.ToXmlString();
 				if (val != null) element.InnerText = val;

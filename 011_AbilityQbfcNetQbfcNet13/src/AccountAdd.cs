@@ -178,14 +178,14 @@ namespace Ability.QbfcNet.QbfcNet13
 	/// </summary>
 	internal void ToXml(XmlNode parent)
 	{
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
         XmlElement nameNode = parent.OwnerDocument.CreateElement("Name");
         string strName = _name.ToXmlString();
         if (strName != null) nameNode.InnerText = strName;
         parent.AppendChild(nameNode);
       }
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
         XmlElement isActiveNode = parent.OwnerDocument.CreateElement("IsActive");
         string strIsActive = _isActive.ToXmlString();
@@ -200,49 +200,49 @@ namespace Ability.QbfcNet.QbfcNet13
         _parentRef.ToXml(parentRefNode);
         if (parentRefNode.HasChildNodes) parent.AppendChild(parentRefNode);
       }
-      if (_accountType.IsSet())
+      if (_accountType != null && _accountType.IsSet())
       {
         XmlElement accountTypeNode = parent.OwnerDocument.CreateElement("AccountType");
         string strAccountType = _accountType.ToXmlString();
         if (strAccountType != null) accountTypeNode.InnerText = strAccountType;
         parent.AppendChild(accountTypeNode);
       }
-      if (_detailAccountType.IsSet())
+      if (_detailAccountType != null && _detailAccountType.IsSet())
       {
         XmlElement detailAccountTypeNode = parent.OwnerDocument.CreateElement("DetailAccountType");
         string strDetailAccountType = _detailAccountType.ToXmlString();
         if (strDetailAccountType != null) detailAccountTypeNode.InnerText = strDetailAccountType;
         parent.AppendChild(detailAccountTypeNode);
       }
-      if (_accountNumber.IsSet())
+      if (_accountNumber != null && _accountNumber.IsSet())
       {
         XmlElement accountNumberNode = parent.OwnerDocument.CreateElement("AccountNumber");
         string strAccountNumber = _accountNumber.ToXmlString();
         if (strAccountNumber != null) accountNumberNode.InnerText = strAccountNumber;
         parent.AppendChild(accountNumberNode);
       }
-      if (_bankNumber.IsSet())
+      if (_bankNumber != null && _bankNumber.IsSet())
       {
         XmlElement bankNumberNode = parent.OwnerDocument.CreateElement("BankNumber");
         string strBankNumber = _bankNumber.ToXmlString();
         if (strBankNumber != null) bankNumberNode.InnerText = strBankNumber;
         parent.AppendChild(bankNumberNode);
       }
-      if (_desc.IsSet())
+      if (_desc != null && _desc.IsSet())
       {
         XmlElement descNode = parent.OwnerDocument.CreateElement("Desc");
         string strDesc = _desc.ToXmlString();
         if (strDesc != null) descNode.InnerText = strDesc;
         parent.AppendChild(descNode);
       }
-      if (_openBalance.IsSet())
+      if (_openBalance != null && _openBalance.IsSet())
       {
         XmlElement openBalanceNode = parent.OwnerDocument.CreateElement("OpenBalance");
         string strOpenBalance = _openBalance.ToXmlString();
         if (strOpenBalance != null) openBalanceNode.InnerText = strOpenBalance;
         parent.AppendChild(openBalanceNode);
       }
-      if (_openBalanceDate.IsSet())
+      if (_openBalanceDate != null && _openBalanceDate.IsSet())
       {
         XmlElement openBalanceDateNode = parent.OwnerDocument.CreateElement("OpenBalanceDate");
         string strOpenBalanceDate = _openBalanceDate.ToXmlString();
@@ -255,7 +255,7 @@ namespace Ability.QbfcNet.QbfcNet13
         _salesTaxCodeRef.ToXml(salesTaxCodeRefNode);
         if (salesTaxCodeRefNode.HasChildNodes) parent.AppendChild(salesTaxCodeRefNode);
       }
-      if (_taxLineID.IsSet())
+      if (_taxLineID != null && _taxLineID.IsSet())
       {
         XmlElement taxLineIDNode = parent.OwnerDocument.CreateElement("TaxLineID");
         string strTaxLineID = _taxLineID.ToXmlString();

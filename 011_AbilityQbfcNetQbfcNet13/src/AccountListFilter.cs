@@ -107,28 +107,28 @@ namespace Ability.QbfcNet.QbfcNet13
 	/// </summary>
 	internal void ToXml(XmlNode parent)
 	{
-      if (_maxReturned.IsSet())
+      if (_maxReturned != null && _maxReturned.IsSet())
       {
         XmlElement maxReturnedNode = parent.OwnerDocument.CreateElement("MaxReturned");
         string strMaxReturned = _maxReturned.ToXmlString();
         if (strMaxReturned != null) maxReturnedNode.InnerText = strMaxReturned;
         parent.AppendChild(maxReturnedNode);
       }
-      if (_activeStatus.IsSet())
+      if (_activeStatus != null && _activeStatus.IsSet())
       {
         XmlElement activeStatusNode = parent.OwnerDocument.CreateElement("ActiveStatus");
         string strActiveStatus = _activeStatus.ToXmlString();
         if (strActiveStatus != null) activeStatusNode.InnerText = strActiveStatus;
         parent.AppendChild(activeStatusNode);
       }
-      if (_fromModifiedDate.IsSet())
+      if (_fromModifiedDate != null && _fromModifiedDate.IsSet())
       {
         XmlElement fromModifiedDateNode = parent.OwnerDocument.CreateElement("FromModifiedDate");
         string strFromModifiedDate = _fromModifiedDate.ToXmlString();
         if (strFromModifiedDate != null) fromModifiedDateNode.InnerText = strFromModifiedDate;
         parent.AppendChild(fromModifiedDateNode);
       }
-      if (_toModifiedDate.IsSet())
+      if (_toModifiedDate != null && _toModifiedDate.IsSet())
       {
         XmlElement toModifiedDateNode = parent.OwnerDocument.CreateElement("ToModifiedDate");
         string strToModifiedDate = _toModifiedDate.ToXmlString();

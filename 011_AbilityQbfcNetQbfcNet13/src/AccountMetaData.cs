@@ -35,7 +35,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // output object
-            if (_maxCapacity.IsSet())
+            if (_maxCapacity != null && _maxCapacity.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("MaxCapacity");
                 var val = _maxCapacity.ToXmlString();

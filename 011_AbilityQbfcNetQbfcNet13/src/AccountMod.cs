@@ -241,9 +241,9 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         { 
-			// The scalar fields are not null-checked, so an object from FromXml(false) whose node
-			// lacked ListID throws here. Only the reference fields and the list are guarded.
-			if (_listID.IsSet())
+			// A field left null by FromXml is skipped. Only the reference fields and the list are
+			// guarded.
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement xmlListID = parent.OwnerDocument.CreateElement("ListID");
 				string sListIDStringValue = _listID.ToXmlString();
@@ -254,7 +254,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlListID);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement xmlEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sEditSequenceStringValue = _editSequence.ToXmlString();
@@ -263,7 +263,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlEditSequence);
 			}
 
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement xmlName = parent.OwnerDocument.CreateElement("Name");
 				string sNameStringValue = _name.ToXmlString();
@@ -272,7 +272,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlName);
 			}
 
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement xmlIsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string sIsActiveStringValue = _isActive.ToXmlString();
@@ -293,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlParentRef);
 			}
 
-			if (_accountType.IsSet())
+			if (_accountType != null && _accountType.IsSet())
 			{
 				XmlElement xmlAccountType = parent.OwnerDocument.CreateElement("AccountType");
 				string sAccountTypeStringValue = _accountType.ToXmlString();
@@ -302,7 +302,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlAccountType);
 			}
 
-			if (_accountNumber.IsSet())
+			if (_accountNumber != null && _accountNumber.IsSet())
 			{
 				XmlElement xmlAccountNumber = parent.OwnerDocument.CreateElement("AccountNumber");
 				string sAccountNumberStringValue = _accountNumber.ToXmlString();
@@ -311,7 +311,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlAccountNumber);
 			}
 
-			if (_bankNumber.IsSet())
+			if (_bankNumber != null && _bankNumber.IsSet())
 			{
 				XmlElement xmlBankNumber = parent.OwnerDocument.CreateElement("BankNumber");
 				string sBankNumberStringValue = _bankNumber.ToXmlString();
@@ -320,7 +320,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlBankNumber);
 			}
 
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement xmlDesc = parent.OwnerDocument.CreateElement("Desc");
 				string sDescStringValue = _desc.ToXmlString();
@@ -329,7 +329,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlDesc);
 			}
 
-			if (_openBalance.IsSet())
+			if (_openBalance != null && _openBalance.IsSet())
 			{
 				XmlElement xmlOpenBalance = parent.OwnerDocument.CreateElement("OpenBalance");
 				string sOpenBalanceStringValue = _openBalance.ToXmlString();
@@ -338,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(xmlOpenBalance);
 			}
 
-			if (_openBalanceDate.IsSet())
+			if (_openBalanceDate != null && _openBalanceDate.IsSet())
 			{
 				XmlElement xmlOpenBalanceDate = parent.OwnerDocument.CreateElement("OpenBalanceDate");
 				string sOpenBalanceDateStringValue = _openBalanceDate.ToXmlString();
@@ -357,7 +357,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(xmlSalesTaxCodeRef);
 			}
 
-			if (_taxLineID.IsSet())
+			if (_taxLineID != null && _taxLineID.IsSet())
 			{
 				XmlElement xmlTaxLineID = parent.OwnerDocument.CreateElement("TaxLineID");
 				string sTaxLineIDStringValue = _taxLineID.ToXmlString();

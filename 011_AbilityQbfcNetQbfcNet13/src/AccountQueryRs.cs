@@ -134,21 +134,30 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         { 
-			XmlAttribute xmlRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			xmlRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(xmlRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute xmlRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				xmlRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(xmlRequestID);
+			}
 
 			XmlAttribute xmlStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			xmlStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(xmlStatusCode);
 
-			XmlAttribute xmlStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			xmlStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(xmlStatusSeverity);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute xmlStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				xmlStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(xmlStatusSeverity);
+			}
 
-			XmlAttribute xmlStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			xmlStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(xmlStatusMessage);
+			if (_statusMessage != null)
+			{
+				XmlAttribute xmlStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				xmlStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(xmlStatusMessage);
+			}
 
 			XmlAttribute xmlretCount = parent.OwnerDocument.CreateAttribute("retCount");
 			xmlretCount.Value = _retCount.ToString();

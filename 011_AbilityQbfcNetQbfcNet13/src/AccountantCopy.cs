@@ -46,13 +46,12 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <summary>
         /// Writes only the fields that have been set, always with AccountantCopyExists first and
         /// DividingDate second, so the element order stays fixed no matter the order the values
-        /// were assigned. Both fields must be non-null, as they are after construction with init
-        /// true.
+        /// were assigned. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // AccountantCopyExists
-            if (_accountantCopyExists.IsSet())
+            if (_accountantCopyExists != null && _accountantCopyExists.IsSet())
             {
                 XmlElement field = parent.OwnerDocument.CreateElement("AccountantCopyExists");
                 string fieldValue = _accountantCopyExists.ToXmlString();
@@ -63,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(field);
             }
             // DividingDate
-            if (_dividingDate.IsSet())
+            if (_dividingDate != null && _dividingDate.IsSet())
             {
                 XmlElement field = parent.OwnerDocument.CreateElement("DividingDate");
                 string fieldValue = _dividingDate.ToXmlString();

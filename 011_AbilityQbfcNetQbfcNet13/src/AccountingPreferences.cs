@@ -66,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // output object
-            if (_isUsingAccountNumbers.IsSet())
+            if (_isUsingAccountNumbers != null && _isUsingAccountNumbers.IsSet())
             {
                 // The element is created through the parent's OwnerDocument because an XmlNode can
                 // only be appended to the document that created it.
@@ -80,7 +80,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isRequiringAccounts.IsSet())
+            if (_isRequiringAccounts != null && _isRequiringAccounts.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsRequiringAccounts");
                 var val = _isRequiringAccounts.ToXmlString();
@@ -90,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isUsingClassTracking.IsSet())
+            if (_isUsingClassTracking != null && _isUsingClassTracking.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsUsingClassTracking");
                 var val = _isUsingClassTracking.ToXmlString();
@@ -100,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_assignClassesTo.IsSet())
+            if (_assignClassesTo != null && _assignClassesTo.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("AssignClassesTo");
                 var val = _assignClassesTo.ToXmlString();
@@ -110,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isUsingAuditTrail.IsSet())
+            if (_isUsingAuditTrail != null && _isUsingAuditTrail.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsUsingAuditTrail");
                 var val = _isUsingAuditTrail.ToXmlString();
@@ -120,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_isAssigningJournalEntryNumbers.IsSet())
+            if (_isAssigningJournalEntryNumbers != null && _isAssigningJournalEntryNumbers.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("IsAssigningJournalEntryNumbers");
                 var val = _isAssigningJournalEntryNumbers.ToXmlString();
@@ -130,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // output object
-            if (_closingDate.IsSet())
+            if (_closingDate != null && _closingDate.IsSet())
             {
                 var node = parent.OwnerDocument.CreateElement("ClosingDate");
                 var val = _closingDate.ToXmlString();

@@ -48,7 +48,7 @@ namespace Ability.QbfcNet.QbfcNet13
     {
 
       // A set TxnID wins; otherwise a macro reference may stand in its place.
-      if (_txnID.IsSet())
+      if (_txnID != null && _txnID.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
         string s = _txnID.ToXmlString();
@@ -56,7 +56,7 @@ namespace Ability.QbfcNet.QbfcNet13
           e.InnerText = s;
         parent.AppendChild(e);
       }
-      else if (_txnID.IsSetUseMacro())
+      else if (_txnID != null && _txnID.IsSetUseMacro())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("TxnID");
         parent.AppendChild(e);
@@ -65,7 +65,7 @@ namespace Ability.QbfcNet.QbfcNet13
         attr.Value = _txnID.GetValueUseMacro();
       }
 
-      if (_amount.IsSet())
+      if (_amount != null && _amount.IsSet())
       {
         XmlElement e = parent.OwnerDocument.CreateElement("Amount");
         string s = _amount.ToXmlString();

@@ -53,7 +53,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_barCodeValue.IsSet())
+			if (_barCodeValue != null && _barCodeValue.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string text = _barCodeValue.ToXmlString();
@@ -63,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement);
 			}
-			if (_assignEvenIfUsed.IsSet())
+			if (_assignEvenIfUsed != null && _assignEvenIfUsed.IsSet())
 			{
 				XmlElement xmlElement2 = parent.OwnerDocument.CreateElement("AssignEvenIfUsed");
 				string text2 = _assignEvenIfUsed.ToXmlString();
@@ -73,7 +73,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement2);
 			}
-			if (_allowOverride.IsSet())
+			if (_allowOverride != null && _allowOverride.IsSet())
 			{
 				XmlElement xmlElement3 = parent.OwnerDocument.CreateElement("AllowOverride");
 				string text3 = _allowOverride.ToXmlString();

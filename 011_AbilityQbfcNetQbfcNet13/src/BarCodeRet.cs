@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listType.IsSet())
+			if (_listType != null && _listType.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("ListType");
 				string text = _listType.ToXmlString();
@@ -62,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement);
 			}
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement xmlElement2 = parent.OwnerDocument.CreateElement("ListID");
 				string text2 = _listID.ToXmlString();
@@ -72,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement2);
 			}
-			if (_fullName.IsSet())
+			if (_fullName != null && _fullName.IsSet())
 			{
 				XmlElement xmlElement3 = parent.OwnerDocument.CreateElement("FullName");
 				string text3 = _fullName.ToXmlString();
@@ -85,8 +85,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Only elements present in node are read; the rest remain null, and a later ToXml would
-		/// then fail on those fields.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static BarCodeRet FromXml(XmlNode node)
 		{

@@ -44,7 +44,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("Name");
 				string text = _name.ToXmlString();
@@ -54,7 +54,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement);
 			}
-			if (_abbreviation.IsSet())
+			if (_abbreviation != null && _abbreviation.IsSet())
 			{
 				XmlElement xmlElement2 = parent.OwnerDocument.CreateElement("Abbreviation");
 				string text2 = _abbreviation.ToXmlString();

@@ -165,10 +165,8 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            // The scalar fields are dereferenced without a null check, so this works only on an
-            // object built with init true or one that has every scalar element present. A BillMod
-            // from FromXml with a missing TxnID throws here.
-            if (_txnID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_txnID != null && _txnID.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("TxnID");
                 String val = _txnID.ToXmlString();
@@ -178,7 +176,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("EditSequence");
                 String val = _editSequence.ToXmlString();
@@ -219,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element);
                 }
             }
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("TxnDate");
                 String val = _txnDate.ToXmlString();
@@ -227,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_dueDate.IsSet())
+            if (_dueDate != null && _dueDate.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("DueDate");
                 String val = _dueDate.ToXmlString();
@@ -235,7 +233,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_refNumber.IsSet())
+            if (_refNumber != null && _refNumber.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("RefNumber");
                 String val = _refNumber.ToXmlString();
@@ -253,7 +251,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element);
                 }
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("Memo");
                 String val = _memo.ToXmlString();
@@ -261,7 +259,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 String val = _isTaxIncluded.ToXmlString();
@@ -279,7 +277,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element);
                 }
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("ExchangeRate");
                 String val = _exchangeRate.ToXmlString();
@@ -287,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = val;
                 parent.AppendChild(element);
             }
-            if (_clearExpenseLines.IsSet())
+            if (_clearExpenseLines != null && _clearExpenseLines.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("ClearExpenseLines");
                 String val = _clearExpenseLines.ToXmlString();
@@ -310,7 +308,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     _.ToXml(element);
                 }
             }
-            if (_clearItemLines.IsSet())
+            if (_clearItemLines != null && _clearItemLines.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("ClearItemLines");
                 String val = _clearItemLines.ToXmlString();

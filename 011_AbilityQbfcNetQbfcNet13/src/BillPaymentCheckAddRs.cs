@@ -133,12 +133,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// Writes the four status attributes unconditionally, so each string field must be non-null
-        /// here; one that FromXml left unset makes ToString throw before any child element is
-        /// written.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
                 // requestID comes first and is written even when empty, so a response always
@@ -153,11 +152,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 statusCode.Value = _statusCode.ToString();
                 parent.Attributes.Append(statusCode);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusSeverity.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(statusSeverity);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusMessage.Value = _statusMessage.ToString();

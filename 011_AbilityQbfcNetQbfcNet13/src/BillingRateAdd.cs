@@ -58,11 +58,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
   		/// <summary>
-  		/// Name is not null-checked, so this assumes init true or that a Name element was parsed.
+  		/// A field left null by FromXml is skipped.
   		/// </summary>
   		internal void ToXml(XmlNode parent)
 		{
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement node109 = parent.OwnerDocument.CreateElement("Name");
 				string xmltext109 = _name.ToXmlString();

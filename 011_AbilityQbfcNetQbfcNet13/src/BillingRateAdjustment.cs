@@ -45,7 +45,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_adjustPercentage.IsSet())
+			if (_adjustPercentage != null && _adjustPercentage.IsSet())
 			{
 				XmlElement xmlElement = parent.OwnerDocument.CreateElement("AdjustPercentage");
 				string text = _adjustPercentage.ToXmlString();
@@ -55,7 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlElement);
 			}
-			if (_adjustBillingRateRelativeTo.IsSet())
+			if (_adjustBillingRateRelativeTo != null && _adjustBillingRateRelativeTo.IsSet())
 			{
 				XmlElement xmlElement2 = parent.OwnerDocument.CreateElement("AdjustBillingRateRelativeTo");
 				string text2 = _adjustBillingRateRelativeTo.ToXmlString();

@@ -297,7 +297,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal  void ToXml(XmlNode parent)
 		{
-			if(_listID.IsSet())
+			if(_listID != null && _listID.IsSet())
 			{
 				System.Xml.XmlElement elemlistIDtemp=parent.OwnerDocument.CreateElement(@"ListID");
 				string val=_listID.ToXmlString();
@@ -308,7 +308,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemlistIDtemp);
 			}
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				System.Xml.XmlElement elemtimeCreatedtemp=parent.OwnerDocument.CreateElement(@"TimeCreated");
 				string val=_timeCreated.ToXmlString();
@@ -318,7 +318,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemtimeCreatedtemp);
 			}
-			if(_timeModified.IsSet())
+			if(_timeModified != null && _timeModified.IsSet())
 			{
 				System.Xml.XmlElement elemtimeModifiedtemp=parent.OwnerDocument.CreateElement(@"TimeModified");
 				string val=_timeModified.ToXmlString();
@@ -328,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemtimeModifiedtemp);
 			}
-			if(_editSequence.IsSet())
+			if(_editSequence != null && _editSequence.IsSet())
 			{
 				System.Xml.XmlElement elemeditSequencetemp=parent.OwnerDocument.CreateElement(@"EditSequence");
 				string val=_editSequence.ToXmlString();
@@ -338,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemeditSequencetemp);
 			}
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				System.Xml.XmlElement elemnametemp=parent.OwnerDocument.CreateElement(@"Name");
 				string val=_name.ToXmlString();
@@ -348,7 +348,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemnametemp);
 			}
-			if(_billingRateType.IsSet())
+			if(_billingRateType != null && _billingRateType.IsSet())
 			{
 				System.Xml.XmlElement elembillingRateTypetemp=parent.OwnerDocument.CreateElement(@"BillingRateType");
 				string val=_billingRateType.ToXmlString();
@@ -619,7 +619,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// A set scalar is always appended, even when its text comes back null, so it then
 			// shows as an empty element.
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				System.Xml.XmlElement elemtxnIDtemp=parent.OwnerDocument.CreateElement(@"TxnID");
 				string val=_txnID.ToXmlString();
@@ -629,7 +629,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemtxnIDtemp);
 			}
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				System.Xml.XmlElement elemtimeCreatedtemp=parent.OwnerDocument.CreateElement(@"TimeCreated");
 				string val=_timeCreated.ToXmlString();
@@ -639,7 +639,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemtimeCreatedtemp);
 			}
-			if(_timeModified.IsSet())
+			if(_timeModified != null && _timeModified.IsSet())
 			{
 				System.Xml.XmlElement elemtimeModifiedtemp=parent.OwnerDocument.CreateElement(@"TimeModified");
 				string val=_timeModified.ToXmlString();
@@ -649,7 +649,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemtimeModifiedtemp);
 			}
-			if(_editSequence.IsSet())
+			if(_editSequence != null && _editSequence.IsSet())
 			{
 				System.Xml.XmlElement elemeditSequencetemp=parent.OwnerDocument.CreateElement(@"EditSequence");
 				string val=_editSequence.ToXmlString();
@@ -659,7 +659,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemeditSequencetemp);
 			}
-			if(_txnNumber.IsSet())
+			if(_txnNumber != null && _txnNumber.IsSet())
 			{
 				System.Xml.XmlElement elemtxnNumbertemp=parent.OwnerDocument.CreateElement(@"TxnNumber");
 				string val=_txnNumber.ToXmlString();
@@ -695,7 +695,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if(_txnDate.IsSet())
+			if(_txnDate != null && _txnDate.IsSet())
 			{
 				System.Xml.XmlElement elemtxnDatetemp=parent.OwnerDocument.CreateElement(@"TxnDate");
 				string val=_txnDate.ToXmlString();
@@ -717,7 +717,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if(_amount.IsSet())
+			if(_amount != null && _amount.IsSet())
 			{
 				System.Xml.XmlElement elemamounttemp=parent.OwnerDocument.CreateElement(@"Amount");
 				string val=_amount.ToXmlString();
@@ -739,7 +739,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if(_exchangeRate.IsSet())
+			if(_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				System.Xml.XmlElement elemexchangeRatetemp=parent.OwnerDocument.CreateElement(@"ExchangeRate");
 				string val=_exchangeRate.ToXmlString();
@@ -749,7 +749,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemexchangeRatetemp);
 			}
-			if(_amountInHomeCurrency.IsSet())
+			if(_amountInHomeCurrency != null && _amountInHomeCurrency.IsSet())
 			{
 				System.Xml.XmlElement elemamountInHomeCurrencytemp=parent.OwnerDocument.CreateElement(@"AmountInHomeCurrency");
 				string val=_amountInHomeCurrency.ToXmlString();
@@ -759,7 +759,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemamountInHomeCurrencytemp);
 			}
-			if(_refNumber.IsSet())
+			if(_refNumber != null && _refNumber.IsSet())
 			{
 				System.Xml.XmlElement elemrefNumbertemp=parent.OwnerDocument.CreateElement(@"RefNumber");
 				string val=_refNumber.ToXmlString();
@@ -769,7 +769,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemrefNumbertemp);
 			}
-			if(_memo.IsSet())
+			if(_memo != null && _memo.IsSet())
 			{
 				System.Xml.XmlElement elemmemotemp=parent.OwnerDocument.CreateElement(@"Memo");
 				string val=_memo.ToXmlString();
@@ -805,7 +805,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if(_isToBePrinted.IsSet())
+			if(_isToBePrinted != null && _isToBePrinted.IsSet())
 			{
 				System.Xml.XmlElement elemisToBePrintedtemp=parent.OwnerDocument.CreateElement(@"IsToBePrinted");
 				string val=_isToBePrinted.ToXmlString();
@@ -815,7 +815,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemisToBePrintedtemp);
 			}
-			if(_externalGUID.IsSet())
+			if(_externalGUID != null && _externalGUID.IsSet())
 			{
 				System.Xml.XmlElement elemexternalGUIDtemp=parent.OwnerDocument.CreateElement(@"ExternalGUID");
 				string val=_externalGUID.ToXmlString();

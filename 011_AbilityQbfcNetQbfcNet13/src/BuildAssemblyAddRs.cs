@@ -52,24 +52,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IErrorRecovery ErrorRecovery { get{ return _errorRecovery; } }
 
 		/// <summary>
-		/// Like every reply here, all status attributes are written unconditionally and throw on a
-		/// null string. Child blocks are written in a fixed order, build record first, and each is
-		/// kept only if it produced content.
+		/// A null string attribute is left out. Child blocks are written in a fixed order, build
+		/// record first, and each is kept only if it produced content.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			System.Xml.XmlAttribute RequestIDAttr= parent.OwnerDocument.CreateAttribute("requestID");
-			RequestIDAttr.Value=_requestID.ToString();
-			parent.Attributes.Append(RequestIDAttr);
+			if (_requestID != null)
+			{
+				System.Xml.XmlAttribute RequestIDAttr= parent.OwnerDocument.CreateAttribute("requestID");
+				RequestIDAttr.Value=_requestID.ToString();
+				parent.Attributes.Append(RequestIDAttr);
+			}
 			System.Xml.XmlAttribute StatusCodeAttr= parent.OwnerDocument.CreateAttribute("statusCode");
 			StatusCodeAttr.Value=_statusCode.ToString();
 			parent.Attributes.Append(StatusCodeAttr);
-			System.Xml.XmlAttribute StatusSeverityAttr= parent.OwnerDocument.CreateAttribute("statusSeverity");
-			StatusSeverityAttr.Value=_statusSeverity.ToString();
-			parent.Attributes.Append(StatusSeverityAttr);
-			System.Xml.XmlAttribute StatusMessageAttr= parent.OwnerDocument.CreateAttribute("statusMessage");
-			StatusMessageAttr.Value=_statusMessage.ToString();
-			parent.Attributes.Append(StatusMessageAttr);
+			if (_statusSeverity != null)
+			{
+				System.Xml.XmlAttribute StatusSeverityAttr= parent.OwnerDocument.CreateAttribute("statusSeverity");
+				StatusSeverityAttr.Value=_statusSeverity.ToString();
+				parent.Attributes.Append(StatusSeverityAttr);
+			}
+			if (_statusMessage != null)
+			{
+				System.Xml.XmlAttribute StatusMessageAttr= parent.OwnerDocument.CreateAttribute("statusMessage");
+				StatusMessageAttr.Value=_statusMessage.ToString();
+				parent.Attributes.Append(StatusMessageAttr);
+			}
 			if (_buildAssemblyRet!=null)
 			{
 				XmlElement parentElement = parent.OwnerDocument.CreateElement("BuildAssemblyRet");

@@ -47,8 +47,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-      // Not null-checked; a filter from FromXml without MaxReturned or PendingStatus throws here.
-      if (_maxReturned.IsSet())
+      // A field left null by FromXml is skipped.
+      if (_maxReturned != null && _maxReturned.IsSet())
       {
         XmlElement element= parent.OwnerDocument.CreateElement("MaxReturned");
         string val=_maxReturned.ToXmlString();
@@ -63,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (parentElement.HasChildNodes) parent.AppendChild(parentElement);
       }
       if(_orrefNumberFilter!=null) _orrefNumberFilter.ToXml(parent);
-      if (_pendingStatus.IsSet())
+      if (_pendingStatus != null && _pendingStatus.IsSet())
       {
         XmlElement element= parent.OwnerDocument.CreateElement("PendingStatus");
         string val=_pendingStatus.ToXmlString();

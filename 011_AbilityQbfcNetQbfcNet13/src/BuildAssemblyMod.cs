@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // An explicitly set value wins. The useMacro branch below is taken only when no plain
             // value was set.
-            if(_txnID.IsSet())
+            if(_txnID != null && _txnID.IsSet())
             {
                 XmlElement TxnIDX= parent.OwnerDocument.CreateElement("TxnID");
                 string TxnIDXinnerText = _txnID.ToXmlString();
@@ -140,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(TxnIDX);
             }
-            else if(_txnID.IsSetUseMacro())
+            else if(_txnID != null && _txnID.IsSetUseMacro())
             {
                 XmlElement TxnIDX= parent.OwnerDocument.CreateElement("TxnID");
                 parent.AppendChild(TxnIDX);
@@ -150,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 TxnIDX.Attributes.Append(useMacro);
                 useMacro.Value=_txnID.GetValueUseMacro();
             }
-            if(_editSequence.IsSet())
+            if(_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement EditSequenceX= parent.OwnerDocument.CreateElement("EditSequence");
                 string EditSequenceXinnerText = _editSequence.ToXmlString();
@@ -189,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 _ORSerialLotNumber.ToXml(parent);
             }
-            if(_txnDate.IsSet())
+            if(_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement TxnDateX= parent.OwnerDocument.CreateElement("TxnDate");
                 string TxnDateXinnerText = _txnDate.ToXmlString();
@@ -199,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(TxnDateX);
             }
-            if(_refNumber.IsSet())
+            if(_refNumber != null && _refNumber.IsSet())
             {
                 XmlElement RefNumberX= parent.OwnerDocument.CreateElement("RefNumber");
                 string RefNumberXinnerText = _refNumber.ToXmlString();
@@ -209,7 +209,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(RefNumberX);
             }
-            if(_memo.IsSet())
+            if(_memo != null && _memo.IsSet())
             {
                 XmlElement MemoX= parent.OwnerDocument.CreateElement("Memo");
                 string MemoXinnerText = _memo.ToXmlString();
@@ -221,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // QuantityToBuild text comes from the wrapper's own formatting, so the number format
             // is decided there and not here.
-            if(_quantityToBuild.IsSet())
+            if(_quantityToBuild != null && _quantityToBuild.IsSet())
             {
                 XmlElement QuantityToBuildX= parent.OwnerDocument.CreateElement("QuantityToBuild");
                 string QuantityToBuildXinnerText = _quantityToBuild.ToXmlString();
@@ -231,7 +231,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(QuantityToBuildX);
             }
-            if(_markPendingIfRequired.IsSet())
+            if(_markPendingIfRequired != null && _markPendingIfRequired.IsSet())
             {
                 XmlElement MarkPendingIfRequiredX= parent.OwnerDocument.CreateElement("MarkPendingIfRequired");
                 string MarkPendingIfRequiredXinnerText = _markPendingIfRequired.ToXmlString();
@@ -241,7 +241,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(MarkPendingIfRequiredX);
             }
-            if(_removePending.IsSet())
+            if(_removePending != null && _removePending.IsSet())
             {
                 XmlElement RemovePendingX= parent.OwnerDocument.CreateElement("RemovePending");
                 string RemovePendingXinnerText = _removePending.ToXmlString();

@@ -67,9 +67,8 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (accountRef.HasChildNodes)
 					parent.AppendChild(accountRef);
 			}
-			// IsSet is called without a null check, so Memo or Amount missing on read makes this
-			// throw.
-			if (_memo.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo	 = parent.OwnerDocument.CreateElement("Memo");
 				string memoText = _memo.ToXmlString();
@@ -77,7 +76,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					memo.InnerText = memoText;
 				parent.AppendChild(memo);
 			}
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement amount	 = parent.OwnerDocument.CreateElement("Amount");
 				string amountText = _amount.ToXmlString();

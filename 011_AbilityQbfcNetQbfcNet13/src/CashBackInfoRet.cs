@@ -70,9 +70,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// <param name="parent">node that receives the elements</param>
 		internal void ToXml(XmlNode parent)
 		{
-			// No null check before IsSet: an instance read without TxnLineID, Memo or Amount
-			// throws here.
-			if (_txnLineID.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				XmlElement txnLineID	 = parent.OwnerDocument.CreateElement("TxnLineID");
 				string txnLineIDText = _txnLineID.ToXmlString();
@@ -88,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (accountRef.HasChildNodes)
 					parent.AppendChild(accountRef);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo	 = parent.OwnerDocument.CreateElement("Memo");
 				string memoText = _memo.ToXmlString();
@@ -96,7 +95,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					memo.InnerText = memoText;
 				parent.AppendChild(memo);
 			}
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement amount	 = parent.OwnerDocument.CreateElement("Amount");
 				string amountText = _amount.ToXmlString();

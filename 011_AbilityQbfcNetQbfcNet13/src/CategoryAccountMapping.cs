@@ -59,9 +59,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// <param name="parent">node that receives the elements</param>
 		internal void ToXml(XmlNode parent)
 		{
-			// IsSet without a null check throws for an instance read without MappingCategory or
-			// Threshold.
-			if (_mappingCategory.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_mappingCategory != null && _mappingCategory.IsSet())
 			{
 				XmlElement MappingCategory	 = parent.OwnerDocument.CreateElement("MappingCategory");
 				string MappingCategoryText = _mappingCategory.ToXmlString();
@@ -80,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					item.ToXml(accountRef);
 				}
 			}
-			if (_threshold.IsSet())
+			if (_threshold != null && _threshold.IsSet())
 			{
 				XmlElement threshold	 = parent.OwnerDocument.CreateElement("Threshold");
 				string thresholdText = _threshold.ToXmlString();

@@ -53,7 +53,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// a document, since OwnerDocument creates every element.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_mappingCategory.IsSet()) {
+            if (_mappingCategory != null && _mappingCategory.IsSet()) {
                 XmlElement MappingCategory = parent.OwnerDocument.CreateElement("MappingCategory");
                 string __MappingCategory = _mappingCategory.ToXmlString();
                 if (__MappingCategory != null) MappingCategory.InnerText = __MappingCategory;
@@ -72,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     el.ToXml(MappingAccount);
                 }
 
-            if (_threshold.IsSet()) {
+            if (_threshold != null && _threshold.IsSet()) {
                 XmlElement Threshold = parent.OwnerDocument.CreateElement("Threshold");
                 string __Threshold = _threshold.ToXmlString();
                 if (__Threshold != null) Threshold.InnerText = __Threshold;

@@ -275,9 +275,8 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            // Scalar fields are dereferenced without a null check, so this assumes the instance
-            // was built with init = true.
-            if (this._txnID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 // The element is created from parent.OwnerDocument, so parent must already belong
                 // to a document. A standalone document node has a null OwnerDocument and would
@@ -292,7 +291,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(newChild);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement element2 = parent.OwnerDocument.CreateElement("EditSequence");
                 string str2 = this._editSequence.ToXmlString();
@@ -315,7 +314,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element3);
                 }
             }
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 XmlElement element4 = parent.OwnerDocument.CreateElement("TxnDate");
                 string str3 = this._txnDate.ToXmlString();
@@ -325,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element4);
             }
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 XmlElement element5 = parent.OwnerDocument.CreateElement("RefNumber");
                 string str4 = this._refNumber.ToXmlString();
@@ -364,7 +363,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // The quantity, rate and amount wrappers format their own values through ToXmlString,
             // and this code copies the text unchanged.
-            if (this._quantity.IsSet())
+            if (this._quantity != null && this._quantity.IsSet())
             {
                 XmlElement element9 = parent.OwnerDocument.CreateElement("Quantity");
                 string str5 = this._quantity.ToXmlString();
@@ -374,7 +373,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element9);
             }
-            if (this._unitOfMeasure.IsSet())
+            if (this._unitOfMeasure != null && this._unitOfMeasure.IsSet())
             {
                 XmlElement element10 = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string str6 = this._unitOfMeasure.ToXmlString();
@@ -393,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element11);
                 }
             }
-            if (this._rate.IsSet())
+            if (this._rate != null && this._rate.IsSet())
             {
                 XmlElement element12 = parent.OwnerDocument.CreateElement("Rate");
                 string str7 = this._rate.ToXmlString();
@@ -405,7 +404,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // The enum wrapper supplies its own text through ToXmlString, so its accepted values
             // are defined by that type and not checked here.
-            if (this._optionForPriceRuleConflict.IsSet())
+            if (this._optionForPriceRuleConflict != null && this._optionForPriceRuleConflict.IsSet())
             {
                 XmlElement element13 = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
                 string str8 = this._optionForPriceRuleConflict.ToXmlString();
@@ -415,7 +414,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element13);
             }
-            if (this._amount.IsSet())
+            if (this._amount != null && this._amount.IsSet())
             {
                 XmlElement element14 = parent.OwnerDocument.CreateElement("Amount");
                 string str9 = this._amount.ToXmlString();
@@ -425,7 +424,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element14);
             }
-            if (this._desc.IsSet())
+            if (this._desc != null && this._desc.IsSet())
             {
                 XmlElement element15 = parent.OwnerDocument.CreateElement("Desc");
                 string str10 = this._desc.ToXmlString();
@@ -453,7 +452,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element17);
                 }
             }
-            if (this._billedDate.IsSet())
+            if (this._billedDate != null && this._billedDate.IsSet())
             {
                 XmlElement element18 = parent.OwnerDocument.CreateElement("BilledDate");
                 string str11 = this._billedDate.ToXmlString();
@@ -463,7 +462,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element18);
             }
-            if (this._dueDate.IsSet())
+            if (this._dueDate != null && this._dueDate.IsSet())
             {
                 XmlElement element19 = parent.OwnerDocument.CreateElement("DueDate");
                 string str12 = this._dueDate.ToXmlString();

@@ -95,26 +95,31 @@ namespace Ability.QbfcNet.QbfcNet13  {
 
 		#region ToFromXml
 		/// <summary>
-		/// All four status attributes are written unconditionally, so any still null throws a
-		/// NullReferenceException.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
 
-			var requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if(_requestID != null) {
+				var requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 
 			var statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
 
-			var statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
+			if(_statusSeverity != null) {
+				var statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
 
-			var statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if(_statusMessage != null) {
+				var statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 
 			if(_checkRet!=null){
 				var childElement = parent.OwnerDocument.CreateElement("CheckRet");

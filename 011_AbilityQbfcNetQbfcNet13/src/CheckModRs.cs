@@ -172,16 +172,18 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region IQBase
 		#region internal methods
 		/// <summary>
-		/// Writes the four status values as attributes first, then the child elements. Each
-		/// attribute value is produced with ToString, so all four fields must be set before this is
-		/// called.
+		/// Writes the four status values as attributes first, then the child elements. A null
+		/// string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			//requestID
-			XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttribute);
+			if(_requestID != null)
+			{
+				XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttribute);
+			}
 
 			//statusCode
 			XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
@@ -189,14 +191,20 @@ namespace Ability.QbfcNet.QbfcNet13
 			parent.Attributes.Append(statusCodeAttribute);
 
 			//statusSeverity
-			XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttribute);
+			if(_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttribute);
+			}
 
 			//statusMessage
-			XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttribute);
+			if(_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttribute);
+			}
 			//CheckRet
 			if(_checkRet!=null)
 			{

@@ -96,12 +96,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#endregion
        /// <summary>
-       /// Writes the status and iterator attributes, then one CheckRet element per list entry. The
-       /// string fields go through ToString, so any of them left null (e.g. an attribute absent
-       /// from the parsed response) throws here.
+       /// Writes the status and iterator attributes, then one CheckRet element per list entry. A
+       /// null string attribute is left out.
        /// </summary>
        internal void ToXml(System.Xml.XmlNode parent)
         {
+            if (_requestID != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -112,11 +112,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusSeverity != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusMessage != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();
@@ -132,6 +134,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _iteratorRemainingCount.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_iteratorID != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("iteratorID");
                 attr.Value = _iteratorID.ToString();

@@ -67,9 +67,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             {
                 var x = _name;
-                // IsSet is called without a null check, so this needs _name to exist; an object
-                // read by FromXml without a Name element leaves it null.
-                if (x.IsSet())
+                // A field left null by FromXml is skipped.
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("Name");
@@ -82,7 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var x = _isActive;
-                if (x.IsSet())
+                if (x != null && x.IsSet())
                 {
                     {
                         var y = parent.OwnerDocument.CreateElement("IsActive");

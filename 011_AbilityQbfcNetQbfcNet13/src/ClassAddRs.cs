@@ -94,11 +94,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#endregion
        /// <summary>
-       /// Same null rule as other responses: an absent requestID, statusSeverity or statusMessage
-       /// makes ToString throw.
+       /// A null string attribute is left out.
        /// </summary>
        internal void ToXml(System.Xml.XmlNode parent)
         {
+            if(_requestID != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -109,11 +109,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if(_statusSeverity != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if(_statusMessage != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();

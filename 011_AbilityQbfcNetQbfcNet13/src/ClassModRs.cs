@@ -90,11 +90,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#endregion
        /// <summary>
-       /// Null status strings make ToString throw, so a response parsed without those attributes
-       /// cannot be written back.
+       /// A null string attribute is left out.
        /// </summary>
        internal void ToXml(System.Xml.XmlNode parent)
         {
+            if(_requestID != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -105,11 +105,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if(_statusSeverity != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if(_statusMessage != null)
             {
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();

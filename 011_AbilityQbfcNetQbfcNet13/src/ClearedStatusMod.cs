@@ -37,7 +37,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			/// </summary>
 			internal void ToXml(System.Xml.XmlNode parent)
 			{
-				if (_txnID.IsSet())
+				if (_txnID != null && _txnID.IsSet())
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("TxnID");
 					string str = _txnID.ToXmlString();
@@ -46,7 +46,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				else if (_txnID.IsSetUseMacro())
+				else if (_txnID != null && _txnID.IsSetUseMacro())
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("TxnID");
 					parent.AppendChild(elemParent);
@@ -56,14 +56,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					elemParent.Attributes.Append(attr);
 					attr.Value = _txnID.GetValueUseMacro();
 				}
-				if (_txnLineID.IsSet())
+				if (_txnLineID != null && _txnLineID.IsSet())
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("TxnLineID");
 					string str = _txnLineID.ToXmlString();
 					if (str != null) elemParent.InnerText = str;
 					parent.AppendChild(elemParent);
 				}
-				else if (_txnLineID.IsSetUseMacro())
+				else if (_txnLineID != null && _txnLineID.IsSetUseMacro())
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("TxnLineID");
 					parent.AppendChild(elemParent);
@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elemParent.Attributes.Append(attr);
 					attr.Value = _txnLineID.GetValueUseMacro();
 				}
-				if (_clearedStatus.IsSet())
+				if (_clearedStatus != null && _clearedStatus.IsSet())
 				{
 					System.Xml.XmlElement elemParent = parent.OwnerDocument.CreateElement("ClearedStatus");
 					string str = _clearedStatus.ToXmlString();

@@ -46,23 +46,31 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			
 			/// <summary>
-			/// Every status field is dereferenced, so this needs an object whose string attributes
-			/// were all read from XML; a missing one throws.
+			/// A null string attribute is left out.
 			/// </summary>
 			internal void ToXml(System.Xml.XmlNode parent)
 			{
 				System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
-				attr.Value = _requestID.ToString();
-				parent.Attributes.Append(attr);
+				if (_requestID != null)
+				{
+					attr.Value = _requestID.ToString();
+					parent.Attributes.Append(attr);
+				}
 				attr = parent.OwnerDocument.CreateAttribute("statusCode");
 				attr.Value = _statusCode.ToString();
 				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-				attr.Value = _statusSeverity.ToString();
-				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusMessage");
-				attr.Value = _statusMessage.ToString();
-				parent.Attributes.Append(attr);
+				if (_statusSeverity != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+					attr.Value = _statusSeverity.ToString();
+					parent.Attributes.Append(attr);
+				}
+				if (_statusMessage != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusMessage");
+					attr.Value = _statusMessage.ToString();
+					parent.Attributes.Append(attr);
+				}
 			}
 			internal static global::Ability.QbfcNet.QbfcNet13.ClearedStatusModRs FromXml(System.Xml.XmlNode node)
 			{

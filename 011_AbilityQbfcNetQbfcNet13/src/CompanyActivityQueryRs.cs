@@ -47,23 +47,31 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			
 			/// <summary>
-			/// Status attributes come first, then the return object; a null status string throws at
-			/// its ToString call.
+			/// A null string attribute is left out.
 			/// </summary>
 			internal void ToXml(System.Xml.XmlNode parent)
 			{
 				System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
-				attr.Value = _requestID.ToString();
-				parent.Attributes.Append(attr);
+				if (_requestID != null)
+				{
+					attr.Value = _requestID.ToString();
+					parent.Attributes.Append(attr);
+				}
 				attr = parent.OwnerDocument.CreateAttribute("statusCode");
 				attr.Value = _statusCode.ToString();
 				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-				attr.Value = _statusSeverity.ToString();
-				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusMessage");
-				attr.Value = _statusMessage.ToString();
-				parent.Attributes.Append(attr);
+				if (_statusSeverity != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+					attr.Value = _statusSeverity.ToString();
+					parent.Attributes.Append(attr);
+				}
+				if (_statusMessage != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusMessage");
+					attr.Value = _statusMessage.ToString();
+					parent.Attributes.Append(attr);
+				}
 				if (_companyActivityRet is global::Ability.QbfcNet.QbfcNet13.CompanyActivityRet val)
 				{
 					System.Xml.XmlElement elemVal = parent.OwnerDocument.CreateElement("CompanyActivityRet");

@@ -16,9 +16,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		//
 		internal CompanyFileEvent( bool init )
 		{
-			// init false leaves all three fields null; ToXml calls IsSet on each without a null
-			// check, so an instance from FromXml lacking any of these elements throws when
-			// written.
+			// A field left null by FromXml is skipped.
 			if (false == init)
 			{
 				return;
@@ -80,7 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml( XmlNode parent )
 		{
 			// Only values marked as set are written, so an untouched field produces no element.
-			if (_companyFileEventOperation.IsSet())
+			if (_companyFileEventOperation != null && _companyFileEventOperation.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "CompanyFileEventOperation" ); 
 				String value = _companyFileEventOperation.ToXmlString();
@@ -92,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_isNewCompany.IsSet())
+			if (_isNewCompany != null && _isNewCompany.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "IsNewCompany" ); 
 				String value = _isNewCompany.ToXmlString();
@@ -103,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_isAutomaticLogin.IsSet())
+			if (_isAutomaticLogin != null && _isAutomaticLogin.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "IsAutomaticLogin" ); 
 				String value = _isAutomaticLogin.ToXmlString();

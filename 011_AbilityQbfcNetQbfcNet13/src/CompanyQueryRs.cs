@@ -42,23 +42,31 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			
 			/// <summary>
-			/// Each status string is dereferenced, so all four attributes must have been set; a
-			/// null one throws here.
+			/// A null string attribute is left out.
 			/// </summary>
 			internal void ToXml(System.Xml.XmlNode parent)
 			{
 				System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
-				attr.Value = _requestID.ToString();
-				parent.Attributes.Append(attr);
+				if (_requestID != null)
+				{
+					attr.Value = _requestID.ToString();
+					parent.Attributes.Append(attr);
+				}
 				attr = parent.OwnerDocument.CreateAttribute("statusCode");
 				attr.Value = _statusCode.ToString();
 				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-				attr.Value = _statusSeverity.ToString();
-				parent.Attributes.Append(attr);
-				attr = parent.OwnerDocument.CreateAttribute("statusMessage");
-				attr.Value = _statusMessage.ToString();
-				parent.Attributes.Append(attr);
+				if (_statusSeverity != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+					attr.Value = _statusSeverity.ToString();
+					parent.Attributes.Append(attr);
+				}
+				if (_statusMessage != null)
+				{
+					attr = parent.OwnerDocument.CreateAttribute("statusMessage");
+					attr.Value = _statusMessage.ToString();
+					parent.Attributes.Append(attr);
+				}
 				if (_companyRet is global::Ability.QbfcNet.QbfcNet13.CompanyRet val)
 				{
 					System.Xml.XmlElement elemVal = parent.OwnerDocument.CreateElement("CompanyRet");

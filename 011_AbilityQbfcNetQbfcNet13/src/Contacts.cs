@@ -72,31 +72,31 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// reference. Unset names produce no element.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_salutation.IsSet()) {
+            if (_salutation != null && _salutation.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("Salutation");
                 string val1 = _salutation.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_firstName.IsSet()) {
+            if (_firstName != null && _firstName.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("FirstName");
                 string val1 = _firstName.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_middleName.IsSet()) {
+            if (_middleName != null && _middleName.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("MiddleName");
                 string val1 = _middleName.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_lastName.IsSet()) {
+            if (_lastName != null && _lastName.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("LastName");
                 string val1 = _lastName.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;
                 parent.AppendChild(tmpElem);
             }
-            if (_jobTitle.IsSet()) {
+            if (_jobTitle != null && _jobTitle.IsSet()) {
                 XmlElement tmpElem = parent.OwnerDocument.CreateElement("JobTitle");
                 string val1 = _jobTitle.ToXmlString();
                 if (val1 != null) tmpElem.InnerText = val1;

@@ -121,10 +121,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
         // Methods
 
         internal void ToXml(XmlNode parent) {
-            // Calling IsSet() on a null field throws, so ToXml is only valid on objects built with
-            // init true or on parsed objects that had every element; fields are written in this
-            // fixed order, and reordering them changes the element order in the request.
-            if (_listID.IsSet() == true) {
+            // A field left null by FromXml is skipped. Fields are written in this fixed order, and
+            // reordering them changes the element order in the request.
+            if (_listID != null && _listID.IsSet() == true) {
                 XmlElement listIdElement =
                     parent.OwnerDocument.CreateElement(
                         "ListID");
@@ -138,7 +137,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(listIdElement);
             }
-            if (_editSequence.IsSet() == true) {
+            if (_editSequence != null && _editSequence.IsSet() == true) {
                 XmlElement editSequenceElement =
                     parent.OwnerDocument.CreateElement(
                         "EditSequence");
@@ -150,7 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(editSequenceElement);
             }
-            if (_salutation.IsSet() == true) {
+            if (_salutation != null && _salutation.IsSet() == true) {
                 XmlElement salutationElement =
                     parent.OwnerDocument.CreateElement(
                         "Salutation");
@@ -162,7 +161,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(salutationElement);
             }
-            if (_firstName.IsSet() == true) {
+            if (_firstName != null && _firstName.IsSet() == true) {
                 XmlElement firstNameElement =
                     parent.OwnerDocument.CreateElement(
                         "FirstName");
@@ -174,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(firstNameElement);
             }
-            if (_middleName.IsSet() == true) {
+            if (_middleName != null && _middleName.IsSet() == true) {
                 XmlElement middleNameElement =
                     parent.OwnerDocument.CreateElement(
                         "MiddleName");
@@ -186,7 +185,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(middleNameElement);
             }
-            if (_lastName.IsSet() == true) {
+            if (_lastName != null && _lastName.IsSet() == true) {
                 XmlElement lastNameElement =
                     parent.OwnerDocument.CreateElement(
                         "LastName");
@@ -198,7 +197,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(lastNameElement);
             }
-            if (_jobTitle.IsSet() == true) {
+            if (_jobTitle != null && _jobTitle.IsSet() == true) {
                 XmlElement jobTitleElement =
                     parent.OwnerDocument.CreateElement(
                         "JobTitle");

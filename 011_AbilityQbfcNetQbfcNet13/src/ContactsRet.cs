@@ -150,9 +150,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
         // Methods
 
         internal void ToXml(XmlNode parent) {
-            // Elements are written in this fixed order; a null scalar field throws here, so
-            // objects parsed from incomplete XML cannot be re-serialized as they are.
-            if (_listID.IsSet() == true) {
+            // Elements are written in this fixed order. A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet() == true) {
                 XmlElement listIdElement =
                     parent.OwnerDocument.CreateElement(
                         "ListID");
@@ -166,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(listIdElement);
             }
-            if (_timeCreated.IsSet() == true) {
+            if (_timeCreated != null && _timeCreated.IsSet() == true) {
                 XmlElement timeCreatedElement =
                     parent.OwnerDocument.CreateElement(
                         "TimeCreated");
@@ -178,7 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(timeCreatedElement);
             }
-            if (_timeModified.IsSet() == true) {
+            if (_timeModified != null && _timeModified.IsSet() == true) {
                 XmlElement timeModifiedElement =
                     parent.OwnerDocument.CreateElement(
                         "TimeModified");
@@ -190,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(timeModifiedElement);
             }
-            if (_editSequence.IsSet() == true) {
+            if (_editSequence != null && _editSequence.IsSet() == true) {
                 XmlElement editSequenceElement =
                     parent.OwnerDocument.CreateElement(
                         "EditSequence");
@@ -202,7 +201,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(editSequenceElement);
             }
-            if (_contact.IsSet() == true) {
+            if (_contact != null && _contact.IsSet() == true) {
                 XmlElement contactElement =
                     parent.OwnerDocument.CreateElement(
                         "Contact");
@@ -214,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(contactElement);
             }
-            if (_salutation.IsSet() == true) {
+            if (_salutation != null && _salutation.IsSet() == true) {
                 XmlElement salutationElement =
                     parent.OwnerDocument.CreateElement(
                         "Salutation");
@@ -226,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(salutationElement);
             }
-            if (_firstName.IsSet() == true) {
+            if (_firstName != null && _firstName.IsSet() == true) {
                 XmlElement firstNameElement =
                     parent.OwnerDocument.CreateElement(
                         "FirstName");
@@ -238,7 +237,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(firstNameElement);
             }
-            if (_middleName.IsSet() == true) {
+            if (_middleName != null && _middleName.IsSet() == true) {
                 XmlElement middleNameElement =
                     parent.OwnerDocument.CreateElement(
                         "MiddleName");
@@ -250,7 +249,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(middleNameElement);
             }
-            if (_lastName.IsSet() == true) {
+            if (_lastName != null && _lastName.IsSet() == true) {
                 XmlElement lastNameElement =
                     parent.OwnerDocument.CreateElement(
                         "LastName");
@@ -262,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 
                 parent.AppendChild(lastNameElement);
             }
-            if (_jobTitle.IsSet() == true) {
+            if (_jobTitle != null && _jobTitle.IsSet() == true) {
                 XmlElement jobTitleElement =
                     parent.OwnerDocument.CreateElement(
                         "JobTitle");

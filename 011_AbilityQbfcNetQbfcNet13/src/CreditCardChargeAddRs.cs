@@ -89,29 +89,37 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
     /// <summary>
-    /// Writes the four status attributes first and then the child elements. A field that is still
-    /// null makes its ToString call throw, so an instance read from XML without one of these string
-    /// attributes cannot be written back.
+    /// Writes the four status attributes first and then the child elements. A null string
+    /// attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
       // attributes
 
-      XmlAttribute nodeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      nodeRequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(nodeRequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute nodeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        nodeRequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(nodeRequestID);
+      }
 
       XmlAttribute nodeStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       nodeStatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(nodeStatusCode);
 
-      XmlAttribute nodeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      nodeStatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(nodeStatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute nodeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        nodeStatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(nodeStatusSeverity);
+      }
 
-      XmlAttribute nodeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      nodeStatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(nodeStatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute nodeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        nodeStatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(nodeStatusMessage);
+      }
 
       // elements
 

@@ -136,7 +136,7 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(XmlNode parent)
     {
       // elements
-      if (_txnID.IsSet())
+      if (_txnID != null && _txnID.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("TxnID");
         // When IsSet is true but the value converts to null, an empty element is still appended.
@@ -144,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13
           child.InnerText = txnID;
         parent.AppendChild(child);
       }
-      if (_editSequence.IsSet())
+      if (_editSequence != null && _editSequence.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
         if (_editSequence.ToXmlString() is var editSequence and not null)
@@ -165,28 +165,28 @@ namespace Ability.QbfcNet.QbfcNet13
         payeeEntityRef.ToXml(childElement);
         if (childElement.HasChildNodes) parent.AppendChild(childElement);
       }
-      if (_txnDate.IsSet())
+      if (_txnDate != null && _txnDate.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("TxnDate");
         if (_txnDate.ToXmlString() is var txnDate and not null)
           child.InnerText = txnDate;
         parent.AppendChild(child);
       }
-      if (_refNumber.IsSet())
+      if (_refNumber != null && _refNumber.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("RefNumber");
         if (_refNumber.ToXmlString() is var refNumber and not null)
           child.InnerText = refNumber;
         parent.AppendChild(child);
       }
-      if (_memo.IsSet())
+      if (_memo != null && _memo.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("Memo");
         if (_memo.ToXmlString() is var memo and not null)
           child.InnerText = memo;
         parent.AppendChild(child);
       }
-      if (_isTaxIncluded.IsSet())
+      if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("IsTaxIncluded");
         if (_isTaxIncluded.ToXmlString() is var isTaxIncluded and not null)
@@ -199,14 +199,14 @@ namespace Ability.QbfcNet.QbfcNet13
         salesTaxCodeRef.ToXml(childElement);
         if (childElement.HasChildNodes) parent.AppendChild(childElement);
       }
-      if (_exchangeRate.IsSet())
+      if (_exchangeRate != null && _exchangeRate.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("ExchangeRate");
         if (_exchangeRate.ToXmlString() is var exchangeRate and not null)
           child.InnerText = exchangeRate;
         parent.AppendChild(child);
       }
-      if (_clearExpenseLines.IsSet())
+      if (_clearExpenseLines != null && _clearExpenseLines.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("ClearExpenseLines");
         if (_clearExpenseLines.ToXmlString() is var clearExpenseLines and not null)
@@ -222,7 +222,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(childElement);
           nodeExpenseLineMod.ToXml(childElement);
         }
-      if (_clearItemLines.IsSet())
+      if (_clearItemLines != null && _clearItemLines.IsSet())
       {
         XmlElement child = parent.OwnerDocument.CreateElement("ClearItemLines");
         if (_clearItemLines.ToXmlString() is var clearItemLines and not null)

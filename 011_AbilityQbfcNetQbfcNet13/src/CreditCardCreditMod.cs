@@ -197,10 +197,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			#region TxnID
-			// IsSet() is called without a null check, so this throws when the object came from
-			// FromXml and the XML had no TxnID element; the same holds for every scalar region
-			// below.
-			if(this._txnID.IsSet())
+			// A field left null by FromXml is skipped.
+			if(this._txnID != null && this._txnID.IsSet())
 			{
 				System.Xml.XmlElement __TxnIDElement = parent.OwnerDocument.CreateElement("TxnID");
 				string __TxnIDValue = this._txnID.ToXmlString();
@@ -214,7 +212,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region EditSequence
-			if(this._editSequence.IsSet())
+			if(this._editSequence != null && this._editSequence.IsSet())
 			{
 				System.Xml.XmlElement __EditSequenceElement = parent.OwnerDocument.CreateElement("EditSequence");
 				string __EditSequenceValue = this._editSequence.ToXmlString();
@@ -250,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region TxnDate
-			if(this._txnDate.IsSet())
+			if(this._txnDate != null && this._txnDate.IsSet())
 			{
 				System.Xml.XmlElement __TxnDateElement = parent.OwnerDocument.CreateElement("TxnDate");
 				string __TxnDateValue = this._txnDate.ToXmlString();
@@ -262,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region RefNumber
-			if(this._refNumber.IsSet())
+			if(this._refNumber != null && this._refNumber.IsSet())
 			{
 				System.Xml.XmlElement __RefNumberElement = parent.OwnerDocument.CreateElement("RefNumber");
 				string __RefNumberValue = this._refNumber.ToXmlString();
@@ -274,7 +272,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region Memo
-			if(this._memo.IsSet())
+			if(this._memo != null && this._memo.IsSet())
 			{
 				System.Xml.XmlElement __MemoElement = parent.OwnerDocument.CreateElement("Memo");
 				string __MemoValue = this._memo.ToXmlString();
@@ -286,7 +284,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region IsTaxIncluded
-			if(this._isTaxIncluded.IsSet())
+			if(this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
 			{
 				System.Xml.XmlElement __IsTaxIncludedElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string __IsTaxIncludedValue = this._isTaxIncluded.ToXmlString();
@@ -309,7 +307,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region ExchangeRate
-			if(this._exchangeRate.IsSet())
+			if(this._exchangeRate != null && this._exchangeRate.IsSet())
 			{
 				System.Xml.XmlElement __ExchangeRateElement = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string __ExchangeRateValue = this._exchangeRate.ToXmlString();
@@ -321,7 +319,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region ClearExpenseLines
-			if(this._clearExpenseLines.IsSet())
+			if(this._clearExpenseLines != null && this._clearExpenseLines.IsSet())
 			{
 				System.Xml.XmlElement __ClearExpenseLinesElement = parent.OwnerDocument.CreateElement("ClearExpenseLines");
 				string __ClearExpenseLinesValue = this._clearExpenseLines.ToXmlString();
@@ -348,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			#endregion
 			#region ClearItemLines
-			if(this._clearItemLines.IsSet())
+			if(this._clearItemLines != null && this._clearItemLines.IsSet())
 			{
 				System.Xml.XmlElement __ClearItemLinesElement = parent.OwnerDocument.CreateElement("ClearItemLines");
 				string __ClearItemLinesValue = this._clearItemLines.ToXmlString();

@@ -203,7 +203,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			//TxnID : QBIDType
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnID");
 				string val = _txnID.ToXmlString();
@@ -215,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//TimeCreated : QBDateTimeType
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TimeCreated");
 				string val = _timeCreated.ToXmlString();
@@ -225,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//TimeModified : QBDateTimeType
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TimeModified");
 				string val = _timeModified.ToXmlString();
@@ -235,7 +235,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//EditSequence : QBStringType
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("EditSequence");
 				string val = _editSequence.ToXmlString();
@@ -245,7 +245,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//TxnNumber : QBIntType
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnNumber");
 				string val = _txnNumber.ToXmlString();
@@ -275,7 +275,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//TxnDate : QBDateType
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnDate");
 				string val = _txnDate.ToXmlString();
@@ -285,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//Amount : QBAmountType
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Amount");
 				string val = _amount.ToXmlString();
@@ -304,7 +304,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//ExchangeRate : QBFloatType
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string val = _exchangeRate.ToXmlString();
@@ -314,7 +314,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//AmountInHomeCurrency : QBAmountType
-			if (_amountInHomeCurrency.IsSet())
+			if (_amountInHomeCurrency != null && _amountInHomeCurrency.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("AmountInHomeCurrency");
 				string val = _amountInHomeCurrency.ToXmlString();
@@ -324,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//RefNumber : QBStringType
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("RefNumber");
 				string val = _refNumber.ToXmlString();
@@ -334,7 +334,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//Memo : QBStringType
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Memo");
 				string val = _memo.ToXmlString();
@@ -344,7 +344,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//IsTaxIncluded : QBBoolType
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string val = _isTaxIncluded.ToXmlString();
@@ -363,7 +363,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//ExternalGUID : QBGUIDType
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string val = _externalGUID.ToXmlString();

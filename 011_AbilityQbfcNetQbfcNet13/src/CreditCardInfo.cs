@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			//CreditCardNumber : QBStringType
-			if (_creditCardNumber.IsSet())
+			if (_creditCardNumber != null && _creditCardNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("CreditCardNumber");
 				string val = _creditCardNumber.ToXmlString();
@@ -98,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//ExpirationMonth : QBIntType
-			if (_expirationMonth.IsSet())
+			if (_expirationMonth != null && _expirationMonth.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExpirationMonth");
 				string val = _expirationMonth.ToXmlString();
@@ -108,7 +108,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//ExpirationYear : QBIntType
-			if (_expirationYear.IsSet())
+			if (_expirationYear != null && _expirationYear.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExpirationYear");
 				string val = _expirationYear.ToXmlString();
@@ -118,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//NameOnCard : QBStringType
-			if (_nameOnCard.IsSet())
+			if (_nameOnCard != null && _nameOnCard.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("NameOnCard");
 				string val = _nameOnCard.ToXmlString();
@@ -128,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//CreditCardAddress : QBStringType
-			if (_creditCardAddress.IsSet())
+			if (_creditCardAddress != null && _creditCardAddress.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("CreditCardAddress");
 				string val = _creditCardAddress.ToXmlString();
@@ -138,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//CreditCardPostalCode : QBStringType
-			if (_creditCardPostalCode.IsSet())
+			if (_creditCardPostalCode != null && _creditCardPostalCode.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("CreditCardPostalCode");
 				string val = _creditCardPostalCode.ToXmlString();

@@ -67,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// empty one.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_creditCardNumber.IsSet()) {
+			if (_creditCardNumber != null && _creditCardNumber.IsSet()) {
 				// The element is created from parent.OwnerDocument, so parent must belong to a
 				// document, otherwise OwnerDocument is null.
 				XmlElement node = parent.OwnerDocument.CreateElement("CreditCardNumber");
@@ -77,49 +77,49 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_expirationMonth.IsSet()) {
+			if (_expirationMonth != null && _expirationMonth.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ExpirationMonth");
 				string s = _expirationMonth.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_expirationYear.IsSet()) {
+			if (_expirationYear != null && _expirationYear.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ExpirationYear");
 				string s = _expirationYear.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_nameOnCard.IsSet()) {
+			if (_nameOnCard != null && _nameOnCard.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("NameOnCard");
 				string s = _nameOnCard.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_creditCardAddress.IsSet()) {
+			if (_creditCardAddress != null && _creditCardAddress.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CreditCardAddress");
 				string s = _creditCardAddress.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_creditCardPostalCode.IsSet()) {
+			if (_creditCardPostalCode != null && _creditCardPostalCode.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CreditCardPostalCode");
 				string s = _creditCardPostalCode.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_commercialCardCode.IsSet()) {
+			if (_commercialCardCode != null && _commercialCardCode.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CommercialCardCode");
 				string s = _commercialCardCode.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_transactionMode.IsSet()) {
+			if (_transactionMode != null && _transactionMode.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("TransactionMode");
 				string s = _transactionMode.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_creditCardTxnType.IsSet()) {
+			if (_creditCardTxnType != null && _creditCardTxnType.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CreditCardTxnType");
 				string s = _creditCardTxnType.ToXmlString();
 				if (s != null) node.InnerText = s;

@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// field that is not set leaves no element behind.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_resultCode.IsSet()) {
+			if (_resultCode != null && _resultCode.IsSet()) {
 				// Elements come from parent.OwnerDocument, so parent must be attached to a
 				// document.
 				XmlElement node = parent.OwnerDocument.CreateElement("ResultCode");
@@ -95,67 +95,67 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_resultMessage.IsSet()) {
+			if (_resultMessage != null && _resultMessage.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ResultMessage");
 				string s = _resultMessage.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_creditCardTransID.IsSet()) {
+			if (_creditCardTransID != null && _creditCardTransID.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CreditCardTransID");
 				string s = _creditCardTransID.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_merchantAccountNumber.IsSet()) {
+			if (_merchantAccountNumber != null && _merchantAccountNumber.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("MerchantAccountNumber");
 				string s = _merchantAccountNumber.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_authorizationCode.IsSet()) {
+			if (_authorizationCode != null && _authorizationCode.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("AuthorizationCode");
 				string s = _authorizationCode.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_avsstreet.IsSet()) {
+			if (_avsstreet != null && _avsstreet.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("AVSStreet");
 				string s = _avsstreet.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_avszip.IsSet()) {
+			if (_avszip != null && _avszip.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("AVSZip");
 				string s = _avszip.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_cardSecurityCodeMatch.IsSet()) {
+			if (_cardSecurityCodeMatch != null && _cardSecurityCodeMatch.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("CardSecurityCodeMatch");
 				string s = _cardSecurityCodeMatch.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_reconBatchID.IsSet()) {
+			if (_reconBatchID != null && _reconBatchID.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ReconBatchID");
 				string s = _reconBatchID.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_paymentGroupingCode.IsSet()) {
+			if (_paymentGroupingCode != null && _paymentGroupingCode.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("PaymentGroupingCode");
 				string s = _paymentGroupingCode.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_paymentStatus.IsSet()) {
+			if (_paymentStatus != null && _paymentStatus.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("PaymentStatus");
 				string s = _paymentStatus.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_txnAuthorizationTime.IsSet()) {
+			if (_txnAuthorizationTime != null && _txnAuthorizationTime.IsSet()) {
 				// The date-time text comes from the holder's own ToXmlString, so its format is
 				// decided there and not in this method.
 				XmlElement node = parent.OwnerDocument.CreateElement("TxnAuthorizationTime");
@@ -163,13 +163,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_txnAuthorizationStamp.IsSet()) {
+			if (_txnAuthorizationStamp != null && _txnAuthorizationStamp.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("TxnAuthorizationStamp");
 				string s = _txnAuthorizationStamp.ToXmlString();
 				if (s != null) node.InnerText = s;
 				parent.AppendChild(node);
 			}
-			if (_clientTransID.IsSet()) {
+			if (_clientTransID != null && _clientTransID.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ClientTransID");
 				string s = _clientTransID.ToXmlString();
 				if (s != null) node.InnerText = s;

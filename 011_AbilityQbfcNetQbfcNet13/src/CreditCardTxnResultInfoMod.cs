@@ -305,7 +305,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// and so on through ClientTransID. Moving a block changes where its element appears
 			// among the parent's children. A field that was never set writes no element at all, so
 			// an absent element and an unset value look the same to the reader.
-			if (_resultCode.IsSet()) 
+			if (_resultCode != null && _resultCode.IsSet()) 
 			{ 
 				// The element is created from the parent's OwnerDocument because a node from
 				// another XmlDocument cannot be appended here. This requires parent to belong to a
@@ -317,28 +317,28 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (xmlResultCode != null) elemResultCode.InnerText = xmlResultCode;
 				parent.AppendChild(elemResultCode);
 			}
-			if (_resultMessage.IsSet()) 
+			if (_resultMessage != null && _resultMessage.IsSet()) 
 			{ 
 				XmlElement elemResultMessage = parent.OwnerDocument.CreateElement("ResultMessage");
 				string xmlResultMessage = _resultMessage.ToXmlString();
 				if (xmlResultMessage != null) elemResultMessage.InnerText = xmlResultMessage;
 				parent.AppendChild(elemResultMessage);
 			}
-			if (_creditCardTransID.IsSet()) 
+			if (_creditCardTransID != null && _creditCardTransID.IsSet()) 
 			{ 
 				XmlElement elemCreditCardTransID = parent.OwnerDocument.CreateElement("CreditCardTransID");
 				string xmlCreditCardTransID = _creditCardTransID.ToXmlString();
 				if (xmlCreditCardTransID != null) elemCreditCardTransID.InnerText = xmlCreditCardTransID;
 				parent.AppendChild(elemCreditCardTransID);
 			}
-			if (_merchantAccountNumber.IsSet()) 
+			if (_merchantAccountNumber != null && _merchantAccountNumber.IsSet()) 
 			{ 
 				XmlElement elemMerchantAccountNumber = parent.OwnerDocument.CreateElement("MerchantAccountNumber");
 				string xmlMerchantAccountNumber = _merchantAccountNumber.ToXmlString();
 				if (xmlMerchantAccountNumber != null) elemMerchantAccountNumber.InnerText = xmlMerchantAccountNumber;
 				parent.AppendChild(elemMerchantAccountNumber);
 			}
-			if (_authorizationCode.IsSet()) 
+			if (_authorizationCode != null && _authorizationCode.IsSet()) 
 			{ 
 				XmlElement elemAuthorizationCode = parent.OwnerDocument.CreateElement("AuthorizationCode");
 				string xmlAuthorizationCode = _authorizationCode.ToXmlString();
@@ -347,42 +347,42 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// The three enum-typed fields (AVSStreet, AVSZip, CardSecurityCodeMatch) write
 			// whatever text their ToXmlString gives. No check against allowed values is made here.
-			if (_avsstreet.IsSet()) 
+			if (_avsstreet != null && _avsstreet.IsSet()) 
 			{ 
 				XmlElement elemAVSStreet = parent.OwnerDocument.CreateElement("AVSStreet");
 				string xmlAVSStreet = _avsstreet.ToXmlString();
 				if (xmlAVSStreet != null) elemAVSStreet.InnerText = xmlAVSStreet;
 				parent.AppendChild(elemAVSStreet);
 			}
-			if (_avszip.IsSet()) 
+			if (_avszip != null && _avszip.IsSet()) 
 			{ 
 				XmlElement elemAVSZip = parent.OwnerDocument.CreateElement("AVSZip");
 				string xmlAVSZip = _avszip.ToXmlString();
 				if (xmlAVSZip != null) elemAVSZip.InnerText = xmlAVSZip;
 				parent.AppendChild(elemAVSZip);
 			}
-			if (_cardSecurityCodeMatch.IsSet()) 
+			if (_cardSecurityCodeMatch != null && _cardSecurityCodeMatch.IsSet()) 
 			{ 
 				XmlElement elemCardSecurityCodeMatch = parent.OwnerDocument.CreateElement("CardSecurityCodeMatch");
 				string xmlCardSecurityCodeMatch = _cardSecurityCodeMatch.ToXmlString();
 				if (xmlCardSecurityCodeMatch != null) elemCardSecurityCodeMatch.InnerText = xmlCardSecurityCodeMatch;
 				parent.AppendChild(elemCardSecurityCodeMatch);
 			}
-			if (_reconBatchID.IsSet()) 
+			if (_reconBatchID != null && _reconBatchID.IsSet()) 
 			{ 
 				XmlElement elemReconBatchID = parent.OwnerDocument.CreateElement("ReconBatchID");
 				string xmlReconBatchID = _reconBatchID.ToXmlString();
 				if (xmlReconBatchID != null) elemReconBatchID.InnerText = xmlReconBatchID;
 				parent.AppendChild(elemReconBatchID);
 			}
-			if (_paymentGroupingCode.IsSet()) 
+			if (_paymentGroupingCode != null && _paymentGroupingCode.IsSet()) 
 			{ 
 				XmlElement elemPaymentGroupingCode = parent.OwnerDocument.CreateElement("PaymentGroupingCode");
 				string xmlPaymentGroupingCode = _paymentGroupingCode.ToXmlString();
 				if (xmlPaymentGroupingCode != null) elemPaymentGroupingCode.InnerText = xmlPaymentGroupingCode;
 				parent.AppendChild(elemPaymentGroupingCode);
 			}
-			if (_paymentStatus.IsSet()) 
+			if (_paymentStatus != null && _paymentStatus.IsSet()) 
 			{ 
 				XmlElement elemPaymentStatus = parent.OwnerDocument.CreateElement("PaymentStatus");
 				string xmlPaymentStatus = _paymentStatus.ToXmlString();
@@ -391,21 +391,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// TxnAuthorizationTime is written from the wrapper's own date-time text.
 			// TxnAuthorizationStamp is a separate integer and is not derived from it.
-			if (_txnAuthorizationTime.IsSet()) 
+			if (_txnAuthorizationTime != null && _txnAuthorizationTime.IsSet()) 
 			{ 
 				XmlElement elemTxnAuthorizationTime = parent.OwnerDocument.CreateElement("TxnAuthorizationTime");
 				string xmlTxnAuthorizationTime = _txnAuthorizationTime.ToXmlString();
 				if (xmlTxnAuthorizationTime != null) elemTxnAuthorizationTime.InnerText = xmlTxnAuthorizationTime;
 				parent.AppendChild(elemTxnAuthorizationTime);
 			}
-			if (_txnAuthorizationStamp.IsSet()) 
+			if (_txnAuthorizationStamp != null && _txnAuthorizationStamp.IsSet()) 
 			{ 
 				XmlElement elemTxnAuthorizationStamp = parent.OwnerDocument.CreateElement("TxnAuthorizationStamp");
 				string xmlTxnAuthorizationStamp = _txnAuthorizationStamp.ToXmlString();
 				if (xmlTxnAuthorizationStamp != null) elemTxnAuthorizationStamp.InnerText = xmlTxnAuthorizationStamp;
 				parent.AppendChild(elemTxnAuthorizationStamp);
 			}
-			if (_clientTransID.IsSet()) 
+			if (_clientTransID != null && _clientTransID.IsSet()) 
 			{ 
 				XmlElement elemClientTransID = parent.OwnerDocument.CreateElement("ClientTransID");
 				string xmlClientTransID = _clientTransID.ToXmlString();

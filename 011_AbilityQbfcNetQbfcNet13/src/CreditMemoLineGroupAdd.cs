@@ -117,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// A scalar that is not set produces no tag at all, which keeps unset values out of the
 			// request.
-			if( _desc.IsSet() )
+			if( _desc != null && _desc.IsSet() )
 			{
 				XmlElement xmlDesc = parent.OwnerDocument.CreateElement( "Desc" );
 				string tempDesc = _desc.ToXmlString();
@@ -126,21 +126,21 @@ namespace Ability.QbfcNet.QbfcNet13
 				if( tempDesc != null ) xmlDesc.InnerText = tempDesc;
 				parent.AppendChild( xmlDesc );
 			}
-			if( _quantity.IsSet() )
+			if( _quantity != null && _quantity.IsSet() )
 			{
 				XmlElement xmlQuantity = parent.OwnerDocument.CreateElement( "Quantity" );
 				string tempQuantity = _quantity.ToXmlString();
 				if( tempQuantity != null ) xmlQuantity.InnerText = tempQuantity;
 				parent.AppendChild( xmlQuantity );
 			}
-			if( _unitOfMeasure.IsSet() )
+			if( _unitOfMeasure != null && _unitOfMeasure.IsSet() )
 			{
 				XmlElement xmlUnitOfMeasure = parent.OwnerDocument.CreateElement( "UnitOfMeasure" );
 				string tempUnitOfMeasure = _unitOfMeasure.ToXmlString();
 				if( tempUnitOfMeasure != null ) xmlUnitOfMeasure.InnerText = tempUnitOfMeasure;
 				parent.AppendChild( xmlUnitOfMeasure );
 			}
-			if( _serviceDate.IsSet() )
+			if( _serviceDate != null && _serviceDate.IsSet() )
 			{
 				XmlElement xmlServiceDate = parent.OwnerDocument.CreateElement( "ServiceDate" );
 				string tempServiceDate = _serviceDate.ToXmlString();

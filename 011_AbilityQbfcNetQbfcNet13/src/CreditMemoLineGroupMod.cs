@@ -94,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// TxnLineID comes first so the line being changed is named before any of the new
 			// values.
-			if( _txnLineID.IsSet() )
+			if( _txnLineID != null && _txnLineID.IsSet() )
 			{
 				XmlElement xmlTxnLineID = parent.OwnerDocument.CreateElement( "TxnLineID" );
 				string tempTxnLineID = _txnLineID.ToXmlString();
@@ -110,14 +110,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(xmlItemGroupRef.HasChildNodes)
 					parent.AppendChild( xmlItemGroupRef );
 			}
-			if( _quantity.IsSet() )
+			if( _quantity != null && _quantity.IsSet() )
 			{
 				XmlElement xmlQuantity = parent.OwnerDocument.CreateElement( "Quantity" );
 				string tempQuantity = _quantity.ToXmlString();
 				if( tempQuantity != null ) xmlQuantity.InnerText = tempQuantity;
 				parent.AppendChild( xmlQuantity );
 			}
-			if( _unitOfMeasure.IsSet() )
+			if( _unitOfMeasure != null && _unitOfMeasure.IsSet() )
 			{
 				XmlElement xmlUnitOfMeasure = parent.OwnerDocument.CreateElement( "UnitOfMeasure" );
 				string tempUnitOfMeasure = _unitOfMeasure.ToXmlString();

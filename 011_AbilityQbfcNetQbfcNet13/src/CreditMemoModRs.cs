@@ -93,28 +93,34 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Writes the four status attributes without checking for null. If requestID,
-		/// statusSeverity or statusMessage was never read, the ToString call throws
-		/// NullReferenceException, so only serialize instances that were parsed with those
-		/// attributes present.
+		/// Writes the four status attributes. A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute _attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			_attributeRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(_attributeRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute _attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				_attributeRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(_attributeRequestID);
+			}
 
 			XmlAttribute _attributeStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			_attributeStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(_attributeStatusCode);
 
-			XmlAttribute _attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			_attributeStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(_attributeStatusSeverity);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute _attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				_attributeStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(_attributeStatusSeverity);
+			}
 
-			XmlAttribute _attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			_attributeStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(_attributeStatusMessage);
+			if (_statusMessage != null)
+			{
+				XmlAttribute _attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				_attributeStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(_attributeStatusMessage);
+			}
 
 			CreditMemoRet creditMemoRet;
 			if ((creditMemoRet = _creditMemoRet) != null)

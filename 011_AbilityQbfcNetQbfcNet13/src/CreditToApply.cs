@@ -116,7 +116,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (this._txnID.IsSet())
+      if (this._txnID != null && this._txnID.IsSet())
       {
         XmlElement txnIDNode = parent.OwnerDocument.CreateElement("TxnID");
         string txnIDValue = this._txnID.ToXmlString();
@@ -125,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13
           txnIDNode.InnerText = txnIDValue;
         parent.AppendChild(txnIDNode);
       }
-      if (this._txnType.IsSet())
+      if (this._txnType != null && this._txnType.IsSet())
       {
         XmlElement txnTypeNode = parent.OwnerDocument.CreateElement("TxnType");
         string txnTypeValue = this._txnType.ToXmlString();
@@ -144,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (apaccountRefNode.HasChildNodes)
           parent.AppendChild(apaccountRefNode);
       }
-      if (this._txnDate.IsSet())
+      if (this._txnDate != null && this._txnDate.IsSet())
       {
         XmlElement txnDateNode = parent.OwnerDocument.CreateElement("TxnDate");
         string txnDateValue = this._txnDate.ToXmlString();
@@ -152,7 +152,7 @@ namespace Ability.QbfcNet.QbfcNet13
           txnDateNode.InnerText = txnDateValue;
         parent.AppendChild(txnDateNode);
       }
-      if (this._refNumber.IsSet())
+      if (this._refNumber != null && this._refNumber.IsSet())
       {
         XmlElement refNumberNode = parent.OwnerDocument.CreateElement("RefNumber");
         string refNumberValue = this._refNumber.ToXmlString();
@@ -160,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
           refNumberNode.InnerText = refNumberValue;
         parent.AppendChild(refNumberNode);
       }
-      if (this._creditRemaining.IsSet())
+      if (this._creditRemaining != null && this._creditRemaining.IsSet())
       {
         XmlElement creditRemainingNode = parent.OwnerDocument.CreateElement("CreditRemaining");
         string creditRemainingValue = this._creditRemaining.ToXmlString();
@@ -177,7 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (currencyRefNode.HasChildNodes)
           parent.AppendChild(currencyRefNode);
       }
-      if (this._exchangeRate.IsSet())
+      if (this._exchangeRate != null && this._exchangeRate.IsSet())
       {
         XmlElement exchangeRateNode = parent.OwnerDocument.CreateElement("ExchangeRate");
         string exchangeRateValue = this._exchangeRate.ToXmlString();
@@ -185,7 +185,7 @@ namespace Ability.QbfcNet.QbfcNet13
           exchangeRateNode.InnerText = exchangeRateValue;
         parent.AppendChild(exchangeRateNode);
       }
-      if (this._creditRemainingInHomeCurrency.IsSet())
+      if (this._creditRemainingInHomeCurrency != null && this._creditRemainingInHomeCurrency.IsSet())
       {
         XmlElement creditRemainingInHomeCurrencyNode = parent.OwnerDocument.CreateElement("CreditRemainingInHomeCurrency");
         string creditRemainingInHomeCurrencyValue = this._creditRemainingInHomeCurrency.ToXmlString();

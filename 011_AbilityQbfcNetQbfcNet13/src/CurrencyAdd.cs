@@ -63,9 +63,8 @@ public class CurrencyAdd : ICurrencyAdd
     //methods
     internal void ToXml(XmlNode parent)
     {
-        // These value checks have no null guard. A FromXml result missing one of these elements
-        // throws here when written back.
-        if(_name.IsSet())
+        // A field left null by FromXml is skipped.
+        if(_name != null && _name.IsSet())
         {
             XmlElement tempName  = parent.OwnerDocument.CreateElement("Name");
 			string tempNameStr   = _name.ToXmlString();
@@ -75,7 +74,7 @@ public class CurrencyAdd : ICurrencyAdd
             }
             parent.AppendChild(tempName);
         }
-        if(_isActive.IsSet())
+        if(_isActive != null && _isActive.IsSet())
         {
             XmlElement tempIsActive  = parent.OwnerDocument.CreateElement("IsActive");
 			string tempIsActiveStr   = _isActive.ToXmlString();
@@ -85,7 +84,7 @@ public class CurrencyAdd : ICurrencyAdd
             }
             parent.AppendChild(tempIsActive);
         }
-        if(_currencyCode.IsSet())
+        if(_currencyCode != null && _currencyCode.IsSet())
         {
             XmlElement tempCurrencyCode  = parent.OwnerDocument.CreateElement("CurrencyCode");
 			string tempCurrencyCodeStr   = _currencyCode.ToXmlString();

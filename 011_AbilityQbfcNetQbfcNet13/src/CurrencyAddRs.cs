@@ -89,18 +89,27 @@ public class CurrencyAddRs : ICurrencyAddRs
     //methods
     internal void ToXml(XmlNode parent)
     {
-        XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-        tempRequestID.Value = _requestID.ToString();
-        parent.Attributes.Append(tempRequestID);
+        if(_requestID != null)
+        {
+            XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+            tempRequestID.Value = _requestID.ToString();
+            parent.Attributes.Append(tempRequestID);
+        }
         XmlAttribute tempStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
         tempStatusCode.Value = _statusCode.ToString();
         parent.Attributes.Append(tempStatusCode);
-        XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-        tempStatusSeverity.Value = _statusSeverity.ToString();
-        parent.Attributes.Append(tempStatusSeverity);
-        XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-        tempStatusMessage.Value = _statusMessage.ToString();
-        parent.Attributes.Append(tempStatusMessage);
+        if(_statusSeverity != null)
+        {
+            XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+            tempStatusSeverity.Value = _statusSeverity.ToString();
+            parent.Attributes.Append(tempStatusSeverity);
+        }
+        if(_statusMessage != null)
+        {
+            XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+            tempStatusMessage.Value = _statusMessage.ToString();
+            parent.Attributes.Append(tempStatusMessage);
+        }
         CurrencyRet tempCurrencyRet = _currencyRet; 
         if(tempCurrencyRet != null)        
         {

@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (this._thousandSeparator.IsSet())
+      if (this._thousandSeparator != null && this._thousandSeparator.IsSet())
       {
         XmlElement thousandSeparatorNode = parent.OwnerDocument.CreateElement("ThousandSeparator");
         string thousandSeparatorValue = this._thousandSeparator.ToXmlString();
@@ -79,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13
           thousandSeparatorNode.InnerText = thousandSeparatorValue;
         parent.AppendChild(thousandSeparatorNode);
       }
-      if (this._thousandSeparatorGrouping.IsSet())
+      if (this._thousandSeparatorGrouping != null && this._thousandSeparatorGrouping.IsSet())
       {
         XmlElement thousandSeparatorGroupingNode = parent.OwnerDocument.CreateElement("ThousandSeparatorGrouping");
         string thousandSeparatorGroupingValue = this._thousandSeparatorGrouping.ToXmlString();
@@ -87,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
           thousandSeparatorGroupingNode.InnerText = thousandSeparatorGroupingValue;
         parent.AppendChild(thousandSeparatorGroupingNode);
       }
-      if (this._decimalPlaces.IsSet())
+      if (this._decimalPlaces != null && this._decimalPlaces.IsSet())
       {
         XmlElement decimalPlacesNode = parent.OwnerDocument.CreateElement("DecimalPlaces");
         string decimalPlacesValue = this._decimalPlaces.ToXmlString();
@@ -95,7 +95,7 @@ namespace Ability.QbfcNet.QbfcNet13
           decimalPlacesNode.InnerText = decimalPlacesValue;
         parent.AppendChild(decimalPlacesNode);
       }
-      if (this._decimalSeparator.IsSet())
+      if (this._decimalSeparator != null && this._decimalSeparator.IsSet())
       {
         XmlElement decimalSeparatorNode = parent.OwnerDocument.CreateElement("DecimalSeparator");
         string decimalSeparatorValue = this._decimalSeparator.ToXmlString();

@@ -77,7 +77,7 @@ public class CurrencyMod : ICurrencyMod
     //methods
     internal void ToXml(XmlNode parent)
     {
-        if(_listID.IsSet())
+        if(_listID != null && _listID.IsSet())
         {
             XmlElement tempListID  = parent.OwnerDocument.CreateElement("ListID");
 			string tempListIDStr   = _listID.ToXmlString();
@@ -87,7 +87,7 @@ public class CurrencyMod : ICurrencyMod
             }
             parent.AppendChild(tempListID);
         }
-        if(_editSequence.IsSet())
+        if(_editSequence != null && _editSequence.IsSet())
         {
             XmlElement tempEditSequence  = parent.OwnerDocument.CreateElement("EditSequence");
 			string tempEditSequenceStr   = _editSequence.ToXmlString();
@@ -97,7 +97,7 @@ public class CurrencyMod : ICurrencyMod
             }
             parent.AppendChild(tempEditSequence);
         }
-        if(_name.IsSet())
+        if(_name != null && _name.IsSet())
         {
             XmlElement tempName  = parent.OwnerDocument.CreateElement("Name");
 			string tempNameStr   = _name.ToXmlString();
@@ -107,7 +107,7 @@ public class CurrencyMod : ICurrencyMod
             }
             parent.AppendChild(tempName);
         }
-        if(_isActive.IsSet())
+        if(_isActive != null && _isActive.IsSet())
         {
             XmlElement tempIsActive  = parent.OwnerDocument.CreateElement("IsActive");
 			string tempIsActiveStr   = _isActive.ToXmlString();
@@ -117,7 +117,7 @@ public class CurrencyMod : ICurrencyMod
             }
             parent.AppendChild(tempIsActive);
         }
-        if(_currencyCode.IsSet())
+        if(_currencyCode != null && _currencyCode.IsSet())
         {
             XmlElement tempCurrencyCode  = parent.OwnerDocument.CreateElement("CurrencyCode");
 			string tempCurrencyCodeStr   = _currencyCode.ToXmlString();

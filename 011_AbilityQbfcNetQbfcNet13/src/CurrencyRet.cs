@@ -130,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (this._listID.IsSet())
+      if (this._listID != null && this._listID.IsSet())
       {
         XmlElement listIDNode = parent.OwnerDocument.CreateElement("ListID");
         string listIDValue = this._listID.ToXmlString();
@@ -138,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
           listIDNode.InnerText = listIDValue;
         parent.AppendChild(listIDNode);
       }
-      if (this._timeCreated.IsSet())
+      if (this._timeCreated != null && this._timeCreated.IsSet())
       {
         XmlElement timeCreatedNode = parent.OwnerDocument.CreateElement("TimeCreated");
         string timeCreatedValue = this._timeCreated.ToXmlString();
@@ -146,7 +146,7 @@ namespace Ability.QbfcNet.QbfcNet13
           timeCreatedNode.InnerText = timeCreatedValue;
         parent.AppendChild(timeCreatedNode);
       }
-      if (this._timeModified.IsSet())
+      if (this._timeModified != null && this._timeModified.IsSet())
       {
         XmlElement timeModifiedNode = parent.OwnerDocument.CreateElement("TimeModified");
         string timeModifiedValue = this._timeModified.ToXmlString();
@@ -154,7 +154,7 @@ namespace Ability.QbfcNet.QbfcNet13
           timeModifiedNode.InnerText = timeModifiedValue;
         parent.AppendChild(timeModifiedNode);
       }
-      if (this._editSequence.IsSet())
+      if (this._editSequence != null && this._editSequence.IsSet())
       {
         XmlElement editSequenceNode = parent.OwnerDocument.CreateElement("EditSequence");
         string editSequenceValue = this._editSequence.ToXmlString();
@@ -162,7 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
           editSequenceNode.InnerText = editSequenceValue;
         parent.AppendChild(editSequenceNode);
       }
-      if (this._name.IsSet())
+      if (this._name != null && this._name.IsSet())
       {
         XmlElement nameNode = parent.OwnerDocument.CreateElement("Name");
         string nameValue = this._name.ToXmlString();
@@ -170,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
           nameNode.InnerText = nameValue;
         parent.AppendChild(nameNode);
       }
-      if (this._isActive.IsSet())
+      if (this._isActive != null && this._isActive.IsSet())
       {
         XmlElement isActiveNode = parent.OwnerDocument.CreateElement("IsActive");
         string isActiveValue = this._isActive.ToXmlString();
@@ -178,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
           isActiveNode.InnerText = isActiveValue;
         parent.AppendChild(isActiveNode);
       }
-      if (this._currencyCode.IsSet())
+      if (this._currencyCode != null && this._currencyCode.IsSet())
       {
         XmlElement currencyCodeNode = parent.OwnerDocument.CreateElement("CurrencyCode");
         string currencyCodeValue = this._currencyCode.ToXmlString();
@@ -196,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (currencyFormatNode.HasChildNodes)
           parent.AppendChild(currencyFormatNode);
       }
-      if (this._isUserDefinedCurrency.IsSet())
+      if (this._isUserDefinedCurrency != null && this._isUserDefinedCurrency.IsSet())
       {
         XmlElement isUserDefinedCurrencyNode = parent.OwnerDocument.CreateElement("IsUserDefinedCurrency");
         string isUserDefinedCurrencyValue = this._isUserDefinedCurrency.ToXmlString();
@@ -204,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
           isUserDefinedCurrencyNode.InnerText = isUserDefinedCurrencyValue;
         parent.AppendChild(isUserDefinedCurrencyNode);
       }
-      if (this._exchangeRate.IsSet())
+      if (this._exchangeRate != null && this._exchangeRate.IsSet())
       {
         XmlElement exchangeRateNode = parent.OwnerDocument.CreateElement("ExchangeRate");
         string exchangeRateValue = this._exchangeRate.ToXmlString();
@@ -212,7 +212,7 @@ namespace Ability.QbfcNet.QbfcNet13
           exchangeRateNode.InnerText = exchangeRateValue;
         parent.AppendChild(exchangeRateNode);
       }
-      if (this._asOfDate.IsSet())
+      if (this._asOfDate != null && this._asOfDate.IsSet())
       {
         XmlElement asOfDateNode = parent.OwnerDocument.CreateElement("AsOfDate");
         string asOfDateValue = this._asOfDate.ToXmlString();

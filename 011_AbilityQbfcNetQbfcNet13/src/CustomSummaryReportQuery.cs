@@ -217,10 +217,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			// IsSet is called directly on the scalar fields, so ToXml expects an instance built
-			// with init true. On one built by FromXml, a field whose element was absent is still
-			// null here.
-			if (_customSummaryReportType.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_customSummaryReportType != null && _customSummaryReportType.IsSet())
 			{
 				XmlElement customSummaryReportTypeNode = parent.OwnerDocument.CreateElement("CustomSummaryReportType");
 				{
@@ -234,7 +232,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(customSummaryReportTypeNode);
 			}
-			if (_displayReport.IsSet())
+			if (_displayReport != null && _displayReport.IsSet())
 			{
 				XmlElement displayReportNode = parent.OwnerDocument.CreateElement("DisplayReport");
 				{
@@ -327,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					obj.ToXml(parent);
 				}
 			}
-			if (_reportDetailLevelFilter.IsSet())
+			if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet())
 			{
 				XmlElement reportDetailLevelFilterNode = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
 				{
@@ -339,7 +337,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(reportDetailLevelFilterNode);
 			}
-			if (_reportPostingStatusFilter.IsSet())
+			if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet())
 			{
 				XmlElement reportPostingStatusFilterNode = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
 				{
@@ -351,7 +349,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(reportPostingStatusFilterNode);
 			}
-			if (_summarizeColumnsBy.IsSet())
+			if (_summarizeColumnsBy != null && _summarizeColumnsBy.IsSet())
 			{
 				XmlElement summarizeColumnsByNode = parent.OwnerDocument.CreateElement("SummarizeColumnsBy");
 				{
@@ -363,7 +361,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(summarizeColumnsByNode);
 			}
-			if (_summarizeRowsBy.IsSet())
+			if (_summarizeRowsBy != null && _summarizeRowsBy.IsSet())
 			{
 				XmlElement summarizeRowsByNode = parent.OwnerDocument.CreateElement("SummarizeRowsBy");
 				{
@@ -375,7 +373,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(summarizeRowsByNode);
 			}
-			if (_includeSubcolumns.IsSet())
+			if (_includeSubcolumns != null && _includeSubcolumns.IsSet())
 			{
 				XmlElement includeSubcolumnsNode = parent.OwnerDocument.CreateElement("IncludeSubcolumns");
 				{
@@ -387,7 +385,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(includeSubcolumnsNode);
 			}
-			if (_reportCalendar.IsSet())
+			if (_reportCalendar != null && _reportCalendar.IsSet())
 			{
 				XmlElement reportCalendarNode = parent.OwnerDocument.CreateElement("ReportCalendar");
 				{
@@ -399,7 +397,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(reportCalendarNode);
 			}
-			if (_returnRows.IsSet())
+			if (_returnRows != null && _returnRows.IsSet())
 			{
 				XmlElement returnRowsNode = parent.OwnerDocument.CreateElement("ReturnRows");
 				{
@@ -411,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(returnRowsNode);
 			}
-			if (_returnColumns.IsSet())
+			if (_returnColumns != null && _returnColumns.IsSet())
 			{
 				XmlElement returnColumnsNode = parent.OwnerDocument.CreateElement("ReturnColumns");
 				{
@@ -423,7 +421,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(returnColumnsNode);
 			}
-			if (_reportBasis.IsSet())
+			if (_reportBasis != null && _reportBasis.IsSet())
 			{
 				XmlElement reportBasisNode = parent.OwnerDocument.CreateElement("ReportBasis");
 				{

@@ -1155,7 +1155,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     // A scalar field is written only when IsSet is true. If ToXmlString returns
                     // null, the element is still appended but left empty, so a set-but-null value
                     // shows up as an empty tag rather than being dropped.
-                    if(this._name.IsSet()) {
+                    if(this._name != null && this._name.IsSet()) {
                         XmlElement elemName = parent.OwnerDocument.CreateElement("Name");
                         string name = this._name.ToXmlString();
                         if(name != null)
@@ -1165,7 +1165,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Name
             
                 #region Element IsActive
-                    if(this._isActive.IsSet()) {
+                    if(this._isActive != null && this._isActive.IsSet()) {
                         XmlElement elemIsActive = parent.OwnerDocument.CreateElement("IsActive");
                         string isActive = this._isActive.ToXmlString();
                         if(isActive != null)
@@ -1200,7 +1200,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element ParentRef
             
                 #region Element CompanyName
-                    if(this._companyName.IsSet()) {
+                    if(this._companyName != null && this._companyName.IsSet()) {
                         XmlElement elemCompanyName = parent.OwnerDocument.CreateElement("CompanyName");
                         string companyName = this._companyName.ToXmlString();
                         if(companyName != null)
@@ -1210,7 +1210,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element CompanyName
             
                 #region Element Salutation
-                    if(this._salutation.IsSet()) {
+                    if(this._salutation != null && this._salutation.IsSet()) {
                         XmlElement elemSalutation = parent.OwnerDocument.CreateElement("Salutation");
                         string salutation = this._salutation.ToXmlString();
                         if(salutation != null)
@@ -1220,7 +1220,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Salutation
             
                 #region Element FirstName
-                    if(this._firstName.IsSet()) {
+                    if(this._firstName != null && this._firstName.IsSet()) {
                         XmlElement elemFirstName = parent.OwnerDocument.CreateElement("FirstName");
                         string firstName = this._firstName.ToXmlString();
                         if(firstName != null)
@@ -1230,7 +1230,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element FirstName
             
                 #region Element MiddleName
-                    if(this._middleName.IsSet()) {
+                    if(this._middleName != null && this._middleName.IsSet()) {
                         XmlElement elemMiddleName = parent.OwnerDocument.CreateElement("MiddleName");
                         string middleName = this._middleName.ToXmlString();
                         if(middleName != null)
@@ -1240,7 +1240,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element MiddleName
             
                 #region Element LastName
-                    if(this._lastName.IsSet()) {
+                    if(this._lastName != null && this._lastName.IsSet()) {
                         XmlElement elemLastName = parent.OwnerDocument.CreateElement("LastName");
                         string lastName = this._lastName.ToXmlString();
                         if(lastName != null)
@@ -1250,7 +1250,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element LastName
             
                 #region Element Suffix
-                    if(this._suffix.IsSet()) {
+                    if(this._suffix != null && this._suffix.IsSet()) {
                         XmlElement elemSuffix = parent.OwnerDocument.CreateElement("Suffix");
                         string suffix = this._suffix.ToXmlString();
                         if(suffix != null)
@@ -1260,7 +1260,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Suffix
             
                 #region Element JobTitle
-                    if(this._jobTitle.IsSet()) {
+                    if(this._jobTitle != null && this._jobTitle.IsSet()) {
                         XmlElement elemJobTitle = parent.OwnerDocument.CreateElement("JobTitle");
                         string jobTitle = this._jobTitle.ToXmlString();
                         if(jobTitle != null)
@@ -1308,7 +1308,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element ShipToAddress
             
                 #region Element PrintAs
-                    if(this._printAs.IsSet()) {
+                    if(this._printAs != null && this._printAs.IsSet()) {
                         XmlElement elemPrintAs = parent.OwnerDocument.CreateElement("PrintAs");
                         string printAs = this._printAs.ToXmlString();
                         if(printAs != null)
@@ -1318,7 +1318,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element PrintAs
             
                 #region Element Phone
-                    if(this._phone.IsSet()) {
+                    if(this._phone != null && this._phone.IsSet()) {
                         XmlElement elemPhone = parent.OwnerDocument.CreateElement("Phone");
                         string phone = this._phone.ToXmlString();
                         if(phone != null)
@@ -1328,7 +1328,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Phone
             
                 #region Element Mobile
-                    if(this._mobile.IsSet()) {
+                    if(this._mobile != null && this._mobile.IsSet()) {
                         XmlElement elemMobile = parent.OwnerDocument.CreateElement("Mobile");
                         string mobile = this._mobile.ToXmlString();
                         if(mobile != null)
@@ -1338,7 +1338,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Mobile
             
                 #region Element Pager
-                    if(this._pager.IsSet()) {
+                    if(this._pager != null && this._pager.IsSet()) {
                         XmlElement elemPager = parent.OwnerDocument.CreateElement("Pager");
                         string pager = this._pager.ToXmlString();
                         if(pager != null)
@@ -1348,7 +1348,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Pager
             
                 #region Element AltPhone
-                    if(this._altPhone.IsSet()) {
+                    if(this._altPhone != null && this._altPhone.IsSet()) {
                         XmlElement elemAltPhone = parent.OwnerDocument.CreateElement("AltPhone");
                         string altPhone = this._altPhone.ToXmlString();
                         if(altPhone != null)
@@ -1358,7 +1358,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element AltPhone
             
                 #region Element Fax
-                    if(this._fax.IsSet()) {
+                    if(this._fax != null && this._fax.IsSet()) {
                         XmlElement elemFax = parent.OwnerDocument.CreateElement("Fax");
                         string fax = this._fax.ToXmlString();
                         if(fax != null)
@@ -1368,7 +1368,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Fax
             
                 #region Element Email
-                    if(this._email.IsSet()) {
+                    if(this._email != null && this._email.IsSet()) {
                         XmlElement elemEmail = parent.OwnerDocument.CreateElement("Email");
                         string email = this._email.ToXmlString();
                         if(email != null)
@@ -1378,7 +1378,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Email
             
                 #region Element Cc
-                    if(this._Cc.IsSet()) {
+                    if(this._Cc != null && this._Cc.IsSet()) {
                         XmlElement elemCc = parent.OwnerDocument.CreateElement("Cc");
                         string Cc = this._Cc.ToXmlString();
                         if(Cc != null)
@@ -1388,7 +1388,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Cc
             
                 #region Element Contact
-                    if(this._contact.IsSet()) {
+                    if(this._contact != null && this._contact.IsSet()) {
                         XmlElement elemContact = parent.OwnerDocument.CreateElement("Contact");
                         string contact = this._contact.ToXmlString();
                         if(contact != null)
@@ -1398,7 +1398,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element Contact
             
                 #region Element AltContact
-                    if(this._altContact.IsSet()) {
+                    if(this._altContact != null && this._altContact.IsSet()) {
                         XmlElement elemAltContact = parent.OwnerDocument.CreateElement("AltContact");
                         string altContact = this._altContact.ToXmlString();
                         if(altContact != null)
@@ -1466,7 +1466,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #region Element OpenBalance
                     // Amounts and dates are written as whatever text their wrapper's ToXmlString
                     // produces. No formatting happens here.
-                    if(this._openBalance.IsSet()) {
+                    if(this._openBalance != null && this._openBalance.IsSet()) {
                         XmlElement elemOpenBalance = parent.OwnerDocument.CreateElement("OpenBalance");
                         string openBalance = this._openBalance.ToXmlString();
                         if(openBalance != null)
@@ -1476,7 +1476,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element OpenBalance
             
                 #region Element OpenBalanceDate
-                    if(this._openBalanceDate.IsSet()) {
+                    if(this._openBalanceDate != null && this._openBalanceDate.IsSet()) {
                         XmlElement elemOpenBalanceDate = parent.OwnerDocument.CreateElement("OpenBalanceDate");
                         string openBalanceDate = this._openBalanceDate.ToXmlString();
                         if(openBalanceDate != null)
@@ -1506,7 +1506,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element ItemSalesTaxRef
             
                 #region Element SalesTaxCountry
-                    if(this._salesTaxCountry.IsSet()) {
+                    if(this._salesTaxCountry != null && this._salesTaxCountry.IsSet()) {
                         XmlElement elemSalesTaxCountry = parent.OwnerDocument.CreateElement("SalesTaxCountry");
                         string salesTaxCountry = this._salesTaxCountry.ToXmlString();
                         if(salesTaxCountry != null)
@@ -1516,7 +1516,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element SalesTaxCountry
             
                 #region Element ResaleNumber
-                    if(this._resaleNumber.IsSet()) {
+                    if(this._resaleNumber != null && this._resaleNumber.IsSet()) {
                         XmlElement elemResaleNumber = parent.OwnerDocument.CreateElement("ResaleNumber");
                         string resaleNumber = this._resaleNumber.ToXmlString();
                         if(resaleNumber != null)
@@ -1526,7 +1526,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element ResaleNumber
             
                 #region Element AccountNumber
-                    if(this._accountNumber.IsSet()) {
+                    if(this._accountNumber != null && this._accountNumber.IsSet()) {
                         XmlElement elemAccountNumber = parent.OwnerDocument.CreateElement("AccountNumber");
                         string accountNumber = this._accountNumber.ToXmlString();
                         if(accountNumber != null)
@@ -1536,7 +1536,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element AccountNumber
             
                 #region Element CreditLimit
-                    if(this._creditLimit.IsSet()) {
+                    if(this._creditLimit != null && this._creditLimit.IsSet()) {
                         XmlElement elemCreditLimit = parent.OwnerDocument.CreateElement("CreditLimit");
                         string creditLimit = this._creditLimit.ToXmlString();
                         if(creditLimit != null)
@@ -1568,7 +1568,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element CreditCardInfo
             
                 #region Element JobStatus
-                    if(this._jobStatus.IsSet()) {
+                    if(this._jobStatus != null && this._jobStatus.IsSet()) {
                         XmlElement elemJobStatus = parent.OwnerDocument.CreateElement("JobStatus");
                         string jobStatus = this._jobStatus.ToXmlString();
                         if(jobStatus != null)
@@ -1578,7 +1578,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element JobStatus
             
                 #region Element JobStartDate
-                    if(this._jobStartDate.IsSet()) {
+                    if(this._jobStartDate != null && this._jobStartDate.IsSet()) {
                         XmlElement elemJobStartDate = parent.OwnerDocument.CreateElement("JobStartDate");
                         string jobStartDate = this._jobStartDate.ToXmlString();
                         if(jobStartDate != null)
@@ -1588,7 +1588,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element JobStartDate
             
                 #region Element JobProjectedEndDate
-                    if(this._jobProjectedEndDate.IsSet()) {
+                    if(this._jobProjectedEndDate != null && this._jobProjectedEndDate.IsSet()) {
                         XmlElement elemJobProjectedEndDate = parent.OwnerDocument.CreateElement("JobProjectedEndDate");
                         string jobProjectedEndDate = this._jobProjectedEndDate.ToXmlString();
                         if(jobProjectedEndDate != null)
@@ -1598,7 +1598,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element JobProjectedEndDate
             
                 #region Element JobEndDate
-                    if(this._jobEndDate.IsSet()) {
+                    if(this._jobEndDate != null && this._jobEndDate.IsSet()) {
                         XmlElement elemJobEndDate = parent.OwnerDocument.CreateElement("JobEndDate");
                         string jobEndDate = this._jobEndDate.ToXmlString();
                         if(jobEndDate != null)
@@ -1608,7 +1608,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element JobEndDate
             
                 #region Element JobDesc
-                    if(this._jobDesc.IsSet()) {
+                    if(this._jobDesc != null && this._jobDesc.IsSet()) {
                         XmlElement elemJobDesc = parent.OwnerDocument.CreateElement("JobDesc");
                         string jobDesc = this._jobDesc.ToXmlString();
                         if(jobDesc != null)
@@ -1628,7 +1628,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element JobTypeRef
             
                 #region Element Notes
-                    if(this._notes.IsSet()) {
+                    if(this._notes != null && this._notes.IsSet()) {
                         XmlElement elemNotes = parent.OwnerDocument.CreateElement("Notes");
                         string notes = this._notes.ToXmlString();
                         if(notes != null)
@@ -1652,7 +1652,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element AdditionalNotes
             
                 #region Element IsStatementWithParent
-                    if(this._isStatementWithParent.IsSet()) {
+                    if(this._isStatementWithParent != null && this._isStatementWithParent.IsSet()) {
                         XmlElement elemIsStatementWithParent = parent.OwnerDocument.CreateElement("IsStatementWithParent");
                         string isStatementWithParent = this._isStatementWithParent.ToXmlString();
                         if(isStatementWithParent != null)
@@ -1662,7 +1662,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element IsStatementWithParent
             
                 #region Element DeliveryMethod
-                    if(this._deliveryMethod.IsSet()) {
+                    if(this._deliveryMethod != null && this._deliveryMethod.IsSet()) {
                         XmlElement elemDeliveryMethod = parent.OwnerDocument.CreateElement("DeliveryMethod");
                         string deliveryMethod = this._deliveryMethod.ToXmlString();
                         if(deliveryMethod != null)
@@ -1672,7 +1672,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element DeliveryMethod
             
                 #region Element PreferredDeliveryMethod
-                    if(this._preferredDeliveryMethod.IsSet()) {
+                    if(this._preferredDeliveryMethod != null && this._preferredDeliveryMethod.IsSet()) {
                         XmlElement elemPreferredDeliveryMethod = parent.OwnerDocument.CreateElement("PreferredDeliveryMethod");
                         string preferredDeliveryMethod = this._preferredDeliveryMethod.ToXmlString();
                         if(preferredDeliveryMethod != null)
@@ -1692,7 +1692,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element PriceLevelRef
             
                 #region Element ExternalGUID
-                    if(this._externalGUID.IsSet()) {
+                    if(this._externalGUID != null && this._externalGUID.IsSet()) {
                         XmlElement elemExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                         string externalGUID = this._externalGUID.ToXmlString();
                         if(externalGUID != null)
@@ -1702,7 +1702,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 #endregion Element ExternalGUID
             
                 #region Element TaxRegistrationNumber
-                    if(this._taxRegistrationNumber.IsSet()) {
+                    if(this._taxRegistrationNumber != null && this._taxRegistrationNumber.IsSet()) {
                         XmlElement elemTaxRegistrationNumber = parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
                         string taxRegistrationNumber = this._taxRegistrationNumber.ToXmlString();
                         if(taxRegistrationNumber != null)

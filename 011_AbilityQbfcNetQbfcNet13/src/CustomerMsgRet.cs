@@ -67,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // Only fields marked as set are written, and they are written in a fixed order:
             // ListID, TimeCreated, TimeModified, EditSequence, Name, IsActive. This matches the
             // order FromXml reads them and the order of the properties.
-            if (_listID.IsSet()) {
+            if (_listID != null && _listID.IsSet()) {
                 // OwnerDocument is null when parent is itself an XmlDocument, so parent must be an
                 // element inside a document.
                 XmlElement elem = parent.OwnerDocument.CreateElement("ListID");
@@ -78,35 +78,35 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(elem);
             }
 
-            if (_timeCreated.IsSet()) {
+            if (_timeCreated != null && _timeCreated.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TimeCreated");
                 String txt = _timeCreated.ToXmlString();
                 if (txt != null) elem.InnerText = txt;
                 parent.AppendChild(elem);
             }
 
-            if (_timeModified.IsSet()) {
+            if (_timeModified != null && _timeModified.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TimeModified");
                 String txt = _timeModified.ToXmlString();
                 if (txt != null) elem.InnerText = txt;
                 parent.AppendChild(elem);
             }
 
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
                 String txt = _editSequence.ToXmlString();
                 if (txt != null) elem.InnerText = txt;
                 parent.AppendChild(elem);
             }
 
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Name");
                 String txt = _name.ToXmlString();
                 if (txt != null) elem.InnerText = txt;
                 parent.AppendChild(elem);
             }
 
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
                 String txt = _isActive.ToXmlString();
                 if (txt != null) elem.InnerText = txt;
@@ -117,8 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// <summary>Reads an instance of CustomerMsgRet from the given XmlNode. This method is for internal use only.</summary>
         internal static CustomerMsgRet FromXml(XmlNode node) {
             // Passing false leaves every field null, so a field stays null when its element is
-            // absent from the reply. ToXml calls IsSet on each field without a null check, so
-            // calling it on an instance built here with a missing element would throw.
+            // absent from the reply. A field left null by FromXml is skipped.
             CustomerMsgRet ret = new CustomerMsgRet(false);
             XmlNode elem;
 

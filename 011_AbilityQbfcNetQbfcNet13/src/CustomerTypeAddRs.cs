@@ -77,25 +77,30 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
     /// <summary>
-    /// All four status attributes are always written; ToString on a null requestID, severity or
-    /// message throws, so a response built with FromXml needs all of them present.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      System.Xml.XmlAttribute attrib_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-      attrib_requestID.Value = _requestID.ToString();
-      parent.Attributes.Append(attrib_requestID);
+      if (_requestID != null) {
+        System.Xml.XmlAttribute attrib_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+        attrib_requestID.Value = _requestID.ToString();
+        parent.Attributes.Append(attrib_requestID);
+      }
       
       System.Xml.XmlAttribute attrib_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       attrib_statusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(attrib_statusCode);
       
-      System.Xml.XmlAttribute attrib_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      attrib_statusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(attrib_statusSeverity);
+      if (_statusSeverity != null) {
+        System.Xml.XmlAttribute attrib_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        attrib_statusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(attrib_statusSeverity);
+      }
       
-      System.Xml.XmlAttribute attrib_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      attrib_statusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(attrib_statusMessage);
+      if (_statusMessage != null) {
+        System.Xml.XmlAttribute attrib_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        attrib_statusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(attrib_statusMessage);
+      }
 
 
       // Child elements are appended only when their own ToXml produced content.

@@ -120,49 +120,48 @@ using System.Xml.Serialization;
         
          /// <summary>
          /// Appends the set fields as child elements in a fixed order: ListID, TimeCreated,
-         /// TimeModified, EditSequence, Name, FullName, IsActive, ParentRef, Sublevel. Every field
-         /// except ParentRef is read through IsSet without a null check, so ToXml relies on those
-         /// wrappers existing.
+         /// TimeModified, EditSequence, Name, FullName, IsActive, ParentRef, Sublevel. A field
+         /// left null by FromXml is skipped.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_listID.IsSet()){
+            if(_listID != null && _listID.IsSet()){
                 XmlElement myListID = parent.OwnerDocument.CreateElement("ListID");
                 string my_ListID = _listID.ToXmlString();
                 // A null string from ToXmlString leaves the element empty rather than skipping it.
                 if(my_ListID!=null){myListID.InnerText = my_ListID;}
                 parent.AppendChild(myListID);
             }
-            if(_timeCreated.IsSet()){
+            if(_timeCreated != null && _timeCreated.IsSet()){
                 XmlElement myTimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 string my_TimeCreated = _timeCreated.ToXmlString();
                 if(my_TimeCreated!=null){myTimeCreated.InnerText = my_TimeCreated;}
                 parent.AppendChild(myTimeCreated);
             }
-            if(_timeModified.IsSet()){
+            if(_timeModified != null && _timeModified.IsSet()){
                 XmlElement myTimeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 string my_TimeModified = _timeModified.ToXmlString();
                 if(my_TimeModified!=null){myTimeModified.InnerText = my_TimeModified;}
                 parent.AppendChild(myTimeModified);
             }
-            if(_editSequence.IsSet()){
+            if(_editSequence != null && _editSequence.IsSet()){
                 XmlElement myEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string my_EditSequence = _editSequence.ToXmlString();
                 if(my_EditSequence!=null){myEditSequence.InnerText = my_EditSequence;}
                 parent.AppendChild(myEditSequence);
             }
-            if(_name.IsSet()){
+            if(_name != null && _name.IsSet()){
                 XmlElement myName = parent.OwnerDocument.CreateElement("Name");
                 string my_Name = _name.ToXmlString();
                 if(my_Name!=null){myName.InnerText = my_Name;}
                 parent.AppendChild(myName);
             }
-            if(_fullName.IsSet()){
+            if(_fullName != null && _fullName.IsSet()){
                 XmlElement myFullName = parent.OwnerDocument.CreateElement("FullName");
                 string my_FullName = _fullName.ToXmlString();
                 if(my_FullName!=null){myFullName.InnerText = my_FullName;}
                 parent.AppendChild(myFullName);
             }
-            if(_isActive.IsSet()){
+            if(_isActive != null && _isActive.IsSet()){
                 XmlElement myIsActive = parent.OwnerDocument.CreateElement("IsActive");
                 string my_IsActive = _isActive.ToXmlString();
                 if(my_IsActive!=null){myIsActive.InnerText = my_IsActive;}
@@ -176,7 +175,7 @@ using System.Xml.Serialization;
             	_parentRef.ToXml(myParentRef);
             	if(myParentRef.HasChildNodes){parent.AppendChild(myParentRef);}
             }
-            if(_sublevel.IsSet()){
+            if(_sublevel != null && _sublevel.IsSet()){
                 XmlElement mySublevel = parent.OwnerDocument.CreateElement("Sublevel");
                 string my_Sublevel = _sublevel.ToXmlString();
                 if(my_Sublevel!=null){mySublevel.InnerText = my_Sublevel;}

@@ -35,9 +35,9 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		internal void ToXml(XmlNode parent)
 		{
-			// The element is omitted when no ID was set. This needs an instance built with init
-			// true, since otherwise the field is null.
-			if (_subscriberID.IsSet())
+			// The element is omitted when no ID was set. A field left null by FromXml is
+			// skipped.
+			if (_subscriberID != null && _subscriberID.IsSet())
 			{
 				XmlElement subscriberIDNode = parent.OwnerDocument.CreateElement("SubscriberID");
 				{
@@ -51,8 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// If SubscriberID is absent, the field stays null and ToXml on the result would fail at
-		/// IsSet.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static DataEventRecoveryInfoDel FromXml(XmlNode node)
 		{

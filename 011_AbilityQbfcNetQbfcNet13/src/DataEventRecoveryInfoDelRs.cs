@@ -91,11 +91,11 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// Calls ToString on each string field, so requestID, statusSeverity and statusMessage must
-		/// all be non-null, or this throws NullReferenceException.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
 				requestIDAttribute.Value = _requestID.ToString();
@@ -106,11 +106,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				statusCodeAttribute.Value = _statusCode.ToString();
 				parent.Attributes.Append(statusCodeAttribute);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				statusSeverityAttribute.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(statusSeverityAttribute);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 				statusMessageAttribute.Value = _statusMessage.ToString();

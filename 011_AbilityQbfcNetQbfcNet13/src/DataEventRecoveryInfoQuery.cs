@@ -35,9 +35,9 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		internal void ToXml(XmlNode parent)
 		{
-			// The SubscriberID element is written only when an ID was set. The field must be
-			// non-null, which holds only for init-true instances.
-			if (_subscriberID.IsSet())
+			// The SubscriberID element is written only when an ID was set. A field left null
+			// by FromXml is skipped.
+			if (_subscriberID != null && _subscriberID.IsSet())
 			{
 				XmlElement subscriberIDNode = parent.OwnerDocument.CreateElement("SubscriberID");
 				{

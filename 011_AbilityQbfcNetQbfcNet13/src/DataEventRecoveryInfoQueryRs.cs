@@ -102,11 +102,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// The string status fields are converted with ToString, so each must be non-null before
-		/// serializing. The record is written only if it yields child nodes.
+		/// A null string attribute is left out. The record is written only if it yields child
+		/// nodes.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
 				requestIDAttribute.Value = _requestID.ToString();
@@ -117,11 +118,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				statusCodeAttribute.Value = _statusCode.ToString();
 				parent.Attributes.Append(statusCodeAttribute);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				statusSeverityAttribute.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(statusSeverityAttribute);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 				statusMessageAttribute.Value = _statusMessage.ToString();

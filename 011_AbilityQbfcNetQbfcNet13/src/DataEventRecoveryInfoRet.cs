@@ -16,8 +16,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		//
 		internal DataEventRecoveryInfoRet( bool init )
 		{
-			// With init false both fields stay null; ToXml does not null-check them, so a read
-			// missing either element cannot be written back.
+			// A field left null by FromXml is skipped.
 			if (false == init)
 			{
 				return;
@@ -68,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml( XmlNode parent )
 		{
 			// Element order here is the order written: SubscriberID before DataEventRecoveryTime.
-			if (_subscriberID.IsSet())
+			if (_subscriberID != null && _subscriberID.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "SubscriberID" ); 
 				String value = _subscriberID.ToXmlString();
@@ -79,7 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(createdNode);
 			}
 
-			if (_dataEventRecoveryTime.IsSet())
+			if (_dataEventRecoveryTime != null && _dataEventRecoveryTime.IsSet())
 			{
 				XmlElement createdNode = parent.OwnerDocument.CreateElement( "DataEventRecoveryTime" ); 
 				String value = _dataEventRecoveryTime.ToXmlString();

@@ -101,9 +101,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			// This reads IsSet on the field directly, so calling ToXml on an instance from FromXml
-			// whose SubscriberID element was missing throws on the null field.
-			if ( _subscriberID.IsSet() )
+			// A field left null by FromXml is skipped.
+			if ( _subscriberID != null && _subscriberID.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("SubscriberID");
 				string val = _subscriberID.ToXmlString();
@@ -129,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 			}
 
-			if ( _deliveryPolicy.IsSet() )
+			if ( _deliveryPolicy != null && _deliveryPolicy.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("DeliveryPolicy");
 				string val = _deliveryPolicy.ToXmlString();
@@ -140,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(name);
 			}
 
-			if ( _trackLostEvents.IsSet() )
+			if ( _trackLostEvents != null && _trackLostEvents.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("TrackLostEvents");
 				string val = _trackLostEvents.ToXmlString();
@@ -151,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(name);
 			}
 
-			if ( _deliverOwnEvents.IsSet() )
+			if ( _deliverOwnEvents != null && _deliverOwnEvents.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("DeliverOwnEvents");
 				string val = _deliverOwnEvents.ToXmlString();

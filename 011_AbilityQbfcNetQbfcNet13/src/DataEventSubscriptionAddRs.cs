@@ -98,24 +98,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Calls ToString on each string field, so this throws if any of requestID, statusSeverity
-		/// or statusMessage was never read in, since those default to null.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			RequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(RequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute RequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				RequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(RequestID);
+			}
 			XmlAttribute StatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			// A statusCode that was absent or unparsable is written as "0".
 			StatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(StatusCode);
-			XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			StatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(StatusSeverity);
-			XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			StatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(StatusMessage);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				StatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(StatusSeverity);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				StatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(StatusMessage);
+			}
 
 			DataEventSubscriptionRet DataEventSubscriptionRet = _dataEventSubscriptionRet;
 			if ( DataEventSubscriptionRet != null )

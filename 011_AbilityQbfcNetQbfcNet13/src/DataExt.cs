@@ -63,20 +63,20 @@ using System.Xml.Serialization;
          /// fields produce no element, so an all-unset instance adds nothing.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_ownerID.IsSet()){
+            if(_ownerID != null && _ownerID.IsSet()){
                 XmlElement myOwnerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string my_OwnerID = _ownerID.ToXmlString();
                 // If ToXmlString gives null, the element is appended with no text.
                 if(my_OwnerID!=null){myOwnerID.InnerText = my_OwnerID;}
                 parent.AppendChild(myOwnerID);
             }
-            if(_dataExtName.IsSet()){
+            if(_dataExtName != null && _dataExtName.IsSet()){
                 XmlElement myDataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string my_DataExtName = _dataExtName.ToXmlString();
                 if(my_DataExtName!=null){myDataExtName.InnerText = my_DataExtName;}
                 parent.AppendChild(myDataExtName);
             }
-            if(_dataExtValue.IsSet()){
+            if(_dataExtValue != null && _dataExtValue.IsSet()){
                 XmlElement myDataExtValue = parent.OwnerDocument.CreateElement("DataExtValue");
                 string my_DataExtValue = _dataExtValue.ToXmlString();
                 if(my_DataExtValue!=null){myDataExtValue.InnerText = my_DataExtValue;}

@@ -69,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if ( _ownerID.IsSet() )
+			if ( _ownerID != null && _ownerID.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("OwnerID");
 				string val = _ownerID.ToXmlString();
@@ -80,7 +80,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(name);
 			}
 
-			if ( _dataExtName.IsSet() )
+			if ( _dataExtName != null && _dataExtName.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("DataExtName");
 				string val = _dataExtName.ToXmlString();
@@ -99,7 +99,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				ORListTxnWithMacro.ToXml(parent);
 			}
 
-			if ( _dataExtValue.IsSet() )
+			if ( _dataExtValue != null && _dataExtValue.IsSet() )
 			{
 				XmlElement name = parent.OwnerDocument.CreateElement("DataExtValue");
 				string val = _dataExtValue.ToXmlString();

@@ -48,7 +48,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Each element is written only when its holder has been set. OwnerID always comes
             // before DataExtName.
-            if (_ownerID.IsSet())
+            if (_ownerID != null && _ownerID.IsSet())
             {
                 System.Xml.XmlElement ownerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string ownerIDValue = _ownerID.ToXmlString();
@@ -56,7 +56,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(ownerID);
             }
 
-            if (_dataExtName.IsSet())
+            if (_dataExtName != null && _dataExtName.IsSet())
             {
                 System.Xml.XmlElement dataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string dataExtNameValue = _dataExtName.ToXmlString();

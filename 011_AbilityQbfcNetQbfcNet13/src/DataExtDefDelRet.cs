@@ -62,20 +62,20 @@ using System.Xml.Serialization;
          /// Appends OwnerID, DataExtName, TimeDeleted in that order, skipping any that are not set.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_ownerID.IsSet()){
+            if(_ownerID != null && _ownerID.IsSet()){
                 XmlElement myOwnerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string my_OwnerID = _ownerID.ToXmlString();
                 // A null text value still yields an empty element.
                 if(my_OwnerID!=null){myOwnerID.InnerText = my_OwnerID;}
                 parent.AppendChild(myOwnerID);
             }
-            if(_dataExtName.IsSet()){
+            if(_dataExtName != null && _dataExtName.IsSet()){
                 XmlElement myDataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string my_DataExtName = _dataExtName.ToXmlString();
                 if(my_DataExtName!=null){myDataExtName.InnerText = my_DataExtName;}
                 parent.AppendChild(myDataExtName);
             }
-            if(_timeDeleted.IsSet()){
+            if(_timeDeleted != null && _timeDeleted.IsSet()){
                 XmlElement myTimeDeleted = parent.OwnerDocument.CreateElement("TimeDeleted");
                 string my_TimeDeleted = _timeDeleted.ToXmlString();
                 if(my_TimeDeleted!=null){myTimeDeleted.InnerText = my_TimeDeleted;}

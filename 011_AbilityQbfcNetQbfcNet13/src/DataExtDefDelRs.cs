@@ -106,9 +106,12 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // Attribute
-            System.Xml.XmlAttribute requestID  = parent.OwnerDocument.CreateAttribute("requestID");
-            requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(requestID);
+            if (_requestID != null)
+            {
+                System.Xml.XmlAttribute requestID  = parent.OwnerDocument.CreateAttribute("requestID");
+                requestID.Value = _requestID.ToString();
+                parent.Attributes.Append(requestID);
+            }
 
             // Attribute
             System.Xml.XmlAttribute statusCode  = parent.OwnerDocument.CreateAttribute("statusCode");
@@ -116,14 +119,20 @@ namespace Ability.QbfcNet.QbfcNet13
             parent.Attributes.Append(statusCode);
 
             // Attribute
-            System.Xml.XmlAttribute statusSeverity  = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverity);
+            if (_statusSeverity != null)
+            {
+                System.Xml.XmlAttribute statusSeverity  = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverity);
+            }
 
             // Attribute
-            System.Xml.XmlAttribute statusMessage  = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessage);
+            if (_statusMessage != null)
+            {
+                System.Xml.XmlAttribute statusMessage  = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessage);
+            }
 
             // Element
             DataExtDefDelRet dataExtDefDelRet = _dataExtDefDelRet;

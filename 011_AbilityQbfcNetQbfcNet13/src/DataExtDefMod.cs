@@ -113,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // Elements are written in the order of these blocks: OwnerID, DataExtName,
             // DataExtNewName, AssignToObject, RemoveFromObject, the two Require flags,
             // DataExtFormatString, then IncludeRetElement. Holders that are not set write nothing.
-            if (_ownerID.IsSet())
+            if (_ownerID != null && _ownerID.IsSet())
             {
                 System.Xml.XmlElement ownerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string ownerIDValue = _ownerID.ToXmlString();
@@ -121,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(ownerID);
             }
 
-            if (_dataExtName.IsSet())
+            if (_dataExtName != null && _dataExtName.IsSet())
             {
                 System.Xml.XmlElement dataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string dataExtNameValue = _dataExtName.ToXmlString();
@@ -129,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(dataExtName);
             }
 
-            if (_dataExtNewName.IsSet())
+            if (_dataExtNewName != null && _dataExtNewName.IsSet())
             {
                 System.Xml.XmlElement dataExtNewName = parent.OwnerDocument.CreateElement("DataExtNewName");
                 string dataExtNewNameValue = _dataExtNewName.ToXmlString();
@@ -165,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            if (_dataExtListRequire.IsSet())
+            if (_dataExtListRequire != null && _dataExtListRequire.IsSet())
             {
                 System.Xml.XmlElement dataExtListRequire = parent.OwnerDocument.CreateElement("DataExtListRequire");
                 string dataExtListRequireValue = _dataExtListRequire.ToXmlString();
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(dataExtListRequire);
             }
 
-            if (_dataExtTxnRequire.IsSet())
+            if (_dataExtTxnRequire != null && _dataExtTxnRequire.IsSet())
             {
                 System.Xml.XmlElement dataExtTxnRequire = parent.OwnerDocument.CreateElement("DataExtTxnRequire");
                 string dataExtTxnRequireValue = _dataExtTxnRequire.ToXmlString();
@@ -181,7 +181,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(dataExtTxnRequire);
             }
 
-            if (_dataExtFormatString.IsSet())
+            if (_dataExtFormatString != null && _dataExtFormatString.IsSet())
             {
                 System.Xml.XmlElement dataExtFormatString = parent.OwnerDocument.CreateElement("DataExtFormatString");
                 string dataExtFormatStringValue = _dataExtFormatString.ToXmlString();

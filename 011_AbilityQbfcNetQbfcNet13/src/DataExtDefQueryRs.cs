@@ -116,21 +116,30 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-            var attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute_requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attribute_requestID);
+            if (_requestID != null)
+            {
+                    var attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                    attribute_requestID.Value = _requestID.ToString();
+                    parent.Attributes.Append(attribute_requestID);
+            }
             
             var attribute_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute_statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attribute_statusCode);
             
-            var attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute_statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attribute_statusSeverity);
+            if (_statusSeverity != null)
+            {
+                    var attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                    attribute_statusSeverity.Value = _statusSeverity.ToString();
+                    parent.Attributes.Append(attribute_statusSeverity);
+            }
             
-            var attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute_statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attribute_statusMessage);
+            if (_statusMessage != null)
+            {
+                    var attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                    attribute_statusMessage.Value = _statusMessage.ToString();
+                    parent.Attributes.Append(attribute_statusMessage);
+            }
             
             var attribute_retCount = parent.OwnerDocument.CreateAttribute("retCount");
             attribute_retCount.Value = _retCount.ToString();

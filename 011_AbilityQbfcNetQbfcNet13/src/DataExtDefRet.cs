@@ -114,25 +114,25 @@ using System.Xml.Serialization;
          /// DataExtListRequire, DataExtTxnRequire, DataExtFormatString.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_ownerID.IsSet()){
+            if(_ownerID != null && _ownerID.IsSet()){
                 XmlElement myOwnerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string my_OwnerID = _ownerID.ToXmlString();
                 if(my_OwnerID!=null){myOwnerID.InnerText = my_OwnerID;}
                 parent.AppendChild(myOwnerID);
             }
-            if(_dataExtID.IsSet()){
+            if(_dataExtID != null && _dataExtID.IsSet()){
                 XmlElement myDataExtID = parent.OwnerDocument.CreateElement("DataExtID");
                 string my_DataExtID = _dataExtID.ToXmlString();
                 if(my_DataExtID!=null){myDataExtID.InnerText = my_DataExtID;}
                 parent.AppendChild(myDataExtID);
             }
-            if(_dataExtName.IsSet()){
+            if(_dataExtName != null && _dataExtName.IsSet()){
                 XmlElement myDataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string my_DataExtName = _dataExtName.ToXmlString();
                 if(my_DataExtName!=null){myDataExtName.InnerText = my_DataExtName;}
                 parent.AppendChild(myDataExtName);
             }
-            if(_dataExtType.IsSet()){
+            if(_dataExtType != null && _dataExtType.IsSet()){
                 XmlElement myDataExtType = parent.OwnerDocument.CreateElement("DataExtType");
                 string my_DataExtType = _dataExtType.ToXmlString();
                 if(my_DataExtType!=null){myDataExtType.InnerText = my_DataExtType;}
@@ -150,19 +150,19 @@ using System.Xml.Serialization;
                     myAssignToObject.AppendChild(parent.OwnerDocument.CreateTextNode(QBENAssignToObjectType.asString(_item_)));
                 }
             }
-            if(_dataExtListRequire.IsSet()){
+            if(_dataExtListRequire != null && _dataExtListRequire.IsSet()){
                 XmlElement myDataExtListRequire = parent.OwnerDocument.CreateElement("DataExtListRequire");
                 string my_DataExtListRequire = _dataExtListRequire.ToXmlString();
                 if(my_DataExtListRequire!=null){myDataExtListRequire.InnerText = my_DataExtListRequire;}
                 parent.AppendChild(myDataExtListRequire);
             }
-            if(_dataExtTxnRequire.IsSet()){
+            if(_dataExtTxnRequire != null && _dataExtTxnRequire.IsSet()){
                 XmlElement myDataExtTxnRequire = parent.OwnerDocument.CreateElement("DataExtTxnRequire");
                 string my_DataExtTxnRequire = _dataExtTxnRequire.ToXmlString();
                 if(my_DataExtTxnRequire!=null){myDataExtTxnRequire.InnerText = my_DataExtTxnRequire;}
                 parent.AppendChild(myDataExtTxnRequire);
             }
-            if(_dataExtFormatString.IsSet()){
+            if(_dataExtFormatString != null && _dataExtFormatString.IsSet()){
                 XmlElement myDataExtFormatString = parent.OwnerDocument.CreateElement("DataExtFormatString");
                 string my_DataExtFormatString = _dataExtFormatString.ToXmlString();
                 if(my_DataExtFormatString!=null){myDataExtFormatString.InnerText = my_DataExtFormatString;}

@@ -20,8 +20,7 @@ namespace Ability.QbfcNet.QbfcNet13
     private QBStringType _dataExtName;
     private ORListTxn _orlistTxn;
     /// <summary>
-    /// With init true every part is created empty. FromXml passes false, and ToXml calls IsSet on
-    /// the fields, so it needs them to be non-null.
+    /// With init true every part is created empty. A field left null by FromXml is skipped.
     /// </summary>
     internal DataExtDel(bool init)
     {
@@ -70,18 +69,16 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-          // This throws if the object came from FromXml without an OwnerID element, because the
-          // field is then null.
-          if (_ownerID.IsSet()) 
+          // A field left null by FromXml is skipped.
+          if (_ownerID != null && _ownerID.IsSet()) 
           {
             var element_OwnerID = parent.OwnerDocument.CreateElement("OwnerID");
             var value_OwnerID = _ownerID.ToXmlString();
             if(value_OwnerID != null) element_OwnerID.InnerText = value_OwnerID;
             parent.AppendChild(element_OwnerID);
           }
-          // This throws if the object came from FromXml without a DataExtName element, because the
-          // field is then null.
-          if (_dataExtName.IsSet()) 
+          // A field left null by FromXml is skipped.
+          if (_dataExtName != null && _dataExtName.IsSet()) 
           {
             var element_DataExtName = parent.OwnerDocument.CreateElement("DataExtName");
             var value_DataExtName = _dataExtName.ToXmlString();

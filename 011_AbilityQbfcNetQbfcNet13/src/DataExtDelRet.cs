@@ -73,13 +73,13 @@ using System.Xml.Serialization;
          /// present or set.
          /// </summary>
          internal void ToXml(System.Xml.XmlNode parent) {
-            if(_ownerID.IsSet()){
+            if(_ownerID != null && _ownerID.IsSet()){
                 XmlElement myOwnerID = parent.OwnerDocument.CreateElement("OwnerID");
                 string my_OwnerID = _ownerID.ToXmlString();
                 if(my_OwnerID!=null){myOwnerID.InnerText = my_OwnerID;}
                 parent.AppendChild(myOwnerID);
             }
-            if(_dataExtName.IsSet()){
+            if(_dataExtName != null && _dataExtName.IsSet()){
                 XmlElement myDataExtName = parent.OwnerDocument.CreateElement("DataExtName");
                 string my_DataExtName = _dataExtName.ToXmlString();
                 if(my_DataExtName!=null){myDataExtName.InnerText = my_DataExtName;}
@@ -90,7 +90,7 @@ using System.Xml.Serialization;
                 // children sit between DataExtName and TimeDeleted.
                 _orlistTxn.ToXml(parent);
             }
-            if(_timeDeleted.IsSet()){
+            if(_timeDeleted != null && _timeDeleted.IsSet()){
                 XmlElement myTimeDeleted = parent.OwnerDocument.CreateElement("TimeDeleted");
                 string my_TimeDeleted = _timeDeleted.ToXmlString();
                 if(my_TimeDeleted!=null){myTimeDeleted.InnerText = my_TimeDeleted;}

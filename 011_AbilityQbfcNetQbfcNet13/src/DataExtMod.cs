@@ -16,8 +16,7 @@ namespace Ability.QbfcNet.QbfcNet13
     private ORListTxn _orlistTxn;
     private QBStringType _dataExtValue;
     /// <summary>
-    /// With init true every part is created empty. ToXml calls IsSet on each string-typed field, so
-    /// an object from FromXml with one of those elements missing throws there.
+    /// With init true every part is created empty. A field left null by FromXml is skipped.
     /// </summary>
     internal DataExtMod(bool init)
     {
@@ -78,14 +77,14 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-          if (_ownerID.IsSet()) 
+          if (_ownerID != null && _ownerID.IsSet()) 
           {
             var element_OwnerID = parent.OwnerDocument.CreateElement("OwnerID");
             var value_OwnerID = _ownerID.ToXmlString();
             if(value_OwnerID != null) element_OwnerID.InnerText = value_OwnerID;
             parent.AppendChild(element_OwnerID);
           }
-          if (_dataExtName.IsSet()) 
+          if (_dataExtName != null && _dataExtName.IsSet()) 
           {
             var element_DataExtName = parent.OwnerDocument.CreateElement("DataExtName");
             var value_DataExtName = _dataExtName.ToXmlString();
@@ -96,7 +95,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 _orlistTxn.ToXml(parent);
             }
-          if (_dataExtValue.IsSet()) 
+          if (_dataExtValue != null && _dataExtValue.IsSet()) 
           {
             var element_DataExtValue = parent.OwnerDocument.CreateElement("DataExtValue");
             var value_DataExtValue = _dataExtValue.ToXmlString();

@@ -127,26 +127,35 @@ namespace Ability.QbfcNet.QbfcNet13
 	}
   
     /// <summary>
-    /// Each string field must be non-null, because ToString is called on it. An empty DataExtRet or
-    /// ErrorRecovery is left out of the output.
+    /// A null string attribute is left out. An empty DataExtRet or ErrorRecovery is left out of the
+    /// output.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-                var attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
-                attribute_requestID.Value = _requestID.ToString();
-                parent.Attributes.Append(attribute_requestID);
+                if (_requestID != null)
+                {
+                    var attribute_requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                    attribute_requestID.Value = _requestID.ToString();
+                    parent.Attributes.Append(attribute_requestID);
+                }
                 
                 var attribute_statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
                 attribute_statusCode.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute_statusCode);
                 
-                var attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-                attribute_statusSeverity.Value = _statusSeverity.ToString();
-                parent.Attributes.Append(attribute_statusSeverity);
+                if (_statusSeverity != null)
+                {
+                    var attribute_statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                    attribute_statusSeverity.Value = _statusSeverity.ToString();
+                    parent.Attributes.Append(attribute_statusSeverity);
+                }
                 
-                var attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-                attribute_statusMessage.Value = _statusMessage.ToString();
-                parent.Attributes.Append(attribute_statusMessage);
+                if (_statusMessage != null)
+                {
+                    var attribute_statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                    attribute_statusMessage.Value = _statusMessage.ToString();
+                    parent.Attributes.Append(attribute_statusMessage);
+                }
                 
                 if (_dataExtRet != null)
                 {

@@ -148,14 +148,13 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// Every field is dereferenced with no null check, so this needs an object built with init
-        /// true or fully read by FromXml; a null field throws NullReferenceException.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
 
             // elements
-            if( this._listID.IsSet() ) 
+            if( this._listID != null && this._listID.IsSet() ) 
             {
                 // Elements go out in this fixed order, the same order as the fields, and a field
                 // that was never set writes no element at all.
@@ -165,63 +164,63 @@ namespace Ability.QbfcNet.QbfcNet13
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._timeCreated.IsSet() ) 
+            if( this._timeCreated != null && this._timeCreated.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TimeCreated");
                 string str = this._timeCreated.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._timeModified.IsSet() ) 
+            if( this._timeModified != null && this._timeModified.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TimeModified");
                 string str = this._timeModified.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._editSequence.IsSet() ) 
+            if( this._editSequence != null && this._editSequence.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
                 string str = this._editSequence.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._name.IsSet() ) 
+            if( this._name != null && this._name.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Name");
                 string str = this._name.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._isActive.IsSet() ) 
+            if( this._isActive != null && this._isActive.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
                 string str = this._isActive.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._dayOfMonthDue.IsSet() ) 
+            if( this._dayOfMonthDue != null && this._dayOfMonthDue.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("DayOfMonthDue");
                 string str = this._dayOfMonthDue.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._dueNextMonthDays.IsSet() ) 
+            if( this._dueNextMonthDays != null && this._dueNextMonthDays.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("DueNextMonthDays");
                 string str = this._dueNextMonthDays.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._discountDayOfMonth.IsSet() ) 
+            if( this._discountDayOfMonth != null && this._discountDayOfMonth.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("DiscountDayOfMonth");
                 string str = this._discountDayOfMonth.ToXmlString();
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._discountPct.IsSet() ) 
+            if( this._discountPct != null && this._discountPct.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("DiscountPct");
                 string str = this._discountPct.ToXmlString();

@@ -55,14 +55,13 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// Both fields are used without null checks, so a DefaultUnit read from XML with either
-        /// element missing throws here.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
 
             // elements
-            if( this._unitUsedFor.IsSet() ) 
+            if( this._unitUsedFor != null && this._unitUsedFor.IsSet() ) 
             {
                 // UnitUsedFor is always written before Unit.
                 XmlElement elem = parent.OwnerDocument.CreateElement("UnitUsedFor");
@@ -70,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._unit.IsSet() ) 
+            if( this._unit != null && this._unit.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Unit");
                 string str = this._unit.ToXmlString();

@@ -55,14 +55,13 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// Dereferences both dates directly, so an object read by FromXml without both elements
-        /// throws here.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
 
             // elements
-            if( this._fromDeletedDate.IsSet() ) 
+            if( this._fromDeletedDate != null && this._fromDeletedDate.IsSet() ) 
             {
                 // From goes before To, and an end that was not set is left out of the output.
                 XmlElement elem = parent.OwnerDocument.CreateElement("FromDeletedDate");
@@ -70,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if( str != null ) elem.InnerText = str;
                 parent.AppendChild(elem);
             }
-            if( this._toDeletedDate.IsSet() ) 
+            if( this._toDeletedDate != null && this._toDeletedDate.IsSet() ) 
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ToDeletedDate");
                 string str = this._toDeletedDate.ToXmlString();

@@ -124,11 +124,13 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // requestID attribute
 
-            XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            // ToString on a null field throws, so ToXml needs all four status fields set; an
-            // instance read from XML that lacked any of these attributes cannot be written back.
-            attrRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attrRequestID);
+            if (_requestID != null)
+            {
+                XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                // A null string attribute is left out.
+                attrRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attrRequestID);
+            }
 
             // statusCode attribute
 
@@ -138,15 +140,21 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // statusSeverity attribute
 
-            XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attrStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attrStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attrStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attrStatusSeverity);
+            }
 
             // statusMessage attribute
 
-            XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attrStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attrStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attrStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attrStatusMessage);
+            }
 
             if (_depositRet != null)
             {

@@ -59,13 +59,13 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
         #region Methods
         /// <summary>
-        /// _txnLineID has no null check, so a line read from XML without TxnLineID throws here.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
 
             // elements
-            if( this._txnLineID.IsSet() ) 
+            if( this._txnLineID != null && this._txnLineID.IsSet() ) 
             {
                 // TxnLineID is written before the choice's elements.
                 XmlElement elem = parent.OwnerDocument.CreateElement("TxnLineID");

@@ -159,7 +159,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// A set value whose ToXmlString returns null still produces an element, but with no
 			// text, for example <Name/>. This is how a set-but-empty value differs from an unset
 			// one, which produces no element at all.
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement _nameElement = parent.OwnerDocument.CreateElement("Name");
 				String _nameValue = _name.ToXmlString();
@@ -168,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_nameElement);
 			}
 
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement _isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
 				String _isActiveValue = _isActive.ToXmlString();
@@ -177,7 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_isActiveElement);
 			}
 
-			if (_salutation.IsSet())
+			if (_salutation != null && _salutation.IsSet())
 			{
 				XmlElement _salutationElement = parent.OwnerDocument.CreateElement("Salutation");
 				String _salutationValue = _salutation.ToXmlString();
@@ -186,7 +186,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_salutationElement);
 			}
 
-			if (_firstName.IsSet())
+			if (_firstName != null && _firstName.IsSet())
 			{
 				XmlElement _firstNameElement = parent.OwnerDocument.CreateElement("FirstName");
 				String _firstNameValue = _firstName.ToXmlString();
@@ -195,7 +195,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_firstNameElement);
 			}
 
-			if (_middleName.IsSet())
+			if (_middleName != null && _middleName.IsSet())
 			{
 				XmlElement _middleNameElement = parent.OwnerDocument.CreateElement("MiddleName");
 				String _middleNameValue = _middleName.ToXmlString();
@@ -204,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_middleNameElement);
 			}
 
-			if (_lastName.IsSet())
+			if (_lastName != null && _lastName.IsSet())
 			{
 				XmlElement _lastNameElement = parent.OwnerDocument.CreateElement("LastName");
 				String _lastNameValue = _lastName.ToXmlString();
@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_lastNameElement);
 			}
 
-			if (_suffix.IsSet())
+			if (_suffix != null && _suffix.IsSet())
 			{
 				XmlElement _suffixElement = parent.OwnerDocument.CreateElement("Suffix");
 				String _suffixValue = _suffix.ToXmlString();
@@ -222,7 +222,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_suffixElement);
 			}
 
-			if (_jobTitle.IsSet())
+			if (_jobTitle != null && _jobTitle.IsSet())
 			{
 				XmlElement _jobTitleElement = parent.OwnerDocument.CreateElement("JobTitle");
 				String _jobTitleValue = _jobTitle.ToXmlString();
@@ -243,7 +243,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_supervisorRefElement);
 			}
 
-			if (_department.IsSet())
+			if (_department != null && _department.IsSet())
 			{
 				XmlElement _departmentElement = parent.OwnerDocument.CreateElement("Department");
 				String _departmentValue = _department.ToXmlString();
@@ -252,7 +252,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_departmentElement);
 			}
 
-			if (_description.IsSet())
+			if (_description != null && _description.IsSet())
 			{
 				XmlElement _descriptionElement = parent.OwnerDocument.CreateElement("Description");
 				String _descriptionValue = _description.ToXmlString();
@@ -261,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_descriptionElement);
 			}
 
-			if (_targetBonus.IsSet())
+			if (_targetBonus != null && _targetBonus.IsSet())
 			{
 				XmlElement _targetBonusElement = parent.OwnerDocument.CreateElement("TargetBonus");
 				String _targetBonusValue = _targetBonus.ToXmlString();
@@ -280,7 +280,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_employeeAddressElement);
 			}
 
-			if (_printAs.IsSet())
+			if (_printAs != null && _printAs.IsSet())
 			{
 				XmlElement _printAsElement = parent.OwnerDocument.CreateElement("PrintAs");
 				String _printAsValue = _printAs.ToXmlString();
@@ -289,7 +289,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_printAsElement);
 			}
 
-			if (_phone.IsSet())
+			if (_phone != null && _phone.IsSet())
 			{
 				XmlElement _phoneElement = parent.OwnerDocument.CreateElement("Phone");
 				String _phoneValue = _phone.ToXmlString();
@@ -298,7 +298,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_phoneElement);
 			}
 
-			if (_mobile.IsSet())
+			if (_mobile != null && _mobile.IsSet())
 			{
 				XmlElement _mobileElement = parent.OwnerDocument.CreateElement("Mobile");
 				String _mobileValue = _mobile.ToXmlString();
@@ -307,7 +307,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_mobileElement);
 			}
 
-			if (_pager.IsSet())
+			if (_pager != null && _pager.IsSet())
 			{
 				XmlElement _pagerElement = parent.OwnerDocument.CreateElement("Pager");
 				String _pagerValue = _pager.ToXmlString();
@@ -316,7 +316,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_pagerElement);
 			}
 
-			if (_pagerPIN.IsSet())
+			if (_pagerPIN != null && _pagerPIN.IsSet())
 			{
 				XmlElement _pagerPINElement = parent.OwnerDocument.CreateElement("PagerPIN");
 				String _pagerPINValue = _pagerPIN.ToXmlString();
@@ -325,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_pagerPINElement);
 			}
 
-			if (_altPhone.IsSet())
+			if (_altPhone != null && _altPhone.IsSet())
 			{
 				XmlElement _altPhoneElement = parent.OwnerDocument.CreateElement("AltPhone");
 				String _altPhoneValue = _altPhone.ToXmlString();
@@ -334,7 +334,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_altPhoneElement);
 			}
 
-			if (_fax.IsSet())
+			if (_fax != null && _fax.IsSet())
 			{
 				XmlElement _faxElement = parent.OwnerDocument.CreateElement("Fax");
 				String _faxValue = _fax.ToXmlString();
@@ -343,7 +343,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_faxElement);
 			}
 
-			if (_ssn.IsSet())
+			if (_ssn != null && _ssn.IsSet())
 			{
 				XmlElement _ssnElement = parent.OwnerDocument.CreateElement("SSN");
 				String _ssnValue = _ssn.ToXmlString();
@@ -352,7 +352,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_ssnElement);
 			}
 
-			if (_email.IsSet())
+			if (_email != null && _email.IsSet())
 			{
 				XmlElement _emailElement = parent.OwnerDocument.CreateElement("Email");
 				String _emailValue = _email.ToXmlString();
@@ -384,7 +384,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_emergencyContactsElement);
 			}
 
-			if (_employeeType.IsSet())
+			if (_employeeType != null && _employeeType.IsSet())
 			{
 				XmlElement _employeeTypeElement = parent.OwnerDocument.CreateElement("EmployeeType");
 				String _employeeTypeValue = _employeeType.ToXmlString();
@@ -393,7 +393,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_employeeTypeElement);
 			}
 
-			if (_partOrFullTime.IsSet())
+			if (_partOrFullTime != null && _partOrFullTime.IsSet())
 			{
 				XmlElement _partOrFullTimeElement = parent.OwnerDocument.CreateElement("PartOrFullTime");
 				String _partOrFullTimeValue = _partOrFullTime.ToXmlString();
@@ -402,7 +402,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_partOrFullTimeElement);
 			}
 
-			if (_exempt.IsSet())
+			if (_exempt != null && _exempt.IsSet())
 			{
 				XmlElement _exemptElement = parent.OwnerDocument.CreateElement("Exempt");
 				String _exemptValue = _exempt.ToXmlString();
@@ -411,7 +411,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_exemptElement);
 			}
 
-			if (_keyEmployee.IsSet())
+			if (_keyEmployee != null && _keyEmployee.IsSet())
 			{
 				XmlElement _keyEmployeeElement = parent.OwnerDocument.CreateElement("KeyEmployee");
 				String _keyEmployeeValue = _keyEmployee.ToXmlString();
@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_keyEmployeeElement);
 			}
 
-			if (_gender.IsSet())
+			if (_gender != null && _gender.IsSet())
 			{
 				XmlElement _genderElement = parent.OwnerDocument.CreateElement("Gender");
 				String _genderValue = _gender.ToXmlString();
@@ -429,7 +429,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_genderElement);
 			}
 
-			if (_hiredDate.IsSet())
+			if (_hiredDate != null && _hiredDate.IsSet())
 			{
 				XmlElement _hiredDateElement = parent.OwnerDocument.CreateElement("HiredDate");
 				String _hiredDateValue = _hiredDate.ToXmlString();
@@ -438,7 +438,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_hiredDateElement);
 			}
 
-			if (_originalHireDate.IsSet())
+			if (_originalHireDate != null && _originalHireDate.IsSet())
 			{
 				XmlElement _originalHireDateElement = parent.OwnerDocument.CreateElement("OriginalHireDate");
 				String _originalHireDateValue = _originalHireDate.ToXmlString();
@@ -447,7 +447,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_originalHireDateElement);
 			}
 
-			if (_adjustedServiceDate.IsSet())
+			if (_adjustedServiceDate != null && _adjustedServiceDate.IsSet())
 			{
 				XmlElement _adjustedServiceDateElement = parent.OwnerDocument.CreateElement("AdjustedServiceDate");
 				String _adjustedServiceDateValue = _adjustedServiceDate.ToXmlString();
@@ -456,7 +456,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_adjustedServiceDateElement);
 			}
 
-			if (_releasedDate.IsSet())
+			if (_releasedDate != null && _releasedDate.IsSet())
 			{
 				XmlElement _releasedDateElement = parent.OwnerDocument.CreateElement("ReleasedDate");
 				String _releasedDateValue = _releasedDate.ToXmlString();
@@ -465,7 +465,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_releasedDateElement);
 			}
 
-			if (_birthDate.IsSet())
+			if (_birthDate != null && _birthDate.IsSet())
 			{
 				XmlElement _birthDateElement = parent.OwnerDocument.CreateElement("BirthDate");
 				String _birthDateValue = _birthDate.ToXmlString();
@@ -474,7 +474,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_birthDateElement);
 			}
 
-			if (_uscitizen.IsSet())
+			if (_uscitizen != null && _uscitizen.IsSet())
 			{
 				XmlElement _uscitizenElement = parent.OwnerDocument.CreateElement("USCitizen");
 				String _uscitizenValue = _uscitizen.ToXmlString();
@@ -483,7 +483,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_uscitizenElement);
 			}
 
-			if (_ethnicity.IsSet())
+			if (_ethnicity != null && _ethnicity.IsSet())
 			{
 				XmlElement _ethnicityElement = parent.OwnerDocument.CreateElement("Ethnicity");
 				String _ethnicityValue = _ethnicity.ToXmlString();
@@ -492,7 +492,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_ethnicityElement);
 			}
 
-			if (_disabled.IsSet())
+			if (_disabled != null && _disabled.IsSet())
 			{
 				XmlElement _disabledElement = parent.OwnerDocument.CreateElement("Disabled");
 				String _disabledValue = _disabled.ToXmlString();
@@ -501,7 +501,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_disabledElement);
 			}
 
-			if (_disabilityDesc.IsSet())
+			if (_disabilityDesc != null && _disabilityDesc.IsSet())
 			{
 				XmlElement _disabilityDescElement = parent.OwnerDocument.CreateElement("DisabilityDesc");
 				String _disabilityDescValue = _disabilityDesc.ToXmlString();
@@ -510,7 +510,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_disabilityDescElement);
 			}
 
-			if (_onFile.IsSet())
+			if (_onFile != null && _onFile.IsSet())
 			{
 				XmlElement _onFileElement = parent.OwnerDocument.CreateElement("OnFile");
 				String _onFileValue = _onFile.ToXmlString();
@@ -519,7 +519,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_onFileElement);
 			}
 
-			if (_workAuthExpireDate.IsSet())
+			if (_workAuthExpireDate != null && _workAuthExpireDate.IsSet())
 			{
 				XmlElement _workAuthExpireDateElement = parent.OwnerDocument.CreateElement("WorkAuthExpireDate");
 				String _workAuthExpireDateValue = _workAuthExpireDate.ToXmlString();
@@ -528,7 +528,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_workAuthExpireDateElement);
 			}
 
-			if (_usveteran.IsSet())
+			if (_usveteran != null && _usveteran.IsSet())
 			{
 				XmlElement _usveteranElement = parent.OwnerDocument.CreateElement("USVeteran");
 				String _usveteranValue = _usveteran.ToXmlString();
@@ -537,7 +537,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_usveteranElement);
 			}
 
-			if (_militaryStatus.IsSet())
+			if (_militaryStatus != null && _militaryStatus.IsSet())
 			{
 				XmlElement _militaryStatusElement = parent.OwnerDocument.CreateElement("MilitaryStatus");
 				String _militaryStatusValue = _militaryStatus.ToXmlString();
@@ -546,7 +546,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_militaryStatusElement);
 			}
 
-			if (_accountNumber.IsSet())
+			if (_accountNumber != null && _accountNumber.IsSet())
 			{
 				XmlElement _accountNumberElement = parent.OwnerDocument.CreateElement("AccountNumber");
 				String _accountNumberValue = _accountNumber.ToXmlString();
@@ -555,7 +555,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(_accountNumberElement);
 			}
 
-			if (_notes.IsSet())
+			if (_notes != null && _notes.IsSet())
 			{
 				XmlElement _notesElement = parent.OwnerDocument.CreateElement("Notes");
 				String _notesValue = _notes.ToXmlString();
@@ -596,7 +596,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_employeePayrollInfoElement);
 			}
 
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement _externalGUIDElement = parent.OwnerDocument.CreateElement("ExternalGUID");
 				String _externalGUIDValue = _externalGUID.ToXmlString();

@@ -51,45 +51,44 @@ namespace Ability.QbfcNet.QbfcNet13
             string s;
             #pragma warning restore 168
 
-            // This assumes _addr1 is not null, which holds for objects built with init true but
-            // not for one from FromXml whose response lacked Addr1, where this throws.
-            if (this._addr1.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (this._addr1 != null && this._addr1.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("Addr1");
                 s = this._addr1.ToXmlString();
                 // When ToXmlString returns null the element is still appended, but empty.
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._addr2.IsSet()) {
+            if (this._addr2 != null && this._addr2.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("Addr2");
                 s = this._addr2.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._addr3.IsSet()) {
+            if (this._addr3 != null && this._addr3.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("Addr3");
                 s = this._addr3.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._addr4.IsSet()) {
+            if (this._addr4 != null && this._addr4.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("Addr4");
                 s = this._addr4.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._city.IsSet()) {
+            if (this._city != null && this._city.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("City");
                 s = this._city.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._state.IsSet()) {
+            if (this._state != null && this._state.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("State");
                 s = this._state.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._postalCode.IsSet()) {
+            if (this._postalCode != null && this._postalCode.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("PostalCode");
                 s = this._postalCode.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;
                 parent.AppendChild(qbXml_owner);}
-            if (this._country.IsSet()) {
+            if (this._country != null && this._country.IsSet()) {
                 XmlElement qbXml_owner = parent.OwnerDocument.CreateElement("Country");
                 s = this._country.ToXmlString();
                 if (s != null) qbXml_owner.InnerText = s;

@@ -367,14 +367,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
         /// <summary>
         /// Appends this record's elements under parent, in the order of the blocks below. Moving a
-        /// block changes the element order in the outgoing XML. The scalar fields are dereferenced
-        /// without a null check, so this expects every scalar field to exist, as it does after the
-        /// constructor runs with true.
+        /// block changes the element order in the outgoing XML. A field left null by FromXml is
+        /// skipped.
         /// </summary>
         internal void ToXml(XmlNode parent) {
             // Only fields marked as set are written, so a field left untouched is absent from the
             // request rather than sent empty.
-            if (_listID.IsSet()) {
+            if (_listID != null && _listID.IsSet()) {
                 XmlElement data1 = parent.OwnerDocument.CreateElement("ListID");
                 string data2 = _listID.ToXmlString();
                 // When the value yields no string, the element is still appended, but with no
@@ -387,7 +386,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // Written right after ListID and before the other fields, matching the order of the
             // blocks in this method.
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement data3 = parent.OwnerDocument.CreateElement("EditSequence");
                 string data4 = _editSequence.ToXmlString();
                 if (data4 != null) {
@@ -396,7 +395,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data3);
             }
 
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 XmlElement data5 = parent.OwnerDocument.CreateElement("Name");
                 string data6 = _name.ToXmlString();
                 if (data6 != null) {
@@ -405,7 +404,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data5);
             }
 
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 XmlElement data7 = parent.OwnerDocument.CreateElement("IsActive");
                 string data8 = _isActive.ToXmlString();
                 if (data8 != null) {
@@ -414,7 +413,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data7);
             }
 
-            if (_salutation.IsSet()) {
+            if (_salutation != null && _salutation.IsSet()) {
                 XmlElement data9 = parent.OwnerDocument.CreateElement("Salutation");
                 string data10 = _salutation.ToXmlString();
                 if (data10 != null) {
@@ -423,7 +422,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data9);
             }
 
-            if (_firstName.IsSet()) {
+            if (_firstName != null && _firstName.IsSet()) {
                 XmlElement data11 = parent.OwnerDocument.CreateElement("FirstName");
                 string data12 = _firstName.ToXmlString();
                 if (data12 != null) {
@@ -432,7 +431,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data11);
             }
 
-            if (_middleName.IsSet()) {
+            if (_middleName != null && _middleName.IsSet()) {
                 XmlElement data13 = parent.OwnerDocument.CreateElement("MiddleName");
                 string data14 = _middleName.ToXmlString();
                 if (data14 != null) {
@@ -441,7 +440,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data13);
             }
 
-            if (_lastName.IsSet()) {
+            if (_lastName != null && _lastName.IsSet()) {
                 XmlElement data15 = parent.OwnerDocument.CreateElement("LastName");
                 string data16 = _lastName.ToXmlString();
                 if (data16 != null) {
@@ -450,7 +449,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data15);
             }
 
-            if (_suffix.IsSet()) {
+            if (_suffix != null && _suffix.IsSet()) {
                 XmlElement data17 = parent.OwnerDocument.CreateElement("Suffix");
                 string data18 = _suffix.ToXmlString();
                 if (data18 != null) {
@@ -459,7 +458,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data17);
             }
 
-            if (_jobTitle.IsSet()) {
+            if (_jobTitle != null && _jobTitle.IsSet()) {
                 XmlElement data19 = parent.OwnerDocument.CreateElement("JobTitle");
                 string data20 = _jobTitle.ToXmlString();
                 if (data20 != null) {
@@ -482,7 +481,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_department.IsSet()) {
+            if (_department != null && _department.IsSet()) {
                 XmlElement data23 = parent.OwnerDocument.CreateElement("Department");
                 string data24 = _department.ToXmlString();
                 if (data24 != null) {
@@ -491,7 +490,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data23);
             }
 
-            if (_description.IsSet()) {
+            if (_description != null && _description.IsSet()) {
                 XmlElement data25 = parent.OwnerDocument.CreateElement("Description");
                 string data26 = _description.ToXmlString();
                 if (data26 != null) {
@@ -500,7 +499,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data25);
             }
 
-            if (_targetBonus.IsSet()) {
+            if (_targetBonus != null && _targetBonus.IsSet()) {
                 XmlElement data27 = parent.OwnerDocument.CreateElement("TargetBonus");
                 string data28 = _targetBonus.ToXmlString();
                 if (data28 != null) {
@@ -522,7 +521,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_printAs.IsSet()) {
+            if (_printAs != null && _printAs.IsSet()) {
                 XmlElement data31 = parent.OwnerDocument.CreateElement("PrintAs");
                 string data32 = _printAs.ToXmlString();
                 if (data32 != null) {
@@ -531,7 +530,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data31);
             }
 
-            if (_phone.IsSet()) {
+            if (_phone != null && _phone.IsSet()) {
                 XmlElement data33 = parent.OwnerDocument.CreateElement("Phone");
                 string data34 = _phone.ToXmlString();
                 if (data34 != null) {
@@ -540,7 +539,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data33);
             }
 
-            if (_mobile.IsSet()) {
+            if (_mobile != null && _mobile.IsSet()) {
                 XmlElement data35 = parent.OwnerDocument.CreateElement("Mobile");
                 string data36 = _mobile.ToXmlString();
                 if (data36 != null) {
@@ -549,7 +548,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data35);
             }
 
-            if (_pager.IsSet()) {
+            if (_pager != null && _pager.IsSet()) {
                 XmlElement data37 = parent.OwnerDocument.CreateElement("Pager");
                 string data38 = _pager.ToXmlString();
                 if (data38 != null) {
@@ -558,7 +557,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data37);
             }
 
-            if (_pagerPIN.IsSet()) {
+            if (_pagerPIN != null && _pagerPIN.IsSet()) {
                 XmlElement data39 = parent.OwnerDocument.CreateElement("PagerPIN");
                 string data40 = _pagerPIN.ToXmlString();
                 if (data40 != null) {
@@ -567,7 +566,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data39);
             }
 
-            if (_altPhone.IsSet()) {
+            if (_altPhone != null && _altPhone.IsSet()) {
                 XmlElement data41 = parent.OwnerDocument.CreateElement("AltPhone");
                 string data42 = _altPhone.ToXmlString();
                 if (data42 != null) {
@@ -576,7 +575,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data41);
             }
 
-            if (_fax.IsSet()) {
+            if (_fax != null && _fax.IsSet()) {
                 XmlElement data43 = parent.OwnerDocument.CreateElement("Fax");
                 string data44 = _fax.ToXmlString();
                 if (data44 != null) {
@@ -585,7 +584,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data43);
             }
 
-            if (_email.IsSet()) {
+            if (_email != null && _email.IsSet()) {
                 XmlElement data45 = parent.OwnerDocument.CreateElement("Email");
                 string data46 = _email.ToXmlString();
                 if (data46 != null) {
@@ -620,7 +619,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_employeeType.IsSet()) {
+            if (_employeeType != null && _employeeType.IsSet()) {
                 XmlElement data52 = parent.OwnerDocument.CreateElement("EmployeeType");
                 string data53 = _employeeType.ToXmlString();
                 if (data53 != null) {
@@ -629,7 +628,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data52);
             }
 
-            if (_partOrFullTime.IsSet()) {
+            if (_partOrFullTime != null && _partOrFullTime.IsSet()) {
                 XmlElement data54 = parent.OwnerDocument.CreateElement("PartOrFullTime");
                 string data55 = _partOrFullTime.ToXmlString();
                 if (data55 != null) {
@@ -638,7 +637,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data54);
             }
 
-            if (_exempt.IsSet()) {
+            if (_exempt != null && _exempt.IsSet()) {
                 XmlElement data56 = parent.OwnerDocument.CreateElement("Exempt");
                 string data57 = _exempt.ToXmlString();
                 if (data57 != null) {
@@ -647,7 +646,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data56);
             }
 
-            if (_keyEmployee.IsSet()) {
+            if (_keyEmployee != null && _keyEmployee.IsSet()) {
                 XmlElement data58 = parent.OwnerDocument.CreateElement("KeyEmployee");
                 string data59 = _keyEmployee.ToXmlString();
                 if (data59 != null) {
@@ -656,7 +655,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data58);
             }
 
-            if (_hiredDate.IsSet()) {
+            if (_hiredDate != null && _hiredDate.IsSet()) {
                 XmlElement data60 = parent.OwnerDocument.CreateElement("HiredDate");
                 string data61 = _hiredDate.ToXmlString();
                 if (data61 != null) {
@@ -665,7 +664,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data60);
             }
 
-            if (_originalHireDate.IsSet()) {
+            if (_originalHireDate != null && _originalHireDate.IsSet()) {
                 XmlElement data62 = parent.OwnerDocument.CreateElement("OriginalHireDate");
                 string data63 = _originalHireDate.ToXmlString();
                 if (data63 != null) {
@@ -674,7 +673,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data62);
             }
 
-            if (_adjustedServiceDate.IsSet()) {
+            if (_adjustedServiceDate != null && _adjustedServiceDate.IsSet()) {
                 XmlElement data64 = parent.OwnerDocument.CreateElement("AdjustedServiceDate");
                 string data65 = _adjustedServiceDate.ToXmlString();
                 if (data65 != null) {
@@ -683,7 +682,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data64);
             }
 
-            if (_releasedDate.IsSet()) {
+            if (_releasedDate != null && _releasedDate.IsSet()) {
                 XmlElement data66 = parent.OwnerDocument.CreateElement("ReleasedDate");
                 string data67 = _releasedDate.ToXmlString();
                 if (data67 != null) {
@@ -692,7 +691,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data66);
             }
 
-            if (_birthDate.IsSet()) {
+            if (_birthDate != null && _birthDate.IsSet()) {
                 XmlElement data68 = parent.OwnerDocument.CreateElement("BirthDate");
                 string data69 = _birthDate.ToXmlString();
                 if (data69 != null) {
@@ -701,7 +700,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data68);
             }
 
-            if (_uscitizen.IsSet()) {
+            if (_uscitizen != null && _uscitizen.IsSet()) {
                 XmlElement data70 = parent.OwnerDocument.CreateElement("USCitizen");
                 string data71 = _uscitizen.ToXmlString();
                 if (data71 != null) {
@@ -710,7 +709,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data70);
             }
 
-            if (_ethnicity.IsSet()) {
+            if (_ethnicity != null && _ethnicity.IsSet()) {
                 XmlElement data72 = parent.OwnerDocument.CreateElement("Ethnicity");
                 string data73 = _ethnicity.ToXmlString();
                 if (data73 != null) {
@@ -719,7 +718,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data72);
             }
 
-            if (_disabled.IsSet()) {
+            if (_disabled != null && _disabled.IsSet()) {
                 XmlElement data74 = parent.OwnerDocument.CreateElement("Disabled");
                 string data75 = _disabled.ToXmlString();
                 if (data75 != null) {
@@ -728,7 +727,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data74);
             }
 
-            if (_disabilityDesc.IsSet()) {
+            if (_disabilityDesc != null && _disabilityDesc.IsSet()) {
                 XmlElement data76 = parent.OwnerDocument.CreateElement("DisabilityDesc");
                 string data77 = _disabilityDesc.ToXmlString();
                 if (data77 != null) {
@@ -737,7 +736,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data76);
             }
 
-            if (_onFile.IsSet()) {
+            if (_onFile != null && _onFile.IsSet()) {
                 XmlElement data78 = parent.OwnerDocument.CreateElement("OnFile");
                 string data79 = _onFile.ToXmlString();
                 if (data79 != null) {
@@ -746,7 +745,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data78);
             }
 
-            if (_workAuthExpireDate.IsSet()) {
+            if (_workAuthExpireDate != null && _workAuthExpireDate.IsSet()) {
                 XmlElement data80 = parent.OwnerDocument.CreateElement("WorkAuthExpireDate");
                 string data81 = _workAuthExpireDate.ToXmlString();
                 if (data81 != null) {
@@ -755,7 +754,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data80);
             }
 
-            if (_usveteran.IsSet()) {
+            if (_usveteran != null && _usveteran.IsSet()) {
                 XmlElement data82 = parent.OwnerDocument.CreateElement("USVeteran");
                 string data83 = _usveteran.ToXmlString();
                 if (data83 != null) {
@@ -764,7 +763,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data82);
             }
 
-            if (_militaryStatus.IsSet()) {
+            if (_militaryStatus != null && _militaryStatus.IsSet()) {
                 XmlElement data84 = parent.OwnerDocument.CreateElement("MilitaryStatus");
                 string data85 = _militaryStatus.ToXmlString();
                 if (data85 != null) {
@@ -773,7 +772,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data84);
             }
 
-            if (_accountNumber.IsSet()) {
+            if (_accountNumber != null && _accountNumber.IsSet()) {
                 XmlElement data86 = parent.OwnerDocument.CreateElement("AccountNumber");
                 string data87 = _accountNumber.ToXmlString();
                 if (data87 != null) {
@@ -782,7 +781,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(data86);
             }
 
-            if (_notes.IsSet()) {
+            if (_notes != null && _notes.IsSet()) {
                 XmlElement data88 = parent.OwnerDocument.CreateElement("Notes");
                 string data89 = _notes.ToXmlString();
                 if (data89 != null) {

@@ -75,11 +75,11 @@ namespace Ability.QbfcNet.QbfcNet13
     public IErrorRecovery ErrorRecovery { get {return _errorRecovery;} }
 
     /// <summary>
-    /// All four status attributes are always written; a status string left null makes its ToString
-    /// call throw, so set them before serializing.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
+      if (_requestID != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("requestID");
         xa.Value = _requestID.ToString();
@@ -90,11 +90,13 @@ namespace Ability.QbfcNet.QbfcNet13
         xa.Value = _statusCode.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusSeverity != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusSeverity");
         xa.Value = _statusSeverity.ToString();
         parent.Attributes.Append(xa);
       }
+      if (_statusMessage != null)
       {
         XmlAttribute xa = parent.OwnerDocument.CreateAttribute("statusMessage");
         xa.Value = _statusMessage.ToString();

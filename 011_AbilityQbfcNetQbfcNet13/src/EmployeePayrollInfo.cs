@@ -54,9 +54,8 @@ namespace Ability.QbfcNet.QbfcNet13
             VacationHours vacationHours;
             #pragma warning restore 168
 
-            // The scalar checks call IsSet without a null test, so an object from FromXml missing
-            // PayPeriod or either time-data element throws here.
-            if (this._payPeriod.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (this._payPeriod != null && this._payPeriod.IsSet()) {
                 element = parent.OwnerDocument.CreateElement("PayPeriod");
                 s = this._payPeriod.ToXmlString();
                 if (s != null) element.InnerText = s;
@@ -70,12 +69,12 @@ namespace Ability.QbfcNet.QbfcNet13
             // Earnings write straight into parent with no wrapper element, unlike the other
             // composite fields.
             if ((orearnings = this._orearnings) != null) { orearnings.ToXml(parent); }
-            if (this._isUsingTimeDataToCreatePaychecks.IsSet()) {
+            if (this._isUsingTimeDataToCreatePaychecks != null && this._isUsingTimeDataToCreatePaychecks.IsSet()) {
                 element = parent.OwnerDocument.CreateElement("IsUsingTimeDataToCreatePaychecks");
                 s = this._isUsingTimeDataToCreatePaychecks.ToXmlString();
                 if (s != null) element.InnerText = s;
                 parent.AppendChild(element);}
-            if (this._useTimeDataToCreatePaychecks.IsSet()) {
+            if (this._useTimeDataToCreatePaychecks != null && this._useTimeDataToCreatePaychecks.IsSet()) {
                 element = parent.OwnerDocument.CreateElement("UseTimeDataToCreatePaychecks");
                 s = this._useTimeDataToCreatePaychecks.ToXmlString();
                 if (s != null) element.InnerText = s;

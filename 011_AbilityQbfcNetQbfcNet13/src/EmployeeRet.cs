@@ -629,14 +629,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// <summary>
         /// Writes one child element per field that has a value, in the fixed order of the
         /// statements below. FromXml looks fields up by name, so it does not depend on this order,
-        /// but the output always follows it. Scalar fields are dereferenced here without a null
-        /// check, so each must be non-null, as after construction with init true. parent must be a
-        /// node inside a document: OwnerDocument is null when parent is the XmlDocument itself.
+        /// but the output always follows it. A field left null by FromXml is skipped. parent must be
+        /// a node inside a document: OwnerDocument is null when parent is the XmlDocument itself.
         /// </summary>
         internal void ToXml(XmlNode parent) {
             // Only values marked as set are written; an unset field contributes no element at all,
             // not an empty one.
-            if (_listID.IsSet()) {
+            if (_listID != null && _listID.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("ListID");
                 string tmpstr = this._listID.ToXmlString();
                 // A set value whose string form is null still yields the element, just with no
@@ -646,7 +645,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_timeCreated.IsSet()) {
+            if (_timeCreated != null && _timeCreated.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("TimeCreated");
                 string tmpstr = this._timeCreated.ToXmlString();
                 if ((tmpstr != null)) {
@@ -654,7 +653,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_timeModified.IsSet()) {
+            if (_timeModified != null && _timeModified.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("TimeModified");
                 string tmpstr = this._timeModified.ToXmlString();
                 if ((tmpstr != null)) {
@@ -662,7 +661,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("EditSequence");
                 string tmpstr = this._editSequence.ToXmlString();
                 if ((tmpstr != null)) {
@@ -670,7 +669,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Name");
                 string tmpstr = this._name.ToXmlString();
                 if ((tmpstr != null)) {
@@ -678,7 +677,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("IsActive");
                 string tmpstr = this._isActive.ToXmlString();
                 if ((tmpstr != null)) {
@@ -686,7 +685,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_salutation.IsSet()) {
+            if (_salutation != null && _salutation.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Salutation");
                 string tmpstr = this._salutation.ToXmlString();
                 if ((tmpstr != null)) {
@@ -694,7 +693,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_firstName.IsSet()) {
+            if (_firstName != null && _firstName.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("FirstName");
                 string tmpstr = this._firstName.ToXmlString();
                 if ((tmpstr != null)) {
@@ -702,7 +701,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_middleName.IsSet()) {
+            if (_middleName != null && _middleName.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("MiddleName");
                 string tmpstr = this._middleName.ToXmlString();
                 if ((tmpstr != null)) {
@@ -710,7 +709,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_lastName.IsSet()) {
+            if (_lastName != null && _lastName.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("LastName");
                 string tmpstr = this._lastName.ToXmlString();
                 if ((tmpstr != null)) {
@@ -718,7 +717,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_suffix.IsSet()) {
+            if (_suffix != null && _suffix.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Suffix");
                 string tmpstr = this._suffix.ToXmlString();
                 if ((tmpstr != null)) {
@@ -726,7 +725,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_jobTitle.IsSet()) {
+            if (_jobTitle != null && _jobTitle.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("JobTitle");
                 string tmpstr = this._jobTitle.ToXmlString();
                 if ((tmpstr != null)) {
@@ -744,7 +743,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(newNode);
                 }
             }
-            if (_department.IsSet()) {
+            if (_department != null && _department.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Department");
                 string tmpstr = this._department.ToXmlString();
                 if ((tmpstr != null)) {
@@ -752,7 +751,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_description.IsSet()) {
+            if (_description != null && _description.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Description");
                 string tmpstr = this._description.ToXmlString();
                 if ((tmpstr != null)) {
@@ -760,7 +759,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_targetBonus.IsSet()) {
+            if (_targetBonus != null && _targetBonus.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("TargetBonus");
                 string tmpstr = this._targetBonus.ToXmlString();
                 if ((tmpstr != null)) {
@@ -776,7 +775,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(newNode);
                 }
             }
-            if (_printAs.IsSet()) {
+            if (_printAs != null && _printAs.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("PrintAs");
                 string tmpstr = this._printAs.ToXmlString();
                 if ((tmpstr != null)) {
@@ -784,7 +783,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_phone.IsSet()) {
+            if (_phone != null && _phone.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Phone");
                 string tmpstr = this._phone.ToXmlString();
                 if ((tmpstr != null)) {
@@ -792,7 +791,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_mobile.IsSet()) {
+            if (_mobile != null && _mobile.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Mobile");
                 string tmpstr = this._mobile.ToXmlString();
                 if ((tmpstr != null)) {
@@ -800,7 +799,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_pager.IsSet()) {
+            if (_pager != null && _pager.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Pager");
                 string tmpstr = this._pager.ToXmlString();
                 if ((tmpstr != null)) {
@@ -808,7 +807,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_pagerPIN.IsSet()) {
+            if (_pagerPIN != null && _pagerPIN.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("PagerPIN");
                 string tmpstr = this._pagerPIN.ToXmlString();
                 if ((tmpstr != null)) {
@@ -816,7 +815,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_altPhone.IsSet()) {
+            if (_altPhone != null && _altPhone.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("AltPhone");
                 string tmpstr = this._altPhone.ToXmlString();
                 if ((tmpstr != null)) {
@@ -824,7 +823,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_fax.IsSet()) {
+            if (_fax != null && _fax.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Fax");
                 string tmpstr = this._fax.ToXmlString();
                 if ((tmpstr != null)) {
@@ -832,7 +831,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_ssn.IsSet()) {
+            if (_ssn != null && _ssn.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("SSN");
                 string tmpstr = this._ssn.ToXmlString();
                 if ((tmpstr != null)) {
@@ -840,7 +839,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_email.IsSet()) {
+            if (_email != null && _email.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Email");
                 string tmpstr = this._email.ToXmlString();
                 if ((tmpstr != null)) {
@@ -867,7 +866,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(newNode);
                 }
             }
-            if (_employeeType.IsSet()) {
+            if (_employeeType != null && _employeeType.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("EmployeeType");
                 string tmpstr = this._employeeType.ToXmlString();
                 if ((tmpstr != null)) {
@@ -875,7 +874,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_partOrFullTime.IsSet()) {
+            if (_partOrFullTime != null && _partOrFullTime.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("PartOrFullTime");
                 string tmpstr = this._partOrFullTime.ToXmlString();
                 if ((tmpstr != null)) {
@@ -883,7 +882,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_exempt.IsSet()) {
+            if (_exempt != null && _exempt.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Exempt");
                 string tmpstr = this._exempt.ToXmlString();
                 if ((tmpstr != null)) {
@@ -891,7 +890,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_keyEmployee.IsSet()) {
+            if (_keyEmployee != null && _keyEmployee.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("KeyEmployee");
                 string tmpstr = this._keyEmployee.ToXmlString();
                 if ((tmpstr != null)) {
@@ -899,7 +898,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_gender.IsSet()) {
+            if (_gender != null && _gender.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Gender");
                 string tmpstr = this._gender.ToXmlString();
                 if ((tmpstr != null)) {
@@ -907,7 +906,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_hiredDate.IsSet()) {
+            if (_hiredDate != null && _hiredDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("HiredDate");
                 string tmpstr = this._hiredDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -915,7 +914,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_originalHireDate.IsSet()) {
+            if (_originalHireDate != null && _originalHireDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("OriginalHireDate");
                 string tmpstr = this._originalHireDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -923,7 +922,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_adjustedServiceDate.IsSet()) {
+            if (_adjustedServiceDate != null && _adjustedServiceDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("AdjustedServiceDate");
                 string tmpstr = this._adjustedServiceDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -931,7 +930,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_releasedDate.IsSet()) {
+            if (_releasedDate != null && _releasedDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("ReleasedDate");
                 string tmpstr = this._releasedDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -939,7 +938,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_birthDate.IsSet()) {
+            if (_birthDate != null && _birthDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("BirthDate");
                 string tmpstr = this._birthDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -947,7 +946,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_uscitizen.IsSet()) {
+            if (_uscitizen != null && _uscitizen.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("USCitizen");
                 string tmpstr = this._uscitizen.ToXmlString();
                 if ((tmpstr != null)) {
@@ -955,7 +954,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_ethnicity.IsSet()) {
+            if (_ethnicity != null && _ethnicity.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Ethnicity");
                 string tmpstr = this._ethnicity.ToXmlString();
                 if ((tmpstr != null)) {
@@ -963,7 +962,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_disabled.IsSet()) {
+            if (_disabled != null && _disabled.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Disabled");
                 string tmpstr = this._disabled.ToXmlString();
                 if ((tmpstr != null)) {
@@ -971,7 +970,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_disabilityDesc.IsSet()) {
+            if (_disabilityDesc != null && _disabilityDesc.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("DisabilityDesc");
                 string tmpstr = this._disabilityDesc.ToXmlString();
                 if ((tmpstr != null)) {
@@ -979,7 +978,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_onFile.IsSet()) {
+            if (_onFile != null && _onFile.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("OnFile");
                 string tmpstr = this._onFile.ToXmlString();
                 if ((tmpstr != null)) {
@@ -987,7 +986,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_workAuthExpireDate.IsSet()) {
+            if (_workAuthExpireDate != null && _workAuthExpireDate.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("WorkAuthExpireDate");
                 string tmpstr = this._workAuthExpireDate.ToXmlString();
                 if ((tmpstr != null)) {
@@ -995,7 +994,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_usveteran.IsSet()) {
+            if (_usveteran != null && _usveteran.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("USVeteran");
                 string tmpstr = this._usveteran.ToXmlString();
                 if ((tmpstr != null)) {
@@ -1003,7 +1002,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_militaryStatus.IsSet()) {
+            if (_militaryStatus != null && _militaryStatus.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("MilitaryStatus");
                 string tmpstr = this._militaryStatus.ToXmlString();
                 if ((tmpstr != null)) {
@@ -1011,7 +1010,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_accountNumber.IsSet()) {
+            if (_accountNumber != null && _accountNumber.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("AccountNumber");
                 string tmpstr = this._accountNumber.ToXmlString();
                 if ((tmpstr != null)) {
@@ -1019,7 +1018,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(newNode);
             }
-            if (_notes.IsSet()) {
+            if (_notes != null && _notes.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("Notes");
                 string tmpstr = this._notes.ToXmlString();
                 if ((tmpstr != null)) {
@@ -1052,7 +1051,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(newNode);
                 }
             }
-            if (_externalGUID.IsSet()) {
+            if (_externalGUID != null && _externalGUID.IsSet()) {
                 XmlElement newNode = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string tmpstr = this._externalGUID.ToXmlString();
                 if ((tmpstr != null)) {

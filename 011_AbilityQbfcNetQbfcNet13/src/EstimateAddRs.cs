@@ -129,25 +129,33 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All four status attributes are written unconditionally. If requestID, statusSeverity or
-        /// statusMessage is null, ToString() on it throws NullReferenceException.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
 		{
 			EstimateRet estimateRet;
 			ErrorRecovery errorRecovery;
-			XmlAttribute attributerequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attributerequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attributerequestID);
+			if(_requestID != null)
+			{
+				XmlAttribute attributerequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attributerequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attributerequestID);
+			}
 			XmlAttribute attributestatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attributestatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attributestatusCode);
-			XmlAttribute attributestatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attributestatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attributestatusSeverity);
-			XmlAttribute attributestatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attributestatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attributestatusMessage);
+			if(_statusSeverity != null)
+			{
+				XmlAttribute attributestatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attributestatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attributestatusSeverity);
+			}
+			if(_statusMessage != null)
+			{
+				XmlAttribute attributestatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attributestatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attributestatusMessage);
+			}
 			if((estimateRet = _estimateRet) != null)
 			{
 				XmlElement elementEstimateRet = parent.OwnerDocument.CreateElement("EstimateRet");

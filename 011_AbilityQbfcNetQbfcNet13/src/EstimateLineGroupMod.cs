@@ -109,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13
             
             // Only values that were set are written, so a field the caller left alone never
             // appears in the request.
-            if (this._txnLineID.IsSet())
+            if (this._txnLineID != null && this._txnLineID.IsSet())
             {
                 XmlElement xtxnlineid = parent.OwnerDocument.CreateElement("TxnLineID");
                 string value1 = this._txnLineID.ToXmlString();
@@ -129,13 +129,13 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(xtitemgroupref);
                 }
             }
-            if (this._quantity.IsSet()) {
+            if (this._quantity != null && this._quantity.IsSet()) {
                 XmlElement xttxnlineid = parent.OwnerDocument.CreateElement("Quantity");
                 string value2 = this._quantity.ToXmlString();
                 if (value2 != null) { xttxnlineid.InnerText = value2; }
                 parent.AppendChild(xttxnlineid);
             }
-            if (this._unitOfMeasure.IsSet()) {
+            if (this._unitOfMeasure != null && this._unitOfMeasure.IsSet()) {
                 XmlElement xtunitofmeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string value3 = this._unitOfMeasure.ToXmlString();
                 if (value3 != null) { xtunitofmeasure.InnerText = value3; }

@@ -247,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Scalar fields are written only when IsSet reports true. If ToXmlString returns null,
 			// the element is still appended, but empty.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement txnID = parent.OwnerDocument.CreateElement("TxnID");
 				string value;
@@ -256,7 +256,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					txnID.InnerText = value;
 				parent.AppendChild(txnID);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string value;
@@ -292,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (templateRefElement.HasChildNodes)
 					parent.AppendChild(templateRefElement);
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement txnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string value;
@@ -301,7 +301,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					txnDate.InnerText = value;
 				parent.AppendChild(txnDate);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement refNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string value;
@@ -328,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (shipAddressElement.HasChildNodes)
 					parent.AppendChild(shipAddressElement);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
 				string value;
@@ -337,7 +337,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					isActive.InnerText = value;
 				parent.AppendChild(isActive);
 			}
-			if (_createChangeOrder.IsSet())
+			if (_createChangeOrder != null && _createChangeOrder.IsSet())
 			{
 				XmlElement createChangeOrder = parent.OwnerDocument.CreateElement("CreateChangeOrder");
 				string value;
@@ -346,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					createChangeOrder.InnerText = value;
 				parent.AppendChild(createChangeOrder);
 			}
-			if (_ponumber.IsSet())
+			if (_ponumber != null && _ponumber.IsSet())
 			{
 				XmlElement ponumber = parent.OwnerDocument.CreateElement("PONumber");
 				string value;
@@ -363,7 +363,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (termsRefElement.HasChildNodes)
 					parent.AppendChild(termsRefElement);
 			}
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement dueDate = parent.OwnerDocument.CreateElement("DueDate");
 				string value;
@@ -380,7 +380,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (salesRepRefElement.HasChildNodes)
 					parent.AppendChild(salesRepRefElement);
 			}
-			if (_fob.IsSet())
+			if (_fob != null && _fob.IsSet())
 			{
 				XmlElement fob = parent.OwnerDocument.CreateElement("FOB");
 				string value;
@@ -397,7 +397,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (itemSalesTaxRefElement.HasChildNodes)
 					parent.AppendChild(itemSalesTaxRefElement);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo = parent.OwnerDocument.CreateElement("Memo");
 				string value;
@@ -414,7 +414,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (customerMsgRefElement.HasChildNodes)
 					parent.AppendChild(customerMsgRefElement);
 			}
-			if (_isToBeEmailed.IsSet())
+			if (_isToBeEmailed != null && _isToBeEmailed.IsSet())
 			{
 				XmlElement isToBeEmailed = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string value;
@@ -423,7 +423,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					isToBeEmailed.InnerText = value;
 				parent.AppendChild(isToBeEmailed);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement isTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string value;
@@ -440,7 +440,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (customerSalesTaxCodeRefElement.HasChildNodes)
 					parent.AppendChild(customerSalesTaxCodeRefElement);
 			}
-			if (_other.IsSet())
+			if (_other != null && _other.IsSet())
 			{
 				XmlElement other = parent.OwnerDocument.CreateElement("Other");
 				string value;
@@ -449,7 +449,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					other.InnerText = value;
 				parent.AppendChild(other);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement exchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string value;

@@ -119,7 +119,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// changes the element order in the request.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_annualInterestRate.IsSet()) {
+			if (_annualInterestRate != null && _annualInterestRate.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("AnnualInterestRate");
 				string val = _annualInterestRate.ToXmlString();
 				// A set value whose string form is null still produces an empty element rather
@@ -127,13 +127,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_minFinanceCharge.IsSet()) {
+			if (_minFinanceCharge != null && _minFinanceCharge.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("MinFinanceCharge");
 				string val = _minFinanceCharge.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_gracePeriod.IsSet()) {
+			if (_gracePeriod != null && _gracePeriod.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("GracePeriod");
 				string val = _gracePeriod.ToXmlString();
 				if (val!=null) ele.InnerText = val;
@@ -147,19 +147,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				_tmp_financeChargeAccountRef.ToXml(ele);
 				if (ele.HasChildNodes) parent.AppendChild(ele);
 			}
-			if (_isAssessingForOverdueCharges.IsSet()) {
+			if (_isAssessingForOverdueCharges != null && _isAssessingForOverdueCharges.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("IsAssessingForOverdueCharges");
 				string val = _isAssessingForOverdueCharges.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_calculateChargesFrom.IsSet()) {
+			if (_calculateChargesFrom != null && _calculateChargesFrom.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("CalculateChargesFrom");
 				string val = _calculateChargesFrom.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_isMarkedToBePrinted.IsSet()) {
+			if (_isMarkedToBePrinted != null && _isMarkedToBePrinted.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("IsMarkedToBePrinted");
 				string val = _isMarkedToBePrinted.ToXmlString();
 				if (val!=null) ele.InnerText = val;

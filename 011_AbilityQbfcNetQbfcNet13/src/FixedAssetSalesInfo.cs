@@ -83,25 +83,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// these blocks fixes the element order.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_salesDesc.IsSet()) {
+			if (_salesDesc != null && _salesDesc.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("SalesDesc");
 				string val = _salesDesc.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_salesDate.IsSet()) {
+			if (_salesDate != null && _salesDate.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("SalesDate");
 				string val = _salesDate.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_salesPrice.IsSet()) {
+			if (_salesPrice != null && _salesPrice.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("SalesPrice");
 				string val = _salesPrice.ToXmlString();
 				if (val!=null) ele.InnerText = val;
 				parent.AppendChild(ele);
 			}
-			if (_salesExpense.IsSet()) {
+			if (_salesExpense != null && _salesExpense.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("SalesExpense");
 				string val = _salesExpense.ToXmlString();
 				if (val!=null) ele.InnerText = val;
@@ -110,8 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		}
 
 		/// <summary>
-		/// Missing elements leave their field null, so a reply without SalesDate makes ToXml on the
-		/// result fail at IsSet.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static FixedAssetSalesInfo FromXml(XmlNode node) {
 			FixedAssetSalesInfo obj = new FixedAssetSalesInfo(false);

@@ -46,7 +46,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Methods
 
 		internal void ToXml(XmlNode parent) {
-			if (_includeMaxCapacity.IsSet()) {
+			if (_includeMaxCapacity != null && _includeMaxCapacity.IsSet()) {
 				XmlElement ele = parent.OwnerDocument.CreateElement("IncludeMaxCapacity");
 				string val = _includeMaxCapacity.ToXmlString();
 				if (val!=null) ele.InnerText = val;
@@ -55,8 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		}
 
 		/// <summary>
-		/// Without an IncludeMaxCapacity element the field is null, and ToXml on the result would
-		/// fail at IsSet.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static IncludeListMetaData FromXml(XmlNode node) {
 			IncludeListMetaData obj = new IncludeListMetaData(false);

@@ -136,27 +136,39 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttribute);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttribute);
+			}
 			XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttribute);
-			XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttribute);
-			XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttribute);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttribute);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttribute);
+			}
 			XmlAttribute retCountAttribute = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttribute.Value = _retCount.ToString();
 			parent.Attributes.Append(retCountAttribute);
 			XmlAttribute iteratorRemainingCountAttribute = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			iteratorRemainingCountAttribute.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttribute);
-			XmlAttribute iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttribute.Value = _iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttribute);
+			if (_iteratorID != null)
+			{
+				XmlAttribute iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttribute.Value = _iteratorID.ToString();
+				parent.Attributes.Append(iteratorIDAttribute);
+			}
 			if (_inventoryAdjustmentRetList != null)
 			{
 				foreach (InventoryAdjustmentRet item in _inventoryAdjustmentRetList)

@@ -153,7 +153,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("Name");
 				string tempString = _name.ToXmlString();
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("IsActive");
 				string tempString = _isActive.ToXmlString();
@@ -185,7 +185,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(temp);
 				}
 			}
-			if (_siteDesc.IsSet())
+			if (_siteDesc != null && _siteDesc.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("SiteDesc");
 				string tempString = _siteDesc.ToXmlString();
@@ -195,7 +195,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_contact.IsSet())
+			if (_contact != null && _contact.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("Contact");
 				string tempString = _contact.ToXmlString();
@@ -205,7 +205,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_phone.IsSet())
+			if (_phone != null && _phone.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("Phone");
 				string tempString = _phone.ToXmlString();
@@ -215,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_fax.IsSet())
+			if (_fax != null && _fax.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("Fax");
 				string tempString = _fax.ToXmlString();
@@ -225,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(temp);
 			}
-			if (_email.IsSet())
+			if (_email != null && _email.IsSet())
 			{
 				XmlElement temp = parent.OwnerDocument.CreateElement("Email");
 				string tempString = _email.ToXmlString();

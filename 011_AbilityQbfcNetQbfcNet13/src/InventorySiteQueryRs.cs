@@ -77,10 +77,11 @@ namespace Ability.QbfcNet.QbfcNet13
         #region overrides
 
         /// <summary>
-        /// The string status fields must be non-null before this call, or the ToString call throws.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("requestID");
                 xmlAttr.Value = _requestID.ToString();
@@ -91,11 +92,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 xmlAttr.Value = _statusCode.ToString();
                 parent.Attributes.Append(xmlAttr);
             }
+            if (_statusSeverity != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 xmlAttr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(xmlAttr);
             }
+            if (_statusMessage != null)
             {
                 var xmlAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 xmlAttr.Value = _statusMessage.ToString();

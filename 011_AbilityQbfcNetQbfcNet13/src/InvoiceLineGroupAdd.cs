@@ -136,7 +136,7 @@ public class InvoiceLineGroupAdd : IInvoiceLineGroupAdd, IQBBase
         }
         // Scalar fields are written only when IsSet() is true. Once set, the element is appended
         // even if ToXmlString returns null, and then it has no text.
-        if (_desc.IsSet())
+        if (_desc != null && _desc.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("Desc");
         String child_data = _desc.ToXmlString();
@@ -147,7 +147,7 @@ public class InvoiceLineGroupAdd : IInvoiceLineGroupAdd, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_quantity.IsSet())
+        if (_quantity != null && _quantity.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("Quantity");
         String child_data = _quantity.ToXmlString();
@@ -158,7 +158,7 @@ public class InvoiceLineGroupAdd : IInvoiceLineGroupAdd, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_unitOfMeasure.IsSet())
+        if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("UnitOfMeasure");
         String child_data = _unitOfMeasure.ToXmlString();
@@ -169,7 +169,7 @@ public class InvoiceLineGroupAdd : IInvoiceLineGroupAdd, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_serviceDate.IsSet())
+        if (_serviceDate != null && _serviceDate.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("ServiceDate");
         String child_data = _serviceDate.ToXmlString();

@@ -97,7 +97,7 @@ public class InvoiceLineGroupMod : IInvoiceLineGroupMod, IQBBase
     internal void ToXml(XmlNode parent)
     {
         // TxnLineID is written first. It is only emitted when it has been set.
-        if (_txnLineID.IsSet())
+        if (_txnLineID != null && _txnLineID.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("TxnLineID");
         String child_data = _txnLineID.ToXmlString();
@@ -122,7 +122,7 @@ public class InvoiceLineGroupMod : IInvoiceLineGroupMod, IQBBase
         }
         
         }
-        if (_quantity.IsSet())
+        if (_quantity != null && _quantity.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("Quantity");
         String child_data = _quantity.ToXmlString();
@@ -133,7 +133,7 @@ public class InvoiceLineGroupMod : IInvoiceLineGroupMod, IQBBase
         parent.AppendChild(child);
         
         }
-        if (_unitOfMeasure.IsSet())
+        if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
         {
         XmlElement child = parent.OwnerDocument.CreateElement("UnitOfMeasure");
         String child_data = _unitOfMeasure.ToXmlString();

@@ -110,13 +110,12 @@ public class InvoiceLineMod : IInvoiceLineMod
 #region Internal Methods
 	/// <summary>
 	/// Appends this line's elements to parent in a fixed order, so reordering these blocks changes
-	/// the output document. Scalar fields are dereferenced without a null check, so this expects an
-	/// instance built with init true, or a FromXml result in which each scalar element was present.
+	/// the output document. A field left null by FromXml is skipped.
 	/// </summary>
 	internal void ToXml(XmlNode parent)
 	{
 
-		if (_txnLineID.IsSet())
+		if (_txnLineID != null && _txnLineID.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("TxnLineID");
 var value = _txnLineID.ToXmlString();
@@ -136,7 +135,7 @@ _itemRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_desc.IsSet())
+		if (_desc != null && _desc.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Desc");
 var value = _desc.ToXmlString();
@@ -145,7 +144,7 @@ var value = _desc.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_quantity.IsSet())
+		if (_quantity != null && _quantity.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Quantity");
 var value = _quantity.ToXmlString();
@@ -154,7 +153,7 @@ var value = _quantity.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_unitOfMeasure.IsSet())
+		if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 var value = _unitOfMeasure.ToXmlString();
@@ -183,7 +182,7 @@ _classRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_amount.IsSet())
+		if (_amount != null && _amount.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Amount");
 var value = _amount.ToXmlString();
@@ -192,7 +191,7 @@ var value = _amount.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_taxAmount.IsSet())
+		if (_taxAmount != null && _taxAmount.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("TaxAmount");
 var value = _taxAmount.ToXmlString();
@@ -201,7 +200,7 @@ var value = _taxAmount.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_optionForPriceRuleConflict.IsSet())
+		if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
 var value = _optionForPriceRuleConflict.ToXmlString();
@@ -228,7 +227,7 @@ _inventorySiteLocationRef.ToXml(e);
 		if (_orserialLotNumber!=null)
 			_orserialLotNumber.ToXml(parent);
 		
-		if (_serviceDate.IsSet())
+		if (_serviceDate != null && _serviceDate.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("ServiceDate");
 var value = _serviceDate.ToXmlString();
@@ -253,7 +252,7 @@ _overrideItemAccountRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_other1.IsSet())
+		if (_other1 != null && _other1.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Other1");
 var value = _other1.ToXmlString();
@@ -262,7 +261,7 @@ var value = _other1.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_other2.IsSet())
+		if (_other2 != null && _other2.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Other2");
 var value = _other2.ToXmlString();

@@ -110,14 +110,12 @@ public class InvoiceLineRet : IInvoiceLineRet
         public IDataExtRetList DataExtRetList { get { return _dataExtRetList;} }
 #region Internal Methods
 	/// <summary>
-	/// Writes elements in a fixed order. Scalar fields are dereferenced without a null check, so
-	/// this needs an instance built with init true, or one read from XML in which each scalar
-	/// element was present.
+	/// Writes elements in a fixed order. A field left null by FromXml is skipped.
 	/// </summary>
 	internal void ToXml(XmlNode parent)
 	{
 
-		if (_txnLineID.IsSet())
+		if (_txnLineID != null && _txnLineID.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("TxnLineID");
 var value = _txnLineID.ToXmlString();
@@ -136,7 +134,7 @@ _itemRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_desc.IsSet())
+		if (_desc != null && _desc.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Desc");
 var value = _desc.ToXmlString();
@@ -145,7 +143,7 @@ var value = _desc.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_quantity.IsSet())
+		if (_quantity != null && _quantity.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Quantity");
 var value = _quantity.ToXmlString();
@@ -154,7 +152,7 @@ var value = _quantity.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_unitOfMeasure.IsSet())
+		if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 var value = _unitOfMeasure.ToXmlString();
@@ -182,7 +180,7 @@ _classRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_amount.IsSet())
+		if (_amount != null && _amount.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Amount");
 var value = _amount.ToXmlString();
@@ -191,7 +189,7 @@ var value = _amount.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_taxAmount.IsSet())
+		if (_taxAmount != null && _taxAmount.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("TaxAmount");
 var value = _taxAmount.ToXmlString();
@@ -218,7 +216,7 @@ _inventorySiteLocationRef.ToXml(e);
 		if (_orserialLotNumber!=null)
 			_orserialLotNumber.ToXml(parent);
 		
-		if (_serviceDate.IsSet())
+		if (_serviceDate != null && _serviceDate.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("ServiceDate");
 var value = _serviceDate.ToXmlString();
@@ -235,7 +233,7 @@ _salesTaxCodeRef.ToXml(e);
 			    parent.AppendChild(e);
 		}
 		
-		if (_isTaxable.IsSet())
+		if (_isTaxable != null && _isTaxable.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("IsTaxable");
 var value = _isTaxable.ToXmlString();
@@ -244,7 +242,7 @@ var value = _isTaxable.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_other1.IsSet())
+		if (_other1 != null && _other1.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Other1");
 var value = _other1.ToXmlString();
@@ -253,7 +251,7 @@ var value = _other1.ToXmlString();
 			parent.AppendChild(e);
 		}
 		
-		if (_other2.IsSet())
+		if (_other2 != null && _other2.IsSet())
 		{
 			XmlElement e = parent.OwnerDocument.CreateElement("Other2");
 var value = _other2.ToXmlString();

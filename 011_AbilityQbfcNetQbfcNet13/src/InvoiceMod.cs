@@ -179,13 +179,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// <summary>
 		/// Elements are appended in a fixed order, and that order is the order of the request body,
 		/// so a new field must go in its matching slot and not at the end. Scalar fields are
-		/// written only when IsSet() is true. They are not null-checked, so calling this on an
-		/// instance built with init false and only partly filled by FromXml throws on the first
-		/// missing scalar.
+		/// written only when IsSet() is true. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement tempTxnID = parent.OwnerDocument.CreateElement("TxnID");
 				string s = _txnID.ToXmlString();
@@ -193,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (s != null) tempTxnID.InnerText = s;
 				parent.AppendChild(tempTxnID);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement tempEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string s = _editSequence.ToXmlString();
@@ -251,14 +249,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement tempTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string s = _txnDate.ToXmlString();
 				if (s != null) tempTxnDate.InnerText = s;
 				parent.AppendChild(tempTxnDate);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement tempRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string s = _refNumber.ToXmlString();
@@ -289,14 +287,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_isPending.IsSet())
+			if (_isPending != null && _isPending.IsSet())
 			{
 				XmlElement tempIsPending = parent.OwnerDocument.CreateElement("IsPending");
 				string s = _isPending.ToXmlString();
 				if (s != null) tempIsPending.InnerText = s;
 				parent.AppendChild(tempIsPending);
 			}
-			if (_ponumber.IsSet())
+			if (_ponumber != null && _ponumber.IsSet())
 			{
 				XmlElement tempPONumber = parent.OwnerDocument.CreateElement("PONumber");
 				string s = _ponumber.ToXmlString();
@@ -315,7 +313,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement tempDueDate = parent.OwnerDocument.CreateElement("DueDate");
 				string s = _dueDate.ToXmlString();
@@ -334,14 +332,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_fob.IsSet())
+			if (_fob != null && _fob.IsSet())
 			{
 				XmlElement tempFOB = parent.OwnerDocument.CreateElement("FOB");
 				string s = _fob.ToXmlString();
 				if (s != null) tempFOB.InnerText = s;
 				parent.AppendChild(tempFOB);
 			}
-			if (_shipDate.IsSet())
+			if (_shipDate != null && _shipDate.IsSet())
 			{
 				XmlElement tempShipDate = parent.OwnerDocument.CreateElement("ShipDate");
 				string s = _shipDate.ToXmlString();
@@ -372,7 +370,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement tempMemo = parent.OwnerDocument.CreateElement("Memo");
 				string s = _memo.ToXmlString();
@@ -391,21 +389,21 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_isToBePrinted.IsSet())
+			if (_isToBePrinted != null && _isToBePrinted.IsSet())
 			{
 				XmlElement tempIsToBePrinted = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string s = _isToBePrinted.ToXmlString();
 				if (s != null) tempIsToBePrinted.InnerText = s;
 				parent.AppendChild(tempIsToBePrinted);
 			}
-			if (_isToBeEmailed.IsSet())
+			if (_isToBeEmailed != null && _isToBeEmailed.IsSet())
 			{
 				XmlElement tempIsToBeEmailed = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string s = _isToBeEmailed.ToXmlString();
 				if (s != null) tempIsToBeEmailed.InnerText = s;
 				parent.AppendChild(tempIsToBeEmailed);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement tempIsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string s = _isTaxIncluded.ToXmlString();
@@ -424,14 +422,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (_other.IsSet())
+			if (_other != null && _other.IsSet())
 			{
 				XmlElement tempOther = parent.OwnerDocument.CreateElement("Other");
 				string s = _other.ToXmlString();
 				if (s != null) tempOther.InnerText = s;
 				parent.AppendChild(tempOther);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement tempExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string s = _exchangeRate.ToXmlString();

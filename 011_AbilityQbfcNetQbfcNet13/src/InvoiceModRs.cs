@@ -62,12 +62,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
 		/// <summary>
-		/// The string attributes are converted with ToString() without a null check, so this throws
-		/// unless requestID, statusSeverity and statusMessage were all present when the reply was
-		/// read.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (_requestID != null)
 			{
 				XmlAttribute tmp = parent.OwnerDocument.CreateAttribute("requestID");
 				tmp.Value = _requestID.ToString();
@@ -78,11 +77,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmp.Value = _statusCode.ToString();
 				parent.Attributes.Append(tmp);
 			}
+			if (_statusSeverity != null)
 			{
 				XmlAttribute tmp = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				tmp.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(tmp);
 			}
+			if (_statusMessage != null)
 			{
 				XmlAttribute tmp = parent.OwnerDocument.CreateAttribute("statusMessage");
 				tmp.Value = _statusMessage.ToString();

@@ -158,9 +158,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {  //Contained Elements
             {
                 var element = _listID;
-                // Scalar fields are tested with IsSet and never against null. A field left null by
-                // FromXml for a missing element would throw here.
-                if (element.IsSet())
+                // A field left null by FromXml is skipped.
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementListID = parent.OwnerDocument.CreateElement("ListID");
                     string elementText = element.ToXmlString();
@@ -175,7 +174,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             {
                 var element = _editSequence;
-                if (element.IsSet())
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                     string elementText = element.ToXmlString();
@@ -188,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             {
                 var element = _name;
-                if (element.IsSet())
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementName = parent.OwnerDocument.CreateElement("Name");
                     string elementText = element.ToXmlString();
@@ -214,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             {
                 var element = _isActive;
-                if (element.IsSet())
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementIsActive = parent.OwnerDocument.CreateElement("IsActive");
                     string elementText = element.ToXmlString();
@@ -249,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             {
                 var element = _itemDesc;
-                if (element.IsSet())
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementItemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
                     string elementText = element.ToXmlString();
@@ -292,7 +291,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             {
                 var element = _applyAccountRefToExistingTxns;
-                if (element.IsSet())
+                if (element != null && element.IsSet())
                 {
                     XmlElement elementApplyAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyAccountRefToExistingTxns");
                     string elementText = element.ToXmlString();

@@ -110,26 +110,34 @@ namespace Ability.QbfcNet.QbfcNet13
         private ResponseType _type = new ResponseType(typeof(ItemDiscountModRs));
 
         /// <summary>
-        /// The status attributes are always written, and ToString on a null string field throws. A
-        /// reply read from XML missing any of these attributes cannot be serialized again.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {  //Attributes
-            XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attributeRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attributeRequestID);
+            if (_requestID != null)
+            {
+                XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attributeRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attributeRequestID);
+            }
 
             XmlAttribute attributestatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attributestatusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attributestatusCode);
 
-            XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attributeStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attributeStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attributeStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attributeStatusSeverity);
+            }
 
-            XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attributeStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attributeStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attributeStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attributeStatusMessage);
+            }
 
             //Contained Elements
             {

@@ -102,26 +102,34 @@ namespace Ability.QbfcNet.QbfcNet13
         private ResponseType _type = new ResponseType(typeof(ItemDiscountQueryRs));
 
         /// <summary>
-        /// All seven attributes are written every time. If requestID, statusSeverity, statusMessage
-        /// or iteratorID was not in the parsed XML, its null field makes ToString throw.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {  //Attributes
-            XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            attributeRequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(attributeRequestID);
+            if (_requestID != null)
+            {
+                XmlAttribute attributeRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                attributeRequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(attributeRequestID);
+            }
 
             XmlAttribute attributestatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             attributestatusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(attributestatusCode);
 
-            XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attributeStatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attributeStatusSeverity);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attributeStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attributeStatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attributeStatusSeverity);
+            }
 
-            XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attributeStatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attributeStatusMessage);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attributeStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attributeStatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attributeStatusMessage);
+            }
 
             XmlAttribute attributeRetCount = parent.OwnerDocument.CreateAttribute("retCount");
             attributeRetCount.Value = _retCount.ToString();
@@ -131,9 +139,12 @@ namespace Ability.QbfcNet.QbfcNet13
             attributeIteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
             parent.Attributes.Append(attributeIteratorRemainingCount);
 
-            XmlAttribute attributeIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attributeIteratorID.Value = _iteratorID.ToString();
-            parent.Attributes.Append(attributeIteratorID);
+            if (_iteratorID != null)
+            {
+                XmlAttribute attributeIteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+                attributeIteratorID.Value = _iteratorID.ToString();
+                parent.Attributes.Append(attributeIteratorID);
+            }
 
             //Contained Elements
             {

@@ -96,33 +96,43 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Every attribute is written unconditionally through ToString(), so each string field
-		/// (requestID, severity, message, iteratorID) must be non-null before calling this, or it
-		/// throws.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null)
+			{
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 			XmlAttribute attrretCount = parent.OwnerDocument.CreateAttribute("retCount");
 			attrretCount.Value = _retCount.ToString();
 			parent.Attributes.Append(attrretCount);
 			XmlAttribute attriteratorRemainingCount = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			attriteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(attriteratorRemainingCount);
-			XmlAttribute attriteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-			attriteratorID.Value = _iteratorID.ToString();
-			parent.Attributes.Append(attriteratorID);
+			if (_iteratorID != null)
+			{
+				XmlAttribute attriteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+				attriteratorID.Value = _iteratorID.ToString();
+				parent.Attributes.Append(attriteratorID);
+			}
 			// Items are written as repeated sibling ItemFixedAssetRet elements with no wrapping
 			// list element, matching what FromXml reads back.
 			if (_itemFixedAssetRetList != null)

@@ -23,8 +23,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		private ObjectType _type = new ObjectType(typeof(ItemGroupAdd));
 
 		/// <summary>
-		/// Only an init instance has every field non-null; an instance built by FromXml has nulls
-		/// for absent elements, so calling ToXml on it can throw in the IsSet checks.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal ItemGroupAdd(bool init)
 		{
@@ -105,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Scalar fields are emitted only when set, so an unset Name produces no element at all
 			// rather than an empty one.
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement elemName = parent.OwnerDocument.CreateElement("Name");
 				string strName = _name.ToXmlString();
@@ -124,7 +123,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemBarCode.HasChildNodes)
 					parent.AppendChild(elemBarCode);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement elemIsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string strIsActive = _isActive.ToXmlString();
@@ -134,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemIsActive);
 			}
-			if (_itemDesc.IsSet())
+			if (_itemDesc != null && _itemDesc.IsSet())
 			{
 				XmlElement elemItemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 				string strItemDesc = _itemDesc.ToXmlString();
@@ -151,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemUnitOfMeasureSetRef.HasChildNodes)
 					parent.AppendChild(elemUnitOfMeasureSetRef);
 			}
-			if (_isPrintItemsInGroup.IsSet())
+			if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet())
 			{
 				XmlElement elemIsPrintItemsInGroup = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
 				string strIsPrintItemsInGroup = _isPrintItemsInGroup.ToXmlString();
@@ -161,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemIsPrintItemsInGroup);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement elemExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string strExternalGUID = _externalGUID.ToXmlString();

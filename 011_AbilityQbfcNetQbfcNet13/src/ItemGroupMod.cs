@@ -121,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// ListID and EditSequence are emitted only when set, like every other scalar field
 			// here.
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement elemListID = parent.OwnerDocument.CreateElement("ListID");
 				string strListID = _listID.ToXmlString();
@@ -131,7 +131,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemListID);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement elemEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string strEditSequence = _editSequence.ToXmlString();
@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemEditSequence);
 			}
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement elemName = parent.OwnerDocument.CreateElement("Name");
 				string strName = _name.ToXmlString();
@@ -158,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (elemBarCode.HasChildNodes)
 					parent.AppendChild(elemBarCode);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement elemIsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string strIsActive = _isActive.ToXmlString();
@@ -168,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemIsActive);
 			}
-			if (_itemDesc.IsSet())
+			if (_itemDesc != null && _itemDesc.IsSet())
 			{
 				XmlElement elemItemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 				string strItemDesc = _itemDesc.ToXmlString();
@@ -186,7 +186,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(elemUnitOfMeasureSetRef);
 			}
 			// ForceUOMChange is written only when set; unset, no element appears.
-			if (_forceUOMChange.IsSet())
+			if (_forceUOMChange != null && _forceUOMChange.IsSet())
 			{
 				XmlElement elemForceUOMChange = parent.OwnerDocument.CreateElement("ForceUOMChange");
 				string strForceUOMChange = _forceUOMChange.ToXmlString();
@@ -196,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elemForceUOMChange);
 			}
-			if (_isPrintItemsInGroup.IsSet())
+			if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet())
 			{
 				XmlElement elemIsPrintItemsInGroup = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
 				string strIsPrintItemsInGroup = _isPrintItemsInGroup.ToXmlString();

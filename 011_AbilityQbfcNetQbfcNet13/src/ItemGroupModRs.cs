@@ -76,28 +76,34 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// Every status attribute is written unconditionally via ToString(), so a response built
-        /// with the init constructor or read from Xml that lacked requestID, statusSeverity or
-        /// statusMessage leaves those fields null and this throws NullReferenceException before any
-        /// child element is written.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttr.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttr);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttr.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttr);
+            }
 
             XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttr.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttr);
 
-            XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttr.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttr);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttr.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttr);
+            }
 
-            XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttr.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttr);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttr.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttr);
+            }
 
             // A child element is appended only if its own ToXml produced child nodes, so an empty
             // ItemGroupRet or ErrorRecovery never appears as a bare tag in the output.

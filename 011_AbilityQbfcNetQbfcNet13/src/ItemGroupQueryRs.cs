@@ -94,27 +94,34 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// All seven attributes are written unconditionally; the string ones call ToString() on
-        /// fields that stay null unless set, so an iteratorID or status text missing from the
-        /// parsed message makes this throw NullReferenceException.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttr.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttr);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttr.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttr);
+            }
 
             XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttr.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttr);
 
-            XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttr.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttr);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttr.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttr);
+            }
 
-            XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttr.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttr);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttr.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttr);
+            }
 
             // retCount and iteratorRemainingCount are always written even when 0, so a round trip
             // turns an absent attribute into an explicit "0".
@@ -124,9 +131,12 @@ namespace Ability.QbfcNet.QbfcNet13
             XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
             iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString();
             parent.Attributes.Append(iteratorRemainingCountAttr);
-            XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-            iteratorIDAttr.Value = _iteratorID.ToString();
-            parent.Attributes.Append(iteratorIDAttr);
+            if (_iteratorID != null)
+            {
+                XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+                iteratorIDAttr.Value = _iteratorID.ToString();
+                parent.Attributes.Append(iteratorIDAttr);
+            }
 
             // Unlike the mod response, each ItemGroupRet element is appended before it is filled
             // and kept even if it ends up empty, so every list entry produces exactly one element.

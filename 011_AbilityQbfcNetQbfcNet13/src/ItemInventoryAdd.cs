@@ -162,15 +162,14 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Writes the set fields as child elements of parent, in the order of the statements below,
-        /// which sets the element order in the output. The scalar fields are dereferenced without a
-        /// null check, so this relies on them being non-null, as the init-true constructor leaves
-        /// them. An instance built by FromXml has null scalars for every element that was absent.
+        /// which sets the element order in the output. A field left null by FromXml is skipped. An
+        /// instance built by FromXml has null scalars for every element that was absent.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // Only fields that report IsSet are written, so unset fields produce no element at
             // all.
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement nameElement = parent.OwnerDocument.CreateElement("Name");
                 string val0 = _name.ToXmlString();
@@ -192,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (barCodeElement.HasChildNodes) parent.AppendChild(barCodeElement);
             }
 
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
                 string val3 = _isActive.ToXmlString();
@@ -216,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (parentRefElement.HasChildNodes) parent.AppendChild(parentRefElement);
             }
 
-            if (_manufacturerPartNumber.IsSet())
+            if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet())
             {
                 XmlElement manufacturerPartNumberElement = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
                 string val7 = _manufacturerPartNumber.ToXmlString();
@@ -233,7 +232,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (unitOfMeasureSetRefElement.HasChildNodes) parent.AppendChild(unitOfMeasureSetRefElement);
             }
 
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement isTaxIncludedElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string val10 = _isTaxIncluded.ToXmlString();
@@ -248,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (salesTaxCodeRefElement.HasChildNodes) parent.AppendChild(salesTaxCodeRefElement);
             }
 
-            if (_salesDesc.IsSet())
+            if (_salesDesc != null && _salesDesc.IsSet())
             {
                 XmlElement salesDescElement = parent.OwnerDocument.CreateElement("SalesDesc");
                 string val13 = _salesDesc.ToXmlString();
@@ -256,7 +255,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(salesDescElement);
             }
 
-            if (_salesPrice.IsSet())
+            if (_salesPrice != null && _salesPrice.IsSet())
             {
                 XmlElement salesPriceElement = parent.OwnerDocument.CreateElement("SalesPrice");
                 string val14 = _salesPrice.ToXmlString();
@@ -271,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (incomeAccountRefElement.HasChildNodes) parent.AppendChild(incomeAccountRefElement);
             }
 
-            if (_purchaseDesc.IsSet())
+            if (_purchaseDesc != null && _purchaseDesc.IsSet())
             {
                 XmlElement purchaseDescElement = parent.OwnerDocument.CreateElement("PurchaseDesc");
                 string val17 = _purchaseDesc.ToXmlString();
@@ -279,7 +278,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(purchaseDescElement);
             }
 
-            if (_purchaseCost.IsSet())
+            if (_purchaseCost != null && _purchaseCost.IsSet())
             {
                 XmlElement purchaseCostElement = parent.OwnerDocument.CreateElement("PurchaseCost");
                 string val18 = _purchaseCost.ToXmlString();
@@ -317,7 +316,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // Quantity, amount, date and GUID fields below use the same IsSet pattern as the
             // string and bool fields.
-            if (_reorderPoint.IsSet())
+            if (_reorderPoint != null && _reorderPoint.IsSet())
             {
                 XmlElement reorderPointElement = parent.OwnerDocument.CreateElement("ReorderPoint");
                 string val24 = _reorderPoint.ToXmlString();
@@ -325,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(reorderPointElement);
             }
 
-            if (_max.IsSet())
+            if (_max != null && _max.IsSet())
             {
                 XmlElement maxElement = parent.OwnerDocument.CreateElement("Max");
                 string val25 = _max.ToXmlString();
@@ -333,7 +332,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(maxElement);
             }
 
-            if (_quantityOnHand.IsSet())
+            if (_quantityOnHand != null && _quantityOnHand.IsSet())
             {
                 XmlElement quantityOnHandElement = parent.OwnerDocument.CreateElement("QuantityOnHand");
                 string val26 = _quantityOnHand.ToXmlString();
@@ -341,7 +340,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(quantityOnHandElement);
             }
 
-            if (_totalValue.IsSet())
+            if (_totalValue != null && _totalValue.IsSet())
             {
                 XmlElement totalValueElement = parent.OwnerDocument.CreateElement("TotalValue");
                 string val27 = _totalValue.ToXmlString();
@@ -349,7 +348,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(totalValueElement);
             }
 
-            if (_inventoryDate.IsSet())
+            if (_inventoryDate != null && _inventoryDate.IsSet())
             {
                 XmlElement inventoryDateElement = parent.OwnerDocument.CreateElement("InventoryDate");
                 string val28 = _inventoryDate.ToXmlString();
@@ -357,7 +356,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(inventoryDateElement);
             }
 
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement externalGUIDElement = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string val29 = _externalGUID.ToXmlString();

@@ -77,16 +77,17 @@ namespace Ability.QbfcNet.QbfcNet13
         public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
         /// <summary>
-        /// Writes the four status attributes, then the nested aggregates. Each string attribute is
-        /// dereferenced through ToString, so requestID, statusSeverity and statusMessage must all
-        /// be non-null or this throws. An instance from the init-true constructor, or from FromXml
-        /// on a node lacking any of them, does not meet that rule.
+        /// Writes the four status attributes, then the nested aggregates. A null string attribute
+        /// is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttribute.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttribute);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttribute.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttribute);
+            }
 
             XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
             // The code is written in the current culture's integer format. For example, 3100
@@ -94,13 +95,19 @@ namespace Ability.QbfcNet.QbfcNet13
             statusCodeAttribute.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttribute);
 
-            XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttribute.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttribute);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttribute.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttribute);
+            }
 
-            XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttribute.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttribute);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttribute.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttribute);
+            }
 
             // The null test and the HasChildNodes test together drop the ItemInventoryRet element
             // when it is absent or empty.

@@ -187,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Scalar pattern: the element is appended whenever the value is set. If ToXmlString
 			// returns null, an empty element is still appended.
-			if ( _name.IsSet() )
+			if ( _name != null && _name.IsSet() )
 			{
 				XmlElement nodename = parent.OwnerDocument.CreateElement("Name");
 				String xmlvaluename = _name.ToXmlString();
@@ -205,7 +205,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodebarCode.HasChildNodes)
 					parent.AppendChild(nodebarCode);
 			}
-			if ( _isActive.IsSet() )
+			if ( _isActive != null && _isActive.IsSet() )
 			{
 				XmlElement nodeisActive = parent.OwnerDocument.CreateElement("IsActive");
 				String xmlvalueisActive = _isActive.ToXmlString();
@@ -229,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodeparentRef.HasChildNodes)
 					parent.AppendChild(nodeparentRef);
 			}
-			if ( _manufacturerPartNumber.IsSet() )
+			if ( _manufacturerPartNumber != null && _manufacturerPartNumber.IsSet() )
 			{
 				XmlElement nodemanufacturerPartNumber = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
 				String xmlvaluemanufacturerPartNumber = _manufacturerPartNumber.ToXmlString();
@@ -244,7 +244,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodeunitOfMeasureSetRef.HasChildNodes)
 					parent.AppendChild(nodeunitOfMeasureSetRef);
 			}
-			if ( _isTaxIncluded.IsSet() )
+			if ( _isTaxIncluded != null && _isTaxIncluded.IsSet() )
 			{
 				XmlElement nodeisTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				String xmlvalueisTaxIncluded = _isTaxIncluded.ToXmlString();
@@ -259,7 +259,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodesalesTaxCodeRef.HasChildNodes)
 					parent.AppendChild(nodesalesTaxCodeRef);
 			}
-			if ( _salesDesc.IsSet() )
+			if ( _salesDesc != null && _salesDesc.IsSet() )
 			{
 				XmlElement nodesalesDesc = parent.OwnerDocument.CreateElement("SalesDesc");
 				String xmlvaluesalesDesc = _salesDesc.ToXmlString();
@@ -267,7 +267,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodesalesDesc.InnerText = xmlvaluesalesDesc;
 				parent.AppendChild(nodesalesDesc); 
 			}
-			if ( _salesPrice.IsSet() )
+			if ( _salesPrice != null && _salesPrice.IsSet() )
 			{
 				XmlElement nodesalesPrice = parent.OwnerDocument.CreateElement("SalesPrice");
 				String xmlvaluesalesPrice = _salesPrice.ToXmlString();
@@ -282,7 +282,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodeincomeAccountRef.HasChildNodes)
 					parent.AppendChild(nodeincomeAccountRef);
 			}
-			if ( _purchaseDesc.IsSet() )
+			if ( _purchaseDesc != null && _purchaseDesc.IsSet() )
 			{
 				XmlElement nodepurchaseDesc = parent.OwnerDocument.CreateElement("PurchaseDesc");
 				String xmlvaluepurchaseDesc = _purchaseDesc.ToXmlString();
@@ -290,7 +290,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodepurchaseDesc.InnerText = xmlvaluepurchaseDesc;
 				parent.AppendChild(nodepurchaseDesc); 
 			}
-			if ( _purchaseCost.IsSet() )
+			if ( _purchaseCost != null && _purchaseCost.IsSet() )
 			{
 				XmlElement nodepurchaseCost = parent.OwnerDocument.CreateElement("PurchaseCost");
 				String xmlvaluepurchaseCost = _purchaseCost.ToXmlString();
@@ -326,7 +326,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(nodeassetAccountRef.HasChildNodes)
 					parent.AppendChild(nodeassetAccountRef);
 			}
-			if ( _buildPoint.IsSet() )
+			if ( _buildPoint != null && _buildPoint.IsSet() )
 			{
 				XmlElement nodebuildPoint = parent.OwnerDocument.CreateElement("BuildPoint");
 				String xmlvaluebuildPoint = _buildPoint.ToXmlString();
@@ -334,7 +334,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodebuildPoint.InnerText = xmlvaluebuildPoint;
 				parent.AppendChild(nodebuildPoint); 
 			}
-			if ( _max.IsSet() )
+			if ( _max != null && _max.IsSet() )
 			{
 				XmlElement nodemax = parent.OwnerDocument.CreateElement("Max");
 				String xmlvaluemax = _max.ToXmlString();
@@ -342,7 +342,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodemax.InnerText = xmlvaluemax;
 				parent.AppendChild(nodemax); 
 			}
-			if ( _quantityOnHand.IsSet() )
+			if ( _quantityOnHand != null && _quantityOnHand.IsSet() )
 			{
 				XmlElement nodequantityOnHand = parent.OwnerDocument.CreateElement("QuantityOnHand");
 				String xmlvaluequantityOnHand = _quantityOnHand.ToXmlString();
@@ -350,7 +350,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodequantityOnHand.InnerText = xmlvaluequantityOnHand;
 				parent.AppendChild(nodequantityOnHand); 
 			}
-			if ( _totalValue.IsSet() )
+			if ( _totalValue != null && _totalValue.IsSet() )
 			{
 				XmlElement nodetotalValue = parent.OwnerDocument.CreateElement("TotalValue");
 				String xmlvaluetotalValue = _totalValue.ToXmlString();
@@ -358,7 +358,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodetotalValue.InnerText = xmlvaluetotalValue;
 				parent.AppendChild(nodetotalValue); 
 			}
-			if ( _inventoryDate.IsSet() )
+			if ( _inventoryDate != null && _inventoryDate.IsSet() )
 			{
 				XmlElement nodeinventoryDate = parent.OwnerDocument.CreateElement("InventoryDate");
 				String xmlvalueinventoryDate = _inventoryDate.ToXmlString();
@@ -366,7 +366,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				nodeinventoryDate.InnerText = xmlvalueinventoryDate;
 				parent.AppendChild(nodeinventoryDate); 
 			}
-			if ( _externalGUID.IsSet() )
+			if ( _externalGUID != null && _externalGUID.IsSet() )
 			{
 				XmlElement nodeexternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				String xmlvalueexternalGUID = _externalGUID.ToXmlString();

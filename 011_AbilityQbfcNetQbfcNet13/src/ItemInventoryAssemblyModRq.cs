@@ -25,8 +25,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         internal ItemInventoryAssemblyMod(bool init) {
             // With init true every field gets an empty, unset value object, so callers can set any
-            // property through its getter without a null check. ToXml relies on this for the
-            // simple value fields, because it calls IsSet() on them without testing for null.
+            // property through its getter without a null check. A field left null by FromXml is
+            // skipped.
             if (init) {
                 _listID = new QBIDType(true);
                 _editSequence = new QBStringType(true);
@@ -382,7 +382,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // so on down to IncludeRetElement. This matches the order FromXml reads them in and
             // the order the message format expects. Reordering these blocks changes the element
             // order in the output.
-            if (_listID.IsSet()) {
+            if (_listID != null && _listID.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("ListID");
                 String str = _listID.ToXmlString();
                 // A set value whose string form is null still produces the element, just with no
@@ -392,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("EditSequence");
                 String str = _editSequence.ToXmlString();
                 if (str != null) {
@@ -400,7 +400,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("Name");
                 String str = _name.ToXmlString();
                 if (str != null) {
@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("IsActive");
                 String str = _isActive.ToXmlString();
                 if (str != null) {
@@ -449,7 +449,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_manufacturerPartNumber.IsSet()) {
+            if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
                 String str = _manufacturerPartNumber.ToXmlString();
                 if (str != null) {
@@ -466,7 +466,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_forceUOMChange.IsSet()) {
+            if (_forceUOMChange != null && _forceUOMChange.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("ForceUOMChange");
                 String str = _forceUOMChange.ToXmlString();
                 if (str != null) {
@@ -474,7 +474,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_isTaxIncluded.IsSet()) {
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 String str = _isTaxIncluded.ToXmlString();
                 if (str != null) {
@@ -491,7 +491,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_salesDesc.IsSet()) {
+            if (_salesDesc != null && _salesDesc.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("SalesDesc");
                 String str = _salesDesc.ToXmlString();
                 if (str != null) {
@@ -499,7 +499,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_salesPrice.IsSet()) {
+            if (_salesPrice != null && _salesPrice.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("SalesPrice");
                 String str = _salesPrice.ToXmlString();
                 if (str != null) {
@@ -516,7 +516,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_applyIncomeAccountRefToExistingTxns.IsSet()) {
+            if (_applyIncomeAccountRefToExistingTxns != null && _applyIncomeAccountRefToExistingTxns.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("ApplyIncomeAccountRefToExistingTxns");
                 String str = _applyIncomeAccountRefToExistingTxns.ToXmlString();
                 if (str != null) {
@@ -524,7 +524,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_purchaseDesc.IsSet()) {
+            if (_purchaseDesc != null && _purchaseDesc.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("PurchaseDesc");
                 String str = _purchaseDesc.ToXmlString();
                 if (str != null) {
@@ -532,7 +532,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_purchaseCost.IsSet()) {
+            if (_purchaseCost != null && _purchaseCost.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("PurchaseCost");
                 String str = _purchaseCost.ToXmlString();
                 if (str != null) {
@@ -576,7 +576,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(ele);
                 }
             }
-            if (_buildPoint.IsSet()) {
+            if (_buildPoint != null && _buildPoint.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("BuildPoint");
                 String str = _buildPoint.ToXmlString();
                 if (str != null) {
@@ -584,7 +584,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(ele);
             }
-            if (_max.IsSet()) {
+            if (_max != null && _max.IsSet()) {
                 XmlElement ele = parent.OwnerDocument.CreateElement("Max");
                 String str = _max.ToXmlString();
                 if (str != null) {
@@ -838,20 +838,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         internal void ToXml(XmlNode parent) {
             XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
-            // All four status attributes are written on every call, with no check for whether they
-            // were set. This requires every string field to be non-null, because calling ToString
-            // on a null field throws.
-            attr.Value = _requestID.ToString();
-            parent.Attributes.Append(attr);
+            // A null string attribute is left out.
+            if (_requestID != null) {
+                attr.Value = _requestID.ToString();
+                parent.Attributes.Append(attr);
+            }
             attr = parent.OwnerDocument.CreateAttribute("statusCode");
             attr.Value = _statusCode.ToString();
             parent.Attributes.Append(attr);
-            attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attr.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attr);
-            attr = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attr.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attr);
+            if (_statusSeverity != null) {
+                attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attr.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attr);
+            }
+            if (_statusMessage != null) {
+                attr = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attr.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attr);
+            }
             ItemInventoryAssemblyRet n4 = _itemInventoryAssemblyRet;
             // The returned item and the error recovery block are written only when they are
             // non-null and produce at least one child. A response that carries only status

@@ -84,23 +84,28 @@ namespace Ability.QbfcNet.QbfcNet13
 
 	    internal void ToXml( XmlNode parent )
 	    {
-			// Every attribute is written without a null check, so the string fields must all be
-			// set before calling this, or ToString throws.
+			// A null string attribute is left out.
 			XmlAttribute attr = parent.OwnerDocument.CreateAttribute( "requestID" );
-			attr.Value = _requestID.ToString();
-			parent.Attributes.Append( attr );
+			if (_requestID != null) {
+				attr.Value = _requestID.ToString();
+				parent.Attributes.Append( attr );
+			}
 
 			attr = parent.OwnerDocument.CreateAttribute( "statusCode" );
 			attr.Value = _statusCode.ToString();
 			parent.Attributes.Append( attr );
 
-			attr = parent.OwnerDocument.CreateAttribute( "statusSeverity" );
-			attr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append( attr );
+			if (_statusSeverity != null) {
+				attr = parent.OwnerDocument.CreateAttribute( "statusSeverity" );
+				attr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append( attr );
+			}
 
-			attr = parent.OwnerDocument.CreateAttribute( "statusMessage" );
-			attr.Value = _statusMessage.ToString();
-			parent.Attributes.Append( attr );
+			if (_statusMessage != null) {
+				attr = parent.OwnerDocument.CreateAttribute( "statusMessage" );
+				attr.Value = _statusMessage.ToString();
+				parent.Attributes.Append( attr );
+			}
 
 			attr = parent.OwnerDocument.CreateAttribute( "retCount" );
 			attr.Value = _retCount.ToString();
@@ -110,9 +115,11 @@ namespace Ability.QbfcNet.QbfcNet13
 			attr.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append( attr );
 
-			attr = parent.OwnerDocument.CreateAttribute( "iteratorID" );
-			attr.Value = _iteratorID.ToString();
-			parent.Attributes.Append( attr );
+			if (_iteratorID != null) {
+				attr = parent.OwnerDocument.CreateAttribute( "iteratorID" );
+				attr.Value = _iteratorID.ToString();
+				parent.Attributes.Append( attr );
+			}
 
 			// Each item gets its own element, named here, and the item fills that element's
 			// contents.

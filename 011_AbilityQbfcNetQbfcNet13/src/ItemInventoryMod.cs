@@ -251,7 +251,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// ListID and EditSequence come first. Together they name the record to change and the
 			// revision the caller last read.
-			if ( _listID.IsSet() )
+			if ( _listID != null && _listID.IsSet() )
 			{
 				XmlElement _listIDNode = parent.OwnerDocument.CreateElement( "ListID" );
 				string _listIDValue = _listID.ToXmlString();
@@ -261,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_listIDNode.InnerText = _listIDValue;
 				parent.AppendChild( _listIDNode );
 			}
-			if ( _editSequence.IsSet() )
+			if ( _editSequence != null && _editSequence.IsSet() )
 			{
 				XmlElement _editSequenceNode = parent.OwnerDocument.CreateElement( "EditSequence" );
 				string _editSequenceValue = _editSequence.ToXmlString();
@@ -269,7 +269,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_editSequenceNode.InnerText = _editSequenceValue;
 				parent.AppendChild( _editSequenceNode );
 			}
-			if ( _name.IsSet() )
+			if ( _name != null && _name.IsSet() )
 			{
 				XmlElement _nameNode = parent.OwnerDocument.CreateElement( "Name" );
 				string _nameValue = _name.ToXmlString();
@@ -287,7 +287,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (_barCodeNode.HasChildNodes)
                     parent.AppendChild(_barCodeNode);
 		    }
-            if ( _isActive.IsSet() )
+            if ( _isActive != null && _isActive.IsSet() )
 			{
 				XmlElement _isActiveNode = parent.OwnerDocument.CreateElement( "IsActive" );
 				string _isActiveValue = _isActive.ToXmlString();
@@ -311,7 +311,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (_parentRefNode.HasChildNodes)
                     parent.AppendChild(_parentRefNode);
 		    }
-            if ( _manufacturerPartNumber.IsSet() )
+            if ( _manufacturerPartNumber != null && _manufacturerPartNumber.IsSet() )
 			{
 				XmlElement _manufacturerPartNumberNode = parent.OwnerDocument.CreateElement( "ManufacturerPartNumber" );
 				string _manufacturerPartNumberValue = _manufacturerPartNumber.ToXmlString();
@@ -328,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		    }
 			// ForceUOMChange is written right after UnitOfMeasureSetRef, matching the element
 			// order of the format.
-			if (_forceUOMChange.IsSet())
+			if (_forceUOMChange != null && _forceUOMChange.IsSet())
 			{
 				XmlElement oForceUOMChangeNode = parent.OwnerDocument.CreateElement("ForceUOMChange");
 				string oForeUOMChangeValue = _forceUOMChange.ToXmlString();
@@ -336,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     oForceUOMChangeNode.InnerText = oForeUOMChangeValue;
                 parent.AppendChild(oForceUOMChangeNode);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement oIsTaxIncludedNode = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string oIsTaxIncludedValue = _isTaxIncluded.ToXmlString();
@@ -351,7 +351,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (_salesTaxCodeRefNode.HasChildNodes)
                     parent.AppendChild(_salesTaxCodeRefNode);
 		    }
-            if ( _salesDesc.IsSet() )
+            if ( _salesDesc != null && _salesDesc.IsSet() )
 			{
 				XmlElement _salesDescNode = parent.OwnerDocument.CreateElement( "SalesDesc" );
 				string _salesDescValue = _salesDesc.ToXmlString();
@@ -359,7 +359,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_salesDescNode.InnerText = _salesDescValue;
 				parent.AppendChild( _salesDescNode );
 			}
-			if (_salesPrice.IsSet())
+			if (_salesPrice != null && _salesPrice.IsSet())
 			{
 				XmlElement oSalesPriceNode = parent.OwnerDocument.CreateElement("SalesPrice");
 				string oSalesPriceValue = _salesPrice.ToXmlString();
@@ -376,7 +376,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		    }
 			// ApplyIncomeAccountRefToExistingTxns follows IncomeAccountRef directly.
 			// ApplyCOGSAccountRefToExistingTxns likewise follows COGSAccountRef.
-			if (_applyIncomeAccountRefToExistingTxns.IsSet())
+			if (_applyIncomeAccountRefToExistingTxns != null && _applyIncomeAccountRefToExistingTxns.IsSet())
 			{
 				XmlElement oApplyIncomeAccountRefToExistingTxnsNode = parent.OwnerDocument.CreateElement("ApplyIncomeAccountRefToExistingTxns");
 				string oApplyIncomeAccountRefToExistingTxnsValue = _applyIncomeAccountRefToExistingTxns.ToXmlString();
@@ -384,7 +384,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     oApplyIncomeAccountRefToExistingTxnsNode.InnerText = oApplyIncomeAccountRefToExistingTxnsValue;
                 parent.AppendChild(oApplyIncomeAccountRefToExistingTxnsNode);
 			}
-            if ( _purchaseDesc.IsSet() )
+            if ( _purchaseDesc != null && _purchaseDesc.IsSet() )
 			{
 				XmlElement _purchaseDescNode = parent.OwnerDocument.CreateElement( "PurchaseDesc" );
 				string _purchaseDescValue = _purchaseDesc.ToXmlString();
@@ -392,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_purchaseDescNode.InnerText = _purchaseDescValue;
 				parent.AppendChild( _purchaseDescNode );
 			}
-			if (_purchaseCost.IsSet())
+			if (_purchaseCost != null && _purchaseCost.IsSet())
 			{
 				XmlElement oPurchaseCostNode = parent.OwnerDocument.CreateElement("PurchaseCost");
 				string oPurchaseCostValue = _purchaseCost.ToXmlString();
@@ -414,7 +414,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (_COGSAccountRefNode.HasChildNodes)
                     parent.AppendChild(_COGSAccountRefNode);
 		    }
-			if (_applyCOGSAccountRefToExistingTxns.IsSet())
+			if (_applyCOGSAccountRefToExistingTxns != null && _applyCOGSAccountRefToExistingTxns.IsSet())
 			{
 				XmlElement oApplyCOGSAccountRefToExistingTxnsNode = parent.OwnerDocument.CreateElement("ApplyCOGSAccountRefToExistingTxns");
 				string oApplyCOGSAccountRefToExistingTxnsValue = _applyCOGSAccountRefToExistingTxns.ToXmlString();
@@ -438,7 +438,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		    }
 			// ReorderPoint and Max are quantities. They are written as text from the quantity
 			// type, not as prices.
-			if (_reorderPoint.IsSet())
+			if (_reorderPoint != null && _reorderPoint.IsSet())
 			{
 				XmlElement oReorderPointNode = parent.OwnerDocument.CreateElement("ReorderPoint");
 				string oReorderPointValue = _reorderPoint.ToXmlString();
@@ -446,7 +446,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     oReorderPointNode.InnerText = oReorderPointValue;
                 parent.AppendChild(oReorderPointNode);
 			}
-			if (_max.IsSet())
+			if (_max != null && _max.IsSet())
 			{
 				XmlElement oMaxNode = parent.OwnerDocument.CreateElement("Max");
 				string oMaxValue = _max.ToXmlString();

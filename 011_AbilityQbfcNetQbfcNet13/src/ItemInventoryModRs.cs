@@ -103,18 +103,27 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
-			XmlAttribute _requestIDAtribute = parent.OwnerDocument.CreateAttribute( "requestID" );
-			_requestIDAtribute.Value = _requestID.ToString();
-			parent.Attributes.Append( _requestIDAtribute );
+			if (_requestID != null)
+			{
+				XmlAttribute _requestIDAtribute = parent.OwnerDocument.CreateAttribute( "requestID" );
+				_requestIDAtribute.Value = _requestID.ToString();
+				parent.Attributes.Append( _requestIDAtribute );
+			}
 			XmlAttribute _statusCodeAtribute = parent.OwnerDocument.CreateAttribute( "statusCode" );
 			_statusCodeAtribute.Value = _statusCode.ToString();
 			parent.Attributes.Append( _statusCodeAtribute );
-			XmlAttribute _statusSeverityAtribute = parent.OwnerDocument.CreateAttribute( "statusSeverity" );
-			_statusSeverityAtribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append( _statusSeverityAtribute );
-			XmlAttribute _statusMessageAtribute = parent.OwnerDocument.CreateAttribute( "statusMessage" );
-			_statusMessageAtribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append( _statusMessageAtribute );
+			if (_statusSeverity != null)
+			{
+				XmlAttribute _statusSeverityAtribute = parent.OwnerDocument.CreateAttribute( "statusSeverity" );
+				_statusSeverityAtribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append( _statusSeverityAtribute );
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute _statusMessageAtribute = parent.OwnerDocument.CreateAttribute( "statusMessage" );
+				_statusMessageAtribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append( _statusMessageAtribute );
+			}
 		    if (_itemInventoryRet != null)
 		    {
                 XmlElement _itemInventoryRetNode = parent.OwnerDocument.CreateElement("ItemInventoryRet");

@@ -106,11 +106,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Every attribute is written without a check, so the string fields must be non-null or
-        /// ToString throws.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -121,11 +121,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();
@@ -141,6 +143,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _iteratorRemainingCount.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_iteratorID != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("iteratorID");
                 attr.Value = _iteratorID.ToString();

@@ -318,7 +318,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal void ToXml(XmlNode parent) {
             // Scalar fields are written only when IsSet reports a value. An unset field produces
             // no element at all rather than an empty one.
-            if (this._listID.IsSet()) {
+            if (this._listID != null && this._listID.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("ListID");
                 string strOfChild = this._listID.ToXmlString();
                 // If ToXmlString returns null, the element is still appended, but with no text. A
@@ -328,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._timeCreated.IsSet()) {
+            if (this._timeCreated != null && this._timeCreated.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("TimeCreated");
                 string strOfChild = this._timeCreated.ToXmlString();
                 if ((strOfChild != null)) {
@@ -336,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._timeModified.IsSet()) {
+            if (this._timeModified != null && this._timeModified.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("TimeModified");
                 string strOfChild = this._timeModified.ToXmlString();
                 if ((strOfChild != null)) {
@@ -344,7 +344,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._editSequence.IsSet()) {
+            if (this._editSequence != null && this._editSequence.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("EditSequence");
                 string strOfChild = this._editSequence.ToXmlString();
                 if ((strOfChild != null)) {
@@ -352,7 +352,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._name.IsSet()) {
+            if (this._name != null && this._name.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("Name");
                 string strOfChild = this._name.ToXmlString();
                 if ((strOfChild != null)) {
@@ -360,7 +360,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._fullName.IsSet()) {
+            if (this._fullName != null && this._fullName.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("FullName");
                 string strOfChild = this._fullName.ToXmlString();
                 if ((strOfChild != null)) {
@@ -368,7 +368,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._barCodeValue.IsSet()) {
+            if (this._barCodeValue != null && this._barCodeValue.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("BarCodeValue");
                 string strOfChild = this._barCodeValue.ToXmlString();
                 if ((strOfChild != null)) {
@@ -376,7 +376,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._isActive.IsSet()) {
+            if (this._isActive != null && this._isActive.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("IsActive");
                 string strOfChild = this._isActive.ToXmlString();
                 if ((strOfChild != null)) {
@@ -406,7 +406,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(childElement);
                 }
             }
-            if (this._sublevel.IsSet()) {
+            if (this._sublevel != null && this._sublevel.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("Sublevel");
                 string strOfChild = this._sublevel.ToXmlString();
                 if ((strOfChild != null)) {
@@ -414,7 +414,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._manufacturerPartNumber.IsSet()) {
+            if (this._manufacturerPartNumber != null && this._manufacturerPartNumber.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
                 string strOfChild = this._manufacturerPartNumber.ToXmlString();
                 if ((strOfChild != null)) {
@@ -431,7 +431,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(childElement);
                 }
             }
-            if (this._isTaxIncluded.IsSet()) {
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string strOfChild = this._isTaxIncluded.ToXmlString();
                 if ((strOfChild != null)) {
@@ -448,7 +448,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(childElement);
                 }
             }
-            if (this._salesDesc.IsSet()) {
+            if (this._salesDesc != null && this._salesDesc.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("SalesDesc");
                 string strOfChild = this._salesDesc.ToXmlString();
                 if ((strOfChild != null)) {
@@ -456,7 +456,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._salesPrice.IsSet()) {
+            if (this._salesPrice != null && this._salesPrice.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("SalesPrice");
                 string strOfChild = this._salesPrice.ToXmlString();
                 if ((strOfChild != null)) {
@@ -473,7 +473,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(childElement);
                 }
             }
-            if (this._purchaseDesc.IsSet()) {
+            if (this._purchaseDesc != null && this._purchaseDesc.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("PurchaseDesc");
                 string strOfChild = this._purchaseDesc.ToXmlString();
                 if ((strOfChild != null)) {
@@ -481,7 +481,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._purchaseCost.IsSet()) {
+            if (this._purchaseCost != null && this._purchaseCost.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("PurchaseCost");
                 string strOfChild = this._purchaseCost.ToXmlString();
                 if ((strOfChild != null)) {
@@ -525,7 +525,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(childElement);
                 }
             }
-            if (this._reorderPoint.IsSet()) {
+            if (this._reorderPoint != null && this._reorderPoint.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("ReorderPoint");
                 string strOfChild = this._reorderPoint.ToXmlString();
                 if ((strOfChild != null)) {
@@ -533,7 +533,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._max.IsSet()) {
+            if (this._max != null && this._max.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("Max");
                 string strOfChild = this._max.ToXmlString();
                 if ((strOfChild != null)) {
@@ -541,7 +541,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._quantityOnHand.IsSet()) {
+            if (this._quantityOnHand != null && this._quantityOnHand.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("QuantityOnHand");
                 string strOfChild = this._quantityOnHand.ToXmlString();
                 if ((strOfChild != null)) {
@@ -549,7 +549,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._averageCost.IsSet()) {
+            if (this._averageCost != null && this._averageCost.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("AverageCost");
                 string strOfChild = this._averageCost.ToXmlString();
                 if ((strOfChild != null)) {
@@ -557,7 +557,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._quantityOnOrder.IsSet()) {
+            if (this._quantityOnOrder != null && this._quantityOnOrder.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("QuantityOnOrder");
                 string strOfChild = this._quantityOnOrder.ToXmlString();
                 if ((strOfChild != null)) {
@@ -565,7 +565,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._quantityOnSalesOrder.IsSet()) {
+            if (this._quantityOnSalesOrder != null && this._quantityOnSalesOrder.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("QuantityOnSalesOrder");
                 string strOfChild = this._quantityOnSalesOrder.ToXmlString();
                 if ((strOfChild != null)) {
@@ -573,7 +573,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(childElement);
             }
-            if (this._externalGUID.IsSet()) {
+            if (this._externalGUID != null && this._externalGUID.IsSet()) {
                 XmlElement childElement = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string strOfChild = this._externalGUID.ToXmlString();
                 if ((strOfChild != null)) {

@@ -230,7 +230,7 @@ namespace Ability.QbfcNet.QbfcNet13
   		}
 		// Plain value fields are gated on IsSet, so an empty value object adds nothing to the
 		// request.
-		if (_desc.IsSet())
+		if (_desc != null && _desc.IsSet())
 		{
   			XmlElement __desc = parent.OwnerDocument.CreateElement("Desc");
   			string ___desc = _desc.ToXmlString();
@@ -241,7 +241,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__desc);
 		}
-		if (_quantity.IsSet())
+		if (_quantity != null && _quantity.IsSet())
 		{
   			XmlElement __quantity = parent.OwnerDocument.CreateElement("Quantity");
   			string ___quantity = _quantity.ToXmlString();
@@ -251,7 +251,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__quantity);
 		}
-		if (_unitOfMeasure.IsSet())
+		if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 		{
   			XmlElement __unitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
   			string ___unitOfMeasure = _unitOfMeasure.ToXmlString();
@@ -261,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__unitOfMeasure);
 		}
-		if (_cost.IsSet())
+		if (_cost != null && _cost.IsSet())
 		{
   			XmlElement __cost = parent.OwnerDocument.CreateElement("Cost");
   			string ___cost = _cost.ToXmlString();
@@ -271,7 +271,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__cost);
 		}
-		if (_amount.IsSet())
+		if (_amount != null && _amount.IsSet())
 		{
   			XmlElement __amount = parent.OwnerDocument.CreateElement("Amount");
   			string ___amount = _amount.ToXmlString();
@@ -281,7 +281,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__amount);
 		}
-		if (_taxAmount.IsSet())
+		if (_taxAmount != null && _taxAmount.IsSet())
 		{
   			XmlElement __taxAmount = parent.OwnerDocument.CreateElement("TaxAmount");
   			string ___taxAmount = _taxAmount.ToXmlString();
@@ -323,7 +323,7 @@ namespace Ability.QbfcNet.QbfcNet13
   		}
 		// BillableStatus sits after the references and before OverrideItemAccountRef to keep
 		// schema order.
-		if (_billableStatus.IsSet())
+		if (_billableStatus != null && _billableStatus.IsSet())
 		{
   			XmlElement __billableStatus = parent.OwnerDocument.CreateElement("BillableStatus");
   			string ___billableStatus = _billableStatus.ToXmlString();

@@ -189,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13
 	{
 		// TxnLineID is written first, ahead of the item, since the schema puts the line identity
 		// before its contents.
-		if (_txnLineID.IsSet())
+		if (_txnLineID != null && _txnLineID.IsSet())
 		{
   			XmlElement __txnLineID = parent.OwnerDocument.CreateElement("TxnLineID");
   			string ___txnLineID = _txnLineID.ToXmlString();
@@ -240,7 +240,7 @@ namespace Ability.QbfcNet.QbfcNet13
     			__orserialLotNumber.ToXml(parent);
   		}
 		// Plain values are written only when IsSet reports a value.
-		if (_desc.IsSet())
+		if (_desc != null && _desc.IsSet())
 		{
   			XmlElement __desc = parent.OwnerDocument.CreateElement("Desc");
   			string ___desc = _desc.ToXmlString();
@@ -250,7 +250,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__desc);
 		}
-		if (_quantity.IsSet())
+		if (_quantity != null && _quantity.IsSet())
 		{
   			XmlElement __quantity = parent.OwnerDocument.CreateElement("Quantity");
   			string ___quantity = _quantity.ToXmlString();
@@ -260,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__quantity);
 		}
-		if (_unitOfMeasure.IsSet())
+		if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 		{
   			XmlElement __unitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
   			string ___unitOfMeasure = _unitOfMeasure.ToXmlString();
@@ -282,7 +282,7 @@ namespace Ability.QbfcNet.QbfcNet13
       				parent.AppendChild(___overrideUOMSetRef);
     			}
   		}
-		if (_cost.IsSet())
+		if (_cost != null && _cost.IsSet())
 		{
   			XmlElement __cost = parent.OwnerDocument.CreateElement("Cost");
   			string ___cost = _cost.ToXmlString();
@@ -292,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__cost);
 		}
-		if (_amount.IsSet())
+		if (_amount != null && _amount.IsSet())
 		{
   			XmlElement __amount = parent.OwnerDocument.CreateElement("Amount");
   			string ___amount = _amount.ToXmlString();
@@ -302,7 +302,7 @@ namespace Ability.QbfcNet.QbfcNet13
   			}
   			parent.AppendChild(__amount);
 		}
-		if (_taxAmount.IsSet())
+		if (_taxAmount != null && _taxAmount.IsSet())
 		{
   			XmlElement __taxAmount = parent.OwnerDocument.CreateElement("TaxAmount");
   			string ___taxAmount = _taxAmount.ToXmlString();
@@ -342,7 +342,7 @@ namespace Ability.QbfcNet.QbfcNet13
       				parent.AppendChild(___salesTaxCodeRef);
     			}
   		}
-		if (_billableStatus.IsSet())
+		if (_billableStatus != null && _billableStatus.IsSet())
 		{
   			XmlElement __billableStatus = parent.OwnerDocument.CreateElement("BillableStatus");
   			string ___billableStatus = _billableStatus.ToXmlString();

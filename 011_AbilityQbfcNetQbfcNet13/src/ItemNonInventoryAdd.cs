@@ -140,10 +140,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
         internal void ToXml(XmlNode parent)
         {
-            // Scalar fields are dereferenced without a null check, so an instance made by FromXml
-            // throws here if Name, IsActive, ManufacturerPartNumber, IsTaxIncluded or ExternalGUID
-            // was absent.
-            if (_name.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_name != null && _name.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Name");
                 string value = _name.ToXmlString();
@@ -160,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 _barCode.ToXml(elem);
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
                 string value = _isActive.ToXmlString();
@@ -180,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 _classRef.ToXml(elem);
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_manufacturerPartNumber.IsSet())
+            if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
                 string value = _manufacturerPartNumber.ToXmlString();
@@ -194,7 +192,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 _unitOfMeasureSetRef.ToXml(elem);
                 if (elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string value = _isTaxIncluded.ToXmlString();
@@ -212,7 +210,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // them in schema position between SalesTaxCodeRef and ExternalGUID.
             _orsalesPurchase?.ToXml(parent);
 
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string value = _externalGUID.ToXmlString();

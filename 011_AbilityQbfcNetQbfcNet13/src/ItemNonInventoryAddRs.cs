@@ -104,11 +104,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Status attributes are written without null checks, so an instance that was parsed
-        /// without them throws here.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
                 attr.Value = _requestID.ToString();
@@ -119,11 +119,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr.Value = _statusMessage.ToString();

@@ -228,7 +228,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// Scalar fields are written only when IsSet() is true, so a field created as an empty
 			// placeholder adds no element. This assumes the field is not null, and after FromXml
 			// it can be.
-			if(this._listID.IsSet())
+			if(this._listID != null && this._listID.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("ListID");
 				string strValue = this._listID.ToXmlString();
@@ -238,7 +238,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					dataElement.InnerText = strValue;
 				parent.AppendChild(dataElement);
 			}
-			if(this._editSequence.IsSet())
+			if(this._editSequence != null && this._editSequence.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("EditSequence");
 				string strValue = this._editSequence.ToXmlString();
@@ -246,7 +246,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					dataElement.InnerText = strValue;
 				parent.AppendChild(dataElement);
 			}
-			if(this._name.IsSet())
+			if(this._name != null && this._name.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("Name");
 				string strValue = this._name.ToXmlString();
@@ -264,7 +264,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(dataElement.HasChildNodes)
 					parent.AppendChild(dataElement);
 			}
-			if(this._isActive.IsSet())
+			if(this._isActive != null && this._isActive.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("IsActive");
 				string strValue = this._isActive.ToXmlString();
@@ -288,7 +288,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(dataElement.HasChildNodes)
 					parent.AppendChild(dataElement);
 			}
-			if(this._manufacturerPartNumber.IsSet())
+			if(this._manufacturerPartNumber != null && this._manufacturerPartNumber.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
 				string strValue = this._manufacturerPartNumber.ToXmlString();
@@ -304,7 +304,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(dataElement.HasChildNodes)
 					parent.AppendChild(dataElement);
 			}
-			if(this._forceUOMChange.IsSet())
+			if(this._forceUOMChange != null && this._forceUOMChange.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("ForceUOMChange");
 				string strValue = this._forceUOMChange.ToXmlString();
@@ -312,7 +312,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					dataElement.InnerText = strValue;
 				parent.AppendChild(dataElement);
 			}
-			if(this._isTaxIncluded.IsSet())
+			if(this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string strValue = this._isTaxIncluded.ToXmlString();

@@ -98,11 +98,11 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
 		#region methods
 		/// <summary>
-		/// All four status attributes are always written, even when unset. ToString() is called on
-		/// the string fields, so each one must be non-null at this point.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if(this._requestID != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
 				attribute.Value = this._requestID.ToString();
@@ -114,11 +114,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				attribute.Value = this._statusCode.ToString();
 				parent.Attributes.Append(attribute);
 			}
+			if(this._statusSeverity != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attribute.Value = this._statusSeverity.ToString();
 				parent.Attributes.Append(attribute);
 			}
+			if(this._statusMessage != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attribute.Value = this._statusMessage.ToString();

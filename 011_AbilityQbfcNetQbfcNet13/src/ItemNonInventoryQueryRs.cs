@@ -93,12 +93,11 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
 		#region methods
 		/// <summary>
-		/// Writes all seven attributes every time. The string-typed ones (requestID,
-		/// statusSeverity, statusMessage, iteratorID) must be non-null because ToString() is called
-		/// on them, and numeric ones that were never set are written as "0".
+		/// Writes the seven attributes. A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if(this._requestID != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
 				attribute.Value = this._requestID.ToString();
@@ -109,11 +108,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				attribute.Value = this._statusCode.ToString();
 				parent.Attributes.Append(attribute);
 			}
+			if(this._statusSeverity != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attribute.Value = this._statusSeverity.ToString();
 				parent.Attributes.Append(attribute);
 			}
+			if(this._statusMessage != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attribute.Value = this._statusMessage.ToString();
@@ -129,6 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				attribute.Value = this._iteratorRemainingCount.ToString();
 				parent.Attributes.Append(attribute);
 			}
+			if(this._iteratorID != null)
 			{
 				XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("iteratorID");
 				attribute.Value = this._iteratorID.ToString();

@@ -25,8 +25,7 @@ namespace Ability.QbfcNet.QbfcNet13
         
         /// <summary>
         /// With init false every field stays null. FromXml relies on this so that only the elements
-        /// present in the input get objects. Calling ToXml on such an instance throws on the first
-        /// IsSet call made on a null field.
+        /// present in the input get objects. A field left null by FromXml is skipped.
         /// </summary>
         internal ItemOtherChargeAdd(bool init)
         {
@@ -151,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Simple values are emitted only when IsSet is true. When ToXmlString returns null, an
             // empty element is still appended.
-            if (_name.IsSet(     ) == true)
+            if (_name != null && _name.IsSet(     ) == true)
             {
                 XmlElement nameElement = parent.OwnerDocument.CreateElement("Name");
                 string nameString = _name.ToXmlString();
@@ -173,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(barCodeElement);
                 }
             }
-            if (_isActive.IsSet(     ) == true)
+            if (_isActive != null && _isActive.IsSet(     ) == true)
             {
                 XmlElement isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
                 string isActiveString = _isActive.ToXmlString();
@@ -203,7 +202,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(parentRefElement);
                 }
             }
-            if (_isTaxIncluded.IsSet(     ) == true)
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet(     ) == true)
             {
                 XmlElement isTaxIncludedElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string isTaxIncludedString = _isTaxIncluded.ToXmlString();
@@ -230,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 orsalesPurchase.ToXml(parent);
             }
-            if (_externalGUID.IsSet(     ) == true)
+            if (_externalGUID != null && _externalGUID.IsSet(     ) == true)
             {
                 XmlElement externalGUIDElement = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string externalGUIDString = _externalGUID.ToXmlString();

@@ -131,23 +131,32 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         
         /// <summary>
-        /// Writes the four status attributes, then the child elements. Each string field is
-        /// dereferenced, so all three strings must be non-null or this throws.
+        /// Writes the four status attributes, then the child elements. A null string
+        /// attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttrib.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttrib);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttrib.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttrib);
+            }
             XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttrib.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttrib);
-            XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttrib.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttrib);
-            XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttrib.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttrib);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttrib.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttrib);
+            }
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttrib.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttrib);
+            }
             ItemOtherChargeRet itemOtherChargeRet = _itemOtherChargeRet;
             if (itemOtherChargeRet != null)
             {

@@ -24,8 +24,8 @@ namespace Ability.QbfcNet.QbfcNet13
         private ObjectType _type = new ObjectType(typeof(ItemOtherChargeMod));
         
         /// <summary>
-        /// With init false every field stays null, and FromXml sets only those present. ToXml on
-        /// such an instance throws at the first null IsSet call.
+        /// With init false every field stays null, and FromXml sets only those present. A field
+        /// left null by FromXml is skipped.
         /// </summary>
         internal ItemOtherChargeMod(bool init)
         {
@@ -160,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // ListID and EditSequence are written only when set. Nothing here requires either one,
             // so a request without them is built without complaint.
-            if (_listID.IsSet(     ) == true)
+            if (_listID != null && _listID.IsSet(     ) == true)
             {
                 XmlElement listIDElement = parent.OwnerDocument.CreateElement("ListID");
                 string listIDString = _listID.ToXmlString();
@@ -170,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(listIDElement);
             }
-            if (_editSequence.IsSet(     ) == true)
+            if (_editSequence != null && _editSequence.IsSet(     ) == true)
             {
                 XmlElement editSequenceElement = parent.OwnerDocument.CreateElement("EditSequence");
                 string editSequenceString = _editSequence.ToXmlString();
@@ -182,7 +182,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // As with the other simple values, an empty element is written when the value is set
             // but ToXmlString returns null.
-            if (_name.IsSet(     ) == true)
+            if (_name != null && _name.IsSet(     ) == true)
             {
                 XmlElement nameElement = parent.OwnerDocument.CreateElement("Name");
                 string nameString = _name.ToXmlString();
@@ -204,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(barCodeElement);
                 }
             }
-            if (_isActive.IsSet(     ) == true)
+            if (_isActive != null && _isActive.IsSet(     ) == true)
             {
                 XmlElement isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
                 string isActiveString = _isActive.ToXmlString();
@@ -234,7 +234,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(parentRefElement);
                 }
             }
-            if (_isTaxIncluded.IsSet(     ) == true)
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet(     ) == true)
             {
                 XmlElement isTaxIncludedElement = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string isTaxIncludedString = _isTaxIncluded.ToXmlString();

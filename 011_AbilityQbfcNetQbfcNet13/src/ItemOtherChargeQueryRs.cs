@@ -139,15 +139,16 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         
         /// <summary>
-        /// Every attribute is written unconditionally. ToString on a null requestID,
-        /// statusSeverity, statusMessage or iteratorID throws, so all four must be set before this
-        /// runs.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute.Value = _requestID.ToString();
-            parent.Attributes.Append(attribute);
+            if (_requestID != null)
+            {
+                XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute.Value = _requestID.ToString();
+                parent.Attributes.Append(attribute);
+            }
 
 
             XmlAttribute attribute1 = parent.OwnerDocument.CreateAttribute("statusCode");
@@ -155,14 +156,20 @@ namespace Ability.QbfcNet.QbfcNet13
             parent.Attributes.Append(attribute1);
 
 
-            XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute2.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attribute2);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute2.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attribute2);
+            }
 
 
-            XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute3.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attribute3);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute3.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attribute3);
+            }
 
 
             XmlAttribute attribute4 = parent.OwnerDocument.CreateAttribute("retCount");
@@ -175,9 +182,12 @@ namespace Ability.QbfcNet.QbfcNet13
             parent.Attributes.Append(attribute5);
 
 
-            XmlAttribute attribute6 = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attribute6.Value = _iteratorID.ToString();
-            parent.Attributes.Append(attribute6);
+            if (_iteratorID != null)
+            {
+                XmlAttribute attribute6 = parent.OwnerDocument.CreateAttribute("iteratorID");
+                attribute6.Value = _iteratorID.ToString();
+                parent.Attributes.Append(attribute6);
+            }
 
 
             // Each item gets its own ItemOtherChargeRet child element, and the item fills that

@@ -108,13 +108,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region convert to/from xml
 		/// <summary>
 		/// Appends one child element per set field, in the order written here, directly under
-		/// parent. Scalar fields are dereferenced without a null check, so they must exist: built
-		/// with init true or present in the parsed XML. Reference, choice and list fields are
+		/// parent. A field left null by FromXml is skipped. Reference, choice and list fields are
 		/// null-checked and skipped when null.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				// The element is created from parent.OwnerDocument, so parent must belong to a
 				// document.
@@ -125,7 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XlistID.InnerText = sListID;
 				parent.AppendChild(XlistID);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				var XtimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string sTimeCreated = _timeCreated.ToXmlString();
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XtimeCreated.InnerText = sTimeCreated;
 				parent.AppendChild(XtimeCreated);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				var XtimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string sTimeModified = _timeModified.ToXmlString();
@@ -141,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XtimeModified.InnerText = sTimeModified;
 				parent.AppendChild(XtimeModified);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				var XeditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sEditSequence = _editSequence.ToXmlString();
@@ -149,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XeditSequence.InnerText = sEditSequence;
 				parent.AppendChild(XeditSequence);
 			}
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				var Xname = parent.OwnerDocument.CreateElement("Name");
 				string sName = _name.ToXmlString();
@@ -157,7 +156,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Xname.InnerText = sName;
 				parent.AppendChild(Xname);
 			}
-			if (_fullName.IsSet())
+			if (_fullName != null && _fullName.IsSet())
 			{
 				var XfullName = parent.OwnerDocument.CreateElement("FullName");
 				string sFullName = _fullName.ToXmlString();
@@ -165,7 +164,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XfullName.InnerText = sFullName;
 				parent.AppendChild(XfullName);
 			}
-			if (_barCodeValue.IsSet())
+			if (_barCodeValue != null && _barCodeValue.IsSet())
 			{
 				var XbarCodeValue = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string sBarCodeValue = _barCodeValue.ToXmlString();
@@ -173,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XbarCodeValue.InnerText = sBarCodeValue;
 				parent.AppendChild(XbarCodeValue);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				var XisActive = parent.OwnerDocument.CreateElement("IsActive");
 				string sIsActive = _isActive.ToXmlString();
@@ -203,7 +202,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (XparentRef.HasChildNodes)
 					parent.AppendChild(XparentRef);
 			}
-			if (_sublevel.IsSet())
+			if (_sublevel != null && _sublevel.IsSet())
 			{
 				var Xsublevel = parent.OwnerDocument.CreateElement("Sublevel");
 				string sSublevel = _sublevel.ToXmlString();
@@ -211,7 +210,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Xsublevel.InnerText = sSublevel;
 				parent.AppendChild(Xsublevel);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				var XisTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string sIsTaxIncluded = _isTaxIncluded.ToXmlString();
@@ -234,7 +233,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			var wrapper5 = _orsalesPurchase;
 			if (wrapper5 != null)
 				wrapper5.ToXml(parent);
-			if (_specialItemType.IsSet())
+			if (_specialItemType != null && _specialItemType.IsSet())
 			{
 				var XspecialItemType = parent.OwnerDocument.CreateElement("SpecialItemType");
 				string sSpecialItemType = _specialItemType.ToXmlString();
@@ -242,7 +241,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XspecialItemType.InnerText = sSpecialItemType;
 				parent.AppendChild(XspecialItemType);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				var XexternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string sExternalGUID = _externalGUID.ToXmlString();

@@ -142,14 +142,16 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         
         /// <summary>
-        /// As in the query response, all four status attributes are written without a null check.
-        /// Any of the three strings left unset makes ToString throw.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute.Value = _requestID.ToString();
-            parent.Attributes.Append(attribute);
+            if (_requestID != null)
+            {
+                XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute.Value = _requestID.ToString();
+                parent.Attributes.Append(attribute);
+            }
 
 
             XmlAttribute attribute1 = parent.OwnerDocument.CreateAttribute("statusCode");
@@ -157,14 +159,20 @@ namespace Ability.QbfcNet.QbfcNet13
             parent.Attributes.Append(attribute1);
 
 
-            XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute2.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(attribute2);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute2.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(attribute2);
+            }
 
 
-            XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute3.Value = _statusMessage.ToString();
-            parent.Attributes.Append(attribute3);
+            if (_statusMessage != null)
+            {
+                XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute3.Value = _statusMessage.ToString();
+                parent.Attributes.Append(attribute3);
+            }
 
 
             // The child elements are kept only when their own ToXml wrote content into them.

@@ -87,9 +87,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            // Scalar fields are dereferenced without a null check, so each must be non-null here,
-            // as the init=true constructor guarantees.
-            if (_listID.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet()) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("ListID");
                 string s = _listID.ToXmlString();
                 // A null string still yields an empty element, because the element is appended
@@ -97,13 +96,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (s != null) field.InnerText = s;
                 parent.AppendChild(field);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("EditSequence");
                 string s = _editSequence.ToXmlString();
                 if (s != null) field.InnerText = s;
                 parent.AppendChild(field);
             }
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("Name");
                 string s = _name.ToXmlString();
                 if (s != null) field.InnerText = s;
@@ -116,7 +115,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _barCode.ToXml(field);
                 if (field.HasChildNodes) parent.AppendChild(field);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("IsActive");
                 string s = _isActive.ToXmlString();
                 if (s != null) field.InnerText = s;
@@ -127,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _classRef.ToXml(field);
                 if (field.HasChildNodes) parent.AppendChild(field);
             }
-            if (_itemDesc.IsSet()) {
+            if (_itemDesc != null && _itemDesc.IsSet()) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("ItemDesc");
                 string s = _itemDesc.ToXmlString();
                 if (s != null) field.InnerText = s;

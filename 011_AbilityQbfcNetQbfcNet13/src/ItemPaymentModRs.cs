@@ -69,25 +69,29 @@ namespace Ability.QbfcNet.QbfcNet13 {
         public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
         /// <summary>
-        /// All four status attributes are always written. The string ones are read through
-        /// ToString(), so a null requestID, statusSeverity or statusMessage throws
-        /// NullReferenceException here.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
             System.Xml.XmlAttribute attribute;
-            attribute = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute.Value = this._requestID.ToString();
-            parent.Attributes.Append(attribute);
+            if (this._requestID != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute.Value = this._requestID.ToString();
+                parent.Attributes.Append(attribute);
+            }
             attribute = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute.Value = this._statusCode.ToString();
             parent.Attributes.Append(attribute);
-            attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute.Value = this._statusSeverity.ToString();
-            parent.Attributes.Append(attribute);
-            attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute.Value = this._statusMessage.ToString();
-            parent.Attributes.Append(attribute);
+            if (this._statusSeverity != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute.Value = this._statusSeverity.ToString();
+                parent.Attributes.Append(attribute);
+            }
+            if (this._statusMessage != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute.Value = this._statusMessage.ToString();
+                parent.Attributes.Append(attribute);
+            }
             // Each child element is appended only if its own ToXml produced content.
             if (_itemPaymentRet != null) {
                 System.Xml.XmlElement field = parent.OwnerDocument.CreateElement("ItemPaymentRet");

@@ -68,24 +68,29 @@ namespace Ability.QbfcNet.QbfcNet13 {
         public IItemPaymentRetList ItemPaymentRetList { get { return _itemPaymentRetList; } }
 
         /// <summary>
-        /// Every attribute is written unconditionally. The string ones use ToString(), so a missing
-        /// iteratorID, for example on a reply without paging, throws NullReferenceException here.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
             System.Xml.XmlAttribute attribute;
-            attribute = parent.OwnerDocument.CreateAttribute("requestID");
-            attribute.Value = this._requestID.ToString();
-            parent.Attributes.Append(attribute);
+            if (this._requestID != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("requestID");
+                attribute.Value = this._requestID.ToString();
+                parent.Attributes.Append(attribute);
+            }
             attribute = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute.Value = this._statusCode.ToString();
             parent.Attributes.Append(attribute);
-            attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute.Value = this._statusSeverity.ToString();
-            parent.Attributes.Append(attribute);
-            attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute.Value = this._statusMessage.ToString();
-            parent.Attributes.Append(attribute);
+            if (this._statusSeverity != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute.Value = this._statusSeverity.ToString();
+                parent.Attributes.Append(attribute);
+            }
+            if (this._statusMessage != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute.Value = this._statusMessage.ToString();
+                parent.Attributes.Append(attribute);
+            }
             // Numeric attributes come from ints, so a count never set is written as "0".
             attribute = parent.OwnerDocument.CreateAttribute("retCount");
             attribute.Value = this._retCount.ToString();
@@ -93,9 +98,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
             attribute = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
             attribute.Value = this._iteratorRemainingCount.ToString();
             parent.Attributes.Append(attribute);
-            attribute = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attribute.Value = this._iteratorID.ToString();
-            parent.Attributes.Append(attribute);
+            if (this._iteratorID != null) {
+                attribute = parent.OwnerDocument.CreateAttribute("iteratorID");
+                attribute.Value = this._iteratorID.ToString();
+                parent.Attributes.Append(attribute);
+            }
             if (_itemPaymentRetList != null) {
                 // Each item gets its own ItemPaymentRet element appended before it is filled; an
                 // empty list writes no elements.

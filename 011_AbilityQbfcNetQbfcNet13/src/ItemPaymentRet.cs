@@ -86,13 +86,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region convert to/from xml
 		/// <summary>
-		/// Writes set fields as child elements of parent, in the order written here. Scalars are
-		/// used without a null check, so each must exist. Reference and list fields are skipped
-		/// when null.
+		/// Writes set fields as child elements of parent, in the order written here. A field
+		/// left null by FromXml is skipped. Reference and list fields are skipped when null.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				var XlistID = parent.OwnerDocument.CreateElement("ListID");
 				string sListID = _listID.ToXmlString();
@@ -101,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XlistID.InnerText = sListID;
 				parent.AppendChild(XlistID);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				var XtimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string sTimeCreated = _timeCreated.ToXmlString();
@@ -109,7 +108,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XtimeCreated.InnerText = sTimeCreated;
 				parent.AppendChild(XtimeCreated);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				var XtimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string sTimeModified = _timeModified.ToXmlString();
@@ -117,7 +116,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XtimeModified.InnerText = sTimeModified;
 				parent.AppendChild(XtimeModified);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				var XeditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sEditSequence = _editSequence.ToXmlString();
@@ -125,7 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XeditSequence.InnerText = sEditSequence;
 				parent.AppendChild(XeditSequence);
 			}
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				var Xname = parent.OwnerDocument.CreateElement("Name");
 				string sName = _name.ToXmlString();
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Xname.InnerText = sName;
 				parent.AppendChild(Xname);
 			}
-			if (_barCodeValue.IsSet())
+			if (_barCodeValue != null && _barCodeValue.IsSet())
 			{
 				var XbarCodeValue = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string sBarCodeValue = _barCodeValue.ToXmlString();
@@ -141,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					XbarCodeValue.InnerText = sBarCodeValue;
 				parent.AppendChild(XbarCodeValue);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				var XisActive = parent.OwnerDocument.CreateElement("IsActive");
 				string sIsActive = _isActive.ToXmlString();
@@ -161,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (XclassRef.HasChildNodes)
 					parent.AppendChild(XclassRef);
 			}
-			if (_itemDesc.IsSet())
+			if (_itemDesc != null && _itemDesc.IsSet())
 			{
 				var XitemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 				string sItemDesc = _itemDesc.ToXmlString();
@@ -191,7 +190,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (XpaymentMethodRef.HasChildNodes)
 					parent.AppendChild(XpaymentMethodRef);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				var XexternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string sExternalGUID = _externalGUID.ToXmlString();

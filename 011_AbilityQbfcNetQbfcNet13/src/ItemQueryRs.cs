@@ -97,17 +97,26 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <param name="parent">The XmlNode from the parent that should be appended</param>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestID_attrib = parent.OwnerDocument.CreateAttribute("requestID");
-            requestID_attrib.Value = _requestID.ToString(); parent.Attributes.Append(requestID_attrib);
+            if (_requestID != null)
+            {
+                XmlAttribute requestID_attrib = parent.OwnerDocument.CreateAttribute("requestID");
+                requestID_attrib.Value = _requestID.ToString(); parent.Attributes.Append(requestID_attrib);
+            }
 
             XmlAttribute statusCode_attrib = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCode_attrib.Value = _statusCode.ToString(); parent.Attributes.Append(statusCode_attrib);
 
-            XmlAttribute statusSeverity_attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity_attrib.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverity_attrib);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverity_attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverity_attrib.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverity_attrib);
+            }
 
-            XmlAttribute statusMessage_attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage_attrib.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessage_attrib);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessage_attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessage_attrib.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessage_attrib);
+            }
 
             XmlAttribute retCount_attrib = parent.OwnerDocument.CreateAttribute("retCount");
             retCount_attrib.Value = _retCount.ToString(); parent.Attributes.Append(retCount_attrib);
@@ -115,8 +124,11 @@ namespace Ability.QbfcNet.QbfcNet13
             XmlAttribute iteratorRemainingCount_attrib = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
             iteratorRemainingCount_attrib.Value = _iteratorRemainingCount.ToString(); parent.Attributes.Append(iteratorRemainingCount_attrib);
 
-            XmlAttribute iteratorID_attrib = parent.OwnerDocument.CreateAttribute("iteratorID");
-            iteratorID_attrib.Value = _iteratorID.ToString(); parent.Attributes.Append(iteratorID_attrib);
+            if (_iteratorID != null)
+            {
+                XmlAttribute iteratorID_attrib = parent.OwnerDocument.CreateAttribute("iteratorID");
+                iteratorID_attrib.Value = _iteratorID.ToString(); parent.Attributes.Append(iteratorID_attrib);
+            }
 
             // A null list writes no children. Each entry writes its own element straight into
             // parent, so no ORItemRet wrapper element appears, even though the property attribute

@@ -160,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // Scalar fields are gated on IsSet, so an unset date writes no element at all. Once
             // set, the element is appended even if ToXmlString returns null, which leaves it
             // empty.
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement TxnDate_elem = parent.OwnerDocument.CreateElement("TxnDate");
                 string _txnDate_val = _txnDate.ToXmlString(); 
@@ -169,7 +169,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(TxnDate_elem);
             }
 
-            if (_refNumber.IsSet())
+            if (_refNumber != null && _refNumber.IsSet())
             {
                 XmlElement RefNumber_elem = parent.OwnerDocument.CreateElement("RefNumber");
                 string _refNumber_val = _refNumber.ToXmlString(); 
@@ -178,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(RefNumber_elem);
             }
 
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement Memo_elem = parent.OwnerDocument.CreateElement("Memo");
                 string _memo_val = _memo.ToXmlString(); 
@@ -187,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(Memo_elem);
             }
 
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement IsTaxIncluded_elem = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string _isTaxIncluded_val = _isTaxIncluded.ToXmlString(); 
@@ -204,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (SalesTaxCodeRef_elem.HasChildNodes)
                     parent.AppendChild(SalesTaxCodeRef_elem);
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement ExchangeRate_elem = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string _exchangeRate_val = _exchangeRate.ToXmlString(); 
@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(ExchangeRate_elem);
             }
 
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement ExternalGUID_elem = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string _externalGUID_val = _externalGUID.ToXmlString(); 

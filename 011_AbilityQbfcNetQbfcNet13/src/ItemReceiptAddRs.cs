@@ -121,17 +121,26 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <param name="parent">The XmlNode from the parent that should be appended</param>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestID_attrib = parent.OwnerDocument.CreateAttribute("requestID");
-            requestID_attrib.Value = _requestID.ToString(); parent.Attributes.Append(requestID_attrib);
+            if (_requestID != null)
+            {
+                XmlAttribute requestID_attrib = parent.OwnerDocument.CreateAttribute("requestID");
+                requestID_attrib.Value = _requestID.ToString(); parent.Attributes.Append(requestID_attrib);
+            }
 
             XmlAttribute statusCode_attrib = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCode_attrib.Value = _statusCode.ToString(); parent.Attributes.Append(statusCode_attrib);
 
-            XmlAttribute statusSeverity_attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity_attrib.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverity_attrib);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverity_attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverity_attrib.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverity_attrib);
+            }
 
-            XmlAttribute statusMessage_attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage_attrib.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessage_attrib);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessage_attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessage_attrib.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessage_attrib);
+            }
 
             // The element is built off-tree and attached only if the receipt wrote children, so an
             // empty receipt adds nothing.

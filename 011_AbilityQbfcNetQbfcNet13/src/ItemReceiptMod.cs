@@ -227,7 +227,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 XmlElement newChild = parent.OwnerDocument.CreateElement("TxnID");
                 string str = this._txnID.ToXmlString();
@@ -239,7 +239,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(newChild);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement element2 = parent.OwnerDocument.CreateElement("EditSequence");
                 string text2 = this._editSequence.ToXmlString();
@@ -269,7 +269,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element4);
                 }
             }
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 XmlElement element5 = parent.OwnerDocument.CreateElement("TxnDate");
                 string text4 = this._txnDate.ToXmlString();
@@ -279,7 +279,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element5);
             }
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 XmlElement element6 = parent.OwnerDocument.CreateElement("RefNumber");
                 string text6 = this._refNumber.ToXmlString();
@@ -289,7 +289,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element6);
             }
-            if (this._memo.IsSet())
+            if (this._memo != null && this._memo.IsSet())
             {
                 XmlElement element7 = parent.OwnerDocument.CreateElement("Memo");
                 string text8 = this._memo.ToXmlString();
@@ -299,7 +299,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(element7);
             }
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement element8 = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string text10 = this._isTaxIncluded.ToXmlString();
@@ -318,7 +318,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(element9);
                 }
             }
-            if (this._exchangeRate.IsSet())
+            if (this._exchangeRate != null && this._exchangeRate.IsSet())
             {
                 XmlElement element10 = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string text12 = this._exchangeRate.ToXmlString();
@@ -330,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // ClearExpenseLines is placed right before the expense lines it governs, and
             // ClearItemLines right before the item lines.
-            if (this._clearExpenseLines.IsSet())
+            if (this._clearExpenseLines != null && this._clearExpenseLines.IsSet())
             {
                 XmlElement element11 = parent.OwnerDocument.CreateElement("ClearExpenseLines");
                 string text14 = this._clearExpenseLines.ToXmlString();
@@ -351,7 +351,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     mod.ToXml(element12);
                 }
             }
-            if (this._clearItemLines.IsSet())
+            if (this._clearItemLines != null && this._clearItemLines.IsSet())
             {
                 XmlElement element13 = parent.OwnerDocument.CreateElement("ClearItemLines");
                 string text16 = this._clearItemLines.ToXmlString();

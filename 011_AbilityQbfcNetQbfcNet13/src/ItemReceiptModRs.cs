@@ -139,24 +139,31 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Writes the four status attributes unconditionally. ToString on null string fields
-        /// throws, so all of them must be set before calling; an instance from FromXml has them
-        /// only if the source XML did.
+        /// Writes the four status attributes. A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute node = parent.OwnerDocument.CreateAttribute("requestID");
-            node.Value = this._requestID.ToString();
-            parent.Attributes.Append(node);
+            if (this._requestID != null)
+            {
+                XmlAttribute node = parent.OwnerDocument.CreateAttribute("requestID");
+                node.Value = this._requestID.ToString();
+                parent.Attributes.Append(node);
+            }
             XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute2.Value = this._statusCode.ToString();
             parent.Attributes.Append(attribute2);
-            XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute3.Value = this._statusSeverity.ToString();
-            parent.Attributes.Append(attribute3);
-            XmlAttribute attribute4 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute4.Value = this._statusMessage.ToString();
-            parent.Attributes.Append(attribute4);
+            if (this._statusSeverity != null)
+            {
+                XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute3.Value = this._statusSeverity.ToString();
+                parent.Attributes.Append(attribute3);
+            }
+            if (this._statusMessage != null)
+            {
+                XmlAttribute attribute4 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute4.Value = this._statusMessage.ToString();
+                parent.Attributes.Append(attribute4);
+            }
             // Child elements are kept only when they produced content, so an empty receipt or
             // recovery block is left out.
             if (this._itemReceiptRet != null)

@@ -159,10 +159,8 @@ namespace Ability.QbfcNet.QbfcNet13
                 // of its own.
                 this._ortxnQuery.ToXml(parent);
             }
-            // These two flags are only IsSet-checked, so they must be non-null here. That holds
-            // after construction with init true, or when the elements were present in FromXml
-            // input.
-            if (this._includeLineItems.IsSet())
+            // A field left null by FromXml is skipped.
+            if (this._includeLineItems != null && this._includeLineItems.IsSet())
             {
                 XmlElement newChild = parent.OwnerDocument.CreateElement("IncludeLineItems");
                 string str = this._includeLineItems.ToXmlString();
@@ -172,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(newChild);
             }
-            if (this._includeLinkedTxns.IsSet())
+            if (this._includeLinkedTxns != null && this._includeLinkedTxns.IsSet())
             {
                 XmlElement element2 = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
                 string text2 = this._includeLinkedTxns.ToXmlString();

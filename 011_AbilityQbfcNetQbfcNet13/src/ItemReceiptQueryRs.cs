@@ -132,32 +132,43 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All seven attributes are written unconditionally. The three string fields and iteratorID
-        /// are converted with ToString, which throws on null, so they must be populated first.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute node = parent.OwnerDocument.CreateAttribute("requestID");
-            node.Value = this._requestID.ToString();
-            parent.Attributes.Append(node);
+            if (this._requestID != null)
+            {
+                XmlAttribute node = parent.OwnerDocument.CreateAttribute("requestID");
+                node.Value = this._requestID.ToString();
+                parent.Attributes.Append(node);
+            }
             XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusCode");
             attribute2.Value = this._statusCode.ToString();
             parent.Attributes.Append(attribute2);
-            XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            attribute3.Value = this._statusSeverity.ToString();
-            parent.Attributes.Append(attribute3);
-            XmlAttribute attribute4 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            attribute4.Value = this._statusMessage.ToString();
-            parent.Attributes.Append(attribute4);
+            if (this._statusSeverity != null)
+            {
+                XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                attribute3.Value = this._statusSeverity.ToString();
+                parent.Attributes.Append(attribute3);
+            }
+            if (this._statusMessage != null)
+            {
+                XmlAttribute attribute4 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                attribute4.Value = this._statusMessage.ToString();
+                parent.Attributes.Append(attribute4);
+            }
             XmlAttribute attribute5 = parent.OwnerDocument.CreateAttribute("retCount");
             attribute5.Value = this._retCount.ToString();
             parent.Attributes.Append(attribute5);
             XmlAttribute attribute6 = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
             attribute6.Value = this._iteratorRemainingCount.ToString();
             parent.Attributes.Append(attribute6);
-            XmlAttribute attribute7 = parent.OwnerDocument.CreateAttribute("iteratorID");
-            attribute7.Value = this._iteratorID.ToString();
-            parent.Attributes.Append(attribute7);
+            if (this._iteratorID != null)
+            {
+                XmlAttribute attribute7 = parent.OwnerDocument.CreateAttribute("iteratorID");
+                attribute7.Value = this._iteratorID.ToString();
+                parent.Attributes.Append(attribute7);
+            }
             if (this._itemReceiptRetList != null)
             {
                 // Each receipt is appended before it fills itself, one ItemReceiptRet element per

@@ -191,15 +191,14 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Appends child elements to parent in a fixed order: scalars, then references, then
-        /// repeated lines. Moving a block changes the element order in the output. Every scalar
-        /// field is dereferenced without a null check, so this expects a record built with init
-        /// true, or one whose scalars all came from the source XML.
+        /// repeated lines. Moving a block changes the element order in the output. A field left
+        /// null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // An unset value writes no element at all. A set value whose string is null writes an
             // empty element.
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 XmlElement _TxnID = parent.OwnerDocument.CreateElement("TxnID");
                 {
@@ -208,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TxnID);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement _TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 {
@@ -217,7 +216,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TimeCreated);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement _TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 {
@@ -226,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TimeModified);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement _EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 {
@@ -235,7 +234,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_EditSequence);
             }
-            if (this._txnNumber.IsSet())
+            if (this._txnNumber != null && this._txnNumber.IsSet())
             {
                 XmlElement _TxnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
                 {
@@ -268,7 +267,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     v.ToXml(parent);
                 };
             }
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 XmlElement _TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 {
@@ -277,7 +276,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TxnDate);
             }
-            if (this._totalAmount.IsSet())
+            if (this._totalAmount != null && this._totalAmount.IsSet())
             {
                 XmlElement _TotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
                 {
@@ -296,7 +295,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(_CurrencyRef);
                 }
             }
-            if (this._exchangeRate.IsSet())
+            if (this._exchangeRate != null && this._exchangeRate.IsSet())
             {
                 XmlElement _ExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 {
@@ -305,7 +304,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_ExchangeRate);
             }
-            if (this._totalAmountInHomeCurrency.IsSet())
+            if (this._totalAmountInHomeCurrency != null && this._totalAmountInHomeCurrency.IsSet())
             {
                 XmlElement _TotalAmountInHomeCurrency = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
                 {
@@ -314,7 +313,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TotalAmountInHomeCurrency);
             }
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 XmlElement _RefNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 {
@@ -323,7 +322,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_RefNumber);
             }
-            if (this._memo.IsSet())
+            if (this._memo != null && this._memo.IsSet())
             {
                 XmlElement _Memo = parent.OwnerDocument.CreateElement("Memo");
                 {
@@ -332,7 +331,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_Memo);
             }
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement _IsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 {
@@ -351,7 +350,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         parent.AppendChild(_SalesTaxCodeRef);
                 }
             }
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 XmlElement _ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 {

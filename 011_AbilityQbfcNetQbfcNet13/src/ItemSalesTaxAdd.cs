@@ -122,7 +122,7 @@ namespace Ability.QbfcNet.QbfcNet13
     {
       // Simple fields are written only when set. If ToXmlString returns null, an empty element is
       // still appended, because the element is appended after the null check.
-      if (this._name.IsSet())
+      if (this._name != null && this._name.IsSet())
       {
         System.Xml.XmlElement name = parent.OwnerDocument.CreateElement("Name");
 
@@ -153,7 +153,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (this._isActive.IsSet())
+      if (this._isActive != null && this._isActive.IsSet())
       {
         System.Xml.XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
 
@@ -184,7 +184,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (this._itemDesc.IsSet())
+      if (this._itemDesc != null && this._itemDesc.IsSet())
       {
         System.Xml.XmlElement itemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 
@@ -198,7 +198,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(itemDesc);
       }
 
-      if (this._taxRate.IsSet())
+      if (this._taxRate != null && this._taxRate.IsSet())
       {
         System.Xml.XmlElement taxRate = parent.OwnerDocument.CreateElement("TaxRate");
 
@@ -244,7 +244,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
       // ExternalGUID goes after the references and before the IncludeRetElement entries, matching
       // the element order used throughout this method.
-      if (this._externalGUID.IsSet())
+      if (this._externalGUID != null && this._externalGUID.IsSet())
       {
         System.Xml.XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 

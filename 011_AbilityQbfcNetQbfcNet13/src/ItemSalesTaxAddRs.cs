@@ -106,6 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
+      if (this._requestID != null)
       {
         System.Xml.XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
 
@@ -122,6 +123,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.Attributes.Append(statusCodeAttribute);
       }
 
+      if (this._statusSeverity != null)
       {
         System.Xml.XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 
@@ -130,6 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.Attributes.Append(statusSeverityAttribute);
       }
 
+      if (this._statusMessage != null)
       {
         System.Xml.XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 

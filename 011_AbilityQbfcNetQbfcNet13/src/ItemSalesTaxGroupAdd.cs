@@ -97,7 +97,7 @@ namespace Ability.QbfcNet.QbfcNet13
     {
       // Each simple field is written only when set. If ToXmlString returns null, an empty element
       // is still written.
-      if (this._name.IsSet())
+      if (this._name != null && this._name.IsSet())
       {
         System.Xml.XmlElement name = parent.OwnerDocument.CreateElement("Name");
 
@@ -127,7 +127,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (this._isActive.IsSet())
+      if (this._isActive != null && this._isActive.IsSet())
       {
         System.Xml.XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
 
@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(isActive);
       }
 
-      if (this._itemDesc.IsSet())
+      if (this._itemDesc != null && this._itemDesc.IsSet())
       {
         System.Xml.XmlElement itemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
 
@@ -155,7 +155,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(itemDesc);
       }
 
-      if (this._externalGUID.IsSet())
+      if (this._externalGUID != null && this._externalGUID.IsSet())
       {
         System.Xml.XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 

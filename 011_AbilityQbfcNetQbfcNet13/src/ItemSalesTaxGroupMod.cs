@@ -166,7 +166,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// An element is written only when its value was set, so unset fields are left out of
 			// the request rather than sent empty.
-			if (this._listID.IsSet()) 
+			if (this._listID != null && this._listID.IsSet()) 
 			{
 				XmlElement listIDElem = parent.OwnerDocument.CreateElement("ListID");
 				string listIDElemStr = this._listID.ToXmlString();
@@ -175,7 +175,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					listIDElem.InnerText = listIDElemStr;
 				parent.AppendChild(listIDElem);
 			}
-			if (this._editSequence.IsSet()) 
+			if (this._editSequence != null && this._editSequence.IsSet()) 
 			{
 				XmlElement editSequenceElem = parent.OwnerDocument.CreateElement("EditSequence");
 				string editSequenceElemStr = this._editSequence.ToXmlString();
@@ -183,7 +183,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					editSequenceElem.InnerText = editSequenceElemStr;
 				parent.AppendChild(editSequenceElem);
 			}
-			if (this._name.IsSet()) 
+			if (this._name != null && this._name.IsSet()) 
 			{
 				XmlElement nameElem = parent.OwnerDocument.CreateElement("Name");
 				string nameElemStr = this._name.ToXmlString();
@@ -199,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(barCodeElem.HasChildNodes)
 					parent.AppendChild(barCodeElem);
 			}
-			if (this._isActive.IsSet()) 
+			if (this._isActive != null && this._isActive.IsSet()) 
 			{
 				XmlElement isActiveElem = parent.OwnerDocument.CreateElement("IsActive");
 				string isActiveElemStr = this._isActive.ToXmlString();
@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					isActiveElem.InnerText = isActiveElemStr;
 				parent.AppendChild(isActiveElem);
 			}
-			if (this._itemDesc.IsSet()) 
+			if (this._itemDesc != null && this._itemDesc.IsSet()) 
 			{
 				XmlElement itemDescElem = parent.OwnerDocument.CreateElement("ItemDesc");
 				string itemDescElemStr = this._itemDesc.ToXmlString();

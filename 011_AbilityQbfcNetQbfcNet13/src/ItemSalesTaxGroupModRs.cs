@@ -76,21 +76,29 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 	   	internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			// Every status attribute is written unconditionally; a string field that FromXml never
-			// filled is null, and ToString on it throws here.
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			// statusCode is an int, so it is written even when never read, as 0.
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			// fix for complex object: ItemSalesTaxGroupRet
 			if (this._itemSalesTaxGroupRet != null)
 			{

@@ -63,20 +63,28 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 	   	internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			// All seven attributes are always written; requestID, statusSeverity, statusMessage
-			// and iteratorID are null unless read from XML, and ToString on a null one throws.
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			XmlAttribute retCountAttr = parent.OwnerDocument.CreateAttribute("retCount");
 			// Integer attributes absent from the reply are written as 0, so a missing retCount
 			// cannot be told apart from zero results.
@@ -85,9 +93,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttr);
-			XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttr.Value = _iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttr);
+			if (_iteratorID != null)
+			{
+				XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttr.Value = _iteratorID.ToString();
+				parent.Attributes.Append(iteratorIDAttr);
+			}
 			// slist of ItemSalesTaxGroupRet
 			if (_itemSalesTaxGroupRetList != null)
 			{

@@ -116,13 +116,13 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Writes the set scalars in a fixed order, then one ItemSalesTaxRef element per reference,
-        /// then the DataExtRet entries. The scalar fields are dereferenced without a null check.
+        /// then the DataExtRet entries. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // An unset value writes no element. A set value whose string is null writes an empty
             // element.
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement _ListID = parent.OwnerDocument.CreateElement("ListID");
                 {
@@ -131,7 +131,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_ListID);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement _TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 {
@@ -140,7 +140,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TimeCreated);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement _TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 {
@@ -149,7 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_TimeModified);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement _EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 {
@@ -158,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_EditSequence);
             }
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 XmlElement _Name = parent.OwnerDocument.CreateElement("Name");
                 {
@@ -167,7 +167,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_Name);
             }
-            if (this._barCodeValue.IsSet())
+            if (this._barCodeValue != null && this._barCodeValue.IsSet())
             {
                 XmlElement _BarCodeValue = parent.OwnerDocument.CreateElement("BarCodeValue");
                 {
@@ -176,7 +176,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_BarCodeValue);
             }
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement _IsActive = parent.OwnerDocument.CreateElement("IsActive");
                 {
@@ -185,7 +185,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_IsActive);
             }
-            if (this._itemDesc.IsSet())
+            if (this._itemDesc != null && this._itemDesc.IsSet())
             {
                 XmlElement _ItemDesc = parent.OwnerDocument.CreateElement("ItemDesc");
                 {
@@ -194,7 +194,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 };
                 parent.AppendChild(_ItemDesc);
             }
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 XmlElement _ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 {

@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(System.Xml.XmlNode parent)
     {
       // QBIDType
-      if (_listID.IsSet())
+      if (_listID != null && _listID.IsSet())
       {
         // Scalar fields are emitted only when IsSet() is true, so a field created by the
         // constructor but never assigned produces no element.
@@ -105,7 +105,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
       // QBStringType
-      if (_editSequence.IsSet())
+      if (_editSequence != null && _editSequence.IsSet())
       {
         var element = parent.OwnerDocument.CreateElement("EditSequence");
         string value = _editSequence.ToXmlString();
@@ -114,7 +114,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
       // QBStringType
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
         var element = parent.OwnerDocument.CreateElement("Name");
         string value = _name.ToXmlString();
@@ -133,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
       // QBBoolType
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
         var element = parent.OwnerDocument.CreateElement("IsActive");
         string value = _isActive.ToXmlString();
@@ -150,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
       // QBStringType
-      if (_itemDesc.IsSet())
+      if (_itemDesc != null && _itemDesc.IsSet())
       {
         var element = parent.OwnerDocument.CreateElement("ItemDesc");
         string value = _itemDesc.ToXmlString();
@@ -159,7 +159,7 @@ namespace Ability.QbfcNet.QbfcNet13
       }
 
       // QBPercentType
-      if (_taxRate.IsSet())
+      if (_taxRate != null && _taxRate.IsSet())
       {
         var element = parent.OwnerDocument.CreateElement("TaxRate");
         string value = _taxRate.ToXmlString();

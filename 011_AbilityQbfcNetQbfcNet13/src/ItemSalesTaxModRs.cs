@@ -92,26 +92,34 @@ namespace Ability.QbfcNet.QbfcNet13
     #region implementaion methods
 
     /// <summary>
-    /// All four status attributes are always written; any of them left null, as after FromXml
-    /// without that attribute, makes ToString throw.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-      var reqIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-      reqIdAttribute.Value = _requestID.ToString();
-      parent.Attributes.Append(reqIdAttribute);
+      if (_requestID != null)
+      {
+        var reqIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+        reqIdAttribute.Value = _requestID.ToString();
+        parent.Attributes.Append(reqIdAttribute);
+      }
 
       var statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
       statusCodeAttribute.Value = _statusCode.ToString();
       parent.Attributes.Append(statusCodeAttribute);
 
-      var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      statusSeverityAttribute.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(statusSeverityAttribute);
+      if (_statusSeverity != null)
+      {
+        var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        statusSeverityAttribute.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(statusSeverityAttribute);
+      }
 
-      var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-      statusMessageAttribute.Value = _statusMessage.ToString();
-      parent.Attributes.Append(statusMessageAttribute);
+      if (_statusMessage != null)
+      {
+        var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+        statusMessageAttribute.Value = _statusMessage.ToString();
+        parent.Attributes.Append(statusMessageAttribute);
+      }
 
       // ObjectType
       ItemSalesTaxRet child1 = _itemSalesTaxRet;

@@ -82,27 +82,34 @@ namespace Ability.QbfcNet.QbfcNet13
     #region implementaion methods
 
     /// <summary>
-    /// Every attribute is written without a check, so a null requestID, statusSeverity,
-    /// statusMessage or iteratorID makes ToString throw, as happens for a response read without an
-    /// iteratorID.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
-      var reqIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-      reqIdAttribute.Value = _requestID.ToString();
-      parent.Attributes.Append(reqIdAttribute);
+      if (_requestID != null)
+      {
+        var reqIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+        reqIdAttribute.Value = _requestID.ToString();
+        parent.Attributes.Append(reqIdAttribute);
+      }
 
       var statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
       statusCodeAttribute.Value = _statusCode.ToString();
       parent.Attributes.Append(statusCodeAttribute);
 
-      var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      statusSeverityAttribute.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(statusSeverityAttribute);
+      if (_statusSeverity != null)
+      {
+        var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        statusSeverityAttribute.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(statusSeverityAttribute);
+      }
 
-      var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-      statusMessageAttribute.Value = _statusMessage.ToString();
-      parent.Attributes.Append(statusMessageAttribute);
+      if (_statusMessage != null)
+      {
+        var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+        statusMessageAttribute.Value = _statusMessage.ToString();
+        parent.Attributes.Append(statusMessageAttribute);
+      }
 
       var retCountAttribute = parent.OwnerDocument.CreateAttribute("retCount");
       retCountAttribute.Value = _retCount.ToString();
@@ -112,9 +119,12 @@ namespace Ability.QbfcNet.QbfcNet13
       iteratorRemainingCountAttribute.Value = _iteratorRemainingCount.ToString();
       parent.Attributes.Append(iteratorRemainingCountAttribute);
 
-      var iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
-      iteratorIDAttribute.Value = _iteratorID.ToString();
-      parent.Attributes.Append(iteratorIDAttribute);
+      if (_iteratorID != null)
+      {
+        var iteratorIDAttribute = parent.OwnerDocument.CreateAttribute("iteratorID");
+        iteratorIDAttribute.Value = _iteratorID.ToString();
+        parent.Attributes.Append(iteratorIDAttribute);
+      }
 
       // ObjectType
       ItemSalesTaxRetList children = _itemSalesTaxRetList;

@@ -148,13 +148,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Writes the fields in a fixed order, which matches the order FromXml reads them. Keep
-        /// that order when adding a field. The plain fields are dereferenced without a null check,
-        /// so calling this on an instance from FromXml throws if any of them was absent from the
-        /// response.
+        /// that order when adding a field. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
 		{
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ListID");
 				string v = _listID.ToXmlString();
@@ -164,7 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("TimeCreated");
 				string v = _timeCreated.ToXmlString();
@@ -172,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("TimeModified");
 				string v = _timeModified.ToXmlString();
@@ -180,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
 				string v = _editSequence.ToXmlString();
@@ -188,7 +186,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 			
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("Name");
 				string v = _name.ToXmlString();
@@ -196,7 +194,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 			
-			if (_barCodeValue.IsSet())
+			if (_barCodeValue != null && _barCodeValue.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string v = _barCodeValue.ToXmlString();
@@ -204,7 +202,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 			
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
 				string v = _isActive.ToXmlString();
@@ -223,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(child);
 		    }
 
-			if (_itemDesc.IsSet())
+			if (_itemDesc != null && _itemDesc.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ItemDesc");
 				string v = _itemDesc.ToXmlString();
@@ -231,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 			
-			if (_taxRate.IsSet())
+			if (_taxRate != null && _taxRate.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("TaxRate");
 				string v = _taxRate.ToXmlString();
@@ -257,7 +255,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(child);
             }
 
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string v = _externalGUID.ToXmlString();

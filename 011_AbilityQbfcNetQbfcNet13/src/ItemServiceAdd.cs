@@ -170,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // An unset Name writes no element at all, so the server keeps its default rather than
             // getting an empty value.
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 XmlElement tmpName = parent.OwnerDocument.CreateElement ("Name");
 
@@ -200,7 +200,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild (tmpBarCode);
             }
 
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement tmpIsActive = parent.OwnerDocument.CreateElement ("IsActive");
 
@@ -248,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild (tmpUnitOfMeasureSetRef);
             }
 
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement tmpIsTaxIncluded = parent.OwnerDocument.CreateElement ("IsTaxIncluded");
 
@@ -283,7 +283,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
             // ExternalGUID comes after the sales or purchase block to keep the element order.
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 XmlElement tmpExternalGUID = parent.OwnerDocument.CreateElement ("ExternalGUID");
 

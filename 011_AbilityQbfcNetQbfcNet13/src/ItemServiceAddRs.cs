@@ -137,11 +137,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// Writes the four status attributes first, then the item and recovery elements. Each
-        /// attribute is written unconditionally through ToString on its field.
+        /// Writes the four status attributes first, then the item and recovery elements. A
+        /// null string attribute is left out.
         /// </summary>
         internal void ToXml (XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute tmpRequestIDAttr = parent.OwnerDocument.CreateAttribute ("requestID");
                 tmpRequestIDAttr.Value = this._requestID.ToString ();
@@ -152,11 +153,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 tmpStatusCodeAttr.Value = this._statusCode.ToString ();
                 parent.Attributes.Append (tmpStatusCodeAttr);
             }
+            if (this._statusSeverity != null)
             {
                 XmlAttribute tmpStatusSeverityAttr = parent.OwnerDocument.CreateAttribute ("statusSeverity");
                 tmpStatusSeverityAttr.Value = this._statusSeverity.ToString ();
                 parent.Attributes.Append (tmpStatusSeverityAttr);
             }
+            if (this._statusMessage != null)
             {
                 XmlAttribute tmpStatusMessageAttr = parent.OwnerDocument.CreateAttribute ("statusMessage");
                 tmpStatusMessageAttr.Value = this._statusMessage.ToString ();

@@ -192,7 +192,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // ListID and EditSequence are emitted only when set, like any other scalar field.
             // Nothing here forces them to be present.
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement tmpListID = parent.OwnerDocument.CreateElement ("ListID");
 
@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild (tmpListID);
             }
 
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement tmpEditSequence = parent.OwnerDocument.CreateElement ("EditSequence");
 
@@ -220,7 +220,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild (tmpEditSequence);
             }
 
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 XmlElement tmpName = parent.OwnerDocument.CreateElement ("Name");
 
@@ -246,7 +246,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild (tmpBarCode);
             }
 
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement tmpIsActive = parent.OwnerDocument.CreateElement ("IsActive");
 
@@ -296,7 +296,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // ForceUOMChange sits right after UnitOfMeasureSetRef, as it does only in the modify
             // request.
-            if (this._forceUOMChange.IsSet())
+            if (this._forceUOMChange != null && this._forceUOMChange.IsSet())
             {
                 XmlElement tmpForceUOMChange = parent.OwnerDocument.CreateElement ("ForceUOMChange");
 
@@ -309,7 +309,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild (tmpForceUOMChange);
             }
 
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement tmpIsTaxIncluded = parent.OwnerDocument.CreateElement ("IsTaxIncluded");
 

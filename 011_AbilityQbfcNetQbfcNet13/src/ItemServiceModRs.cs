@@ -142,6 +142,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml (XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute tmpRequestIDAttr = parent.OwnerDocument.CreateAttribute ("requestID");
                 tmpRequestIDAttr.Value = this._requestID.ToString ();
@@ -152,11 +153,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 tmpStatusCodeAttr.Value = this._statusCode.ToString ();
                 parent.Attributes.Append (tmpStatusCodeAttr);
             }
+            if (this._statusSeverity != null)
             {
                 XmlAttribute tmpStatusSeverityAttr = parent.OwnerDocument.CreateAttribute ("statusSeverity");
                 tmpStatusSeverityAttr.Value = this._statusSeverity.ToString ();
                 parent.Attributes.Append (tmpStatusSeverityAttr);
             }
+            if (this._statusMessage != null)
             {
                 XmlAttribute tmpStatusMessageAttr = parent.OwnerDocument.CreateAttribute ("statusMessage");
                 tmpStatusMessageAttr.Value = this._statusMessage.ToString ();

@@ -250,7 +250,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Scalar fields are written only when their wrapper reports IsSet, so an unset field
             // leaves no tag at all rather than an empty one.
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement listID = parent.OwnerDocument.CreateElement("ListID");
                 string listIDVal = this._listID.ToXmlString();
@@ -260,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     listID.InnerText = listIDVal;
                 parent.AppendChild(listID);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement timeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 string timeCreatedVal = this._timeCreated.ToXmlString();
@@ -268,7 +268,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     timeCreated.InnerText = timeCreatedVal;
                 parent.AppendChild(timeCreated);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement timeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 string timeModifiedVal = this._timeModified.ToXmlString();
@@ -276,7 +276,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     timeModified.InnerText = timeModifiedVal;
                 parent.AppendChild(timeModified);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string editSequenceVal = this._editSequence.ToXmlString();
@@ -284,7 +284,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     editSequence.InnerText = editSequenceVal;
                 parent.AppendChild(editSequence);
             }
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 XmlElement name = parent.OwnerDocument.CreateElement("Name");
                 string nameVal = this._name.ToXmlString();
@@ -292,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     name.InnerText = nameVal;
                 parent.AppendChild(name);
             }
-            if (this._fullName.IsSet())
+            if (this._fullName != null && this._fullName.IsSet())
             {
                 XmlElement fullName = parent.OwnerDocument.CreateElement("FullName");
                 string fullNameVal = this._fullName.ToXmlString();
@@ -300,7 +300,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     fullName.InnerText = fullNameVal;
                 parent.AppendChild(fullName);
             }
-            if (this._barCodeValue.IsSet())
+            if (this._barCodeValue != null && this._barCodeValue.IsSet())
             {
                 XmlElement barCodeValue = parent.OwnerDocument.CreateElement("BarCodeValue");
                 string barCodeValueVal = this._barCodeValue.ToXmlString();
@@ -308,7 +308,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     barCodeValue.InnerText = barCodeValueVal;
                 parent.AppendChild(barCodeValue);
             }
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
                 string isActiveVal = this._isActive.ToXmlString();
@@ -342,7 +342,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(parentRefEl);
                 }
             }
-            if (this._sublevel.IsSet())
+            if (this._sublevel != null && this._sublevel.IsSet())
             {
                 XmlElement sublevel = parent.OwnerDocument.CreateElement("Sublevel");
                 string sublevelVal = this._sublevel.ToXmlString();
@@ -361,7 +361,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(unitOfMeasureSetRefEl);
                 }
             }
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement isTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string isTaxIncludedVal = this._isTaxIncluded.ToXmlString();
@@ -388,7 +388,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 orsalesPurchase.ToXml(parent);
             }
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string externalGUIDVal = this._externalGUID.ToXmlString();

@@ -147,9 +147,8 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.Attributes.Append(attr);
 			}
 			this._oritemSitesQuery?.ToXml(parent);
-			// MaxReturned and ActiveStatus have no null check, so this throws on an instance from
-			// FromXml whose XML lacked these elements.
-			if (this._maxReturned.IsSet())
+			// A field left null by FromXml is skipped.
+			if (this._maxReturned != null && this._maxReturned.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("MaxReturned");
 				var childValue = this._maxReturned.ToXmlString();
@@ -158,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				    child.InnerText = childValue;
 				parent.AppendChild(child);
 			}
-			if (this._activeStatus.IsSet())
+			if (this._activeStatus != null && this._activeStatus.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ActiveStatus");
 				var childValue = this._activeStatus.ToXmlString();

@@ -142,18 +142,24 @@ namespace Ability.QbfcNet.QbfcNet13
 				attr0.Value = this._requestID.ToString();
 				parent.Attributes.Append(attr0);
 			}
-			// The status and count attributes are always written, and unset counts come out as 0.
+			// The count attributes are always written, and unset counts come out as 0. A null string
+			// attribute is left out.
 			XmlAttribute attr1 = parent.OwnerDocument.CreateAttribute("statusCode");
 			attr1.Value = this._statusCode.ToString();
 			parent.Attributes.Append(attr1);
-			XmlAttribute attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			// ToString throws on a null severity or message, which happens when those attributes
-			// were missing on parse.
-			attr2.Value = this._statusSeverity.ToString();
-			parent.Attributes.Append(attr2);
-			XmlAttribute attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attr3.Value = this._statusMessage.ToString();
-			parent.Attributes.Append(attr3);
+			if (this._statusSeverity != null)
+			{
+				XmlAttribute attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				// A null string attribute is left out.
+				attr2.Value = this._statusSeverity.ToString();
+				parent.Attributes.Append(attr2);
+			}
+			if (this._statusMessage != null)
+			{
+				XmlAttribute attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attr3.Value = this._statusMessage.ToString();
+				parent.Attributes.Append(attr3);
+			}
 			XmlAttribute attr4 = parent.OwnerDocument.CreateAttribute("retCount");
 			attr4.Value = this._retCount.ToString();
 			parent.Attributes.Append(attr4);

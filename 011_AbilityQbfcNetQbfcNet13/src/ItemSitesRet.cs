@@ -213,7 +213,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // A scalar field is emitted only when IsSet is true. If the value text is null, the
             // element is still appended, but empty.
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement listID = parent.OwnerDocument.CreateElement("ListID");
                 string listIDVal = this._listID.ToXmlString();
@@ -221,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     listID.InnerText = listIDVal;
                 parent.AppendChild(listID);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement timeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 string timeCreatedVal = this._timeCreated.ToXmlString();
@@ -229,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     timeCreated.InnerText = timeCreatedVal;
                 parent.AppendChild(timeCreated);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement timeModified = parent.OwnerDocument.CreateElement("TimeModified");
                 string timeModifiedVal = this._timeModified.ToXmlString();
@@ -237,7 +237,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     timeModified.InnerText = timeModifiedVal;
                 parent.AppendChild(timeModified);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string editSequenceVal = this._editSequence.ToXmlString();
@@ -279,7 +279,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // The quantity fields follow, one block each, in a fixed order: ReorderLevel,
             // QuantityOnHand, the order quantities, the pending build quantities,
             // QuantityOnPendingTransfers, then AssemblyBuildPoint.
-            if (this._reorderLevel.IsSet())
+            if (this._reorderLevel != null && this._reorderLevel.IsSet())
             {
                 XmlElement reorderLevel = parent.OwnerDocument.CreateElement("ReorderLevel");
                 string reorderLevelVal = this._reorderLevel.ToXmlString();
@@ -287,7 +287,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     reorderLevel.InnerText = reorderLevelVal;
                 parent.AppendChild(reorderLevel);
             }
-            if (this._quantityOnHand.IsSet())
+            if (this._quantityOnHand != null && this._quantityOnHand.IsSet())
             {
                 XmlElement quantityOnHand = parent.OwnerDocument.CreateElement("QuantityOnHand");
                 string quantityOnHandVal = this._quantityOnHand.ToXmlString();
@@ -295,7 +295,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityOnHand.InnerText = quantityOnHandVal;
                 parent.AppendChild(quantityOnHand);
             }
-            if (this._quantityOnPurchaseOrders.IsSet())
+            if (this._quantityOnPurchaseOrders != null && this._quantityOnPurchaseOrders.IsSet())
             {
                 XmlElement quantityOnPurchaseOrders = parent.OwnerDocument.CreateElement("QuantityOnPurchaseOrders");
                 string quantityOnPurchaseOrdersVal = this._quantityOnPurchaseOrders.ToXmlString();
@@ -303,7 +303,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityOnPurchaseOrders.InnerText = quantityOnPurchaseOrdersVal;
                 parent.AppendChild(quantityOnPurchaseOrders);
             }
-            if (this._quantityOnSalesOrders.IsSet())
+            if (this._quantityOnSalesOrders != null && this._quantityOnSalesOrders.IsSet())
             {
                 XmlElement quantityOnSalesOrders = parent.OwnerDocument.CreateElement("QuantityOnSalesOrders");
                 string quantityOnSalesOrdersVal = this._quantityOnSalesOrders.ToXmlString();
@@ -311,7 +311,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityOnSalesOrders.InnerText = quantityOnSalesOrdersVal;
                 parent.AppendChild(quantityOnSalesOrders);
             }
-            if (this._quantityToBeBuiltByPendingBuildTxns.IsSet())
+            if (this._quantityToBeBuiltByPendingBuildTxns != null && this._quantityToBeBuiltByPendingBuildTxns.IsSet())
             {
                 XmlElement quantityToBeBuiltByPendingBuildTxns = parent.OwnerDocument.CreateElement("QuantityToBeBuiltByPendingBuildTxns");
                 string quantityToBeBuiltByPendingBuildTxnsVal = this._quantityToBeBuiltByPendingBuildTxns.ToXmlString();
@@ -319,7 +319,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityToBeBuiltByPendingBuildTxns.InnerText = quantityToBeBuiltByPendingBuildTxnsVal;
                 parent.AppendChild(quantityToBeBuiltByPendingBuildTxns);
             }
-            if (this._quantityRequiredByPendingBuildTxns.IsSet())
+            if (this._quantityRequiredByPendingBuildTxns != null && this._quantityRequiredByPendingBuildTxns.IsSet())
             {
                 XmlElement quantityRequiredByPendingBuildTxns = parent.OwnerDocument.CreateElement("QuantityRequiredByPendingBuildTxns");
                 string quantityRequiredByPendingBuildTxnsVal = this._quantityRequiredByPendingBuildTxns.ToXmlString();
@@ -327,7 +327,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityRequiredByPendingBuildTxns.InnerText = quantityRequiredByPendingBuildTxnsVal;
                 parent.AppendChild(quantityRequiredByPendingBuildTxns);
             }
-            if (this._quantityOnPendingTransfers.IsSet())
+            if (this._quantityOnPendingTransfers != null && this._quantityOnPendingTransfers.IsSet())
             {
                 XmlElement quantityOnPendingTransfers = parent.OwnerDocument.CreateElement("QuantityOnPendingTransfers");
                 string quantityOnPendingTransfersVal = this._quantityOnPendingTransfers.ToXmlString();
@@ -335,7 +335,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     quantityOnPendingTransfers.InnerText = quantityOnPendingTransfersVal;
                 parent.AppendChild(quantityOnPendingTransfers);
             }
-            if (this._assemblyBuildPoint.IsSet())
+            if (this._assemblyBuildPoint != null && this._assemblyBuildPoint.IsSet())
             {
                 XmlElement assemblyBuildPoint = parent.OwnerDocument.CreateElement("AssemblyBuildPoint");
                 string assemblyBuildPointVal = this._assemblyBuildPoint.ToXmlString();

@@ -115,9 +115,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			// The scalar fields have no null check; after FromXml a missing element leaves its
-			// field null, and ToXml then throws here.
-			if (this._name.IsSet())
+			// A field left null by FromXml is skipped.
+			if (this._name != null && this._name.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("Name");
 				var childValue = this._name.ToXmlString();
@@ -134,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(child.HasChildNodes)
 				    parent.AppendChild(child);
 			}
-			if (this._isActive.IsSet())
+			if (this._isActive != null && this._isActive.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
 				var childValue = this._isActive.ToXmlString();
@@ -144,7 +143,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Elements are written in a fixed order: Name, BarCode, IsActive, ItemDesc,
 			// ExternalGUID, then IncludeRetElement.
-			if (this._itemDesc.IsSet())
+			if (this._itemDesc != null && this._itemDesc.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ItemDesc");
 				var childValue = this._itemDesc.ToXmlString();
@@ -152,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				    child.InnerText = childValue;
 				parent.AppendChild(child);
 			}
-			if (this._externalGUID.IsSet())
+			if (this._externalGUID != null && this._externalGUID.IsSet())
 			{
 				XmlElement child = parent.OwnerDocument.CreateElement("ExternalGUID");
 				var childValue = this._externalGUID.ToXmlString();

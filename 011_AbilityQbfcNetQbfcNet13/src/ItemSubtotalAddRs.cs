@@ -102,11 +102,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		#endregion
 
 		/// <summary>
-		/// All four status attributes are always written, so each one must be set first; a null
-		/// string field throws here, and one left unset by FromXml throws as well.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
+			if(_requestID != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
 				attrib.Value = _requestID.ToString();
@@ -117,11 +117,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrib.Value = _statusCode.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusSeverity != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attrib.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusMessage != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attrib.Value = _statusMessage.ToString();

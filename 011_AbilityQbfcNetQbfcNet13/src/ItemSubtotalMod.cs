@@ -89,9 +89,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
-			// Scalar fields are dereferenced without a null check, so an object built with init
-			// false throws here unless FromXml set every one of them.
-			if( _listID.IsSet() )
+			// A field left null by FromXml is skipped.
+			if( _listID != null && _listID.IsSet() )
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("ListID");
 
@@ -103,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if( _editSequence.IsSet() )
+			if( _editSequence != null && _editSequence.IsSet() )
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
 
@@ -114,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if( _name.IsSet() )
+			if( _name != null && _name.IsSet() )
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Name");
 
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(elem);
 				}
 			}
-			if( _isActive.IsSet() )
+			if( _isActive != null && _isActive.IsSet() )
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
 
@@ -144,7 +143,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if( _itemDesc.IsSet() )
+			if( _itemDesc != null && _itemDesc.IsSet() )
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("ItemDesc");
 

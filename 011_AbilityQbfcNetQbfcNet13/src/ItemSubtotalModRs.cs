@@ -99,11 +99,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		#endregion
 
 		/// <summary>
-		/// Status attributes are written with no null check, so all four must be set or this
-		/// throws.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
+			if(_requestID != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
 				attrib.Value = _requestID.ToString();
@@ -114,11 +114,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrib.Value = _statusCode.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusSeverity != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attrib.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusMessage != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attrib.Value = _statusMessage.ToString();

@@ -96,11 +96,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		#endregion
 
 		/// <summary>
-		/// All seven attributes are always written; iteratorID is often missing from a response and
-		/// then stays null, so this call throws NullReferenceException.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml( XmlNode parent )
 		{
+			if(_requestID != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
 				attrib.Value = _requestID.ToString();
@@ -111,11 +111,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrib.Value = _statusCode.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusSeverity != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attrib.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_statusMessage != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attrib.Value = _statusMessage.ToString();
@@ -131,6 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrib.Value = _iteratorRemainingCount.ToString();
 				parent.Attributes.Append(attrib);
 			}
+			if(_iteratorID != null)
 			{
 				XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("iteratorID");
 				attrib.Value = _iteratorID.ToString();

@@ -79,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
 			// The blocks append in this order, so the output elements follow the same sequence.
 			// Moving a block moves its element in the XML.
-			if (_listID.IsSet()) 
+			if (_listID != null && _listID.IsSet()) 
 			{
 				XmlElement _listIDNode = parent.OwnerDocument.CreateElement("ListID");
 				var resultListID = _listID.ToXmlString();
@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_listIDNode);
 			}
-			if (_timeCreated.IsSet()) 
+			if (_timeCreated != null && _timeCreated.IsSet()) 
 			{
 				XmlElement _timeCreatedNode = parent.OwnerDocument.CreateElement("TimeCreated");
 				var resultTimeCreated = _timeCreated.ToXmlString();
@@ -101,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_timeCreatedNode);
 			}
-			if (_timeModified.IsSet()) 
+			if (_timeModified != null && _timeModified.IsSet()) 
 			{
 				XmlElement _timeModifiedNode = parent.OwnerDocument.CreateElement("TimeModified");
 				var resultTimeModified = _timeModified.ToXmlString();
@@ -111,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_timeModifiedNode);
 			}
-			if (_editSequence.IsSet()) 
+			if (_editSequence != null && _editSequence.IsSet()) 
 			{
 				XmlElement _editSequenceNode = parent.OwnerDocument.CreateElement("EditSequence");
 				var resultEditSequence = _editSequence.ToXmlString();
@@ -121,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_editSequenceNode);
 			}
-			if (_name.IsSet()) 
+			if (_name != null && _name.IsSet()) 
 			{
 				XmlElement _nameNode = parent.OwnerDocument.CreateElement("Name");
 				var resultName = _name.ToXmlString();
@@ -131,7 +131,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_nameNode);
 			}
-			if (_barCodeValue.IsSet()) 
+			if (_barCodeValue != null && _barCodeValue.IsSet()) 
 			{
 				XmlElement _barCodeValueNode = parent.OwnerDocument.CreateElement("BarCodeValue");
 				var resultBarCodeValue = _barCodeValue.ToXmlString();
@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_barCodeValueNode);
 			}
-			if (_isActive.IsSet()) 
+			if (_isActive != null && _isActive.IsSet()) 
 			{
 				XmlElement _isActiveNode = parent.OwnerDocument.CreateElement("IsActive");
 				var resultIsActive = _isActive.ToXmlString();
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_isActiveNode);
 			}
-			if (_itemDesc.IsSet()) 
+			if (_itemDesc != null && _itemDesc.IsSet()) 
 			{
 				XmlElement _itemDescNode = parent.OwnerDocument.CreateElement("ItemDesc");
 				var resultItemDesc = _itemDesc.ToXmlString();
@@ -161,7 +161,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_itemDescNode);
 			}
-			if (_specialItemType.IsSet()) 
+			if (_specialItemType != null && _specialItemType.IsSet()) 
 			{
 				XmlElement _specialItemTypeNode = parent.OwnerDocument.CreateElement("SpecialItemType");
 				var resultSpecialItemType = _specialItemType.ToXmlString();
@@ -171,7 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_specialItemTypeNode);
 			}
-			if (_externalGUID.IsSet()) 
+			if (_externalGUID != null && _externalGUID.IsSet()) 
 			{
 				XmlElement _externalGUIDNode = parent.OwnerDocument.CreateElement("ExternalGUID");
 				var resultExternalGUID = _externalGUID.ToXmlString();

@@ -116,13 +116,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Writes only the fields that hold a value, in the same order FromXml reads them. The
-        /// fields are dereferenced without null checks, so an instance from FromXml with any
-        /// element missing throws here.
+        /// Writes only the fields that hold a value, in the same order FromXml reads them. A
+        /// field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_enhancedInventoryReceivingEnabled.IsSet())
+            if (_enhancedInventoryReceivingEnabled != null && _enhancedInventoryReceivingEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("EnhancedInventoryReceivingEnabled");
                 string v = _enhancedInventoryReceivingEnabled.ToXmlString();
@@ -132,7 +131,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isTrackingSerialOrLotNumber.IsSet())
+            if (_isTrackingSerialOrLotNumber != null && _isTrackingSerialOrLotNumber.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsTrackingSerialOrLotNumber");
                 string v = _isTrackingSerialOrLotNumber.ToXmlString();
@@ -140,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isTrackingOnSalesTransactionsEnabled.IsSet())
+            if (_isTrackingOnSalesTransactionsEnabled != null && _isTrackingOnSalesTransactionsEnabled.IsSet())
             {
                 // Lower-case spelling is kept to match FromXml and the property attribute.
                 XmlElement child = parent.OwnerDocument.CreateElement("isTrackingOnSalesTransactionsEnabled");
@@ -149,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isTrackingOnPurchaseTransactionsEnabled.IsSet())
+            if (_isTrackingOnPurchaseTransactionsEnabled != null && _isTrackingOnPurchaseTransactionsEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("isTrackingOnPurchaseTransactionsEnabled");
                 string v = _isTrackingOnPurchaseTransactionsEnabled.ToXmlString();
@@ -157,7 +156,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isTrackingOnInventoryAdjustmentEnabled.IsSet())
+            if (_isTrackingOnInventoryAdjustmentEnabled != null && _isTrackingOnInventoryAdjustmentEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("isTrackingOnInventoryAdjustmentEnabled");
                 string v = _isTrackingOnInventoryAdjustmentEnabled.ToXmlString();
@@ -165,7 +164,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isTrackingOnBuildAssemblyEnabled.IsSet())
+            if (_isTrackingOnBuildAssemblyEnabled != null && _isTrackingOnBuildAssemblyEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("isTrackingOnBuildAssemblyEnabled");
                 string v = _isTrackingOnBuildAssemblyEnabled.ToXmlString();
@@ -173,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_fifoenabled.IsSet())
+            if (_fifoenabled != null && _fifoenabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("FIFOEnabled");
                 string v = _fifoenabled.ToXmlString();
@@ -183,7 +182,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // FIFOEffectiveDate is written independently of FIFOEnabled. Neither field requires
             // the other to be set.
-            if (_fifoeffectiveDate.IsSet())
+            if (_fifoeffectiveDate != null && _fifoeffectiveDate.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("FIFOEffectiveDate");
                 string v = _fifoeffectiveDate.ToXmlString();
@@ -191,7 +190,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isRSBEnabled.IsSet())
+            if (_isRSBEnabled != null && _isRSBEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsRSBEnabled");
                 string v = _isRSBEnabled.ToXmlString();
@@ -199,7 +198,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(child);
             }
 
-            if (_isBarcodeEnabled.IsSet())
+            if (_isBarcodeEnabled != null && _isBarcodeEnabled.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsBarcodeEnabled");
                 string v = _isBarcodeEnabled.ToXmlString();

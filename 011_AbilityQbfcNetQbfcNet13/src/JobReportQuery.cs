@@ -11,9 +11,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		IJobReportQuery  
 	{
 		/// <summary>
-		/// Each field stays null when the object comes from FromXml and the matching element is
-		/// absent; ToXml calls IsSet() on the scalar fields without a null check, so it needs the
-		/// init constructor or a fully populated source.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		private QBENJobReportTypeType _jobReportType;
 		private QBBoolType _displayReport;
@@ -106,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-		    if (_jobReportType.IsSet())
+		    if (_jobReportType != null && _jobReportType.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("JobReportType");
 			string childStringValue = _jobReportType.ToXmlString() ;
@@ -114,7 +112,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			if (childStringValue != null) childNode.InnerText = childStringValue;
 			parent.AppendChild(childNode);
 		    }
-		    if (_displayReport.IsSet())
+		    if (_displayReport != null && _displayReport.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("DisplayReport");
 			string childStringValue = _displayReport.ToXmlString() ;
@@ -164,28 +162,28 @@ namespace Ability.QbfcNet.QbfcNet13
 		    {
 			_orreportModifiedDate.ToXml(parent);
 		    }
-		    if (_reportDetailLevelFilter.IsSet())
+		    if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
 			string childStringValue = _reportDetailLevelFilter.ToXmlString() ;
 			if (childStringValue != null) childNode.InnerText = childStringValue;
 			parent.AppendChild(childNode);
 		    }
-		    if (_reportPostingStatusFilter.IsSet())
+		    if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
 			string childStringValue = _reportPostingStatusFilter.ToXmlString() ;
 			if (childStringValue != null) childNode.InnerText = childStringValue;
 			parent.AppendChild(childNode);
 		    }
-		    if (_summarizeColumnsBy.IsSet())
+		    if (_summarizeColumnsBy != null && _summarizeColumnsBy.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("SummarizeColumnsBy");
 			string childStringValue = _summarizeColumnsBy.ToXmlString() ;
 			if (childStringValue != null) childNode.InnerText = childStringValue;
 			parent.AppendChild(childNode);
 		    }
-		    if (_includeSubcolumns.IsSet())
+		    if (_includeSubcolumns != null && _includeSubcolumns.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("IncludeSubcolumns");
 			string childStringValue = _includeSubcolumns.ToXmlString() ;
@@ -195,8 +193,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// node is the element that holds the request's children. Missing children leave their
-		/// fields null, and the object cannot be serialized again until those fields are set.
+		/// node is the element that holds the request's children. A field left null by FromXml
+		/// is skipped.
 		/// </summary>
 		internal static JobReportQuery FromXml(XmlNode node)
 		{

@@ -54,14 +54,14 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-		    if (_name.IsSet())
+		    if (_name != null && _name.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("Name");
 			string childStringValue = _name.ToXmlString() ;
 			if (childStringValue != null) childNode.InnerText = childStringValue;
 			parent.AppendChild(childNode);
 		    }
-		    if (_isActive.IsSet())
+		    if (_isActive != null && _isActive.IsSet())
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("IsActive");
 			string childStringValue = _isActive.ToXmlString() ;

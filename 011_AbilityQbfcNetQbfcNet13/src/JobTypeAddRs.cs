@@ -73,23 +73,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		
 		
 		/// <summary>
-		/// All four status strings must be non-null, because each one has ToString called on it.
-		/// The child elements are appended only when they have content.
+		/// A null string attribute is left out. The child elements are appended only when they
+		/// have content.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-		    XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttribute);
+		    if (_requestID != null)
+		    {
+			    XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttribute);
+		    }
 		    XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttribute);
-		    XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttribute);
-		    XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttribute);
+		    if (_statusSeverity != null)
+		    {
+			    XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttribute);
+		    }
+		    if (_statusMessage != null)
+		    {
+			    XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttribute);
+		    }
 		    if (_jobTypeRet != null)
 		    {
 			XmlElement childNode = parent.OwnerDocument.CreateElement("JobTypeRet");

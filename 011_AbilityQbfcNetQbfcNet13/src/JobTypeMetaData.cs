@@ -33,7 +33,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 			// When MaxCapacity is unset nothing is appended, and parent is left without children.
-			if (_maxCapacity.IsSet()) 
+			if (_maxCapacity != null && _maxCapacity.IsSet()) 
 			{
 				XmlElement _maxCapacityNode = parent.OwnerDocument.CreateElement("MaxCapacity");
 				var resultMaxCapacity = _maxCapacity.ToXmlString();

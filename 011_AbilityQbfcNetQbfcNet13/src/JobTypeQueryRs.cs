@@ -68,18 +68,27 @@ namespace Ability.QbfcNet.QbfcNet13
 		
 		internal void ToXml(XmlNode parent)
 		{
-		    XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttribute);
+		    if (_requestID != null)
+		    {
+			    XmlAttribute requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttribute);
+		    }
 		    XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttribute);
-		    XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttribute);
-		    XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttribute);
+		    if (_statusSeverity != null)
+		    {
+			    XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttribute);
+		    }
+		    if (_statusMessage != null)
+		    {
+			    XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttribute);
+		    }
 		    XmlAttribute retCountAttribute = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttribute.Value = _retCount.ToString();
 			parent.Attributes.Append(retCountAttribute);

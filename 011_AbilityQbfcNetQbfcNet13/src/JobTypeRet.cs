@@ -70,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 			// Block order is element order in the output, running from ListID through to Sublevel.
-			if (_listID.IsSet()) 
+			if (_listID != null && _listID.IsSet()) 
 			{
 				XmlElement _listIDNode = parent.OwnerDocument.CreateElement("ListID");
 				var resultListID = _listID.ToXmlString();
@@ -80,7 +80,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_listIDNode);
 			}
-			if (_timeCreated.IsSet()) 
+			if (_timeCreated != null && _timeCreated.IsSet()) 
 			{
 				XmlElement _timeCreatedNode = parent.OwnerDocument.CreateElement("TimeCreated");
 				var resultTimeCreated = _timeCreated.ToXmlString();
@@ -90,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_timeCreatedNode);
 			}
-			if (_timeModified.IsSet()) 
+			if (_timeModified != null && _timeModified.IsSet()) 
 			{
 				XmlElement _timeModifiedNode = parent.OwnerDocument.CreateElement("TimeModified");
 				var resultTimeModified = _timeModified.ToXmlString();
@@ -100,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_timeModifiedNode);
 			}
-			if (_editSequence.IsSet()) 
+			if (_editSequence != null && _editSequence.IsSet()) 
 			{
 				XmlElement _editSequenceNode = parent.OwnerDocument.CreateElement("EditSequence");
 				var resultEditSequence = _editSequence.ToXmlString();
@@ -110,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_editSequenceNode);
 			}
-			if (_name.IsSet()) 
+			if (_name != null && _name.IsSet()) 
 			{
 				XmlElement _nameNode = parent.OwnerDocument.CreateElement("Name");
 				var resultName = _name.ToXmlString();
@@ -120,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_nameNode);
 			}
-			if (_fullName.IsSet()) 
+			if (_fullName != null && _fullName.IsSet()) 
 			{
 				XmlElement _fullNameNode = parent.OwnerDocument.CreateElement("FullName");
 				var resultFullName = _fullName.ToXmlString();
@@ -130,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_fullNameNode);
 			}
-			if (_isActive.IsSet()) 
+			if (_isActive != null && _isActive.IsSet()) 
 			{
 				XmlElement _isActiveNode = parent.OwnerDocument.CreateElement("IsActive");
 				var resultIsActive = _isActive.ToXmlString();
@@ -154,7 +154,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_parentRefNode);
 				}
 			}
-			if (_sublevel.IsSet()) 
+			if (_sublevel != null && _sublevel.IsSet()) 
 			{
 				XmlElement _sublevelNode = parent.OwnerDocument.CreateElement("Sublevel");
 				var resultSublevel = _sublevel.ToXmlString();

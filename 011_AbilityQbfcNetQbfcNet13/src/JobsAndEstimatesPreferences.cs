@@ -46,7 +46,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
 			// An unset flag is left out entirely rather than written as false. This keeps "not
 			// given" and "false" distinct in the output.
-			if (_isUsingEstimates.IsSet()) 
+			if (_isUsingEstimates != null && _isUsingEstimates.IsSet()) 
 			{
 				XmlElement _isUsingEstimatesNode = parent.OwnerDocument.CreateElement("IsUsingEstimates");
 				var resultIsUsingEstimates = _isUsingEstimates.ToXmlString();
@@ -56,7 +56,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_isUsingEstimatesNode);
 			}
-			if (_isUsingProgressInvoicing.IsSet()) 
+			if (_isUsingProgressInvoicing != null && _isUsingProgressInvoicing.IsSet()) 
 			{
 				XmlElement _isUsingProgressInvoicingNode = parent.OwnerDocument.CreateElement("IsUsingProgressInvoicing");
 				var resultIsUsingProgressInvoicing = _isUsingProgressInvoicing.ToXmlString();
@@ -66,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_isUsingProgressInvoicingNode);
 			}
-			if (_isPrintingItemsWithZeroAmounts.IsSet()) 
+			if (_isPrintingItemsWithZeroAmounts != null && _isPrintingItemsWithZeroAmounts.IsSet()) 
 			{
 				XmlElement _isPrintingItemsWithZeroAmountsNode = parent.OwnerDocument.CreateElement("IsPrintingItemsWithZeroAmounts");
 				var resultIsPrintingItemsWithZeroAmounts = _isPrintingItemsWithZeroAmounts.ToXmlString();

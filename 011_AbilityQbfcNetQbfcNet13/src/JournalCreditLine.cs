@@ -87,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // From here on, block order fixes the order of child elements in the output.
-            if (_txnLineID.IsSet()) 
+            if (_txnLineID?.IsSet() ?? false) 
 			{
 				XmlElement _txnLineIDNode = parent.OwnerDocument.CreateElement("TxnLineID");
 				var resultTxnLineID = _txnLineID.ToXmlString();
@@ -111,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// Amount and TaxAmount are written independently; neither requires the other to be
 			// set.
-			if (_amount.IsSet()) 
+			if (_amount?.IsSet() ?? false) 
 			{
 				XmlElement _amountNode = parent.OwnerDocument.CreateElement("Amount");
 				var resultAmount = _amount.ToXmlString();
@@ -121,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_amountNode);
 			}
-			if (_taxAmount.IsSet()) 
+			if (_taxAmount?.IsSet() ?? false) 
 			{
 				XmlElement _taxAmountNode = parent.OwnerDocument.CreateElement("TaxAmount");
 				var resultTaxAmount = _taxAmount.ToXmlString();
@@ -131,7 +131,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(_taxAmountNode);
 			}
-			if (_memo.IsSet()) 
+			if (_memo?.IsSet() ?? false) 
 			{
 				XmlElement _memoNode = parent.OwnerDocument.CreateElement("Memo");
 				var resultMemo = _memo.ToXmlString();
@@ -171,7 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(_itemSalesTaxRefNode);
 				}
 			}
-			if (_billableStatus.IsSet()) 
+			if (_billableStatus?.IsSet() ?? false) 
 			{
 				XmlElement _billableStatusNode = parent.OwnerDocument.CreateElement("BillableStatus");
 				var resultBillableStatus = _billableStatus.ToXmlString();

@@ -188,9 +188,8 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.Attributes.Append(attrVal);
 			}
 
-			// Scalar fields are called without a null check, so ToXml assumes every one of them
-			// exists; an instance read by FromXml with an element left out will throw here.
-			if (_txnLineID.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TxnLineID");
 				System.String xmlString;
@@ -218,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// Elements are appended in field order, so moving a block changes the element order of
 			// the request.
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Amount");
 				System.String xmlString;
@@ -230,7 +229,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TaxAmount");
 				System.String xmlString;
@@ -242,7 +241,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Memo");
 				System.String xmlString;
@@ -287,7 +286,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			}
 
-			if (_billableStatus.IsSet())
+			if (_billableStatus != null && _billableStatus.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("BillableStatus");
 				System.String xmlString;

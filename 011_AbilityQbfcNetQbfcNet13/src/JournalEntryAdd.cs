@@ -118,8 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
         internal void ToXml(XmlNode parent) {
 
-            // Only defMacro is null-checked here, so an object built by FromXml without every
-            // element present will throw on the plain IsSet calls below.
+            // A field left null by FromXml is skipped.
             if (_defMacro?.IsSet() ?? false) {
                 XmlAttribute defMacro = parent.OwnerDocument.CreateAttribute("defMacro");
                 defMacro.Value = _defMacro.ToString();
@@ -129,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // Elements are appended in a fixed order (date, ref number, memo, adjustment flag,
             // currency choice, external GUID, lines, return elements); the receiving schema is
             // order-sensitive, so reordering these blocks changes the request.
-            if (_txnDate.IsSet()) {
+            if (_txnDate?.IsSet() ?? false) {
                 XmlElement txnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 // A set value whose string form is null still produces an empty element rather
                 // than being omitted.
@@ -140,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(txnDate);
             }
 
-            if (_refNumber.IsSet()) {
+            if (_refNumber?.IsSet() ?? false) {
                 XmlElement refNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string refNumberStr = _refNumber.ToXmlString(); 
                 if(refNumberStr != null) {
@@ -149,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(refNumber);
             }
 
-            if (_memo.IsSet()) {
+            if (_memo?.IsSet() ?? false) {
                 XmlElement memo = parent.OwnerDocument.CreateElement("Memo");
                 string memoStr = _memo.ToXmlString(); 
                 if(memoStr != null) {
@@ -158,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(memo);
             }
 
-            if (_isAdjustment.IsSet()) {
+            if (_isAdjustment?.IsSet() ?? false) {
                 XmlElement isAdjustment = parent.OwnerDocument.CreateElement("IsAdjustment");
                 string isAdjustmentStr = _isAdjustment.ToXmlString(); 
                 if(isAdjustmentStr != null) {
@@ -171,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // element, so whichever alternative is set appears at this position.
             _orhomeCurrencyAdjustment?.ToXml(parent);
 
-            if (_externalGUID.IsSet()) {
+            if (_externalGUID?.IsSet() ?? false) {
                 XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string externalGUIDStr = _externalGUID.ToXmlString(); 
                 if(externalGUIDStr != null) {

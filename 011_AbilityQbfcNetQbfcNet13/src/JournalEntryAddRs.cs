@@ -116,26 +116,31 @@ namespace Ability.QbfcNet.QbfcNet13 {
         #region Implementation of IQBBase
 
         /// <summary>
-        /// All four status attributes are written unconditionally, so a reply missing requestID,
-        /// statusSeverity or statusMessage makes the string ToString calls throw.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent) {
 
-            XmlAttribute xmlNode_RequestID = parent.OwnerDocument.CreateAttribute("requestID");
-            xmlNode_RequestID.Value = _requestID.ToString();
-            parent.Attributes.Append(xmlNode_RequestID);
+            if (_requestID != null) {
+                XmlAttribute xmlNode_RequestID = parent.OwnerDocument.CreateAttribute("requestID");
+                xmlNode_RequestID.Value = _requestID.ToString();
+                parent.Attributes.Append(xmlNode_RequestID);
+            }
 
             XmlAttribute xmlNode_StatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             xmlNode_StatusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(xmlNode_StatusCode);
 
-            XmlAttribute xmlNode_StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            xmlNode_StatusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(xmlNode_StatusSeverity);
+            if (_statusSeverity != null) {
+                XmlAttribute xmlNode_StatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                xmlNode_StatusSeverity.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(xmlNode_StatusSeverity);
+            }
 
-            XmlAttribute xmlNode_StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            xmlNode_StatusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(xmlNode_StatusMessage);
+            if (_statusMessage != null) {
+                XmlAttribute xmlNode_StatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                xmlNode_StatusMessage.Value = _statusMessage.ToString();
+                parent.Attributes.Append(xmlNode_StatusMessage);
+            }
 
             if (_journalEntryRet != null) {
                 XmlElement xmlNode_JournalEntryRet = parent.OwnerDocument.CreateElement("JournalEntryRet");

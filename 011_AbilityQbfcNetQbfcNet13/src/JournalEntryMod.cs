@@ -126,9 +126,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
         internal void ToXml(XmlNode parent) {
 
-            // Every scalar field is dereferenced without a null check, so ToXml works on instances
-            // built with init true, but one from FromXml missing any scalar element throws here.
-            if (_txnID.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (_txnID != null && _txnID.IsSet()) {
                 XmlElement txnID = parent.OwnerDocument.CreateElement("TxnID");
                 string txnIDStr = _txnID.ToXmlString(); 
                 if(txnIDStr != null) {
@@ -139,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // EditSequence follows TxnID and precedes the changed values; the order of these
             // blocks is the element order of the request.
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string editSequenceStr = _editSequence.ToXmlString(); 
                 if(editSequenceStr != null) {
@@ -148,7 +147,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(editSequence);
             }
 
-            if (_txnDate.IsSet()) {
+            if (_txnDate != null && _txnDate.IsSet()) {
                 XmlElement txnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string txnDateStr = _txnDate.ToXmlString(); 
                 if(txnDateStr != null) {
@@ -157,7 +156,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(txnDate);
             }
 
-            if (_refNumber.IsSet()) {
+            if (_refNumber != null && _refNumber.IsSet()) {
                 XmlElement refNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string refNumberStr = _refNumber.ToXmlString(); 
                 if(refNumberStr != null) {
@@ -166,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(refNumber);
             }
 
-            if (_isAdjustment.IsSet()) {
+            if (_isAdjustment != null && _isAdjustment.IsSet()) {
                 XmlElement isAdjustment = parent.OwnerDocument.CreateElement("IsAdjustment");
                 string isAdjustmentStr = _isAdjustment.ToXmlString(); 
                 if(isAdjustmentStr != null) {
@@ -175,7 +174,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(isAdjustment);
             }
 
-            if (_isAmountsEnteredInHomeCurrency.IsSet()) {
+            if (_isAmountsEnteredInHomeCurrency != null && _isAmountsEnteredInHomeCurrency.IsSet()) {
                 XmlElement isAmountsEnteredInHomeCurrency = parent.OwnerDocument.CreateElement("IsAmountsEnteredInHomeCurrency");
                 string isAmountsEnteredInHomeCurrencyStr = _isAmountsEnteredInHomeCurrency.ToXmlString(); 
                 if(isAmountsEnteredInHomeCurrencyStr != null) {
@@ -195,7 +194,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_exchangeRate.IsSet()) {
+            if (_exchangeRate != null && _exchangeRate.IsSet()) {
                 XmlElement exchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string exchangeRateStr = _exchangeRate.ToXmlString(); 
                 if(exchangeRateStr != null) {

@@ -117,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // The choice writes its own elements straight into the request element with no
             // wrapper, so its output sits between the attributes and IncludeLineItems.
             _ortxnQuery?.ToXml(parent);
-            if (_includeLineItems.IsSet()) {XmlElement _includeLineItemsNode = parent.OwnerDocument.CreateElement("IncludeLineItems"); string _includeLineItemsString = _includeLineItems.ToXmlString(); if (_includeLineItemsString != null) _includeLineItemsNode.InnerText = _includeLineItemsString; parent.AppendChild(_includeLineItemsNode);}
+            if (_includeLineItems != null && _includeLineItems.IsSet()) {XmlElement _includeLineItemsNode = parent.OwnerDocument.CreateElement("IncludeLineItems"); string _includeLineItemsString = _includeLineItems.ToXmlString(); if (_includeLineItemsString != null) _includeLineItemsNode.InnerText = _includeLineItemsString; parent.AppendChild(_includeLineItemsNode);}
             // Each list entry becomes its own sibling element with the same name. An empty list
             // writes nothing, and so does a null list left by FromXml.
             if (_includeRetElementList != null) {foreach (string item in _includeRetElementList) {XmlElement _includeRetElementNode = parent.OwnerDocument.CreateElement("IncludeRetElement"); parent.AppendChild(_includeRetElementNode); _includeRetElementNode.AppendChild(parent.OwnerDocument.CreateTextNode(item.ToString()));}}
@@ -239,13 +239,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		internal void ToXml(XmlNode parent){
 			// The string fields are read through ToString, so each one needs a value before this
 			// runs.
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID"); requestIDAttr.Value = _requestID.ToString(); parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null) {
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID"); requestIDAttr.Value = _requestID.ToString(); parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode"); statusCodeAttr.Value = _statusCode.ToString(); parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity"); statusSeverityAttr.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage"); statusMessageAttr.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null) {
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity"); statusSeverityAttr.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage"); statusMessageAttr.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessageAttr);
+			}
 			XmlAttribute retCountAttr = parent.OwnerDocument.CreateAttribute("retCount"); retCountAttr.Value = _retCount.ToString(); parent.Attributes.Append(retCountAttr);
 			XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount"); iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString(); parent.Attributes.Append(iteratorRemainingCountAttr);
-			XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID"); iteratorIDAttr.Value = _iteratorID.ToString(); parent.Attributes.Append(iteratorIDAttr);
+			if (_iteratorID != null) {
+				XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID"); iteratorIDAttr.Value = _iteratorID.ToString(); parent.Attributes.Append(iteratorIDAttr);
+			}
 			// A null list, which is what FromXml leaves when no entries came back, writes no
 			// JournalEntryRet elements.
 			if (_journalEntryRetList != null) {foreach (JournalEntryRet item in _journalEntryRetList) {

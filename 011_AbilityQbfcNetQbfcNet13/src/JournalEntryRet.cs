@@ -267,9 +267,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			// Every scalar field is dereferenced without a null check; on an instance from
-			// FromXml, each missing element leaves its field null and this method throws.
-			if (_txnID.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_txnID != null && _txnID.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TxnID");
 				System.String xmlString;
@@ -281,7 +280,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TimeCreated");
 				System.String xmlString;
@@ -293,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TimeModified");
 				System.String xmlString;
@@ -305,7 +304,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
 				System.String xmlString;
@@ -317,7 +316,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TxnNumber");
 				System.String xmlString;
@@ -329,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TxnDate");
 				System.String xmlString;
@@ -341,7 +340,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("RefNumber");
 				System.String xmlString;
@@ -353,7 +352,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Memo");
 				System.String xmlString;
@@ -365,7 +364,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_isAdjustment.IsSet())
+			if (_isAdjustment != null && _isAdjustment.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("IsAdjustment");
 				System.String xmlString;
@@ -377,7 +376,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_isHomeCurrencyAdjustment.IsSet())
+			if (_isHomeCurrencyAdjustment != null && _isHomeCurrencyAdjustment.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("IsHomeCurrencyAdjustment");
 				System.String xmlString;
@@ -389,7 +388,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_isAmountsEnteredInHomeCurrency.IsSet())
+			if (_isAmountsEnteredInHomeCurrency != null && _isAmountsEnteredInHomeCurrency.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("IsAmountsEnteredInHomeCurrency");
 				System.String xmlString;
@@ -414,7 +413,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			}
 
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("ExchangeRate");
 				System.String xmlString;
@@ -426,7 +425,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("ExternalGUID");
 				System.String xmlString;

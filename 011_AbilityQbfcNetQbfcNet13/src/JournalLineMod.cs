@@ -183,9 +183,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			// Scalar fields are used without a null check, so this assumes an instance built with
-			// init true or one where FromXml found every scalar element.
-			if (_txnLineID.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TxnLineID");
 				System.String xmlString;
@@ -197,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_journalLineType.IsSet())
+			if (_journalLineType != null && _journalLineType.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("JournalLineType");
 				System.String xmlString;
@@ -222,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			}
 
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Amount");
 				System.String xmlString;
@@ -234,7 +233,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("TaxAmount");
 				System.String xmlString;
@@ -246,7 +245,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("Memo");
 				System.String xmlString;
@@ -291,7 +290,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			}
 
-			if (_billableStatus.IsSet())
+			if (_billableStatus != null && _billableStatus.IsSet())
 			{
 				System.Xml.XmlElement child = parent.OwnerDocument.CreateElement("BillableStatus");
 				System.String xmlString;

@@ -146,16 +146,16 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		/// <summary>
 		/// Writes the lead's elements in a fixed order: FullName, Status, CompanyName, MainPhone,
-		/// then the repeatable aggregates and IncludeRetElement. Single fields are dereferenced
-		/// without a null check, so they are expected to exist.
+		/// then the repeatable aggregates and IncludeRetElement. A field left null by FromXml is
+		/// skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
             // IsSet keeps unset fields out of the message entirely. When ToXmlString returns null,
             // the element is still appended but with no text.
-            if (_fullName.IsSet()) {XmlElement _fullNameNode = parent.OwnerDocument.CreateElement("FullName"); string _fullNameString = _fullName.ToXmlString(); if (_fullNameString != null) _fullNameNode.InnerText = _fullNameString; parent.AppendChild(_fullNameNode);}
-            if (_status.IsSet()) {XmlElement _statusNode = parent.OwnerDocument.CreateElement("Status"); string _statusString = _status.ToXmlString(); if (_statusString != null) _statusNode.InnerText = _statusString; parent.AppendChild(_statusNode);}
-            if (_companyName.IsSet()) {XmlElement _companyNameNode = parent.OwnerDocument.CreateElement("CompanyName"); string _companyNameString = _companyName.ToXmlString(); if (_companyNameString != null) _companyNameNode.InnerText = _companyNameString; parent.AppendChild(_companyNameNode);}
-            if (_mainPhone.IsSet()) {XmlElement _mainPhoneNode = parent.OwnerDocument.CreateElement("MainPhone"); string _mainPhoneString = _mainPhone.ToXmlString(); if (_mainPhoneString != null) _mainPhoneNode.InnerText = _mainPhoneString; parent.AppendChild(_mainPhoneNode);}
+            if (_fullName != null && _fullName.IsSet()) {XmlElement _fullNameNode = parent.OwnerDocument.CreateElement("FullName"); string _fullNameString = _fullName.ToXmlString(); if (_fullNameString != null) _fullNameNode.InnerText = _fullNameString; parent.AppendChild(_fullNameNode);}
+            if (_status != null && _status.IsSet()) {XmlElement _statusNode = parent.OwnerDocument.CreateElement("Status"); string _statusString = _status.ToXmlString(); if (_statusString != null) _statusNode.InnerText = _statusString; parent.AppendChild(_statusNode);}
+            if (_companyName != null && _companyName.IsSet()) {XmlElement _companyNameNode = parent.OwnerDocument.CreateElement("CompanyName"); string _companyNameString = _companyName.ToXmlString(); if (_companyNameString != null) _companyNameNode.InnerText = _companyNameString; parent.AppendChild(_companyNameNode);}
+            if (_mainPhone != null && _mainPhone.IsSet()) {XmlElement _mainPhoneNode = parent.OwnerDocument.CreateElement("MainPhone"); string _mainPhoneString = _mainPhone.ToXmlString(); if (_mainPhoneString != null) _mainPhoneNode.InnerText = _mainPhoneString; parent.AppendChild(_mainPhoneNode);}
             // Each aggregate entry gets its own element, attached to the parent before the entry
             // writes its children into it. A null or empty list adds nothing.
             if (_additionalContactRefList != null) {foreach (AdditionalContactRef item in _additionalContactRefList) {
@@ -293,10 +293,16 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// string fields are read through ToString, so they need values first.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID"); requestIDAttr.Value = _requestID.ToString(); parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null) {
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID"); requestIDAttr.Value = _requestID.ToString(); parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode"); statusCodeAttr.Value = _statusCode.ToString(); parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity"); statusSeverityAttr.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage"); statusMessageAttr.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null) {
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity"); statusSeverityAttr.Value = _statusSeverity.ToString(); parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage"); statusMessageAttr.Value = _statusMessage.ToString(); parent.Attributes.Append(statusMessageAttr);
+			}
             // The aggregate is built in a detached element and appended only if it produced
             // children, so a present but empty LeadRet leaves no empty element behind.
             if (_leadRet != null) {
@@ -383,15 +389,15 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		/// <summary>
 		/// Writes MaxReturned, then the modified-date range, then the name filter, in that order.
-		/// The three simple wrappers are dereferenced without a null check.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
             // An unset MaxReturned is left out, so the filter does not limit the count.
-            if (_maxReturned.IsSet()) {XmlElement _maxReturnedNode = parent.OwnerDocument.CreateElement("MaxReturned"); string _maxReturnedString = _maxReturned.ToXmlString(); if (_maxReturnedString != null) _maxReturnedNode.InnerText = _maxReturnedString; parent.AppendChild(_maxReturnedNode);}
+            if (_maxReturned != null && _maxReturned.IsSet()) {XmlElement _maxReturnedNode = parent.OwnerDocument.CreateElement("MaxReturned"); string _maxReturnedString = _maxReturned.ToXmlString(); if (_maxReturnedString != null) _maxReturnedNode.InnerText = _maxReturnedString; parent.AppendChild(_maxReturnedNode);}
             // Each date bound is written on its own, so a range can be open on either side when
             // only one is set.
-            if (_fromModifiedDate.IsSet()) {XmlElement _fromModifiedDateNode = parent.OwnerDocument.CreateElement("FromModifiedDate"); string _fromModifiedDateString = _fromModifiedDate.ToXmlString(); if (_fromModifiedDateString != null) _fromModifiedDateNode.InnerText = _fromModifiedDateString; parent.AppendChild(_fromModifiedDateNode);}
-            if (_toModifiedDate.IsSet()) {XmlElement _toModifiedDateNode = parent.OwnerDocument.CreateElement("ToModifiedDate"); string _toModifiedDateString = _toModifiedDate.ToXmlString(); if (_toModifiedDateString != null) _toModifiedDateNode.InnerText = _toModifiedDateString; parent.AppendChild(_toModifiedDateNode);}
+            if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) {XmlElement _fromModifiedDateNode = parent.OwnerDocument.CreateElement("FromModifiedDate"); string _fromModifiedDateString = _fromModifiedDate.ToXmlString(); if (_fromModifiedDateString != null) _fromModifiedDateNode.InnerText = _fromModifiedDateString; parent.AppendChild(_fromModifiedDateNode);}
+            if (_toModifiedDate != null && _toModifiedDate.IsSet()) {XmlElement _toModifiedDateNode = parent.OwnerDocument.CreateElement("ToModifiedDate"); string _toModifiedDateString = _toModifiedDate.ToXmlString(); if (_toModifiedDateString != null) _toModifiedDateNode.InnerText = _toModifiedDateString; parent.AppendChild(_toModifiedDateNode);}
             // The name filter choice writes its elements straight into the filter's parent with no
             // wrapper of its own.
             _ornameFilter?.ToXml(parent);}

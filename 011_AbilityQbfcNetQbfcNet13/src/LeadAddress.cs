@@ -91,12 +91,11 @@ namespace Ability.QbfcNet.QbfcNet13
         
         /// <summary>
         /// Writes one child element per line that is set, in the order Addr1 to Addr5. Lines not
-        /// set leave no element at all. If the object was built with init false and an element was
-        /// missing on read, its field is null, and IsSet throws here.
+        /// set leave no element at all. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_addr1.IsSet())
+            if (_addr1 != null && _addr1.IsSet())
             {
                 XmlElement addr1 = parent.OwnerDocument.CreateElement("Addr1");
                 string addr1Value = _addr1.ToXmlString();
@@ -106,7 +105,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     addr1.InnerText = addr1Value;
                 parent.AppendChild(addr1);
             }
-            if (_addr2.IsSet())
+            if (_addr2 != null && _addr2.IsSet())
             {
                 XmlElement addr2 = parent.OwnerDocument.CreateElement("Addr2");
                 string addr2Value = _addr2.ToXmlString();
@@ -114,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     addr2.InnerText = addr2Value;
                 parent.AppendChild(addr2);
             }
-            if (_addr3.IsSet())
+            if (_addr3 != null && _addr3.IsSet())
             {
                 XmlElement addr3 = parent.OwnerDocument.CreateElement("Addr3");
                 string addr3Value = _addr3.ToXmlString();
@@ -122,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     addr3.InnerText = addr3Value;
                 parent.AppendChild(addr3);
             }
-            if (_addr4.IsSet())
+            if (_addr4 != null && _addr4.IsSet())
             {
                 XmlElement addr4 = parent.OwnerDocument.CreateElement("Addr4");
                 string addr4Value = _addr4.ToXmlString();
@@ -130,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     addr4.InnerText = addr4Value;
                 parent.AppendChild(addr4);
             }
-            if (_addr5.IsSet())
+            if (_addr5 != null && _addr5.IsSet())
             {
                 XmlElement addr5 = parent.OwnerDocument.CreateElement("Addr5");
                 string addr5Value = _addr5.ToXmlString();

@@ -118,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_salutation.IsSet())
+            if (_salutation != null && _salutation.IsSet())
             {
                 XmlElement salutation = parent.OwnerDocument.CreateElement("Salutation");
                 string salutationValue = _salutation.ToXmlString();
@@ -126,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     salutation.InnerText = salutationValue;
                 parent.AppendChild(salutation);
             }
-            if (_firstName.IsSet())
+            if (_firstName != null && _firstName.IsSet())
             {
                 XmlElement firstName = parent.OwnerDocument.CreateElement("FirstName");
                 string firstNameValue = _firstName.ToXmlString();
@@ -134,7 +134,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     firstName.InnerText = firstNameValue;
                 parent.AppendChild(firstName);
             }
-            if (_middleName.IsSet())
+            if (_middleName != null && _middleName.IsSet())
             {
                 XmlElement middleName = parent.OwnerDocument.CreateElement("MiddleName");
                 string middleNameValue = _middleName.ToXmlString();
@@ -142,7 +142,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     middleName.InnerText = middleNameValue;
                 parent.AppendChild(middleName);
             }
-            if (_lastName.IsSet())
+            if (_lastName != null && _lastName.IsSet())
             {
                 XmlElement lastName = parent.OwnerDocument.CreateElement("LastName");
                 string lastNameValue = _lastName.ToXmlString();
@@ -150,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     lastName.InnerText = lastNameValue;
                 parent.AppendChild(lastName);
             }
-            if (_jobTitle.IsSet())
+            if (_jobTitle != null && _jobTitle.IsSet())
             {
                 XmlElement jobTitle = parent.OwnerDocument.CreateElement("JobTitle");
                 string jobTitleValue = _jobTitle.ToXmlString();
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     additionalContactRef.ToXml(addlist);
                 }
             }
-            if (_isPrimaryContact.IsSet())
+            if (_isPrimaryContact != null && _isPrimaryContact.IsSet())
             {
                 XmlElement isPrimaryContact = parent.OwnerDocument.CreateElement("IsPrimaryContact");
                 string isPrimaryContactValue = _isPrimaryContact.ToXmlString();

@@ -128,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_leadContactID.IsSet())
+            if (_leadContactID != null && _leadContactID.IsSet())
             {
                 XmlElement leadContactID = parent.OwnerDocument.CreateElement("LeadContactID");
                 string leadContactIDValue = _leadContactID.ToXmlString();
@@ -138,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     leadContactID.InnerText = leadContactIDValue;
                 parent.AppendChild(leadContactID);
             }
-            if (_salutation.IsSet())
+            if (_salutation != null && _salutation.IsSet())
             {
                 XmlElement salutation = parent.OwnerDocument.CreateElement("Salutation");
                 string salutationValue = _salutation.ToXmlString();
@@ -146,7 +146,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     salutation.InnerText = salutationValue;
                 parent.AppendChild(salutation);
             }
-            if (_firstName.IsSet())
+            if (_firstName != null && _firstName.IsSet())
             {
                 XmlElement firstName = parent.OwnerDocument.CreateElement("FirstName");
                 string firstNameValue = _firstName.ToXmlString();
@@ -154,7 +154,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     firstName.InnerText = firstNameValue;
                 parent.AppendChild(firstName);
             }
-            if (_middleName.IsSet())
+            if (_middleName != null && _middleName.IsSet())
             {
                 XmlElement middleName = parent.OwnerDocument.CreateElement("MiddleName");
                 string middleNameValue = _middleName.ToXmlString();
@@ -162,7 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     middleName.InnerText = middleNameValue;
                 parent.AppendChild(middleName);
             }
-            if (_lastName.IsSet())
+            if (_lastName != null && _lastName.IsSet())
             {
                 XmlElement lastName = parent.OwnerDocument.CreateElement("LastName");
                 string lastNameValue = _lastName.ToXmlString();
@@ -170,7 +170,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     lastName.InnerText = lastNameValue;
                 parent.AppendChild(lastName);
             }
-            if (_jobTitle.IsSet())
+            if (_jobTitle != null && _jobTitle.IsSet())
             {
                 XmlElement jobTitle = parent.OwnerDocument.CreateElement("JobTitle");
                 string jobTitleValue = _jobTitle.ToXmlString();
@@ -192,7 +192,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     additionalContactRef.ToXml(addlist);
                 }
             }
-            if (_isPrimaryContact.IsSet())
+            if (_isPrimaryContact != null && _isPrimaryContact.IsSet())
             {
                 XmlElement isPrimaryContact = parent.OwnerDocument.CreateElement("IsPrimaryContact");
                 string isPrimaryContactValue = _isPrimaryContact.ToXmlString();

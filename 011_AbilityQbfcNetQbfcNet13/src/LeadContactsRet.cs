@@ -123,12 +123,11 @@ namespace Ability.QbfcNet.QbfcNet13
         
         /// <summary>
         /// Writes the fields back in reply order, with LeadContactID first and IsPrimaryContact
-        /// last. An object read from a reply that lacked any scalar element fails on IsSet here,
-        /// because that field is null.
+        /// last. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_leadContactID.IsSet())
+            if (_leadContactID != null && _leadContactID.IsSet())
             {
                 XmlElement leadContactID = parent.OwnerDocument.CreateElement("LeadContactID");
                 string leadContactIDValue = _leadContactID.ToXmlString();
@@ -137,7 +136,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     leadContactID.InnerText = leadContactIDValue;
                 parent.AppendChild(leadContactID);
             }
-            if (_salutation.IsSet())
+            if (_salutation != null && _salutation.IsSet())
             {
                 XmlElement salutation = parent.OwnerDocument.CreateElement("Salutation");
                 string salutationValue = _salutation.ToXmlString();
@@ -145,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     salutation.InnerText = salutationValue;
                 parent.AppendChild(salutation);
             }
-            if (_firstName.IsSet())
+            if (_firstName != null && _firstName.IsSet())
             {
                 XmlElement firstName = parent.OwnerDocument.CreateElement("FirstName");
                 string firstNameValue = _firstName.ToXmlString();
@@ -153,7 +152,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     firstName.InnerText = firstNameValue;
                 parent.AppendChild(firstName);
             }
-            if (_middleName.IsSet())
+            if (_middleName != null && _middleName.IsSet())
             {
                 XmlElement middleName = parent.OwnerDocument.CreateElement("MiddleName");
                 string middleNameValue = _middleName.ToXmlString();
@@ -161,7 +160,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     middleName.InnerText = middleNameValue;
                 parent.AppendChild(middleName);
             }
-            if (_lastName.IsSet())
+            if (_lastName != null && _lastName.IsSet())
             {
                 XmlElement lastName = parent.OwnerDocument.CreateElement("LastName");
                 string lastNameValue = _lastName.ToXmlString();
@@ -169,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     lastName.InnerText = lastNameValue;
                 parent.AppendChild(lastName);
             }
-            if (_jobTitle.IsSet())
+            if (_jobTitle != null && _jobTitle.IsSet())
             {
                 XmlElement jobTitle = parent.OwnerDocument.CreateElement("JobTitle");
                 string jobTitleValue = _jobTitle.ToXmlString();
@@ -190,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     additionalContactRef.ToXml(addlist);
                 }
             }
-            if (_isPrimaryContact.IsSet())
+            if (_isPrimaryContact != null && _isPrimaryContact.IsSet())
             {
                 XmlElement isPrimaryContact = parent.OwnerDocument.CreateElement("IsPrimaryContact");
                 string isPrimaryContactValue = _isPrimaryContact.ToXmlString();

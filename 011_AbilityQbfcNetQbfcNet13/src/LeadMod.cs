@@ -107,9 +107,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			// This call is not null-guarded, so a LeadMod built by FromXml without a ListID
-			// element throws here.
-			if (_listID.IsSet()) 
+			// A field left null by FromXml is skipped.
+			if (_listID != null && _listID.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("ListID");
 				// A set value whose string form is null still yields an empty element rather than
@@ -118,35 +117,35 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(node);
 			}
 		
-			if (_editSequence.IsSet()) 
+			if (_editSequence != null && _editSequence.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("EditSequence");
 				if (_editSequence.ToXmlString() != null) { node.InnerText = _editSequence.ToXmlString(); }
 				parent.AppendChild(node);
 			}
 		
-			if (_fullName.IsSet()) 
+			if (_fullName != null && _fullName.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("FullName");
 				if (_fullName.ToXmlString() != null) { node.InnerText = _fullName.ToXmlString(); }
 				parent.AppendChild(node);
 			}
 		
-			if (_status.IsSet()) 
+			if (_status != null && _status.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("Status");
 				if (_status.ToXmlString() != null) { node.InnerText = _status.ToXmlString(); }
 				parent.AppendChild(node);
 			}
 		
-			if (_companyName.IsSet()) 
+			if (_companyName != null && _companyName.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("CompanyName");
 				if (_companyName.ToXmlString() != null) { node.InnerText = _companyName.ToXmlString(); }
 				parent.AppendChild(node);
 			}
 		
-			if (_mainPhone.IsSet()) 
+			if (_mainPhone != null && _mainPhone.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("MainPhone");
 				if (_mainPhone.ToXmlString() != null) { node.InnerText = _mainPhone.ToXmlString(); }

@@ -101,26 +101,31 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region XML Serializer
 		/// <summary>
-		/// All four status attributes are always written; a null request ID, severity or message
-		/// throws on ToString.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null) {
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 		
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
 		
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
+			if (_statusSeverity != null) {
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
 		
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusMessage != null) {
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 
 			if (_leadRet != null) { 
 				XmlElement node = parent.OwnerDocument.CreateElement("LeadRet");

@@ -79,26 +79,31 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region XML Serializer
 		/// <summary>
-		/// Every attribute is written unconditionally, so a response read without requestID,
-		/// severity, message or iteratorID throws here on ToString.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null) {
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 		
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
 		
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
+			if (_statusSeverity != null) {
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
 		
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusMessage != null) {
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 		
 			XmlAttribute attrretCount = parent.OwnerDocument.CreateAttribute("retCount");
 			attrretCount.Value = _retCount.ToString();
@@ -108,9 +113,11 @@ namespace Ability.QbfcNet.QbfcNet13
 			attriteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(attriteratorRemainingCount);
 		
-			XmlAttribute attriteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
-			attriteratorID.Value = _iteratorID.ToString();
-			parent.Attributes.Append(attriteratorID);
+			if (_iteratorID != null) {
+				XmlAttribute attriteratorID = parent.OwnerDocument.CreateAttribute("iteratorID");
+				attriteratorID.Value = _iteratorID.ToString();
+				parent.Attributes.Append(attriteratorID);
+			}
 		
 			// Each LeadRet is written as a repeated sibling element with no wrapping list element.
 			if (_leadRetList != null) 

@@ -134,14 +134,14 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Appends one child element per set field to parent, in the order the fields are declared
-		/// here, then one element per list entry. The scalar fields are dereferenced with no null
-		/// check, so each must be non-null when this runs. The list fields are null-checked because
-		/// FromXml leaves a list null when the response had none of its elements.
+		/// here, then one element per list entry. A field left null by FromXml is skipped. The list
+		/// fields are null-checked because FromXml leaves a list null when the response had none of
+		/// its elements.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			// An unset field writes no element at all, rather than an empty one.
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement ListIDXmlElem = parent.OwnerDocument.CreateElement("ListID");
 				String ListIDInnerText = _listID.ToXmlString();
@@ -150,7 +150,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(ListIDXmlElem);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement TimeCreatedXmlElem = parent.OwnerDocument.CreateElement("TimeCreated");
 				String TimeCreatedInnerText = _timeCreated.ToXmlString();
@@ -158,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TimeCreatedXmlElem);
 			}
 
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement TimeModifiedXmlElem = parent.OwnerDocument.CreateElement("TimeModified");
 				String TimeModifiedInnerText = _timeModified.ToXmlString();
@@ -166,7 +166,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TimeModifiedXmlElem);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement EditSequenceXmlElem = parent.OwnerDocument.CreateElement("EditSequence");
 				String EditSequenceInnerText = _editSequence.ToXmlString();
@@ -174,7 +174,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(EditSequenceXmlElem);
 			}
 
-			if (_fullName.IsSet())
+			if (_fullName != null && _fullName.IsSet())
 			{
 				XmlElement FullNameXmlElem = parent.OwnerDocument.CreateElement("FullName");
 				String FullNameInnerText = _fullName.ToXmlString();
@@ -182,7 +182,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(FullNameXmlElem);
 			}
 
-			if (_status.IsSet())
+			if (_status != null && _status.IsSet())
 			{
 				XmlElement StatusXmlElem = parent.OwnerDocument.CreateElement("Status");
 				String StatusInnerText = _status.ToXmlString();
@@ -190,7 +190,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(StatusXmlElem);
 			}
 
-			if (_companyName.IsSet())
+			if (_companyName != null && _companyName.IsSet())
 			{
 				XmlElement CompanyNameXmlElem = parent.OwnerDocument.CreateElement("CompanyName");
 				String CompanyNameInnerText = _companyName.ToXmlString();
@@ -198,7 +198,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(CompanyNameXmlElem);
 			}
 
-			if (_mainPhone.IsSet())
+			if (_mainPhone != null && _mainPhone.IsSet())
 			{
 				XmlElement MainPhoneXmlElem = parent.OwnerDocument.CreateElement("MainPhone");
 				String MainPhoneInnerText = _mainPhone.ToXmlString();

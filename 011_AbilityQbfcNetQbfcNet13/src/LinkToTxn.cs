@@ -57,12 +57,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region Serialize/DeSerialize
 
 		/// <summary>
-		/// Writes TxnID before TxnLineID, and skips any unset one. Both fields are used without a
-		/// null check, so they must be non-null.
+		/// Writes TxnID before TxnLineID, and skips any unset one. A field left null by FromXml
+		/// is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement TxnIDXmlElem = parent.OwnerDocument.CreateElement("TxnID");
 				String TxnIDInnerText = _txnID.ToXmlString();
@@ -70,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TxnIDXmlElem);
 			}
 
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				XmlElement TxnLineIDXmlElem = parent.OwnerDocument.CreateElement("TxnLineID");
 				String TxnLineIDInnerText = _txnLineID.ToXmlString();

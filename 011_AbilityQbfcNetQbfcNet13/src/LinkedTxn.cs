@@ -102,12 +102,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Writes the set fields in declaration order, then one TxnLineDetail element per entry.
-		/// The scalar fields are used without null checks, so all must be non-null. Only the list
-		/// is allowed to be null here.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement TxnIDXmlElem = parent.OwnerDocument.CreateElement("TxnID");
 				String TxnIDInnerText = _txnID.ToXmlString();
@@ -115,7 +114,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TxnIDXmlElem);
 			}
 
-			if (_txnType.IsSet())
+			if (_txnType != null && _txnType.IsSet())
 			{
 				XmlElement TxnTypeXmlElem = parent.OwnerDocument.CreateElement("TxnType");
 				String TxnTypeInnerText = _txnType.ToXmlString();
@@ -123,7 +122,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TxnTypeXmlElem);
 			}
 
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement TxnDateXmlElem = parent.OwnerDocument.CreateElement("TxnDate");
 				String TxnDateInnerText = _txnDate.ToXmlString();
@@ -131,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TxnDateXmlElem);
 			}
 
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement RefNumberXmlElem = parent.OwnerDocument.CreateElement("RefNumber");
 				String RefNumberInnerText = _refNumber.ToXmlString();
@@ -139,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(RefNumberXmlElem);
 			}
 
-			if (_linkType.IsSet())
+			if (_linkType != null && _linkType.IsSet())
 			{
 				XmlElement LinkTypeXmlElem = parent.OwnerDocument.CreateElement("LinkType");
 				String LinkTypeInnerText = _linkType.ToXmlString();
@@ -149,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// The amount goes out as whatever text its holder produces. No formatting happens at
 			// this level.
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement AmountXmlElem = parent.OwnerDocument.CreateElement("Amount");
 				String AmountInnerText = _amount.ToXmlString();

@@ -44,9 +44,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region XML Serializer
 		internal void ToXml(XmlNode parent)
 		{
-			// This call is not null-guarded, so a ListDataExt read by FromXml without
-			// ListDataExtType throws here.
-			if (_listDataExtType.IsSet()) 
+			// A field left null by FromXml is skipped.
+			if (_listDataExtType != null && _listDataExtType.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("ListDataExtType");
 				if (_listDataExtType.ToXmlString() != null) { node.InnerText = _listDataExtType.ToXmlString(); }

@@ -43,19 +43,18 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region XML Serializer
 		/// <summary>
-		/// ListDelType is written before ListID; both IsSet calls throw if FromXml left either
-		/// member null.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listDelType.IsSet()) 
+			if (_listDelType != null && _listDelType.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("ListDelType");
 				if (_listDelType.ToXmlString() != null) { node.InnerText = _listDelType.ToXmlString(); }
 				parent.AppendChild(node);
 			}
 		
-			if (_listID.IsSet()) 
+			if (_listID != null && _listID.IsSet()) 
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("ListID");
 				if (_listID.ToXmlString() != null) { node.InnerText = _listID.ToXmlString(); }
@@ -65,7 +64,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Absent elements leave their members null, and ToXml on such an object then throws.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static ListDel FromXml(XmlNode node) 
 		{

@@ -148,6 +148,7 @@ public class ListDelRs:IListDelRs {
   /// FullName.
   /// </summary>
   internal void ToXml(XmlNode parent){
+   if (_requestID != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __requestID = parent.OwnerDocument.CreateAttribute("requestID");
@@ -160,12 +161,14 @@ public class ListDelRs:IListDelRs {
      __statusCode.Value = _statusCode.ToString();
      parent.Attributes.Append(__statusCode);
    }
+   if (_statusSeverity != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
      __statusSeverity.Value = _statusSeverity.ToString();
      parent.Attributes.Append(__statusSeverity);
    }
+   if (_statusMessage != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
@@ -173,9 +176,8 @@ public class ListDelRs:IListDelRs {
      parent.Attributes.Append(__statusMessage);
    }
    { // _listDelType.IsSet()
-     // IsSet is called on each value field without a null check, so writing an instance read by
-     // FromXml throws when one of these elements was absent from the source XML.
-     if(_listDelType.IsSet()) {
+     // A field left null by FromXml is skipped.
+     if(_listDelType != null && _listDelType.IsSet()) {
        XmlNode _listDelType_node = parent.OwnerDocument.CreateElement("ListDelType");
        string __tmp = _listDelType.ToXmlString();
        // A null string from ToXmlString still emits the element, just empty.
@@ -186,7 +188,7 @@ public class ListDelRs:IListDelRs {
      }
    }
    { // _listID.IsSet()
-     if(_listID.IsSet()) {
+     if(_listID != null && _listID.IsSet()) {
        XmlNode _listID_node = parent.OwnerDocument.CreateElement("ListID");
        string __tmp = _listID.ToXmlString();
        if(__tmp != null) {
@@ -196,7 +198,7 @@ public class ListDelRs:IListDelRs {
      }
    }
    { // _timeDeleted.IsSet()
-     if(_timeDeleted.IsSet()) {
+     if(_timeDeleted != null && _timeDeleted.IsSet()) {
        XmlNode _timeDeleted_node = parent.OwnerDocument.CreateElement("TimeDeleted");
        string __tmp = _timeDeleted.ToXmlString();
        if(__tmp != null) {
@@ -206,7 +208,7 @@ public class ListDelRs:IListDelRs {
      }
    }
    { // _fullName.IsSet()
-     if(_fullName.IsSet()) {
+     if(_fullName != null && _fullName.IsSet()) {
        XmlNode _fullName_node = parent.OwnerDocument.CreateElement("FullName");
        string __tmp = _fullName.ToXmlString();
        if(__tmp != null) {

@@ -118,11 +118,11 @@ public class ListDeletedQueryRs:IListDeletedQueryRs {
   #endregion
 
   /// <summary>
-  /// Writes status attributes onto parent and one ListDeletedRet child per entry. A null requestID,
-  /// statusSeverity or statusMessage throws here, so a response built with init false needs those
-  /// fields set before it is written.
+  /// Writes status attributes onto parent and one ListDeletedRet child per entry. A null string
+  /// attribute is left out.
   /// </summary>
   internal void ToXml(XmlNode parent){
+   if (_requestID != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __requestID = parent.OwnerDocument.CreateAttribute("requestID");
@@ -135,12 +135,14 @@ public class ListDeletedQueryRs:IListDeletedQueryRs {
      __statusCode.Value = _statusCode.ToString();
      parent.Attributes.Append(__statusCode);
    }
+   if (_statusSeverity != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
      __statusSeverity.Value = _statusSeverity.ToString();
      parent.Attributes.Append(__statusSeverity);
    }
+   if (_statusMessage != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");

@@ -81,12 +81,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Element order is fixed by the statement order here: ListDelType, ListID, TimeCreated,
-		/// TimeDeleted, FullName. Every field is dereferenced without a null check, so all must be
-		/// non-null.
+		/// TimeDeleted, FullName. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listDelType.IsSet())
+			if (_listDelType != null && _listDelType.IsSet())
 			{
 				// Only set fields produce an element. An unset one leaves no trace in the output.
 				XmlElement ListDelTypeXmlElem = parent.OwnerDocument.CreateElement("ListDelType");
@@ -95,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(ListDelTypeXmlElem);
 			}
 
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement ListIDXmlElem = parent.OwnerDocument.CreateElement("ListID");
 				String ListIDInnerText = _listID.ToXmlString();
@@ -103,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(ListIDXmlElem);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement TimeCreatedXmlElem = parent.OwnerDocument.CreateElement("TimeCreated");
 				String TimeCreatedInnerText = _timeCreated.ToXmlString();
@@ -111,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TimeCreatedXmlElem);
 			}
 
-			if (_timeDeleted.IsSet())
+			if (_timeDeleted != null && _timeDeleted.IsSet())
 			{
 				XmlElement TimeDeletedXmlElem = parent.OwnerDocument.CreateElement("TimeDeleted");
 				String TimeDeletedInnerText = _timeDeleted.ToXmlString();
@@ -119,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(TimeDeletedXmlElem);
 			}
 
-			if (_fullName.IsSet())
+			if (_fullName != null && _fullName.IsSet())
 			{
 				XmlElement FullNameXmlElem = parent.OwnerDocument.CreateElement("FullName");
 				String FullNameInnerText = _fullName.ToXmlString();

@@ -39,9 +39,8 @@ public class ListDisplayAdd:IListDisplayAdd {
   /// </summary>
   internal void ToXml(XmlNode parent){
    { // _listDisplayAddType.IsSet()
-     // An instance made by FromXml from XML without this element has a null field, so this call
-     // throws.
-     if(_listDisplayAddType.IsSet()) {
+     // A field left null by FromXml is skipped.
+     if(_listDisplayAddType != null && _listDisplayAddType.IsSet()) {
        XmlNode _listDisplayAddType_node = parent.OwnerDocument.CreateElement("ListDisplayAddType");
        string __tmp = _listDisplayAddType.ToXmlString();
        if(__tmp != null) {

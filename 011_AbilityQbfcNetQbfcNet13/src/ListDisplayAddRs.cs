@@ -105,10 +105,10 @@ public class ListDisplayAddRs:IListDisplayAddRs {
   #endregion
 
   /// <summary>
-  /// All four attributes are always written. A null requestID, statusSeverity or statusMessage
-  /// throws at ToString.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(XmlNode parent){
+   if (_requestID != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __requestID = parent.OwnerDocument.CreateAttribute("requestID");
@@ -121,12 +121,14 @@ public class ListDisplayAddRs:IListDisplayAddRs {
      __statusCode.Value = _statusCode.ToString();
      parent.Attributes.Append(__statusCode);
    }
+   if (_statusSeverity != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
      __statusSeverity.Value = _statusSeverity.ToString();
      parent.Attributes.Append(__statusSeverity);
    }
+   if (_statusMessage != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");

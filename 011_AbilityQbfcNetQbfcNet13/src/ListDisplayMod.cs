@@ -47,7 +47,7 @@ public class ListDisplayMod:IListDisplayMod {
   /// </summary>
   internal void ToXml(XmlNode parent){
    { // _listDisplayModType.IsSet()
-     if(_listDisplayModType.IsSet()) {
+     if(_listDisplayModType != null && _listDisplayModType.IsSet()) {
        XmlNode _listDisplayModType_node = parent.OwnerDocument.CreateElement("ListDisplayModType");
        string __tmp = _listDisplayModType.ToXmlString();
        if(__tmp != null) {
@@ -58,7 +58,7 @@ public class ListDisplayMod:IListDisplayMod {
    }
    { // _listID.IsSet()
      // If only the type is set, ListID is left out and the request names no entry.
-     if(_listID.IsSet()) {
+     if(_listID != null && _listID.IsSet()) {
        XmlNode _listID_node = parent.OwnerDocument.CreateElement("ListID");
        string __tmp = _listID.ToXmlString();
        if(__tmp != null) {
@@ -69,7 +69,7 @@ public class ListDisplayMod:IListDisplayMod {
    }
   }
   /// <summary>
-  /// Elements absent from the XML leave their fields null, and ToXml then throws on them.
+  /// A field left null by FromXml is skipped.
   /// </summary>
   internal static ListDisplayMod FromXml(System.Xml.XmlNode node){
     ListDisplayMod ret = new ListDisplayMod(false);

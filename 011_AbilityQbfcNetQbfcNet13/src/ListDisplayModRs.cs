@@ -103,9 +103,10 @@ public class ListDisplayModRs:IListDisplayModRs {
   #endregion
 
   /// <summary>
-  /// Attributes are written unconditionally, so every string status field needs a value first.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(XmlNode parent){
+   if (_requestID != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __requestID = parent.OwnerDocument.CreateAttribute("requestID");
@@ -118,12 +119,14 @@ public class ListDisplayModRs:IListDisplayModRs {
      __statusCode.Value = _statusCode.ToString();
      parent.Attributes.Append(__statusCode);
    }
+   if (_statusSeverity != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
      __statusSeverity.Value = _statusSeverity.ToString();
      parent.Attributes.Append(__statusSeverity);
    }
+   if (_statusMessage != null)
    {
      // need to do standard XmlNode creation since we are generating the attribute's parent;
      XmlAttribute __statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");

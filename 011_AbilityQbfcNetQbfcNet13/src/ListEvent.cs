@@ -70,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listEventType.IsSet())
+			if (_listEventType != null && _listEventType.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ListEventType");
 				string _value = _listEventType.ToXmlString();
@@ -80,7 +80,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_listEventOperation.IsSet())
+			if (_listEventOperation != null && _listEventOperation.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ListEventOperation");
 				string _value = _listEventOperation.ToXmlString();
@@ -90,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ListID");
 				string _value = _listID.ToXmlString();
@@ -100,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_afterMergeListID.IsSet())
+			if (_afterMergeListID != null && _afterMergeListID.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("AfterMergeListID");
 				string _value = _afterMergeListID.ToXmlString();

@@ -72,7 +72,7 @@ public class ListFilter:IListFilter {
   /// </summary>
   internal void ToXml(XmlNode parent){
    { // _maxReturned.IsSet()
-     if(_maxReturned.IsSet()) {
+     if(_maxReturned != null && _maxReturned.IsSet()) {
        XmlNode _maxReturned_node = parent.OwnerDocument.CreateElement("MaxReturned");
        string __tmp = _maxReturned.ToXmlString();
        if(__tmp != null) {
@@ -82,7 +82,7 @@ public class ListFilter:IListFilter {
      }
    }
    { // _activeStatus.IsSet()
-     if(_activeStatus.IsSet()) {
+     if(_activeStatus != null && _activeStatus.IsSet()) {
        XmlNode _activeStatus_node = parent.OwnerDocument.CreateElement("ActiveStatus");
        string __tmp = _activeStatus.ToXmlString();
        if(__tmp != null) {
@@ -92,7 +92,7 @@ public class ListFilter:IListFilter {
      }
    }
    { // _fromModifiedDate.IsSet()
-     if(_fromModifiedDate.IsSet()) {
+     if(_fromModifiedDate != null && _fromModifiedDate.IsSet()) {
        XmlNode _fromModifiedDate_node = parent.OwnerDocument.CreateElement("FromModifiedDate");
        string __tmp = _fromModifiedDate.ToXmlString();
        if(__tmp != null) {
@@ -103,7 +103,7 @@ public class ListFilter:IListFilter {
    }
    { // _toModifiedDate.IsSet()
      // ToModifiedDate is not checked against FromModifiedDate. Both dates are sent as given.
-     if(_toModifiedDate.IsSet()) {
+     if(_toModifiedDate != null && _toModifiedDate.IsSet()) {
        XmlNode _toModifiedDate_node = parent.OwnerDocument.CreateElement("ToModifiedDate");
        string __tmp = _toModifiedDate.ToXmlString();
        if(__tmp != null) {
@@ -122,8 +122,7 @@ public class ListFilter:IListFilter {
    }
   }
   /// <summary>
-  /// Scalar fields stay null when their element is absent, so a re-serialised filter can throw in
-  /// ToXml.
+  /// A field left null by FromXml is skipped.
   /// </summary>
   internal static ListFilter FromXml(System.Xml.XmlNode node){
     ListFilter ret = new ListFilter(false);

@@ -63,7 +63,7 @@ public class ListMerge:IListMerge {
   /// </summary>
   internal void ToXml(XmlNode parent){
    { // _listMergeType.IsSet()
-     if(_listMergeType.IsSet()) {
+     if(_listMergeType != null && _listMergeType.IsSet()) {
        XmlNode _listMergeType_node = parent.OwnerDocument.CreateElement("ListMergeType");
        string __tmp = _listMergeType.ToXmlString();
        if(__tmp != null) {
@@ -96,7 +96,7 @@ public class ListMerge:IListMerge {
      }
    }
    { // _sameShipAddrOk.IsSet()
-     if(_sameShipAddrOk.IsSet()) {
+     if(_sameShipAddrOk != null && _sameShipAddrOk.IsSet()) {
        XmlNode _sameShipAddrOk_node = parent.OwnerDocument.CreateElement("SameShipAddrOk");
        string __tmp = _sameShipAddrOk.ToXmlString();
        if(__tmp != null) {

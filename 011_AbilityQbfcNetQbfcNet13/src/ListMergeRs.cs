@@ -137,21 +137,30 @@ namespace Ability.QbfcNet.QbfcNet13
 			#region attributes
 			XmlAttribute attribute;
 
-			attribute = parent.OwnerDocument.CreateAttribute("requestID");
-			attribute.Value = _requestID.ToString();
-			parent.Attributes.Append(attribute);
+			if (_requestID != null)
+			{
+				attribute = parent.OwnerDocument.CreateAttribute("requestID");
+				attribute.Value = _requestID.ToString();
+				parent.Attributes.Append(attribute);
+			}
 
 			attribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			attribute.Value = _statusCode.ToString();
 			parent.Attributes.Append(attribute);
 
-			attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attribute);
+			if (_statusSeverity != null)
+			{
+				attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attribute);
+			}
 
-			attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attribute);
+			if (_statusMessage != null)
+			{
+				attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attribute);
+			}
 			#endregion attributes
 
 			#region elements
@@ -160,7 +169,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// Only a value marked as set is written, so an untouched placeholder produces no
 			// ListMergeType element.
-			if (_listMergeType.IsSet())
+			if (_listMergeType != null && _listMergeType.IsSet())
 			{
 				var element = parent.OwnerDocument.CreateElement("ListMergeType");
 				var value = _listMergeType.ToXmlString();

@@ -53,7 +53,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_listType.IsSet())
+			if (_listType != null && _listType.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ListType");
 				string _value = _listType.ToXmlString();
@@ -63,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("ListID");
 				string _value = _listID.ToXmlString();

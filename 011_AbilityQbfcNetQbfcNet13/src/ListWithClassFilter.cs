@@ -112,7 +112,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region maxReturned
 
-			if (_maxReturned.IsSet()) 
+			if (_maxReturned != null && _maxReturned.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("MaxReturned");
 				var value = _maxReturned.ToXmlString();
@@ -125,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region activeStatus
 
-			if (_activeStatus.IsSet()) 
+			if (_activeStatus != null && _activeStatus.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("ActiveStatus");
 				var value = _activeStatus.ToXmlString();
@@ -138,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region fromModifiedDate
 
-			if (_fromModifiedDate.IsSet()) 
+			if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				var value = _fromModifiedDate.ToXmlString();
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region toModifiedDate
 
-			if (_toModifiedDate.IsSet()) 
+			if (_toModifiedDate != null && _toModifiedDate.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				var value = _toModifiedDate.ToXmlString();

@@ -41,13 +41,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// on the order fields were assigned.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_lotNumber.IsSet()) {
+			if (_lotNumber != null && _lotNumber.IsSet()) {
 				XmlElement tagLotNumber = parent.OwnerDocument.CreateElement("LotNumber");
 				string valLotNumber = _lotNumber.ToXmlString();
 				if(valLotNumber != null) tagLotNumber.InnerText = valLotNumber;
 				parent.AppendChild(tagLotNumber);}
 
-			if (_countAdjustment.IsSet()) {
+			if (_countAdjustment != null && _countAdjustment.IsSet()) {
 				XmlElement tagCountAdjustment = parent.OwnerDocument.CreateElement("CountAdjustment");
 				string valCountAdjustment = _countAdjustment.ToXmlString();
 				if(valCountAdjustment != null) tagCountAdjustment.InnerText = valCountAdjustment;

@@ -39,7 +39,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(tagAccountRef.HasChildNodes)
 					parent.AppendChild(tagAccountRef);}
 
-			if (_forceMapping.IsSet()) {
+			if (_forceMapping != null && _forceMapping.IsSet()) {
 				XmlElement tagForceMapping = parent.OwnerDocument.CreateElement("ForceMapping");
 				string valForceMapping = _forceMapping.ToXmlString();
 				if(valForceMapping != null) tagForceMapping.InnerText = valForceMapping;

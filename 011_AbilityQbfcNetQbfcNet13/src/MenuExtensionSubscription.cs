@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_addToMenu.IsSet())
+			if (_addToMenu != null && _addToMenu.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("AddToMenu");
 				string _value = _addToMenu.ToXmlString();

@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml(XmlNode parent)
 		{
-			if (_menuText.IsSet())
+			if (_menuText != null && _menuText.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("MenuText");
 				string _value = _menuText.ToXmlString();
@@ -67,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(xmlVal);
 			}
-			if (_eventTag.IsSet())
+			if (_eventTag != null && _eventTag.IsSet())
 			{
 				XmlElement xmlVal = parent.OwnerDocument.CreateElement("EventTag");
 				string _value = _eventTag.ToXmlString();

@@ -32,13 +32,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// empty.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				XmlElement tagListID = parent.OwnerDocument.CreateElement("ListID");
 				string valListID = _listID.ToXmlString();
 				if(valListID != null) tagListID.InnerText = valListID;
 				parent.AppendChild(tagListID);}
 
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				XmlElement tagEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string valEditSequence = _editSequence.ToXmlString();
 				if(valEditSequence != null) tagEditSequence.InnerText = valEditSequence;

@@ -38,7 +38,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// fields were set in. An unset field produces no element at all.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				XmlElement tagListID = parent.OwnerDocument.CreateElement("ListID");
 				string valListID = _listID.ToXmlString();
 				// A null string from ToXmlString still yields an empty element, because the tag is
@@ -46,13 +46,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(valListID != null) tagListID.InnerText = valListID;
 				parent.AppendChild(tagListID);}
 
-			if (_timeDeleted.IsSet()) {
+			if (_timeDeleted != null && _timeDeleted.IsSet()) {
 				XmlElement tagTimeDeleted = parent.OwnerDocument.CreateElement("TimeDeleted");
 				string valTimeDeleted = _timeDeleted.ToXmlString();
 				if(valTimeDeleted != null) tagTimeDeleted.InnerText = valTimeDeleted;
 				parent.AppendChild(tagTimeDeleted);}
 
-			if (_fullName.IsSet()) {
+			if (_fullName != null && _fullName.IsSet()) {
 				XmlElement tagFullName = parent.OwnerDocument.CreateElement("FullName");
 				string valFullName = _fullName.ToXmlString();
 				if(valFullName != null) tagFullName.InnerText = valFullName;

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// FullName. Moving a block changes the element order in the generated XML.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				XmlElement tagListID = parent.OwnerDocument.CreateElement("ListID");
 				string valListID = _listID.ToXmlString();
 				// If ToXmlString returns null the element is still appended, empty, because IsSet
@@ -58,25 +58,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if(valListID != null) tagListID.InnerText = valListID;
 				parent.AppendChild(tagListID);}
 
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				XmlElement tagTimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string valTimeCreated = _timeCreated.ToXmlString();
 				if(valTimeCreated != null) tagTimeCreated.InnerText = valTimeCreated;
 				parent.AppendChild(tagTimeCreated);}
 
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				XmlElement tagTimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string valTimeModified = _timeModified.ToXmlString();
 				if(valTimeModified != null) tagTimeModified.InnerText = valTimeModified;
 				parent.AppendChild(tagTimeModified);}
 
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				XmlElement tagEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string valEditSequence = _editSequence.ToXmlString();
 				if(valEditSequence != null) tagEditSequence.InnerText = valEditSequence;
 				parent.AppendChild(tagEditSequence);}
 
-			if (_fullName.IsSet()) {
+			if (_fullName != null && _fullName.IsSet()) {
 				XmlElement tagFullName = parent.OwnerDocument.CreateElement("FullName");
 				string valFullName = _fullName.ToXmlString();
 				if(valFullName != null) tagFullName.InnerText = valFullName;

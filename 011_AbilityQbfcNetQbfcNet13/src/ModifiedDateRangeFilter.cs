@@ -32,13 +32,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// open-ended range.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_fromModifiedDate.IsSet()) {
+			if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) {
 				XmlElement tagFromModifiedDate = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				string valFromModifiedDate = _fromModifiedDate.ToXmlString();
 				if(valFromModifiedDate != null) tagFromModifiedDate.InnerText = valFromModifiedDate;
 				parent.AppendChild(tagFromModifiedDate);}
 
-			if (_toModifiedDate.IsSet()) {
+			if (_toModifiedDate != null && _toModifiedDate.IsSet()) {
 				XmlElement tagToModifiedDate = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				string valToModifiedDate = _toModifiedDate.ToXmlString();
 				if(valToModifiedDate != null) tagToModifiedDate.InnerText = valToModifiedDate;

@@ -31,7 +31,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// ToXml produced child nodes.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_isMultiCurrencyOn.IsSet()) {
+			if (_isMultiCurrencyOn != null && _isMultiCurrencyOn.IsSet()) {
 				XmlElement tagIsMultiCurrencyOn = parent.OwnerDocument.CreateElement("IsMultiCurrencyOn");
 				string valIsMultiCurrencyOn = _isMultiCurrencyOn.ToXmlString();
 				if(valIsMultiCurrencyOn != null) tagIsMultiCurrencyOn.InnerText = valIsMultiCurrencyOn;

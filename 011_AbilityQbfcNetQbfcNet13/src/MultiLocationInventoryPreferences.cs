@@ -33,13 +33,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// rather than sent as false.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_isMultiLocationInventoryAvailable.IsSet()) {
+			if (_isMultiLocationInventoryAvailable != null && _isMultiLocationInventoryAvailable.IsSet()) {
 				XmlElement tagIsMultiLocationInventoryAvailable = parent.OwnerDocument.CreateElement("IsMultiLocationInventoryAvailable");
 				string valIsMultiLocationInventoryAvailable = _isMultiLocationInventoryAvailable.ToXmlString();
 				if(valIsMultiLocationInventoryAvailable != null) tagIsMultiLocationInventoryAvailable.InnerText = valIsMultiLocationInventoryAvailable;
 				parent.AppendChild(tagIsMultiLocationInventoryAvailable);}
 
-			if (_isMultiLocationInventoryEnabled.IsSet()) {
+			if (_isMultiLocationInventoryEnabled != null && _isMultiLocationInventoryEnabled.IsSet()) {
 				XmlElement tagIsMultiLocationInventoryEnabled = parent.OwnerDocument.CreateElement("IsMultiLocationInventoryEnabled");
 				string valIsMultiLocationInventoryEnabled = _isMultiLocationInventoryEnabled.ToXmlString();
 				if(valIsMultiLocationInventoryEnabled != null) tagIsMultiLocationInventoryEnabled.InnerText = valIsMultiLocationInventoryEnabled;

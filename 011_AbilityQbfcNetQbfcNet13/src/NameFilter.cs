@@ -31,13 +31,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// requires both.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_matchCriterion.IsSet()) {
+			if (_matchCriterion != null && _matchCriterion.IsSet()) {
 				XmlElement tagMatchCriterion = parent.OwnerDocument.CreateElement("MatchCriterion");
 				string valMatchCriterion = _matchCriterion.ToXmlString();
 				if(valMatchCriterion != null) tagMatchCriterion.InnerText = valMatchCriterion;
 				parent.AppendChild(tagMatchCriterion);}
 
-			if (_name.IsSet()) {
+			if (_name != null && _name.IsSet()) {
 				XmlElement tagName = parent.OwnerDocument.CreateElement("Name");
 				string valName = _name.ToXmlString();
 				if(valName != null) tagName.InnerText = valName;

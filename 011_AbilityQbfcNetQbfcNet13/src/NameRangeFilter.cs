@@ -30,13 +30,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// FromName is written before ToName. There is no ordering check between the two names.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			if (_fromName.IsSet()) {
+			if (_fromName != null && _fromName.IsSet()) {
 				XmlElement tagFromName = parent.OwnerDocument.CreateElement("FromName");
 				string valFromName = _fromName.ToXmlString();
 				if(valFromName != null) tagFromName.InnerText = valFromName;
 				parent.AppendChild(tagFromName);}
 
-			if (_toName.IsSet()) {
+			if (_toName != null && _toName.IsSet()) {
 				XmlElement tagToName = parent.OwnerDocument.CreateElement("ToName");
 				string valToName = _toName.ToXmlString();
 				if(valToName != null) tagToName.InnerText = valToName;

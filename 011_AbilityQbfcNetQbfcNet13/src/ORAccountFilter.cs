@@ -113,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // The scalar forms are written only when set. Their fields are never null on an object
             // built with init true, but on one from FromXml they are null unless the element was
             // present.
-            if (_listIDWithChildren.IsSet())
+            if (_listIDWithChildren != null && _listIDWithChildren.IsSet())
             {
               XmlElement newListIDWithChildrenElem = parent.OwnerDocument.CreateElement("ListIDWithChildren");
               // A set value that renders as null still yields an empty element, because the
@@ -125,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13
               }
               parent.AppendChild(newListIDWithChildrenElem);
             }
-            if (_fullNameWithChildren.IsSet())
+            if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet())
             {
               XmlElement newFullNameWithChildrenElem = parent.OwnerDocument.CreateElement("FullNameWithChildren");
               string _tempStr33 = _fullNameWithChildren.ToXmlString();

@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region isAutoApply
 
-			if (_isAutoApply.IsSet()) 
+			if (_isAutoApply != null && _isAutoApply.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("IsAutoApply");
 				var value = _isAutoApply.ToXmlString();

@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region fixedBillingRate
 
-			if (_fixedBillingRate.IsSet()) 
+			if (_fixedBillingRate != null && _fixedBillingRate.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("FixedBillingRate");
 				var value = _fixedBillingRate.ToXmlString();

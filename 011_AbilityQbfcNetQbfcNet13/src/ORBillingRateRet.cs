@@ -64,7 +64,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Only valid when built with init true or when FromXml found the element; otherwise
             // the field is null.
-            if (_fixedBillingRate.IsSet()) {
+            if (_fixedBillingRate != null && _fixedBillingRate.IsSet()) {
               XmlElement newFixedBillingRateElem = parent.OwnerDocument.CreateElement("FixedBillingRate");
               string _tempStr38 = _fixedBillingRate.ToXmlString();
               if (_tempStr38 != null)

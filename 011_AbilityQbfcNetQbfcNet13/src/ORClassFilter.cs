@@ -109,9 +109,8 @@ namespace Ability.QbfcNet.QbfcNet13
                 newFullNameItemElem.AppendChild(parent.OwnerDocument.CreateTextNode(fullNameItem.ToString()));
               }
             }
-            // Null here throws; only objects created with init true or read with this element
-            // present can be written.
-            if (_listIDWithChildren.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_listIDWithChildren != null && _listIDWithChildren.IsSet())
             {
               XmlElement newListIDWithChildrenElem = parent.OwnerDocument.CreateElement("ListIDWithChildren");
               string _tempStr39 = _listIDWithChildren.ToXmlString();
@@ -121,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13
               }
               parent.AppendChild(newListIDWithChildrenElem);
             }
-            if (_fullNameWithChildren.IsSet())
+            if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet())
             {
               XmlElement newFullNameWithChildrenElem = parent.OwnerDocument.CreateElement("FullNameWithChildren");
               string _tempStr40 = _fullNameWithChildren.ToXmlString();

@@ -64,7 +64,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Only valid when the fields exist. After FromXml, a missing element leaves its field
             // null.
-            if (_amount.IsSet()) {
+            if (_amount != null && _amount.IsSet()) {
               XmlElement newAmountElem = parent.OwnerDocument.CreateElement("Amount");
               string _tempStr229 = _amount.ToXmlString();
               if (_tempStr229 != null)
@@ -74,7 +74,7 @@ namespace Ability.QbfcNet.QbfcNet13
               // If the value renders as null, the element is still appended, but empty.
               parent.AppendChild(newAmountElem);
             }
-            if (_ratePercent.IsSet()) {
+            if (_ratePercent != null && _ratePercent.IsSet()) {
               XmlElement newRatePercentElem = parent.OwnerDocument.CreateElement("RatePercent");
               string _tempStr230 = _ratePercent.ToXmlString();
               if (_tempStr230 != null)

@@ -73,7 +73,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Only values marked as set are written, so an object built with init true sends
 			// nothing for untouched fields.
-			if (_amount.IsSet()) // Amount
+			if (_amount != null && _amount.IsSet()) // Amount
 			{
 				System.Xml.XmlElement	elName	= parent.OwnerDocument.CreateElement("Amount");
 				string	strName	= _amount.ToXmlString();
@@ -81,7 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elName.InnerText = strName;
 				parent.AppendChild(elName);
 			}
-			if (_ratePercent.IsSet()) // RatePercent
+			if (_ratePercent != null && _ratePercent.IsSet()) // RatePercent
 			{
 				System.Xml.XmlElement	elName	= parent.OwnerDocument.CreateElement("RatePercent");
 				string	strName	= _ratePercent.ToXmlString();

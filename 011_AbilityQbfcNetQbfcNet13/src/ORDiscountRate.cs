@@ -14,8 +14,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         private ENORDiscountRate _orType;
         ObjectType _type = new ObjectType(typeof(ORDiscountRate));
         /// <summary>
-        /// Unlike the list-based classes, ToXml calls IsSet on both fields without a null check, so
-        /// it expects them to be non-null.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal ORDiscountRate(bool init) {
             if (!init) return;
@@ -38,13 +37,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         internal void ToXml(XmlNode parent) {
             // Only values that were set are written, so a fresh object with init true produces no
             // elements.
-            if (_discountRate.IsSet()) {
+            if (_discountRate != null && _discountRate.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("DiscountRate");
                 var temp = _discountRate.ToXmlString();
                 if (temp != null) el.InnerText = temp;
                 parent.AppendChild(el);
             }
-            if (_discountRatePercent.IsSet()) {
+            if (_discountRatePercent != null && _discountRatePercent.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("DiscountRatePercent");
                 var temp = _discountRatePercent.ToXmlString();
                 if (temp != null) el.InnerText = temp;

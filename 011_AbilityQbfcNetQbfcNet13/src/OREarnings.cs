@@ -70,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Only set values are written. An object built with init true emits no ClearEarnings
 			// until it is assigned.
-			if (_clearEarnings.IsSet()) // ClearEarnings
+			if (_clearEarnings != null && _clearEarnings.IsSet()) // ClearEarnings
 			{
 				System.Xml.XmlElement	elName	= parent.OwnerDocument.CreateElement("ClearEarnings");
 				string	strName	= _clearEarnings.ToXmlString();

@@ -32,11 +32,10 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
         #region Serialize/Deserialize
         /// <summary>
-        /// The flag needs to be non-null for IsSet, so objects built with init false and no flag
-        /// element cannot be written back.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_isHomeCurrencyAdjustment.IsSet()) {
+            if (_isHomeCurrencyAdjustment != null && _isHomeCurrencyAdjustment.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("IsHomeCurrencyAdjustment");
                 var temp = _isHomeCurrencyAdjustment.ToXmlString();
                 if (temp != null) el.InnerText = temp;

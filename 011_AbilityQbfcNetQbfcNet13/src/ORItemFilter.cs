@@ -108,7 +108,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				} // foreach
 			// Single-value choices are emitted only when set, and always after the repeated list
 			// elements.
-			if (_listIDWithChildren.IsSet()) // ListIDWithChildren
+			if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) // ListIDWithChildren
 			{
 				System.Xml.XmlElement	elName	= parent.OwnerDocument.CreateElement("ListIDWithChildren");
 				string	strName	= _listIDWithChildren.ToXmlString();
@@ -116,7 +116,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elName.InnerText = strName;
 				parent.AppendChild(elName);
 			}
-			if (_fullNameWithChildren.IsSet()) // FullNameWithChildren
+			if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) // FullNameWithChildren
 			{
 				System.Xml.XmlElement	elName	= parent.OwnerDocument.CreateElement("FullNameWithChildren");
 				string	strName	= _fullNameWithChildren.ToXmlString();

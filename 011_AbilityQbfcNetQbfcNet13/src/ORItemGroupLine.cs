@@ -56,7 +56,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // The flag is written only once set; a null ToXmlString still yields an empty
             // ClearItemsInGroup element.
-            if (_clearItemsInGroup.IsSet())
+            if (_clearItemsInGroup != null && _clearItemsInGroup.IsSet())
             {
                 XmlElement Valuev = parent.OwnerDocument.CreateElement("ClearItemsInGroup");
                 string Valuex = _clearItemsInGroup.ToXmlString();

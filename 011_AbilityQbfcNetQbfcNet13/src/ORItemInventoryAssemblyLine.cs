@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // The flag appears only once set; a null string from ToXmlString leaves the element
             // empty but still present.
-            if (_clearItemsInGroup.IsSet())
+            if (_clearItemsInGroup != null && _clearItemsInGroup.IsSet())
             {
                 XmlElement Valuev = parent.OwnerDocument.CreateElement("ClearItemsInGroup");
                 string Valuex = _clearItemsInGroup.ToXmlString();

@@ -41,9 +41,9 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml (System.Xml.XmlNode parent)
 		{
-			// This dereferences _itemTypeFilter without a null check. It is non-null after the
-			// init constructor, or after FromXml found the element.
-			if (_itemTypeFilter.IsSet())
+			// A field left null by FromXml is skipped. It is non-null after the init
+			// constructor, or after FromXml found the element.
+			if (_itemTypeFilter != null && _itemTypeFilter.IsSet())
 			{
 				var el = parent.OwnerDocument.CreateElement("ItemTypeFilter");
 				{

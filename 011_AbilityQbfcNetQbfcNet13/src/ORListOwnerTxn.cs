@@ -68,9 +68,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			// IsSet is called without a null check, so this assumes the object came from the init
-			// constructor or that FromXml filled this field.
-			if (_listID.IsSet ())
+			// A field left null by FromXml is skipped.
+			if (_listID != null && _listID.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("ListID");
 				string str = _listID.ToXmlString ();
@@ -78,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_ownerID.IsSet ())
+			if (_ownerID != null && _ownerID.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("OwnerID");
 				string str = _ownerID.ToXmlString ();
@@ -86,7 +85,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_txnID.IsSet ())
+			if (_txnID != null && _txnID.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("TxnID");
 				string str = _txnID.ToXmlString ();

@@ -51,9 +51,9 @@ namespace Ability.QbfcNet.QbfcNet13
 			if (_txnDataExt != null)
 				_txnDataExt.ToXml(parent);
 
-			// This dereferences _otherDataExtType without a null check. It is non-null after the
-			// init constructor, or after FromXml found the element.
-			if (_otherDataExtType.IsSet())
+			// A field left null by FromXml is skipped. It is non-null after the init
+			// constructor, or after FromXml found the element.
+			if (_otherDataExtType != null && _otherDataExtType.IsSet())
 			{
 				var el = parent.OwnerDocument.CreateElement("OtherDataExtType");
 				{

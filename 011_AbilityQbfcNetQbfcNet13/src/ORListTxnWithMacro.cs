@@ -55,7 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// If the false constructor was used and no OtherDataExtType was parsed, this field is
 			// null at this point.
-			if (_otherDataExtType.IsSet())
+			if (_otherDataExtType != null && _otherDataExtType.IsSet())
 			{
 				var el = parent.OwnerDocument.CreateElement("OtherDataExtType");
 				{

@@ -54,12 +54,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		public virtual		ENORMarkupRate			ortype				{ get { return _orType; } }
 
 		/// <summary>
-		/// Emits each set branch, MarkupRate before MarkupRatePercent; a null field from a
-		/// FromXml-built object would throw at IsSet.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_markupRate.IsSet ())
+			if (_markupRate != null && _markupRate.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("MarkupRate");
 				string str = _markupRate.ToXmlString ();
@@ -67,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_markupRatePercent.IsSet ())
+			if (_markupRatePercent != null && _markupRatePercent.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("MarkupRatePercent");
 				string str = _markupRatePercent.ToXmlString ();

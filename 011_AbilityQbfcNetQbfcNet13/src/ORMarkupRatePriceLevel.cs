@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_markupRate.IsSet ())
+			if (_markupRate != null && _markupRate.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("MarkupRate");
 				string str = _markupRate.ToXmlString ();
@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild (el);
 			}
 			// Order of emission is fixed as MarkupRate, MarkupRatePercent, PriceLevelRef.
-			if (_markupRatePercent.IsSet ())
+			if (_markupRatePercent != null && _markupRatePercent.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("MarkupRatePercent");
 				string str = _markupRatePercent.ToXmlString ();

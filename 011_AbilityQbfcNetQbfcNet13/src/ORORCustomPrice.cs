@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_customPrice.IsSet ())
+			if (_customPrice != null && _customPrice.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("CustomPrice");
 				string str = _customPrice.ToXmlString ();
@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_customPricePercent.IsSet ())
+			if (_customPricePercent != null && _customPricePercent.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("CustomPricePercent");
 				string str = _customPricePercent.ToXmlString ();

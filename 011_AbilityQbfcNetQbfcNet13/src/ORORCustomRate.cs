@@ -54,12 +54,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		public virtual		ENORORCustomRate			ortype				{ get { return _orType; } }
 
 		/// <summary>
-		/// Emits CustomRate before CustomRatePercent, each only if IsSet; a null field from a
-		/// partial FromXml read would throw here.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_customRate.IsSet ())
+			if (_customRate != null && _customRate.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("CustomRate");
 				string str = _customRate.ToXmlString ();
@@ -67,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_customRatePercent.IsSet ())
+			if (_customRatePercent != null && _customRatePercent.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("CustomRatePercent");
 				string str = _customRatePercent.ToXmlString ();

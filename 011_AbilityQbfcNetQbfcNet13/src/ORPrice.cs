@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_price.IsSet ())
+			if (_price != null && _price.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("Price");
 				string str = _price.ToXmlString ();
@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_pricePercent.IsSet ())
+			if (_pricePercent != null && _pricePercent.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("PricePercent");
 				string str = _pricePercent.ToXmlString ();

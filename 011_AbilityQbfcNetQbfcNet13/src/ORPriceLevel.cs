@@ -41,7 +41,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Add PriceLevelFixedPercentage
-			if(_priceLevelFixedPercentage.IsSet())
+			if(_priceLevelFixedPercentage != null && _priceLevelFixedPercentage.IsSet())
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("PriceLevelFixedPercentage");
 				string s = _priceLevelFixedPercentage.ToXmlString();

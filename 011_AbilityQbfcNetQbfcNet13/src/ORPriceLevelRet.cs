@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_priceLevelFixedPercentage.IsSet ())
+			if (_priceLevelFixedPercentage != null && _priceLevelFixedPercentage.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("PriceLevelFixedPercentage");
 				string str = _priceLevelFixedPercentage.ToXmlString ();

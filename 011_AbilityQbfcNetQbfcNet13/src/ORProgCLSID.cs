@@ -58,7 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_progID.IsSet ())
+			if (_progID != null && _progID.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("ProgID");
 				string str = _progID.ToXmlString ();
@@ -66,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_clsid.IsSet ())
+			if (_clsid != null && _clsid.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("CLSID");
 				string str = _clsid.ToXmlString ();

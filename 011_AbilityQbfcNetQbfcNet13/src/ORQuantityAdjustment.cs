@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void		ToXml			(XmlNode parent)
 		{
-			if (_newQuantity.IsSet ())
+			if (_newQuantity != null && _newQuantity.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("NewQuantity");
 				string str = _newQuantity.ToXmlString ();
@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					el.InnerText = str;
 				parent.AppendChild (el);
 			}
-			if (_quantityDifference.IsSet ())
+			if (_quantityDifference != null && _quantityDifference.IsSet ())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement ("QuantityDifference");
 				string str = _quantityDifference.ToXmlString ();

@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(eparent.HasChildNodes) parent.AppendChild(eparent);
 			}
 			// Add ReportModifiedDateRangeMacro
-			if(_reportModifiedDateRangeMacro.IsSet())
+			if(_reportModifiedDateRangeMacro != null && _reportModifiedDateRangeMacro.IsSet())
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("ReportModifiedDateRangeMacro");
 				string s = _reportModifiedDateRangeMacro.ToXmlString();

@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(eparent.HasChildNodes) parent.AppendChild(eparent);
 			}
 			// Add ReportDateMacro
-			if(_reportDateMacro.IsSet())
+			if(_reportDateMacro != null && _reportDateMacro.IsSet())
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("ReportDateMacro");
 				string s = _reportDateMacro.ToXmlString();

@@ -17,8 +17,7 @@ namespace Ability.QbfcNet.QbfcNet13
     ENORSalesTaxLineAdd _orType;    
 
 	/// <summary>
-	/// With init false the fields stay null, so ToXml must not be called on a FromXml result that
-	/// lacks either child, because IsSet is called without a null check.
+	/// A field left null by FromXml is skipped.
 	/// </summary>
 	internal ORSalesTaxLineAdd(bool init) 
 	{
@@ -65,12 +64,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// Only a value that IsSet reports as set is written, so a field left unset produces no
 			// element.
-			if ( _amount.IsSet()  ) { 
+			if ( _amount != null && _amount.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("Amount");
 				string val1 = _amount.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);
 			}
-			if ( _ratePercent.IsSet()  ) { 
+			if ( _ratePercent != null && _ratePercent.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("RatePercent");
 				string val1 = _ratePercent.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);

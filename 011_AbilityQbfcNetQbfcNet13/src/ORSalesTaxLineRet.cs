@@ -17,8 +17,7 @@ namespace Ability.QbfcNet.QbfcNet13
     ENORSalesTaxLineRet _orType;    
 
 	/// <summary>
-	/// With init false the fields stay null, so ToXml on a FromXml result that lacks either child
-	/// would fail at the IsSet call.
+	/// A field left null by FromXml is skipped.
 	/// </summary>
 	internal ORSalesTaxLineRet(bool init) 
 	{
@@ -64,12 +63,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 
 			// Unset values write no element.
-			if ( _amount.IsSet()  ) { 
+			if ( _amount != null && _amount.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("Amount");
 				string val1 = _amount.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);
 			}
-			if ( _ratePercent.IsSet()  ) { 
+			if ( _ratePercent != null && _ratePercent.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("RatePercent");
 				string val1 = _ratePercent.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);

@@ -17,8 +17,7 @@ namespace Ability.QbfcNet.QbfcNet13
     ENORSerialLotNumberPreference _orType;    
 
 	/// <summary>
-	/// With init false the lot number stays null, so ToXml after FromXml without a LotNumber child
-	/// would fail at IsSet.
+	/// A field left null by FromXml is skipped.
 	/// </summary>
 	internal ORSerialLotNumberPreference(bool init) 
 	{
@@ -68,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			if (_serialNumberRet != null  ) { 
 				_serialNumberRet.ToXml(parent); 
 			}
-			if ( _lotNumber.IsSet()  ) { 
+			if ( _lotNumber != null && _lotNumber.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("LotNumber");
 				string val1 = _lotNumber.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);

@@ -17,8 +17,7 @@ namespace Ability.QbfcNet.QbfcNet13
     ENORSerialNumberAdjustment _orType;    
 
 	/// <summary>
-	/// With init false the fields stay null, so ToXml on a FromXml result that is missing either
-	/// child fails at IsSet.
+	/// A field left null by FromXml is skipped.
 	/// </summary>
 	internal ORSerialNumberAdjustment(bool init) 
 	{
@@ -64,12 +63,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 
 			// Each value is written only when set, so the side that is not chosen emits nothing.
-			if ( _addSerialNumber.IsSet()  ) { 
+			if ( _addSerialNumber != null && _addSerialNumber.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("AddSerialNumber");
 				string val1 = _addSerialNumber.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);
 			}
-			if ( _removeSerialNumber.IsSet()  ) { 
+			if ( _removeSerialNumber != null && _removeSerialNumber.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("RemoveSerialNumber");
 				string val1 = _removeSerialNumber.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);

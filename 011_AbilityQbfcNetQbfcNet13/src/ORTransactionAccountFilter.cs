@@ -21,9 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13
     ENORTransactionAccountFilter _orType;    
 
 	/// <summary>
-	/// With init false all fields stay null. ToXml calls IsSet without a null check, so a FromXml
-	/// result lacking AccountTypeFilter, ListIDWithChildren or FullNameWithChildren would fail
-	/// there.
+	/// With init false all fields stay null. A field left null by FromXml is skipped.
 	/// </summary>
 	internal ORTransactionAccountFilter(bool init) 
 	{
@@ -100,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// Fields are written in a fixed order: account type, ListIDs, full names, then the two
 			// with-children forms. That order decides element order in the output.
-			if ( _accountTypeFilter.IsSet()  ) { 
+			if ( _accountTypeFilter != null && _accountTypeFilter.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("AccountTypeFilter");
 				string val1 = _accountTypeFilter.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);
@@ -126,12 +124,12 @@ namespace Ability.QbfcNet.QbfcNet13
 				}		
 			}
 			// Written only when set, so an unused choice emits no element.
-			if ( _listIDWithChildren.IsSet()  ) { 
+			if ( _listIDWithChildren != null && _listIDWithChildren.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("ListIDWithChildren");
 				string val1 = _listIDWithChildren.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);
 			}
-			if ( _fullNameWithChildren.IsSet()  ) { 
+			if ( _fullNameWithChildren != null && _fullNameWithChildren.IsSet()  ) { 
 				XmlElement childNode = parent.OwnerDocument.CreateElement("FullNameWithChildren");
 				string val1 = _fullNameWithChildren.ToXmlString(); if(val1 != null) { childNode.InnerText = val1; }
 				parent.AppendChild(childNode);

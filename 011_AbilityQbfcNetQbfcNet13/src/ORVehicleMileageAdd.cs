@@ -67,7 +67,7 @@ if( (toOdometerReadingAdd = _odometerReadingAdd) != null)
 toOdometerReadingAdd.ToXml(parent);
 }
 // The IsSet check keeps an unset quantity out of the output.
-if( _totalMiles.IsSet() )
+if( _totalMiles != null && _totalMiles.IsSet() )
 {
 XmlElement elemTotalMiles = parent.OwnerDocument.CreateElement("TotalMiles");
 string sTotalMiles = _totalMiles.ToXmlString();
@@ -90,8 +90,7 @@ toObject._odometerReadingAdd = Ability.QbfcNet.QbfcNet13.OdometerReadingAdd.From
 toObject._orType = ENORVehicleMileageAdd.orvmaOdometerReadingAdd;
 XmlElement elemTotalMiles = node["TotalMiles"];
 XmlNode nodeTotalMiles = elemTotalMiles;
-// _totalMiles stays null when the element is absent. ToXml would then fail on IsSet for that
-// instance.
+// _totalMiles stays null when the element is absent, and ToXml then skips it.
 if(elemTotalMiles != null)
 {
 	toObject._totalMiles = new QBQuanType(false);

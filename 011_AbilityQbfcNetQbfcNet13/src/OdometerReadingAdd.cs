@@ -79,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region odometerStart
 
-			if (_odometerStart.IsSet()) 
+			if (_odometerStart != null && _odometerStart.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("OdometerStart");
 				var value = _odometerStart.ToXmlString();
@@ -92,7 +92,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			#region odometerEnd
 
-			if (_odometerEnd.IsSet()) 
+			if (_odometerEnd != null && _odometerEnd.IsSet()) 
 			{
 				var element = parent.OwnerDocument.CreateElement("OdometerEnd");
 				var value = _odometerEnd.ToXmlString();

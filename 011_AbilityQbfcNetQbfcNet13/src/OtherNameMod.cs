@@ -33,9 +33,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
         /// <summary>
         /// With init true, every wrapper is created empty so callers can set values through the
-        /// getters. With init false, fields stay null, and FromXml fills only those it finds. ToXml
-        /// calls IsSet on most fields without a null check, so an instance built with false and not
-        /// filled by FromXml will throw there.
+        /// getters. With init false, fields stay null, and FromXml fills only those it finds. A
+        /// field left null by FromXml is skipped.
         /// </summary>
         internal OtherNameMod (bool init)
         {
@@ -228,7 +227,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         internal void ToXml (XmlNode parent)
         {
-            if (_listID.IsSet ()) {
+            if (_listID != null && _listID.IsSet ()) {
                 XmlElement _listID_ele = parent.OwnerDocument.CreateElement ("ListID");
                 string _listID_value = _listID.ToXmlString ();
                 // A set field whose string form is null still produces an empty element, so the
@@ -238,7 +237,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_listID_ele);
             }
-            if (_editSequence.IsSet ()) {
+            if (_editSequence != null && _editSequence.IsSet ()) {
                 XmlElement _editSequence_ele = parent.OwnerDocument.CreateElement ("EditSequence");
                 string _editSequence_value = _editSequence.ToXmlString ();
                 if (_editSequence_value != null) {
@@ -246,7 +245,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_editSequence_ele);
             }
-            if (_name.IsSet ()) {
+            if (_name != null && _name.IsSet ()) {
                 XmlElement _name_ele = parent.OwnerDocument.CreateElement ("Name");
                 string _name_value = _name.ToXmlString ();
                 if (_name_value != null) {
@@ -254,7 +253,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_name_ele);
             }
-            if (_isActive.IsSet ()) {
+            if (_isActive != null && _isActive.IsSet ()) {
                 XmlElement _isActive_ele = parent.OwnerDocument.CreateElement ("IsActive");
                 string _isActive_value = _isActive.ToXmlString ();
                 if (_isActive_value != null) {
@@ -262,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_isActive_ele);
             }
-            if (_companyName.IsSet ()) {
+            if (_companyName != null && _companyName.IsSet ()) {
                 XmlElement _companyName_ele = parent.OwnerDocument.CreateElement ("CompanyName");
                 string _companyName_value = _companyName.ToXmlString ();
                 if (_companyName_value != null) {
@@ -270,7 +269,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_companyName_ele);
             }
-            if (_salutation.IsSet ()) {
+            if (_salutation != null && _salutation.IsSet ()) {
                 XmlElement _salutation_ele = parent.OwnerDocument.CreateElement ("Salutation");
                 string _salutation_value = _salutation.ToXmlString ();
                 if (_salutation_value != null) {
@@ -278,7 +277,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_salutation_ele);
             }
-            if (_firstName.IsSet ()) {
+            if (_firstName != null && _firstName.IsSet ()) {
                 XmlElement _firstName_ele = parent.OwnerDocument.CreateElement ("FirstName");
                 string _firstName_value = _firstName.ToXmlString ();
                 if (_firstName_value != null) {
@@ -286,7 +285,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_firstName_ele);
             }
-            if (_middleName.IsSet ()) {
+            if (_middleName != null && _middleName.IsSet ()) {
                 XmlElement _middleName_ele = parent.OwnerDocument.CreateElement ("MiddleName");
                 string _middleName_value = _middleName.ToXmlString ();
                 if (_middleName_value != null) {
@@ -294,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_middleName_ele);
             }
-            if (_lastName.IsSet ()) {
+            if (_lastName != null && _lastName.IsSet ()) {
                 XmlElement _lastName_ele = parent.OwnerDocument.CreateElement ("LastName");
                 string _lastName_value = _lastName.ToXmlString ();
                 if (_lastName_value != null) {
@@ -312,7 +311,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild (_otherNameAddress_ele);
                 }
             }
-            if (_phone.IsSet ()) {
+            if (_phone != null && _phone.IsSet ()) {
                 XmlElement _phone_ele = parent.OwnerDocument.CreateElement ("Phone");
                 string _phone_value = _phone.ToXmlString ();
                 if (_phone_value != null) {
@@ -320,7 +319,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_phone_ele);
             }
-            if (_altPhone.IsSet ()) {
+            if (_altPhone != null && _altPhone.IsSet ()) {
                 XmlElement _altPhone_ele = parent.OwnerDocument.CreateElement ("AltPhone");
                 string _altPhone_value = _altPhone.ToXmlString ();
                 if (_altPhone_value != null) {
@@ -328,7 +327,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_altPhone_ele);
             }
-            if (_fax.IsSet ()) {
+            if (_fax != null && _fax.IsSet ()) {
                 XmlElement _fax_ele = parent.OwnerDocument.CreateElement ("Fax");
                 string _fax_value = _fax.ToXmlString ();
                 if (_fax_value != null) {
@@ -336,7 +335,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_fax_ele);
             }
-            if (_email.IsSet ()) {
+            if (_email != null && _email.IsSet ()) {
                 XmlElement _email_ele = parent.OwnerDocument.CreateElement ("Email");
                 string _email_value = _email.ToXmlString ();
                 if (_email_value != null) {
@@ -344,7 +343,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_email_ele);
             }
-            if (_contact.IsSet ()) {
+            if (_contact != null && _contact.IsSet ()) {
                 XmlElement _contact_ele = parent.OwnerDocument.CreateElement ("Contact");
                 string _contact_value = _contact.ToXmlString ();
                 if (_contact_value != null) {
@@ -352,7 +351,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_contact_ele);
             }
-            if (_altContact.IsSet ()) {
+            if (_altContact != null && _altContact.IsSet ()) {
                 XmlElement _altContact_ele = parent.OwnerDocument.CreateElement ("AltContact");
                 string _altContact_value = _altContact.ToXmlString ();
                 if (_altContact_value != null) {
@@ -360,7 +359,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_altContact_ele);
             }
-            if (_accountNumber.IsSet ()) {
+            if (_accountNumber != null && _accountNumber.IsSet ()) {
                 XmlElement _accountNumber_ele = parent.OwnerDocument.CreateElement ("AccountNumber");
                 string _accountNumber_value = _accountNumber.ToXmlString ();
                 if (_accountNumber_value != null) {
@@ -368,7 +367,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild (_accountNumber_ele);
             }
-            if (_notes.IsSet ()) {
+            if (_notes != null && _notes.IsSet ()) {
                 XmlElement _notes_ele = parent.OwnerDocument.CreateElement ("Notes");
                 string _notes_value = _notes.ToXmlString ();
                 if (_notes_value != null) {

@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         {
             // metaData is null-checked as well as IsSet-checked because FromXml leaves it null
             // when the attribute is absent.
-            if (null != (_metaData) && _metaData.IsSet ()) {
+            if (null != (_metaData) && _metaData != null && _metaData.IsSet ()) {
                 XmlAttribute _metaData_att = parent.OwnerDocument.CreateAttribute ("metaData");
                 _metaData_att.Value = _metaData.GetAsString ();
                 parent.Attributes.Append (_metaData_att);

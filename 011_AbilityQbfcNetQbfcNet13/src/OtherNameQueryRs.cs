@@ -112,18 +112,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         internal void ToXml (XmlNode parent)
         {
-            XmlAttribute _requestID_att = parent.OwnerDocument.CreateAttribute ("requestID");
-            _requestID_att.Value = _requestID.ToString ();
-            parent.Attributes.Append (_requestID_att);
+            if (_requestID != null) {
+                XmlAttribute _requestID_att = parent.OwnerDocument.CreateAttribute ("requestID");
+                _requestID_att.Value = _requestID.ToString ();
+                parent.Attributes.Append (_requestID_att);
+            }
             XmlAttribute _statusCode_att = parent.OwnerDocument.CreateAttribute ("statusCode");
             _statusCode_att.Value = _statusCode.ToString ();
             parent.Attributes.Append (_statusCode_att);
-            XmlAttribute _statusSeverity_att = parent.OwnerDocument.CreateAttribute ("statusSeverity");
-            _statusSeverity_att.Value = _statusSeverity.ToString ();
-            parent.Attributes.Append (_statusSeverity_att);
-            XmlAttribute _statusMessage_att = parent.OwnerDocument.CreateAttribute ("statusMessage");
-            _statusMessage_att.Value = _statusMessage.ToString ();
-            parent.Attributes.Append (_statusMessage_att);
+            if (_statusSeverity != null) {
+                XmlAttribute _statusSeverity_att = parent.OwnerDocument.CreateAttribute ("statusSeverity");
+                _statusSeverity_att.Value = _statusSeverity.ToString ();
+                parent.Attributes.Append (_statusSeverity_att);
+            }
+            if (_statusMessage != null) {
+                XmlAttribute _statusMessage_att = parent.OwnerDocument.CreateAttribute ("statusMessage");
+                _statusMessage_att.Value = _statusMessage.ToString ();
+                parent.Attributes.Append (_statusMessage_att);
+            }
             XmlAttribute _retCount_att = parent.OwnerDocument.CreateAttribute ("retCount");
             _retCount_att.Value = _retCount.ToString ();
             parent.Attributes.Append (_retCount_att);

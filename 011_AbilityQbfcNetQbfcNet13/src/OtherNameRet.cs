@@ -194,11 +194,11 @@ namespace Ability.QbfcNet.QbfcNet13  {
 
 		/// <summary>
 		/// Writes each field that IsSet as a child element of parent, in the order of the blocks
-		/// below. Moving a block changes the element order in the output. Scalar fields are
-		/// dereferenced with no null check, so this expects an object built with init true.
+		/// below. Moving a block changes the element order in the output. A field left null by
+		/// FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				System.Xml.XmlElement elem_ListID = parent.OwnerDocument.CreateElement("ListID");
 				string sVal_ListID = _listID.ToXmlString();
 				// A set value whose text is null still yields an element, just an empty one.
@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_ListID);
 			}
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				System.Xml.XmlElement elem_TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string sVal_TimeCreated = _timeCreated.ToXmlString();
 				if (sVal_TimeCreated != null) {
@@ -215,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_TimeCreated);
 			}
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				System.Xml.XmlElement elem_TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string sVal_TimeModified = _timeModified.ToXmlString();
 				if (sVal_TimeModified != null) {
@@ -223,7 +223,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_TimeModified);
 			}
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				System.Xml.XmlElement elem_EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sVal_EditSequence = _editSequence.ToXmlString();
 				if (sVal_EditSequence != null) {
@@ -231,7 +231,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_EditSequence);
 			}
-			if (_name.IsSet()) {
+			if (_name != null && _name.IsSet()) {
 				System.Xml.XmlElement elem_Name = parent.OwnerDocument.CreateElement("Name");
 				string sVal_Name = _name.ToXmlString();
 				if (sVal_Name != null) {
@@ -239,7 +239,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Name);
 			}
-			if (_isActive.IsSet()) {
+			if (_isActive != null && _isActive.IsSet()) {
 				System.Xml.XmlElement elem_IsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string sVal_IsActive = _isActive.ToXmlString();
 				if (sVal_IsActive != null) {
@@ -247,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_IsActive);
 			}
-			if (_companyName.IsSet()) {
+			if (_companyName != null && _companyName.IsSet()) {
 				System.Xml.XmlElement elem_CompanyName = parent.OwnerDocument.CreateElement("CompanyName");
 				string sVal_CompanyName = _companyName.ToXmlString();
 				if (sVal_CompanyName != null) {
@@ -255,7 +255,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_CompanyName);
 			}
-			if (_salutation.IsSet()) {
+			if (_salutation != null && _salutation.IsSet()) {
 				System.Xml.XmlElement elem_Salutation = parent.OwnerDocument.CreateElement("Salutation");
 				string sVal_Salutation = _salutation.ToXmlString();
 				if (sVal_Salutation != null) {
@@ -263,7 +263,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Salutation);
 			}
-			if (_firstName.IsSet()) {
+			if (_firstName != null && _firstName.IsSet()) {
 				System.Xml.XmlElement elem_FirstName = parent.OwnerDocument.CreateElement("FirstName");
 				string sVal_FirstName = _firstName.ToXmlString();
 				if (sVal_FirstName != null) {
@@ -271,7 +271,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_FirstName);
 			}
-			if (_middleName.IsSet()) {
+			if (_middleName != null && _middleName.IsSet()) {
 				System.Xml.XmlElement elem_MiddleName = parent.OwnerDocument.CreateElement("MiddleName");
 				string sVal_MiddleName = _middleName.ToXmlString();
 				if (sVal_MiddleName != null) {
@@ -279,7 +279,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_MiddleName);
 			}
-			if (_lastName.IsSet()) {
+			if (_lastName != null && _lastName.IsSet()) {
 				System.Xml.XmlElement elem_LastName = parent.OwnerDocument.CreateElement("LastName");
 				string sVal_LastName = _lastName.ToXmlString();
 				if (sVal_LastName != null) {
@@ -306,7 +306,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 					parent.AppendChild(elem_OtherNameAddressBlock);
 				}
 			}
-			if (_phone.IsSet()) {
+			if (_phone != null && _phone.IsSet()) {
 				System.Xml.XmlElement elem_Phone = parent.OwnerDocument.CreateElement("Phone");
 				string sVal_Phone = _phone.ToXmlString();
 				if (sVal_Phone != null) {
@@ -314,7 +314,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Phone);
 			}
-			if (_altPhone.IsSet()) {
+			if (_altPhone != null && _altPhone.IsSet()) {
 				System.Xml.XmlElement elem_AltPhone = parent.OwnerDocument.CreateElement("AltPhone");
 				string sVal_AltPhone = _altPhone.ToXmlString();
 				if (sVal_AltPhone != null) {
@@ -322,7 +322,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_AltPhone);
 			}
-			if (_fax.IsSet()) {
+			if (_fax != null && _fax.IsSet()) {
 				System.Xml.XmlElement elem_Fax = parent.OwnerDocument.CreateElement("Fax");
 				string sVal_Fax = _fax.ToXmlString();
 				if (sVal_Fax != null) {
@@ -330,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Fax);
 			}
-			if (_email.IsSet()) {
+			if (_email != null && _email.IsSet()) {
 				System.Xml.XmlElement elem_Email = parent.OwnerDocument.CreateElement("Email");
 				string sVal_Email = _email.ToXmlString();
 				if (sVal_Email != null) {
@@ -338,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Email);
 			}
-			if (_contact.IsSet()) {
+			if (_contact != null && _contact.IsSet()) {
 				System.Xml.XmlElement elem_Contact = parent.OwnerDocument.CreateElement("Contact");
 				string sVal_Contact = _contact.ToXmlString();
 				if (sVal_Contact != null) {
@@ -346,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Contact);
 			}
-			if (_altContact.IsSet()) {
+			if (_altContact != null && _altContact.IsSet()) {
 				System.Xml.XmlElement elem_AltContact = parent.OwnerDocument.CreateElement("AltContact");
 				string sVal_AltContact = _altContact.ToXmlString();
 				if (sVal_AltContact != null) {
@@ -354,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_AltContact);
 			}
-			if (_accountNumber.IsSet()) {
+			if (_accountNumber != null && _accountNumber.IsSet()) {
 				System.Xml.XmlElement elem_AccountNumber = parent.OwnerDocument.CreateElement("AccountNumber");
 				string sVal_AccountNumber = _accountNumber.ToXmlString();
 				if (sVal_AccountNumber != null) {
@@ -362,7 +362,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_AccountNumber);
 			}
-			if (_notes.IsSet()) {
+			if (_notes != null && _notes.IsSet()) {
 				System.Xml.XmlElement elem_Notes = parent.OwnerDocument.CreateElement("Notes");
 				string sVal_Notes = _notes.ToXmlString();
 				if (sVal_Notes != null) {
@@ -370,7 +370,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Notes);
 			}
-			if (_externalGUID.IsSet()) {
+			if (_externalGUID != null && _externalGUID.IsSet()) {
 				System.Xml.XmlElement elem_ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string sVal_ExternalGUID = _externalGUID.ToXmlString();
 				if (sVal_ExternalGUID != null) {

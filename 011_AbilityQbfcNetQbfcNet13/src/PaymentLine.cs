@@ -60,11 +60,10 @@ namespace Ability.QbfcNet.QbfcNet13  {
 
 		/// <summary>
 		/// Emits PaymentTxnID, PaymentTxnLineID, OverrideMemo, OverrideCheckNumber, then
-		/// OverrideClassRef, each only when set. Fields are used without null checks, so the object
-		/// should come from init true.
+		/// OverrideClassRef, each only when set. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-			if (_paymentTxnID.IsSet()) {
+			if (_paymentTxnID != null && _paymentTxnID.IsSet()) {
 				System.Xml.XmlElement elem_PaymentTxnID = parent.OwnerDocument.CreateElement("PaymentTxnID");
 				string sVal_PaymentTxnID = _paymentTxnID.ToXmlString();
 				if (sVal_PaymentTxnID != null) {
@@ -72,28 +71,28 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				// A real value takes precedence. The macro branch runs only when no value is set.
 				parent.AppendChild(elem_PaymentTxnID);
-			} else if (_paymentTxnID.IsSetUseMacro()) {
+			} else if (_paymentTxnID != null && _paymentTxnID.IsSetUseMacro()) {
 				System.Xml.XmlElement elem_PaymentTxnID = parent.OwnerDocument.CreateElement("PaymentTxnID");
 				parent.AppendChild(elem_PaymentTxnID);
 				System.Xml.XmlAttribute attr_PaymentTxnID = parent.OwnerDocument.CreateAttribute("useMacro");
 				elem_PaymentTxnID.Attributes.Append(attr_PaymentTxnID);
 				attr_PaymentTxnID.Value = _paymentTxnID.GetValueUseMacro();
 			}
-			if (_paymentTxnLineID.IsSet()) {
+			if (_paymentTxnLineID != null && _paymentTxnLineID.IsSet()) {
 				System.Xml.XmlElement elem_PaymentTxnLineID = parent.OwnerDocument.CreateElement("PaymentTxnLineID");
 				string sVal_PaymentTxnLineID = _paymentTxnLineID.ToXmlString();
 				if (sVal_PaymentTxnLineID != null) {
 					elem_PaymentTxnLineID.InnerText = sVal_PaymentTxnLineID;
 				}
 				parent.AppendChild(elem_PaymentTxnLineID);
-			} else if (_paymentTxnLineID.IsSetUseMacro()) {
+			} else if (_paymentTxnLineID != null && _paymentTxnLineID.IsSetUseMacro()) {
 				System.Xml.XmlElement elem_PaymentTxnLineID = parent.OwnerDocument.CreateElement("PaymentTxnLineID");
 				parent.AppendChild(elem_PaymentTxnLineID);
 				System.Xml.XmlAttribute attr_PaymentTxnLineID = parent.OwnerDocument.CreateAttribute("useMacro");
 				elem_PaymentTxnLineID.Attributes.Append(attr_PaymentTxnLineID);
 				attr_PaymentTxnLineID.Value = _paymentTxnLineID.GetValueUseMacro();
 			}
-			if (_overrideMemo.IsSet()) {
+			if (_overrideMemo != null && _overrideMemo.IsSet()) {
 				System.Xml.XmlElement elem_OverrideMemo = parent.OwnerDocument.CreateElement("OverrideMemo");
 				string sVal_OverrideMemo = _overrideMemo.ToXmlString();
 				if (sVal_OverrideMemo != null) {
@@ -101,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_OverrideMemo);
 			}
-			if (_overrideCheckNumber.IsSet()) {
+			if (_overrideCheckNumber != null && _overrideCheckNumber.IsSet()) {
 				System.Xml.XmlElement elem_OverrideCheckNumber = parent.OwnerDocument.CreateElement("OverrideCheckNumber");
 				string sVal_OverrideCheckNumber = _overrideCheckNumber.ToXmlString();
 				if (sVal_OverrideCheckNumber != null) {

@@ -50,11 +50,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Methods
 		// ToXml method is used to convert this object into an xml block
 		internal void ToXml(XmlNode parent) {
-			// ToXml calls IsSet on each field without a null check, so it expects an instance
-			// built with init true. One returned by FromXml with an element missing would throw
-			// here.
+			// A field left null by FromXml is skipped.
 			QBStringType name = this._name;
-			if (name.IsSet()) {
+			if (name != null && name.IsSet()) {
 				XmlElement curName = parent.OwnerDocument.CreateElement("Name");
 				string curNameString = name.ToXmlString();
 				// A set value whose string form is null still produces an empty element rather
@@ -65,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(curName);
 			}
 			QBBoolType isActive = this._isActive;
-			if (isActive.IsSet()) {
+			if (isActive != null && isActive.IsSet()) {
 				XmlElement curIsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string curIsActiveString = isActive.ToXmlString();
 				if (curIsActiveString != null) {
@@ -74,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(curIsActive);
 			}
 			QBENPaymentMethodTypeType paymentMethodType = this._paymentMethodType;
-			if (paymentMethodType.IsSet()) {
+			if (paymentMethodType != null && paymentMethodType.IsSet()) {
 				XmlElement curPaymentMethodType = parent.OwnerDocument.CreateElement("PaymentMethodType");
 				string curPaymentMethodTypeString = paymentMethodType.ToXmlString();
 				if (curPaymentMethodTypeString != null) {

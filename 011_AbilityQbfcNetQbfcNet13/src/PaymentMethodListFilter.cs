@@ -24,8 +24,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		#region Constructors
 		/// <summary>
-		/// With init false all fields stay null, and ToXml would then throw on the IsSet calls for
-		/// the scalar fields.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal PaymentMethodListFilter(bool init) {
 			if (!init) {
@@ -62,7 +61,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			// Each scalar is written only when IsSet reports true. A field that was never assigned
 			// emits nothing.
 			QBIntType maxReturned = this._maxReturned;
-			if (maxReturned.IsSet()) {
+			if (maxReturned != null && maxReturned.IsSet()) {
 				XmlElement curMaxReturned = parent.OwnerDocument.CreateElement("MaxReturned");
 				string curMaxReturnedString = maxReturned.ToXmlString();
 				if (curMaxReturnedString != null) {
@@ -71,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(curMaxReturned);
 			}
 			QBENActiveStatusType activeStatus = this._activeStatus;
-			if (activeStatus.IsSet()) {
+			if (activeStatus != null && activeStatus.IsSet()) {
 				XmlElement curActiveStatus = parent.OwnerDocument.CreateElement("ActiveStatus");
 				string curActiveStatusString = activeStatus.ToXmlString();
 				if (curActiveStatusString != null) {
@@ -80,7 +79,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(curActiveStatus);
 			}
 			QBDateTimeType fromModifiedDate = this._fromModifiedDate;
-			if (fromModifiedDate.IsSet()) {
+			if (fromModifiedDate != null && fromModifiedDate.IsSet()) {
 				XmlElement curFromModifiedDate = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				string curFromModifiedDateString = fromModifiedDate.ToXmlString();
 				if (curFromModifiedDateString != null) {
@@ -89,7 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(curFromModifiedDate);
 			}
 			QBDateTimeType toModifiedDate = this._toModifiedDate;
-			if (toModifiedDate.IsSet()) {
+			if (toModifiedDate != null && toModifiedDate.IsSet()) {
 				XmlElement curToModifiedDate = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				string curToModifiedDateString = toModifiedDate.ToXmlString();
 				if (curToModifiedDateString != null) {

@@ -30,7 +30,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 		/// MaxCapacity is written only when set, and the field must not be null.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-			if (_maxCapacity.IsSet()) {
+			if (_maxCapacity != null && _maxCapacity.IsSet()) {
 				System.Xml.XmlElement elem_MaxCapacity = parent.OwnerDocument.CreateElement("MaxCapacity");
 				string sVal_MaxCapacity = _maxCapacity.ToXmlString();
 				if (sVal_MaxCapacity != null) {

@@ -62,20 +62,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Methods
 		// ToXml method is used to convert this object into an xml block
 		internal void ToXml(XmlNode parent) {
-			XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
-			// As in the add response, a null requestID, statusSeverity or statusMessage throws
-			// here.
-			requestID.Value = this._requestID.ToString();
-			parent.Attributes.Append(requestID);
+			if (this._requestID != null) {
+				XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestID.Value = this._requestID.ToString();
+				parent.Attributes.Append(requestID);
+			}
 			XmlAttribute statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCode.Value = this._statusCode.ToString();
 			parent.Attributes.Append(statusCode);
-			XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverity.Value = this._statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverity);
-			XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessage.Value = this._statusMessage.ToString();
-			parent.Attributes.Append(statusMessage);
+			if (this._statusSeverity != null) {
+				XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverity.Value = this._statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverity);
+			}
+			if (this._statusMessage != null) {
+				XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessage.Value = this._statusMessage.ToString();
+				parent.Attributes.Append(statusMessage);
+			}
 			XmlAttribute retCount = parent.OwnerDocument.CreateAttribute("retCount");
 			// retCount is written from the stored field and is not recounted from the list, so it
 			// can differ from the number of PaymentMethodRet elements.

@@ -73,11 +73,11 @@ namespace Ability.QbfcNet.QbfcNet13  {
 		}
 
 		/// <summary>
-		/// Writes the set fields in a fixed order ending with PaymentMethodType. Every field is
-		/// dereferenced without a null check, so the object should come from init true.
+		/// Writes the set fields in a fixed order ending with PaymentMethodType. A field left
+		/// null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				System.Xml.XmlElement elem_ListID = parent.OwnerDocument.CreateElement("ListID");
 				string sVal_ListID = _listID.ToXmlString();
 				// A set field whose text is null still produces an empty element.
@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_ListID);
 			}
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				System.Xml.XmlElement elem_TimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string sVal_TimeCreated = _timeCreated.ToXmlString();
 				if (sVal_TimeCreated != null) {
@@ -94,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_TimeCreated);
 			}
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				System.Xml.XmlElement elem_TimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string sVal_TimeModified = _timeModified.ToXmlString();
 				if (sVal_TimeModified != null) {
@@ -102,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_TimeModified);
 			}
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				System.Xml.XmlElement elem_EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string sVal_EditSequence = _editSequence.ToXmlString();
 				if (sVal_EditSequence != null) {
@@ -110,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_EditSequence);
 			}
-			if (_name.IsSet()) {
+			if (_name != null && _name.IsSet()) {
 				System.Xml.XmlElement elem_Name = parent.OwnerDocument.CreateElement("Name");
 				string sVal_Name = _name.ToXmlString();
 				if (sVal_Name != null) {
@@ -118,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 				}
 				parent.AppendChild(elem_Name);
 			}
-			if (_isActive.IsSet()) {
+			if (_isActive != null && _isActive.IsSet()) {
 				System.Xml.XmlElement elem_IsActive = parent.OwnerDocument.CreateElement("IsActive");
 				string sVal_IsActive = _isActive.ToXmlString();
 				if (sVal_IsActive != null) {
@@ -128,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13  {
 			}
 			// The enum wrapper supplies its own text through ToXmlString. A null result gives an
 			// empty element.
-			if (_paymentMethodType.IsSet()) {
+			if (_paymentMethodType != null && _paymentMethodType.IsSet()) {
 				System.Xml.XmlElement elem_PaymentMethodType = parent.OwnerDocument.CreateElement("PaymentMethodType");
 				string sVal_PaymentMethodType = _paymentMethodType.ToXmlString();
 				if (sVal_PaymentMethodType != null) {

@@ -209,7 +209,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 // A simple value is written only once it has been set, so untouched options add no
                 // element at all. An element with a null string value is still written, with no
                 // text.
-                if (_payrollDetailReportType.IsSet())
+                if (_payrollDetailReportType != null && _payrollDetailReportType.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("PayrollDetailReportType");
                     var val = _payrollDetailReportType.ToXmlString();
@@ -219,7 +219,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_displayReport.IsSet())
+                if (_displayReport != null && _displayReport.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("DisplayReport");
                     var val = _displayReport.ToXmlString();
@@ -273,7 +273,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     _orreportModifiedDate.ToXml(parent);
                 }
                 
-                if (_reportDetailLevelFilter.IsSet())
+                if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
                     var val = _reportDetailLevelFilter.ToXmlString();
@@ -283,7 +283,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_reportPostingStatusFilter.IsSet())
+                if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
                     var val = _reportPostingStatusFilter.ToXmlString();
@@ -293,7 +293,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_summarizeRowsBy.IsSet())
+                if (_summarizeRowsBy != null && _summarizeRowsBy.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("SummarizeRowsBy");
                     var val = _summarizeRowsBy.ToXmlString();
@@ -315,7 +315,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     }
                 }
                 
-                if (_includeAccounts.IsSet())
+                if (_includeAccounts != null && _includeAccounts.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("IncludeAccounts");
                     var val = _includeAccounts.ToXmlString();
@@ -325,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_reportOpenBalanceAsOf.IsSet())
+                if (_reportOpenBalanceAsOf != null && _reportOpenBalanceAsOf.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("ReportOpenBalanceAsOf");
                     var val = _reportOpenBalanceAsOf.ToXmlString();
@@ -557,27 +557,35 @@ namespace Ability.QbfcNet.QbfcNet13
 
     /// <summary>
     /// Writes the four status values as attributes of parent, then the report as a child element.
-    /// Each attribute calls ToString on its field, so a string field left null throws
-    /// NullReferenceException here.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
         
-            XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(requestID);
+            if (_requestID != null)
+            {
+                    XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                    requestID.Value = _requestID.ToString();
+                    parent.Attributes.Append(requestID);
+            }
         
             XmlAttribute statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCode);
         
-            XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverity);
+            if (_statusSeverity != null)
+            {
+                    XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                    statusSeverity.Value = _statusSeverity.ToString();
+                    parent.Attributes.Append(statusSeverity);
+            }
         
-            XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessage);
+            if (_statusMessage != null)
+            {
+                    XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                    statusMessage.Value = _statusMessage.ToString();
+                    parent.Attributes.Append(statusMessage);
+            }
 
                 // The report element is added only if the report wrote some child nodes.
                 if (_reportRet != null)

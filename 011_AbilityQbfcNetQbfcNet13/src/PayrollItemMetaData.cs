@@ -33,9 +33,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            // This throws on an instance built by FromXml from XML without a MaxCapacity element,
-            // because the field is then null.
-            if (_maxCapacity.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_maxCapacity != null && _maxCapacity.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("MaxCapacity");
                 string sValue = _maxCapacity.ToXmlString();

@@ -263,21 +263,30 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(XmlNode parent)
     {
         
-            XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
-            requestID.Value = _requestID.ToString();
-            parent.Attributes.Append(requestID);
+            if (_requestID != null)
+            {
+                    XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
+                    requestID.Value = _requestID.ToString();
+                    parent.Attributes.Append(requestID);
+            }
         
             XmlAttribute statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCode.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCode);
         
-            XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverity.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverity);
+            if (_statusSeverity != null)
+            {
+                    XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                    statusSeverity.Value = _statusSeverity.ToString();
+                    parent.Attributes.Append(statusSeverity);
+            }
         
-            XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessage.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessage);
+            if (_statusMessage != null)
+            {
+                    XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+                    statusMessage.Value = _statusMessage.ToString();
+                    parent.Attributes.Append(statusMessage);
+            }
         
             // An int field always writes, so retCount appears as "0" even when it was never read
             // from the XML.

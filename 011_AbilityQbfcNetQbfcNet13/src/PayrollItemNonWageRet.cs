@@ -76,9 +76,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            // Scalar fields are checked only with IsSet and are never null-checked. An instance
-            // from FromXml that lacks any of these elements throws here.
-            if (_listID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("ListID");
                 string sValue = _listID.ToXmlString();
@@ -87,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("TimeCreated");
                 string sValue = _timeCreated.ToXmlString();
@@ -95,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("TimeModified");
                 string sValue = _timeModified.ToXmlString();
@@ -103,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
                 string sValue = _editSequence.ToXmlString();
@@ -111,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("Name");
                 string sValue = _name.ToXmlString();
@@ -119,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
                 string sValue = _isActive.ToXmlString();
@@ -127,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_nonWageType.IsSet())
+            if (_nonWageType != null && _nonWageType.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("NonWageType");
                 string sValue = _nonWageType.ToXmlString();

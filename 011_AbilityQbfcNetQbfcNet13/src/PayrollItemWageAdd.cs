@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
     internal void ToXml(XmlNode parent)
     {
                 
-                if (_name.IsSet())
+                if (_name != null && _name.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("Name");
                     var val = _name.ToXmlString();
@@ -103,7 +103,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_isActive.IsSet())
+                if (_isActive != null && _isActive.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("IsActive");
                     var val = _isActive.ToXmlString();
@@ -113,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node);
                 }
                 
-                if (_wageType.IsSet())
+                if (_wageType != null && _wageType.IsSet())
                 {
                     XmlElement node = parent.OwnerDocument.CreateElement("WageType");
                     var val = _wageType.ToXmlString();

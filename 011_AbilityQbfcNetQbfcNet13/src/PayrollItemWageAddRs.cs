@@ -75,11 +75,11 @@ public class PayrollItemWageAddRs : IPayrollItemWageAddRs, IResponse
    public IQBBase Detail { get { return this.PayrollItemWageRet; } }
 
    /// <summary>
-   /// Writes the status fields as attributes on parent. A status string that was never set is null,
-   /// and calling ToString on it throws.
+   /// Writes the status fields as attributes on parent. A null string attribute is left out.
    /// </summary>
    internal void ToXml( System.Xml.XmlNode parent )
    {
+      if (_requestID != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("requestID");
         a.Value = _requestID.ToString();
@@ -90,11 +90,13 @@ public class PayrollItemWageAddRs : IPayrollItemWageAddRs, IResponse
         a.Value = _statusCode.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusSeverity != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusSeverity");
         a.Value = _statusSeverity.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusMessage != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusMessage");
         a.Value = _statusMessage.ToString();

@@ -82,10 +82,11 @@ public class PayrollItemWageQueryRs : IPayrollItemWageQueryRs, IResponse
 
    /// <summary>
    /// The attribute order is fixed: requestID, statusCode, statusSeverity, statusMessage, retCount.
-   /// Any null status string throws on ToString.
+   /// A null string attribute is left out.
    /// </summary>
    internal void ToXml( System.Xml.XmlNode parent )
    {
+      if (_requestID != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("requestID");
         a.Value = _requestID.ToString();
@@ -96,11 +97,13 @@ public class PayrollItemWageQueryRs : IPayrollItemWageQueryRs, IResponse
         a.Value = _statusCode.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusSeverity != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusSeverity");
         a.Value = _statusSeverity.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusMessage != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusMessage");
         a.Value = _statusMessage.ToString();

@@ -71,9 +71,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            // Scalar fields are not null-checked. If FromXml did not find one of these elements,
-            // the call throws.
-            if (_listID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("ListID");
                 string sValue = _listID.ToXmlString();
@@ -82,7 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("TimeCreated");
                 string sValue = _timeCreated.ToXmlString();
@@ -90,7 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("TimeModified");
                 string sValue = _timeModified.ToXmlString();
@@ -98,7 +97,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
                 string sValue = _editSequence.ToXmlString();
@@ -106,7 +105,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("Name");
                 string sValue = _name.ToXmlString();
@@ -114,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
                 string sValue = _isActive.ToXmlString();
@@ -122,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_wageType.IsSet())
+            if (_wageType != null && _wageType.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("WageType");
                 string sValue = _wageType.ToXmlString();

@@ -73,10 +73,11 @@ public class PayrollLastPeriodQueryRs : IPayrollLastPeriodQueryRs, IResponse
    public IQBBase Detail { get { return this.PayrollLastPeriodRet; } }
 
    /// <summary>
-   /// Each status string must be non-null, or its ToString call throws.
+   /// A null string attribute is left out.
    /// </summary>
    internal void ToXml( System.Xml.XmlNode parent )
    {
+      if (_requestID != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("requestID");
         a.Value = _requestID.ToString();
@@ -87,11 +88,13 @@ public class PayrollLastPeriodQueryRs : IPayrollLastPeriodQueryRs, IResponse
         a.Value = _statusCode.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusSeverity != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusSeverity");
         a.Value = _statusSeverity.ToString();
         parent.Attributes.Append(a);
       }
+      if (_statusMessage != null)
       {
         System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusMessage");
         a.Value = _statusMessage.ToString();

@@ -38,9 +38,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            // This throws if the instance came from FromXml and PeriodStartDate was absent,
-            // because the field is then null.
-            if (_periodStartDate.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_periodStartDate != null && _periodStartDate.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("PeriodStartDate");
                 string sValue = _periodStartDate.ToXmlString();
@@ -48,7 +47,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            if (_periodEndDate.IsSet())
+            if (_periodEndDate != null && _periodEndDate.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("PeriodEndDate");
                 string sValue = _periodEndDate.ToXmlString();

@@ -82,21 +82,30 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      attrrequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(attrrequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        attrrequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(attrrequestID);
+      }
       
       XmlAttribute attrstatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       attrstatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(attrstatusCode);
       
-      XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      attrstatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(attrstatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        attrstatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(attrstatusSeverity);
+      }
       
-      XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      attrstatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(attrstatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        attrstatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(attrstatusMessage);
+      }
       
       ReportRet tempReportRet = _reportRet;
       if (tempReportRet!=null)

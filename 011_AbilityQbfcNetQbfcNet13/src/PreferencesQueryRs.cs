@@ -73,26 +73,34 @@ namespace Ability.QbfcNet.QbfcNet13
       get {return _preferencesRet;}
     }
     /// <summary>
-    /// Any status string left null makes ToString throw here, so responses built with init false
-    /// need all four attributes present before they are written back.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      attrrequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(attrrequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        attrrequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(attrrequestID);
+      }
       
       XmlAttribute attrstatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       attrstatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(attrstatusCode);
       
-      XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      attrstatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(attrstatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        attrstatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(attrstatusSeverity);
+      }
       
-      XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      attrstatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(attrstatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        attrstatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(attrstatusMessage);
+      }
       
       PreferencesRet tempPreferencesRet = _preferencesRet;
       if (tempPreferencesRet!=null)

@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
     {
       // Only values that report IsSet are written, so a value created but never given a value adds
       // no element.
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
           XmlElement Elem_Name = parent.OwnerDocument.CreateElement("Name");
           string TempStr_Name = _name.ToXmlString();          if (TempStr_Name != null)
@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_Name);
       }
         
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
           XmlElement Elem_IsActive = parent.OwnerDocument.CreateElement("IsActive");
           string TempStr_IsActive = _isActive.ToXmlString();          if (TempStr_IsActive != null)

@@ -49,7 +49,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// ToXmlString returns null, an empty element is still appended.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_adjustPercentage.IsSet()) {
+			if (_adjustPercentage != null && _adjustPercentage.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("AdjustPercentage");
 				String _tempStr = _adjustPercentage.ToXmlString();
 				if (_tempStr != null) {
@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_adjustRelativeTo.IsSet()) {
+			if (_adjustRelativeTo != null && _adjustRelativeTo.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("AdjustRelativeTo");
 				String _tempStr = _adjustRelativeTo.ToXmlString();
 				if (_tempStr != null) {

@@ -18,9 +18,7 @@ namespace Ability.QbfcNet.QbfcNet13
     private CurrencyFilter _currencyFilter;
     private ObjectType _type = new ObjectType(typeof(PriceLevelFilter));
     /// <summary>
-    /// Fields start null when init is false, and ToXml calls IsSet on the simple fields without a
-    /// null check, so a filter parsed from XML that lacked any of those elements cannot be written
-    /// back.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal PriceLevelFilter(bool init)
     {
@@ -83,7 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (_maxReturned.IsSet())
+      if (_maxReturned != null && _maxReturned.IsSet())
       {
           XmlElement Elem_MaxReturned = parent.OwnerDocument.CreateElement("MaxReturned");
           string TempStr_MaxReturned = _maxReturned.ToXmlString();          if (TempStr_MaxReturned != null)
@@ -91,7 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_MaxReturned);
       }
         
-      if (_activeStatus.IsSet())
+      if (_activeStatus != null && _activeStatus.IsSet())
       {
           XmlElement Elem_ActiveStatus = parent.OwnerDocument.CreateElement("ActiveStatus");
           string TempStr_ActiveStatus = _activeStatus.ToXmlString();          if (TempStr_ActiveStatus != null)
@@ -101,7 +99,7 @@ namespace Ability.QbfcNet.QbfcNet13
         
       // FromModifiedDate and ToModifiedDate are written independently; nothing here checks that
       // the from date comes before the to date.
-      if (_fromModifiedDate.IsSet())
+      if (_fromModifiedDate != null && _fromModifiedDate.IsSet())
       {
           XmlElement Elem_FromModifiedDate = parent.OwnerDocument.CreateElement("FromModifiedDate");
           string TempStr_FromModifiedDate = _fromModifiedDate.ToXmlString();          if (TempStr_FromModifiedDate != null)
@@ -109,7 +107,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_FromModifiedDate);
       }
         
-      if (_toModifiedDate.IsSet())
+      if (_toModifiedDate != null && _toModifiedDate.IsSet())
       {
           XmlElement Elem_ToModifiedDate = parent.OwnerDocument.CreateElement("ToModifiedDate");
           string TempStr_ToModifiedDate = _toModifiedDate.ToXmlString();          if (TempStr_ToModifiedDate != null)

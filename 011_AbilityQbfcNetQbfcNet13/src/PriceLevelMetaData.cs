@@ -37,7 +37,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// empty element.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_maxCapacity.IsSet()) {
+			if (_maxCapacity != null && _maxCapacity.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("MaxCapacity");
 				String _tempStr = _maxCapacity.ToXmlString();
 				if (_tempStr != null) {

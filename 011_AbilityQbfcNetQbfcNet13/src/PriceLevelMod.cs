@@ -69,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (_listID.IsSet())
+      if (_listID != null && _listID.IsSet())
       {
           XmlElement Elem_ListID = parent.OwnerDocument.CreateElement("ListID");
           string TempStr_ListID = _listID.ToXmlString();          if (TempStr_ListID != null)
@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_ListID);
       }
         
-      if (_editSequence.IsSet())
+      if (_editSequence != null && _editSequence.IsSet())
       {
           XmlElement Elem_EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
           string TempStr_EditSequence = _editSequence.ToXmlString();          if (TempStr_EditSequence != null)
@@ -85,7 +85,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_EditSequence);
       }
         
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
           XmlElement Elem_Name = parent.OwnerDocument.CreateElement("Name");
           string TempStr_Name = _name.ToXmlString();          if (TempStr_Name != null)
@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
           parent.AppendChild(Elem_Name);
       }
         
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
           XmlElement Elem_IsActive = parent.OwnerDocument.CreateElement("IsActive");
           string TempStr_IsActive = _isActive.ToXmlString();          if (TempStr_IsActive != null)

@@ -88,25 +88,30 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		
 		/// <summary>
-		/// All four status attributes are written unconditionally; a null string field, as left by
-		/// FromXml when the attribute was absent, throws here on ToString.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			var attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if(_requestID != null) {
+				var attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 
 			var attrstatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrstatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrstatusCode);
 
-			var attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrstatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrstatusSeverity);
+			if(_statusSeverity != null) {
+				var attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrstatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrstatusSeverity);
+			}
 
-			var attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrstatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrstatusMessage);
+			if(_statusMessage != null) {
+				var attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrstatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrstatusMessage);
+			}
 
 			{ var val = _priceLevelRet;
 				if(val != null) {

@@ -21,8 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		private ObjectType _type = new ObjectType(typeof(PriceLevelRet));
 
 		/// <summary>
-		/// When init is false, every field stays null until FromXml finds its element; a ToXml call
-		/// then fails on the first missing one.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal PriceLevelRet(bool init) {
 			if (false == init) return;
@@ -91,7 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// emitted if ToXmlString yields null.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("ListID");
 				String _tempStr = _listID.ToXmlString();
 				if (_tempStr != null) {
@@ -99,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("TimeCreated");
 				String _tempStr = _timeCreated.ToXmlString();
 				if (_tempStr != null) {
@@ -107,7 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("TimeModified");
 				String _tempStr = _timeModified.ToXmlString();
 				if (_tempStr != null) {
@@ -115,7 +114,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("EditSequence");
 				String _tempStr = _editSequence.ToXmlString();
 				if (_tempStr != null) {
@@ -123,7 +122,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_name.IsSet()) {
+			if (_name != null && _name.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("Name");
 				String _tempStr = _name.ToXmlString();
 				if (_tempStr != null) {
@@ -131,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_isActive.IsSet()) {
+			if (_isActive != null && _isActive.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("IsActive");
 				String _tempStr = _isActive.ToXmlString();
 				if (_tempStr != null) {
@@ -139,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_priceLevelType.IsSet()) {
+			if (_priceLevelType != null && _priceLevelType.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("PriceLevelType");
 				String _tempStr = _priceLevelType.ToXmlString();
 				if (_tempStr != null) {

@@ -44,7 +44,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// still written if ToXmlString returns null.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_isUsingPriceLevels.IsSet()) {
+			if (_isUsingPriceLevels != null && _isUsingPriceLevels.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("IsUsingPriceLevels");
 				String _tempStr = _isUsingPriceLevels.ToXmlString();
 				if (_tempStr != null) {
@@ -52,7 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_isRoundingSalesPriceUp.IsSet()) {
+			if (_isRoundingSalesPriceUp != null && _isRoundingSalesPriceUp.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("IsRoundingSalesPriceUp");
 				String _tempStr = _isRoundingSalesPriceUp.ToXmlString();
 				if (_tempStr != null) {

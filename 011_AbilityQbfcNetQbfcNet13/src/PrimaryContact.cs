@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// from ToXmlString still appends an empty element.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_contactName.IsSet()) {
+			if (_contactName != null && _contactName.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("ContactName");
 				String _tempStr = _contactName.ToXmlString();
 				if (_tempStr != null) {
@@ -59,7 +59,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_contactValue.IsSet()) {
+			if (_contactValue != null && _contactValue.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("ContactValue");
 				String _tempStr = _contactValue.ToXmlString();
 				if (_tempStr != null) {
@@ -67,7 +67,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_tempNode1);
 			}
-			if (_relation.IsSet()) {
+			if (_relation != null && _relation.IsSet()) {
 				XmlElement _tempNode1 = parent.OwnerDocument.CreateElement("Relation");
 				String _tempStr = _relation.ToXmlString();
 				if (_tempStr != null) {
@@ -78,8 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		}
 
 		/// <summary>
-		/// Each field is built only when its element is present; a missing one leaves the field
-		/// null, and a later ToXml would fail on it.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static PrimaryContact FromXml(XmlNode node) {
 			PrimaryContact _tempObj = new PrimaryContact(false);

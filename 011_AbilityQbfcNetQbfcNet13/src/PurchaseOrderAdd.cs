@@ -243,17 +243,15 @@ namespace Ability.QbfcNet.QbfcNet13 {
         if (child.HasChildNodes)
           parent.AppendChild(child);
       }
-      // From here, scalar fields are dereferenced without a null check. An instance from FromXml
-      // that lacks one of these elements has a null field and throws here, so ToXml is only
-      // reliable on instances built with init true.
-      if (_txnDate.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_txnDate?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("TxnDate");
         string childText = _txnDate.ToXmlString();
         // A set value whose text is null still emits an empty element.
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_refNumber.IsSet()) {
+      if (_refNumber?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("RefNumber");
         string childText = _refNumber.ToXmlString();
         if (childText != null) child.InnerText = childText;
@@ -277,13 +275,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         if (child.HasChildNodes)
           parent.AppendChild(child);
       }
-      if (_dueDate.IsSet()) {
+      if (_dueDate?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("DueDate");
         string childText = _dueDate.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_expectedDate.IsSet()) {
+      if (_expectedDate?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("ExpectedDate");
         string childText = _expectedDate.ToXmlString();
         if (childText != null) child.InnerText = childText;
@@ -295,37 +293,37 @@ namespace Ability.QbfcNet.QbfcNet13 {
         if (child.HasChildNodes)
           parent.AppendChild(child);
       }
-      if (_fob.IsSet()) {
+      if (_fob?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("FOB");
         string childText = _fob.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_memo.IsSet()) {
+      if (_memo?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("Memo");
         string childText = _memo.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_vendorMsg.IsSet()) {
+      if (_vendorMsg?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("VendorMsg");
         string childText = _vendorMsg.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_isToBePrinted.IsSet()) {
+      if (_isToBePrinted?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("IsToBePrinted");
         string childText = _isToBePrinted.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_isToBeEmailed.IsSet()) {
+      if (_isToBeEmailed?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("IsToBeEmailed");
         string childText = _isToBeEmailed.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_isTaxIncluded.IsSet()) {
+      if (_isTaxIncluded?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("IsTaxIncluded");
         string childText = _isTaxIncluded.ToXmlString();
         if (childText != null) child.InnerText = childText;
@@ -337,25 +335,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
         if (child.HasChildNodes)
           parent.AppendChild(child);
       }
-      if (_other1.IsSet()) {
+      if (_other1?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("Other1");
         string childText = _other1.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_other2.IsSet()) {
+      if (_other2?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("Other2");
         string childText = _other2.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_exchangeRate.IsSet()) {
+      if (_exchangeRate?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("ExchangeRate");
         string childText = _exchangeRate.ToXmlString();
         if (childText != null) child.InnerText = childText;
         parent.AppendChild(child);
       }
-      if (_externalGUID.IsSet()) {
+      if (_externalGUID?.IsSet() ?? false) {
         XmlElement child = parent.OwnerDocument.CreateElement("ExternalGUID");
         string childText = _externalGUID.ToXmlString();
         if (childText != null) child.InnerText = childText;

@@ -84,20 +84,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute attribute0 = parent.OwnerDocument.CreateAttribute("requestID");
-      // All four status attributes are written unconditionally. If any string is null, as after
-      // FromXml with a missing attribute, ToString throws NullReferenceException.
-      attribute0.Value = _requestID.ToString();
-      parent.Attributes.Append(attribute0);
+      if (_requestID != null) {
+        XmlAttribute attribute0 = parent.OwnerDocument.CreateAttribute("requestID");
+        // A null string attribute is left out.
+        attribute0.Value = _requestID.ToString();
+        parent.Attributes.Append(attribute0);
+      }
       XmlAttribute attribute1 = parent.OwnerDocument.CreateAttribute("statusCode");
       attribute1.Value = _statusCode.ToString();
       parent.Attributes.Append(attribute1);
-      XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      attribute2.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(attribute2);
-      XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-      attribute3.Value = _statusMessage.ToString();
-      parent.Attributes.Append(attribute3);
+      if (_statusSeverity != null) {
+        XmlAttribute attribute2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        attribute2.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(attribute2);
+      }
+      if (_statusMessage != null) {
+        XmlAttribute attribute3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+        attribute3.Value = _statusMessage.ToString();
+        parent.Attributes.Append(attribute3);
+      }
       if (_purchaseOrderRet != null) {
         XmlElement child = parent.OwnerDocument.CreateElement("PurchaseOrderRet");
         _purchaseOrderRet.ToXml(child);

@@ -218,10 +218,8 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            // Scalar fields are dereferenced without a null check, so ToXml assumes the object was
-            // built with init true; on an instance from FromXml a missing element leaves the field
-            // null here.
-            if (_manufacturerPartNumber.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
 
@@ -236,7 +234,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Desc");
 
@@ -250,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Quantity");
 
@@ -264,7 +262,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 
@@ -278,7 +276,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_rate.IsSet())
+            if (_rate != null && _rate.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Rate");
 
@@ -303,7 +301,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            if (_amount.IsSet())
+            if (_amount != null && _amount.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Amount");
 
@@ -317,7 +315,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_taxAmount.IsSet())
+            if (_taxAmount != null && _taxAmount.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("TaxAmount");
 
@@ -354,7 +352,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            if (_serviceDate.IsSet())
+            if (_serviceDate != null && _serviceDate.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("ServiceDate");
 
@@ -391,7 +389,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            if (_other1.IsSet())
+            if (_other1 != null && _other1.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Other1");
 
@@ -405,7 +403,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_other2.IsSet())
+            if (_other2 != null && _other2.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Other2");
 

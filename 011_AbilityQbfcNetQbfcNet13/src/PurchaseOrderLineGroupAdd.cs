@@ -115,9 +115,8 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            // Scalar fields are used without null checks, so this assumes an instance built with
-            // init true.
-            if (_desc.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_desc != null && _desc.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Desc");
 
@@ -131,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Quantity");
 
@@ -145,7 +144,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 
@@ -159,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_serviceDate.IsSet())
+            if (_serviceDate != null && _serviceDate.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("ServiceDate");
 

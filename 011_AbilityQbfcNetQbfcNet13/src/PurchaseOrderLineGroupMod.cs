@@ -98,7 +98,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // A set value takes priority; the macro form is written only when no plain value is
             // set, so at most one TxnLineID element is produced.
-            if (_txnLineID.IsSet())
+            if (_txnLineID != null && _txnLineID.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("TxnLineID");
 
@@ -110,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13
  
                 parent.AppendChild(subNode);
             }
-            else if (_txnLineID.IsSetUseMacro())
+            else if (_txnLineID != null && _txnLineID.IsSetUseMacro())
             {
                 // In the macro form the element has no text and carries the macro name in its
                 // useMacro attribute instead.
@@ -134,7 +134,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
             }
 
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("Quantity");
 
@@ -148,7 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
 
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement subNode = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 

@@ -13,8 +13,7 @@ namespace Ability.QbfcNet.QbfcNet13
         #region Constructors
         
         /// <summary>
-        /// With init false every field stays null, so ToXml would throw on the first IsSet call;
-        /// only FromXml uses that form, and it fills in just the fields whose elements are present.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal PurchaseOrderLineGroupRet(bool init)
         {
@@ -223,9 +222,8 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal  void ToXml(XmlNode parent)
         {
-            // IsSet is called without a null check, so this method needs every scalar wrapper to
-            // be non-null, as the init constructor leaves them.
-            if (_txnLineID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (_txnLineID != null && _txnLineID.IsSet())
             {
                 XmlElement TxnLineID = parent.OwnerDocument.CreateElement("TxnLineID");
                 string temp1;
@@ -252,7 +250,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__ItemGroupRef);
                 }
             }
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 XmlElement Desc = parent.OwnerDocument.CreateElement("Desc");
                 string temp2;
@@ -263,7 +261,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Desc);
             }
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement Quantity = parent.OwnerDocument.CreateElement("Quantity");
                 string temp3;
@@ -274,7 +272,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Quantity);
             }
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement UnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string temp4;
@@ -296,7 +294,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__OverrideUOMSetRef);
                 }
             }
-            if (_isPrintItemsInGroup.IsSet())
+            if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet())
             {
                 XmlElement IsPrintItemsInGroup = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
                 string temp5;
@@ -307,7 +305,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(IsPrintItemsInGroup);
             }
-            if (_totalAmount.IsSet())
+            if (_totalAmount != null && _totalAmount.IsSet())
             {
                 XmlElement TotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
                 string temp6;
@@ -318,7 +316,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(TotalAmount);
             }
-            if (_serviceDate.IsSet())
+            if (_serviceDate != null && _serviceDate.IsSet())
             {
                 XmlElement ServiceDate = parent.OwnerDocument.CreateElement("ServiceDate");
                 string temp7;

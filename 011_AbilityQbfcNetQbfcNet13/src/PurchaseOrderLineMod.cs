@@ -367,7 +367,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // A plain value takes precedence: the macro form is written only when no literal
             // identifier is set, so at most one TxnLineID element is emitted.
-            if (_txnLineID.IsSet())
+            if (_txnLineID != null && _txnLineID.IsSet())
             {
                 XmlElement TxnLineID = parent.OwnerDocument.CreateElement("TxnLineID");
                 string temp1;
@@ -378,7 +378,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(TxnLineID);
             }
-            else if (_txnLineID.IsSetUseMacro())
+            else if (_txnLineID != null && _txnLineID.IsSetUseMacro())
             {
                 System.Xml.XmlElement TxnLineID = parent.OwnerDocument.CreateElement("TxnLineID");
                 // The attribute is attached first and its value set afterwards; because the same
@@ -401,7 +401,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__ItemRef);
                 }
             }
-            if (_manufacturerPartNumber.IsSet())
+            if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet())
             {
                 XmlElement ManufacturerPartNumber = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
                 string temp2;
@@ -412,7 +412,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(ManufacturerPartNumber);
             }
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 XmlElement Desc = parent.OwnerDocument.CreateElement("Desc");
                 string temp3;
@@ -423,7 +423,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Desc);
             }
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement Quantity = parent.OwnerDocument.CreateElement("Quantity");
                 string temp4;
@@ -434,7 +434,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Quantity);
             }
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement UnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string temp5;
@@ -456,7 +456,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__OverrideUOMSetRef);
                 }
             }
-            if (_rate.IsSet())
+            if (_rate != null && _rate.IsSet())
             {
                 XmlElement Rate = parent.OwnerDocument.CreateElement("Rate");
                 string temp6;
@@ -480,7 +480,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Amount and TaxAmount are written on their own flags with no cross-check, so if both
             // are set both are emitted.
-            if (_amount.IsSet())
+            if (_amount != null && _amount.IsSet())
             {
                 XmlElement Amount = parent.OwnerDocument.CreateElement("Amount");
                 string temp7;
@@ -491,7 +491,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Amount);
             }
-            if (_taxAmount.IsSet())
+            if (_taxAmount != null && _taxAmount.IsSet())
             {
                 XmlElement TaxAmount = parent.OwnerDocument.CreateElement("TaxAmount");
                 string temp8;
@@ -526,7 +526,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // An unset wrapper writes nothing here; a set wrapper whose string form is null writes
             // an empty element, which the receiver may read differently from an omitted one.
-            if (_serviceDate.IsSet())
+            if (_serviceDate != null && _serviceDate.IsSet())
             {
                 XmlElement ServiceDate = parent.OwnerDocument.CreateElement("ServiceDate");
                 string temp9;
@@ -548,7 +548,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__SalesTaxCodeRef);
                 }
             }
-            if (_isManuallyClosed.IsSet())
+            if (_isManuallyClosed != null && _isManuallyClosed.IsSet())
             {
                 XmlElement IsManuallyClosed = parent.OwnerDocument.CreateElement("IsManuallyClosed");
                 string temp10;
@@ -570,7 +570,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(__OverrideItemAccountRef);
                 }
             }
-            if (_other1.IsSet())
+            if (_other1 != null && _other1.IsSet())
             {
                 XmlElement Other1 = parent.OwnerDocument.CreateElement("Other1");
                 string temp11;
@@ -581,7 +581,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(Other1);
             }
-            if (_other2.IsSet())
+            if (_other2 != null && _other2.IsSet())
             {
                 XmlElement Other2 = parent.OwnerDocument.CreateElement("Other2");
                 string temp12;
@@ -712,8 +712,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 obj._other2 = new QBStringType(false);
                 obj._other2.SetAsString(Other2.InnerText);
             }
-            // An object built here can hold null fields, so calling ToXml on it would fail at the
-            // first missing scalar field.
+            // A field left null by FromXml is skipped.
             return obj;
         }
         #endregion

@@ -46,8 +46,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// With init false every field stays null, and FromXml fills in only the elements it finds.
-		/// With init true every field gets an empty object, which ToXml needs because it calls
-		/// IsSet() on the scalar fields without a null check.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal PurchaseOrderLineRet(bool init)
 		{
@@ -226,7 +225,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// A scalar field is written only when IsSet() is true. If ToXmlString returns null, an
 			// empty element is still appended rather than skipped.
-			if (this._txnLineID.IsSet()) {
+			if (this._txnLineID != null && this._txnLineID.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("TxnLineID");
 				string val = this._txnLineID.ToXmlString();
 				if (val != null) {
@@ -247,7 +246,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._manufacturerPartNumber.IsSet()) {
+			if (this._manufacturerPartNumber != null && this._manufacturerPartNumber.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
 				string val = this._manufacturerPartNumber.ToXmlString();
 				if (val != null) {
@@ -255,7 +254,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._desc.IsSet()) {
+			if (this._desc != null && this._desc.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Desc");
 				string val = this._desc.ToXmlString();
 				if (val != null) {
@@ -263,7 +262,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._quantity.IsSet()) {
+			if (this._quantity != null && this._quantity.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Quantity");
 				string val = this._quantity.ToXmlString();
 				if (val != null) {
@@ -271,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._unitOfMeasure.IsSet()) {
+			if (this._unitOfMeasure != null && this._unitOfMeasure.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string val = this._unitOfMeasure.ToXmlString();
 				if (val != null) {
@@ -291,7 +290,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._rate.IsSet()) {
+			if (this._rate != null && this._rate.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Rate");
 				string val = this._rate.ToXmlString();
 				if (val != null) {
@@ -311,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._amount.IsSet()) {
+			if (this._amount != null && this._amount.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Amount");
 				string val = this._amount.ToXmlString();
 				if (val != null) {
@@ -319,7 +318,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._taxAmount.IsSet()) {
+			if (this._taxAmount != null && this._taxAmount.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("TaxAmount");
 				string val = this._taxAmount.ToXmlString();
 				if (val != null) {
@@ -351,7 +350,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._serviceDate.IsSet()) {
+			if (this._serviceDate != null && this._serviceDate.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ServiceDate");
 				string val = this._serviceDate.ToXmlString();
 				if (val != null) {
@@ -371,7 +370,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._receivedQuantity.IsSet()) {
+			if (this._receivedQuantity != null && this._receivedQuantity.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("ReceivedQuantity");
 				string val = this._receivedQuantity.ToXmlString();
 				if (val != null) {
@@ -379,7 +378,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._unbilledQuantity.IsSet()) {
+			if (this._unbilledQuantity != null && this._unbilledQuantity.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("UnbilledQuantity");
 				string val = this._unbilledQuantity.ToXmlString();
 				if (val != null) {
@@ -387,7 +386,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._isBilled.IsSet()) {
+			if (this._isBilled != null && this._isBilled.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsBilled");
 				string val = this._isBilled.ToXmlString();
 				if (val != null) {
@@ -395,7 +394,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._isManuallyClosed.IsSet()) {
+			if (this._isManuallyClosed != null && this._isManuallyClosed.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("IsManuallyClosed");
 				string val = this._isManuallyClosed.ToXmlString();
 				if (val != null) {
@@ -403,7 +402,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._other1.IsSet()) {
+			if (this._other1 != null && this._other1.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Other1");
 				string val = this._other1.ToXmlString();
 				if (val != null) {
@@ -411,7 +410,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(node);
 			}
-			if (this._other2.IsSet()) {
+			if (this._other2 != null && this._other2.IsSet()) {
 				System.Xml.XmlElement node = parent.OwnerDocument.CreateElement("Other2");
 				string val = this._other2.ToXmlString();
 				if (val != null) {

@@ -464,7 +464,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			// A set value whose string form is null still produces an empty TxnID element, because
 			// the append happens outside the null check. The scalar fields below follow the same
 			// pattern: a set field always yields an element, with or without text.
-			if(_txnID.IsSet()) {
+			if(_txnID != null && _txnID.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TxnID");
 				String value = _txnID.ToXmlString();
 				if ( value != null) { 
@@ -472,7 +472,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_timeCreated.IsSet()) {
+			if(_timeCreated != null && _timeCreated.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TimeCreated");
 				String value = _timeCreated.ToXmlString();
 				if ( value != null) { 
@@ -480,7 +480,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_timeModified.IsSet()) {
+			if(_timeModified != null && _timeModified.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TimeModified");
 				String value = _timeModified.ToXmlString();
 				if ( value != null) { 
@@ -488,7 +488,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_editSequence.IsSet()) {
+			if(_editSequence != null && _editSequence.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("EditSequence");
 				String value = _editSequence.ToXmlString();
 				if ( value != null) { 
@@ -496,7 +496,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_txnNumber.IsSet()) {
+			if(_txnNumber != null && _txnNumber.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TxnNumber");
 				String value = _txnNumber.ToXmlString();
 				if ( value != null) { 
@@ -533,7 +533,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				_templateRef.ToXml(field);
 				if(field.HasChildNodes) { parent.AppendChild(field); }
 			}
-			if(_txnDate.IsSet()) {
+			if(_txnDate != null && _txnDate.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TxnDate");
 				String value = _txnDate.ToXmlString();
 				if ( value != null) { 
@@ -541,7 +541,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_refNumber.IsSet()) {
+			if(_refNumber != null && _refNumber.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("RefNumber");
 				String value = _refNumber.ToXmlString();
 				if ( value != null) { 
@@ -574,7 +574,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				_termsRef.ToXml(field);
 				if(field.HasChildNodes) { parent.AppendChild(field); }
 			}
-			if(_dueDate.IsSet()) {
+			if(_dueDate != null && _dueDate.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("DueDate");
 				String value = _dueDate.ToXmlString();
 				if ( value != null) { 
@@ -582,7 +582,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_expectedDate.IsSet()) {
+			if(_expectedDate != null && _expectedDate.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("ExpectedDate");
 				String value = _expectedDate.ToXmlString();
 				if ( value != null) { 
@@ -595,7 +595,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				_shipMethodRef.ToXml(field);
 				if(field.HasChildNodes) { parent.AppendChild(field); }
 			}
-			if(_fob.IsSet()) {
+			if(_fob != null && _fob.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("FOB");
 				String value = _fob.ToXmlString();
 				if ( value != null) { 
@@ -603,7 +603,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_totalAmount.IsSet()) {
+			if(_totalAmount != null && _totalAmount.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TotalAmount");
 				String value = _totalAmount.ToXmlString();
 				if ( value != null) { 
@@ -618,7 +618,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			// ExchangeRate is written right after CurrencyRef, so the rate sits next to the
 			// currency it applies to in the output.
-			if(_exchangeRate.IsSet()) {
+			if(_exchangeRate != null && _exchangeRate.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("ExchangeRate");
 				String value = _exchangeRate.ToXmlString();
 				if ( value != null) { 
@@ -628,7 +628,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			}
 			// The home currency total comes after the rate. It is written from the stored value,
 			// so a changed rate is not reflected here unless this value is set too.
-			if(_totalAmountInHomeCurrency.IsSet()) {
+			if(_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
 				String value = _totalAmountInHomeCurrency.ToXmlString();
 				if ( value != null) { 
@@ -636,7 +636,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_isManuallyClosed.IsSet()) {
+			if(_isManuallyClosed != null && _isManuallyClosed.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("IsManuallyClosed");
 				String value = _isManuallyClosed.ToXmlString();
 				if ( value != null) { 
@@ -644,7 +644,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_isFullyReceived.IsSet()) {
+			if(_isFullyReceived != null && _isFullyReceived.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("IsFullyReceived");
 				String value = _isFullyReceived.ToXmlString();
 				if ( value != null) { 
@@ -652,7 +652,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_memo.IsSet()) {
+			if(_memo != null && _memo.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("Memo");
 				String value = _memo.ToXmlString();
 				if ( value != null) { 
@@ -660,7 +660,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_vendorMsg.IsSet()) {
+			if(_vendorMsg != null && _vendorMsg.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("VendorMsg");
 				String value = _vendorMsg.ToXmlString();
 				if ( value != null) { 
@@ -668,7 +668,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_isToBePrinted.IsSet()) {
+			if(_isToBePrinted != null && _isToBePrinted.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("IsToBePrinted");
 				String value = _isToBePrinted.ToXmlString();
 				if ( value != null) { 
@@ -676,7 +676,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_isToBeEmailed.IsSet()) {
+			if(_isToBeEmailed != null && _isToBeEmailed.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				String value = _isToBeEmailed.ToXmlString();
 				if ( value != null) { 
@@ -684,7 +684,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_isTaxIncluded.IsSet()) {
+			if(_isTaxIncluded != null && _isTaxIncluded.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				String value = _isTaxIncluded.ToXmlString();
 				if ( value != null) { 
@@ -697,7 +697,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				_salesTaxCodeRef.ToXml(field);
 				if(field.HasChildNodes) { parent.AppendChild(field); }
 			}
-			if(_other1.IsSet()) {
+			if(_other1 != null && _other1.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("Other1");
 				String value = _other1.ToXmlString();
 				if ( value != null) { 
@@ -705,7 +705,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(field);
 			}
-			if(_other2.IsSet()) {
+			if(_other2 != null && _other2.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("Other2");
 				String value = _other2.ToXmlString();
 				if ( value != null) { 
@@ -714,7 +714,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(field);
 			}
 			// ExternalGUID is written from its stored string form and is not reformatted here.
-			if(_externalGUID.IsSet()) {
+			if(_externalGUID != null && _externalGUID.IsSet()) {
 				XmlElement field=parent.OwnerDocument.CreateElement("ExternalGUID");
 				String value = _externalGUID.ToXmlString();
 				if ( value != null) { 

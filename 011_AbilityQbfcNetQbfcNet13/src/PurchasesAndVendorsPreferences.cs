@@ -62,20 +62,20 @@ namespace Ability.QbfcNet.QbfcNet13
         /// of the request entirely.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if(_isUsingInventory.IsSet()) {
+            if(_isUsingInventory != null && _isUsingInventory.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsUsingInventory");
                 string val = _isUsingInventory.ToXmlString();
                 // A set value whose text is null still produces an empty element.
                 if(val != null) { elem.InnerText = val; }
                 parent.AppendChild(elem);
             }
-            if(_daysBillsAreDue.IsSet()) {
+            if(_daysBillsAreDue != null && _daysBillsAreDue.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("DaysBillsAreDue");
                 string val = _daysBillsAreDue.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
                 parent.AppendChild(elem);
             }
-            if(_isAutomaticallyUsingDiscounts.IsSet()) {
+            if(_isAutomaticallyUsingDiscounts != null && _isAutomaticallyUsingDiscounts.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsAutomaticallyUsingDiscounts");
                 string val = _isAutomaticallyUsingDiscounts.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
@@ -90,8 +90,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
         }
         /// <summary>
-        /// Absent elements leave their fields null, so ToXml on a parsed object would throw on the
-        /// first missing scalar field.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal static PurchasesAndVendorsPreferences FromXml(XmlNode node) {
             var obj = new PurchasesAndVendorsPreferences(false);

@@ -46,13 +46,13 @@ namespace Ability.QbfcNet.QbfcNet13
         /// adds nothing to the parent and callers drop the wrapper element.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if(_listID.IsSet()) {
+            if(_listID != null && _listID.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ListID");
                 string val = _listID.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
                 parent.AppendChild(elem);
             }
-            if(_fullName.IsSet()) {
+            if(_fullName != null && _fullName.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("FullName");
                 string val = _fullName.ToXmlString();
                 if(val != null) { elem.InnerText = val; }

@@ -97,21 +97,27 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
 		/// <summary>
-		/// All four status attributes are written unconditionally, before any child elements.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null) {
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null) {
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 
 			// The child is attached only if it serialised at least one node, so an empty return
 			// record produces no element.
@@ -375,18 +381,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// so the two can disagree.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null) {
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null) {
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 			XmlAttribute attrretCount = parent.OwnerDocument.CreateAttribute("retCount");
 			attrretCount.Value = _retCount.ToString();
 			parent.Attributes.Append(attrretCount);
@@ -655,14 +667,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// nodes.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_customDetailReportType.IsSet()) {
+			if (_customDetailReportType != null && _customDetailReportType.IsSet()) {
 				XmlElement elemCustomDetailReportType = parent.OwnerDocument.CreateElement("CustomDetailReportType"); 
 				String elemCustomDetailReportTypeStr = _customDetailReportType.ToXmlString(); 
 				if (elemCustomDetailReportTypeStr != null) elemCustomDetailReportType.InnerText = elemCustomDetailReportTypeStr;
 				parent.AppendChild(elemCustomDetailReportType);
 			}
 
-			if (_displayReport.IsSet()) {
+			if (_displayReport != null && _displayReport.IsSet()) {
 				XmlElement elemDisplayReport = parent.OwnerDocument.CreateElement("DisplayReport"); 
 				String elemDisplayReportStr = _displayReport.ToXmlString(); 
 				if (elemDisplayReportStr != null) elemDisplayReport.InnerText = elemDisplayReportStr;
@@ -720,21 +732,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				orreportModifiedDate.ToXml(parent);
 			}
 
-			if (_reportDetailLevelFilter.IsSet()) {
+			if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet()) {
 				XmlElement elemReportDetailLevelFilter = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter"); 
 				String elemReportDetailLevelFilterStr = _reportDetailLevelFilter.ToXmlString(); 
 				if (elemReportDetailLevelFilterStr != null) elemReportDetailLevelFilter.InnerText = elemReportDetailLevelFilterStr;
 				parent.AppendChild(elemReportDetailLevelFilter);
 			}
 
-			if (_reportPostingStatusFilter.IsSet()) {
+			if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet()) {
 				XmlElement elemReportPostingStatusFilter = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter"); 
 				String elemReportPostingStatusFilterStr = _reportPostingStatusFilter.ToXmlString(); 
 				if (elemReportPostingStatusFilterStr != null) elemReportPostingStatusFilter.InnerText = elemReportPostingStatusFilterStr;
 				parent.AppendChild(elemReportPostingStatusFilter);
 			}
 
-			if (_summarizeRowsBy.IsSet()) {
+			if (_summarizeRowsBy != null && _summarizeRowsBy.IsSet()) {
 				XmlElement elemSummarizeRowsBy = parent.OwnerDocument.CreateElement("SummarizeRowsBy"); 
 				String elemSummarizeRowsByStr = _summarizeRowsBy.ToXmlString(); 
 				if (elemSummarizeRowsByStr != null) elemSummarizeRowsBy.InnerText = elemSummarizeRowsByStr;
@@ -752,21 +764,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_includeAccounts.IsSet()) {
+			if (_includeAccounts != null && _includeAccounts.IsSet()) {
 				XmlElement elemIncludeAccounts = parent.OwnerDocument.CreateElement("IncludeAccounts"); 
 				String elemIncludeAccountsStr = _includeAccounts.ToXmlString(); 
 				if (elemIncludeAccountsStr != null) elemIncludeAccounts.InnerText = elemIncludeAccountsStr;
 				parent.AppendChild(elemIncludeAccounts);
 			}
 
-			if (_reportOpenBalanceAsOf.IsSet()) {
+			if (_reportOpenBalanceAsOf != null && _reportOpenBalanceAsOf.IsSet()) {
 				XmlElement elemReportOpenBalanceAsOf = parent.OwnerDocument.CreateElement("ReportOpenBalanceAsOf"); 
 				String elemReportOpenBalanceAsOfStr = _reportOpenBalanceAsOf.ToXmlString(); 
 				if (elemReportOpenBalanceAsOfStr != null) elemReportOpenBalanceAsOf.InnerText = elemReportOpenBalanceAsOfStr;
 				parent.AppendChild(elemReportOpenBalanceAsOf);
 			}
 
-			if (_reportBasis.IsSet()) {
+			if (_reportBasis != null && _reportBasis.IsSet()) {
 				XmlElement elemReportBasis = parent.OwnerDocument.CreateElement("ReportBasis"); 
 				String elemReportBasisStr = _reportBasis.ToXmlString(); 
 				if (elemReportBasisStr != null) elemReportBasis.InnerText = elemReportBasisStr;
@@ -964,18 +976,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
 		internal void ToXml(XmlNode parent) {
-			XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attrRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attrRequestID);
+			if (_requestID != null) {
+				XmlAttribute attrRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attrRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attrRequestID);
+			}
 			XmlAttribute attrStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attrStatusCode);
-			XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attrStatusSeverity);
-			XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attrStatusMessage);
+			if (_statusSeverity != null) {
+				XmlAttribute attrStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attrStatusSeverity);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute attrStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attrStatusMessage);
+			}
 
 			// The ReportRet element is attached only if the report serialised at least one child
 			// node.

@@ -201,11 +201,8 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (e.HasChildNodes) parent.AppendChild(e);
 				}
 			}
-			// Unlike the reference and list fields, the scalar fields are called without a null
-			// check. On an instance built by FromXml, any scalar element missing from the source
-			// XML leaves its field null, and this call then throws. Only instances built with init
-			// true hold every field.
-			if(_txnDate.IsSet())
+			// A field left null by FromXml is skipped.
+			if(_txnDate?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("TxnDate");
 				string s = _txnDate.ToXmlString() ;
@@ -214,7 +211,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_refNumber.IsSet())
+			if(_refNumber?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("RefNumber");
 				string s = _refNumber.ToXmlString() ;
@@ -248,42 +245,42 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (e.HasChildNodes) parent.AppendChild(e);
 				}
 			}
-			if(_quantity.IsSet())
+			if(_quantity?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("Quantity");
 				string s = _quantity.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_unitOfMeasure.IsSet())
+			if(_unitOfMeasure?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string s = _unitOfMeasure.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_rate.IsSet())
+			if(_rate?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("Rate");
 				string s = _rate.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_optionForPriceRuleConflict.IsSet())
+			if(_optionForPriceRuleConflict?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
 				string s = _optionForPriceRuleConflict.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_amount.IsSet())
+			if(_amount?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("Amount");
 				string s = _amount.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_desc.IsSet())
+			if(_desc?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("Desc");
 				string s = _desc.ToXmlString() ;
@@ -308,14 +305,14 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (e.HasChildNodes) parent.AppendChild(e);
 				}
 			}
-			if(_billedDate.IsSet())
+			if(_billedDate?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("BilledDate");
 				string s = _billedDate.ToXmlString() ;
 				if (s!=null) e.InnerText = s;
 				parent.AppendChild(e);
 			}
-			if(_dueDate.IsSet())
+			if(_dueDate?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("DueDate");
 				string s = _dueDate.ToXmlString() ;
@@ -331,7 +328,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (e.HasChildNodes) parent.AppendChild(e);
 				}
 			}
-			if(_externalGUID.IsSet())
+			if(_externalGUID?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string s = _externalGUID.ToXmlString() ;
@@ -617,10 +614,9 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
+			if (_requestID != null)
 			{
-				// Each attribute is written unconditionally. Calling ToString on a null string
-				// field throws, so a reply parsed without requestID, statusSeverity or
-				// statusMessage cannot be written back out.
+				// A null string attribute is left out.
 				System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("requestID");
 				a.Value = _requestID.ToString();
 				parent.Attributes.Append(a);
@@ -630,11 +626,13 @@ namespace Ability.QbfcNet.QbfcNet13
 				a.Value = _statusCode.ToString();
 				parent.Attributes.Append(a);
 			}
+			if (_statusSeverity != null)
 			{
 				System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				a.Value = _statusSeverity.ToString();
 				parent.Attributes.Append(a);
 			}
+			if (_statusMessage != null)
 			{
 				System.Xml.XmlAttribute a = parent.OwnerDocument.CreateAttribute("statusMessage");
 				a.Value = _statusMessage.ToString();
@@ -761,9 +759,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			// As in ChargeAdd, the scalar fields are used without a null check. An instance from
-			// FromXml without MaxReturned or PaidStatus throws here.
-			if(_maxReturned.IsSet())
+			// A field left null by FromXml is skipped.
+			if(_maxReturned?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("MaxReturned");
 				string s = _maxReturned.ToXmlString() ;
@@ -798,7 +795,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				ORRefNumberFilter o = _orrefNumberFilter;
 				if (o != null) o.ToXml(parent);
 			}
-			if(_paidStatus.IsSet())
+			if(_paidStatus?.IsSet() ?? false)
 			{
 				System.Xml.XmlElement e = parent.OwnerDocument.CreateElement("PaidStatus");
 				string s = _paidStatus.ToXmlString() ;

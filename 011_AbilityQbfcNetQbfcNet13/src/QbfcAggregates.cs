@@ -19,8 +19,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal VendorTypeMetaData(bool init)
             {
-            // With init false the fields stay null. That is safe only when FromXml assigns them,
-            // so ToXml on such an instance fails if the element was missing.
+            // With init false the fields stay null. A field left null by FromXml is skipped.
             if(init == false) return;
             _maxCapacity = new QBIntType(true);
         }
@@ -36,7 +35,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_maxCapacity.IsSet())
+            if (_maxCapacity != null && _maxCapacity.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("MaxCapacity");
                 var str1 = _maxCapacity.ToXmlString();
@@ -135,55 +134,54 @@ namespace Ability.QbfcNet.QbfcNet13
         public IQBIntType Sublevel { get { return _sublevel; } }
 
         /// <summary>
-        /// Writes only the fields that are set, in declaration order. A record built with init
-        /// false and then only partly read will throw on the first field whose element was absent,
-        /// because the IsSet call dereferences null.
+        /// Writes only the fields that are set, in declaration order. A field left null by FromXml
+        /// is skipped.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("ListID");
                 var str1 = _listID.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("TimeCreated");
                 var str1 = _timeCreated.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("TimeModified");
                 var str1 = _timeModified.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("EditSequence");
                 var str1 = _editSequence.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("Name");
                 var str1 = _name.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_fullName.IsSet())
+            if (_fullName != null && _fullName.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("FullName");
                 var str1 = _fullName.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("IsActive");
                 var str1 = _isActive.ToXmlString();
@@ -200,7 +198,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 obj1.ToXml(tmpParent);
                 if(tmpParent.HasChildNodes) parent.AppendChild(tmpParent);
             }
-            if (_sublevel.IsSet())
+            if (_sublevel != null && _sublevel.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("Sublevel");
                 var str1 = _sublevel.ToXmlString();
@@ -370,77 +368,77 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_listID.IsSet())
+            if (_listID != null && _listID.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("ListID");
                 var str1 = _listID.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("TimeCreated");
                 var str1 = _timeCreated.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("TimeModified");
                 var str1 = _timeModified.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("EditSequence");
                 var str1 = _editSequence.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("Name");
                 var str1 = _name.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("IsActive");
                 var str1 = _isActive.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("Desc");
                 var str1 = _desc.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_currentRate.IsSet())
+            if (_currentRate != null && _currentRate.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("CurrentRate");
                 var str1 = _currentRate.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_currentEffectiveDate.IsSet())
+            if (_currentEffectiveDate != null && _currentEffectiveDate.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("CurrentEffectiveDate");
                 var str1 = _currentEffectiveDate.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_nextRate.IsSet())
+            if (_nextRate != null && _nextRate.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("NextRate");
                 var str1 = _nextRate.ToXmlString();
                 if (str1 != null) child1.InnerText = str1;
                 parent.AppendChild(child1);
             }
-            if (_nextEffectiveDate.IsSet())
+            if (_nextEffectiveDate != null && _nextEffectiveDate.IsSet())
             {
                 var child1 = parent.OwnerDocument.CreateElement("NextEffectiveDate");
                 var str1 = _nextEffectiveDate.ToXmlString();

@@ -303,14 +303,13 @@ namespace Ability.QbfcNet.QbfcNet13
         
         /// <summary>
         /// Appends this record's children to parent, in the order of the blocks below, so
-        /// reordering the blocks changes the element order in the output. Scalar fields are read
-        /// without a null check, so this method expects them to exist, as they do after the init
-        /// constructor.
+        /// reordering the blocks changes the element order in the output. A field left null by
+        /// FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // An unset scalar writes nothing at all, not even an empty element.
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TxnID");
                 string str0 = this._txnID.ToXmlString();
@@ -321,7 +320,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TimeCreated");
                 string str0 = this._timeCreated.ToXmlString();
@@ -331,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TimeModified");
                 string str0 = this._timeModified.ToXmlString();
@@ -341,7 +340,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("EditSequence");
                 string str0 = this._editSequence.ToXmlString();
@@ -351,7 +350,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._txnNumber.IsSet())
+            if (this._txnNumber != null && this._txnNumber.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TxnNumber");
                 string str0 = this._txnNumber.ToXmlString();
@@ -383,7 +382,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node0);
                 }
             }
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("RefNumber");
                 string str0 = this._refNumber.ToXmlString();
@@ -393,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TxnDate");
                 string str0 = this._txnDate.ToXmlString();
@@ -403,7 +402,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._amount.IsSet())
+            if (this._amount != null && this._amount.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("Amount");
                 string str0 = this._amount.ToXmlString();
@@ -422,7 +421,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node0);
                 }
             }
-            if (this._exchangeRate.IsSet())
+            if (this._exchangeRate != null && this._exchangeRate.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string str0 = this._exchangeRate.ToXmlString();
@@ -432,7 +431,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._amountInHomeCurrency.IsSet())
+            if (this._amountInHomeCurrency != null && this._amountInHomeCurrency.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("AmountInHomeCurrency");
                 string str0 = this._amountInHomeCurrency.ToXmlString();
@@ -442,7 +441,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._memo.IsSet())
+            if (this._memo != null && this._memo.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("Memo");
                 string str0 = this._memo.ToXmlString();
@@ -472,7 +471,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node0);
                 }
             }
-            if (this._isToBePrinted.IsSet())
+            if (this._isToBePrinted != null && this._isToBePrinted.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("IsToBePrinted");
                 string str0 = this._isToBePrinted.ToXmlString();
@@ -482,7 +481,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._isTaxIncluded.IsSet())
+            if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string str0 = this._isTaxIncluded.ToXmlString();
@@ -501,7 +500,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node0);
                 }
             }
-            if (this._externalGUID.IsSet())
+            if (this._externalGUID != null && this._externalGUID.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string str0 = this._externalGUID.ToXmlString();
@@ -845,12 +844,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         
         /// <summary>
-        /// MaxCapacity is not null-checked, so this expects the instance to come from the init
-        /// constructor or from a response that carried the element.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (this._maxCapacity.IsSet())
+            if (this._maxCapacity != null && this._maxCapacity.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("MaxCapacity");
                 string str0 = this._maxCapacity.ToXmlString();
@@ -1011,7 +1009,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (this._listID.IsSet())
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("ListID");
                 string str0 = this._listID.ToXmlString();
@@ -1021,7 +1019,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TimeCreated");
                 string str0 = this._timeCreated.ToXmlString();
@@ -1031,7 +1029,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("TimeModified");
                 string str0 = this._timeModified.ToXmlString();
@@ -1041,7 +1039,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("EditSequence");
                 string str0 = this._editSequence.ToXmlString();
@@ -1051,7 +1049,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._name.IsSet())
+            if (this._name != null && this._name.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("Name");
                 string str0 = this._name.ToXmlString();
@@ -1061,7 +1059,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._fullName.IsSet())
+            if (this._fullName != null && this._fullName.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("FullName");
                 string str0 = this._fullName.ToXmlString();
@@ -1071,7 +1069,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node0);
             }
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("IsActive");
                 string str0 = this._isActive.ToXmlString();
@@ -1092,7 +1090,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node0);
                 }
             }
-            if (this._sublevel.IsSet())
+            if (this._sublevel != null && this._sublevel.IsSet())
             {
                 XmlElement node0 = parent.OwnerDocument.CreateElement("Sublevel");
                 string str0 = this._sublevel.ToXmlString();

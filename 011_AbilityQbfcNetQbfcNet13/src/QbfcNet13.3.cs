@@ -218,7 +218,7 @@ namespace Ability.QbfcNet.QbfcNet13
 						item.ToXml(tmp2);
 					}
 			}
-			if(_colType.IsSet())
+			if(_colType != null && _colType.IsSet())
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("ColType");
 				string tmp = _colType.ToXmlString();
@@ -443,7 +443,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_appName.IsSet())
+			if(_appName != null && _appName.IsSet())
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("AppName");
 				string tmp = _appName.ToXmlString();
@@ -516,7 +516,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_lastRestoreTime.IsSet())
+			if(_lastRestoreTime != null && _lastRestoreTime.IsSet())
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("LastRestoreTime");
 				string tmp = _lastRestoreTime.ToXmlString();
@@ -524,7 +524,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					node.InnerText = tmp;
 				parent.AppendChild(node);
 			}
-			if(_lastCondenseTime.IsSet())
+			if(_lastCondenseTime != null && _lastCondenseTime.IsSet())
 			{
 				XmlElement node = parent.OwnerDocument.CreateElement("LastCondenseTime");
 				string tmp = _lastCondenseTime.ToXmlString();

@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
       // Scalar values are written only when IsSet is true. If ToXmlString returns null, the
       // element is still written, but it has no text.
-      if (_agingReportType.IsSet()) 
+      if (_agingReportType != null && _agingReportType.IsSet()) 
       {
         myAgingReportTypeElem = parent.OwnerDocument.CreateElement("AgingReportType");
         myAgingReportType = _agingReportType.ToXmlString();
@@ -217,7 +217,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(myAgingReportTypeElem);
       }
-      if (_displayReport.IsSet()) 
+      if (_displayReport != null && _displayReport.IsSet()) 
       {
         myDisplayReportElem = parent.OwnerDocument.CreateElement("DisplayReport");
         myDisplayReport = _displayReport.ToXmlString();
@@ -300,7 +300,7 @@ namespace Ability.QbfcNet.QbfcNet13
       {
         myORReportModifiedDate.ToXml(parent);
       }
-      if (_reportDetailLevelFilter.IsSet()) 
+      if (_reportDetailLevelFilter != null && _reportDetailLevelFilter.IsSet()) 
       {
         myReportDetailLevelFilterElem = parent.OwnerDocument.CreateElement("ReportDetailLevelFilter");
         myReportDetailLevelFilter = _reportDetailLevelFilter.ToXmlString();
@@ -310,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(myReportDetailLevelFilterElem);
       }
-      if (_reportPostingStatusFilter.IsSet()) 
+      if (_reportPostingStatusFilter != null && _reportPostingStatusFilter.IsSet()) 
       {
         myReportPostingStatusFilterElem = parent.OwnerDocument.CreateElement("ReportPostingStatusFilter");
         myReportPostingStatusFilter = _reportPostingStatusFilter.ToXmlString();
@@ -334,7 +334,7 @@ namespace Ability.QbfcNet.QbfcNet13
           myIncludeColumnElem.AppendChild(parent.OwnerDocument.CreateTextNode(QBENIncludeColumnType.asString(item)));
         }
       }
-      if (_includeAccounts.IsSet()) 
+      if (_includeAccounts != null && _includeAccounts.IsSet()) 
       {
         myIncludeAccountsElem = parent.OwnerDocument.CreateElement("IncludeAccounts");
         myIncludeAccounts = _includeAccounts.ToXmlString();
@@ -344,7 +344,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(myIncludeAccountsElem);
       }
-      if (_reportAgingAsOf.IsSet()) 
+      if (_reportAgingAsOf != null && _reportAgingAsOf.IsSet()) 
       {
         myReportAgingAsOfElem = parent.OwnerDocument.CreateElement("ReportAgingAsOf");
         myReportAgingAsOf = _reportAgingAsOf.ToXmlString();
@@ -589,18 +589,27 @@ namespace Ability.QbfcNet.QbfcNet13
 
       // Each of the four status attributes is written unconditionally by calling ToString on its
       // field.
-      myRequestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-      myRequestIDAttr.Value = _requestID.ToString();
-      parent.Attributes.Append(myRequestIDAttr);
+      if (_requestID != null)
+      {
+        myRequestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+        myRequestIDAttr.Value = _requestID.ToString();
+        parent.Attributes.Append(myRequestIDAttr);
+      }
       myStatusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
       myStatusCodeAttr.Value = _statusCode.ToString();
       parent.Attributes.Append(myStatusCodeAttr);
-      myStatusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      myStatusSeverityAttr.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(myStatusSeverityAttr);
-      myStatusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-      myStatusMessageAttr.Value = _statusMessage.ToString();
-      parent.Attributes.Append(myStatusMessageAttr);
+      if (_statusSeverity != null)
+      {
+        myStatusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        myStatusSeverityAttr.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(myStatusSeverityAttr);
+      }
+      if (_statusMessage != null)
+      {
+        myStatusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+        myStatusMessageAttr.Value = _statusMessage.ToString();
+        parent.Attributes.Append(myStatusMessageAttr);
+      }
 
       myReportRet = _reportRet;
       if (myReportRet != null)

@@ -516,7 +516,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
-			if (_isToBePrinted.IsSet())
+			if (_isToBePrinted != null && _isToBePrinted.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string str = _isToBePrinted.ToXmlString();
@@ -528,7 +528,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("RefNumber");
 				string str = _refNumber.ToXmlString();

@@ -57,7 +57,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_contactName.IsSet())
+			if (_contactName != null && _contactName.IsSet())
 			{
 				XmlElement ContactNameNode = parent.OwnerDocument.CreateElement("ContactName");
 				string ContactName = (string)(_contactName.ToXmlString());
@@ -65,7 +65,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					ContactNameNode.InnerText = ContactName;
 				parent.AppendChild(ContactNameNode);
 			}
-			if (_contactValue.IsSet())
+			if (_contactValue != null && _contactValue.IsSet())
 			{
 				XmlElement ContactValueNode = parent.OwnerDocument.CreateElement("ContactValue");
 				string ContactValue = (string)(_contactValue.ToXmlString());
@@ -175,7 +175,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_note.IsSet())
+			if (_note != null && _note.IsSet())
 			{
 				XmlElement NoteNode = parent.OwnerDocument.CreateElement("Note");
 				string Note = (string)(_note.ToXmlString());
@@ -280,7 +280,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_noteID.IsSet())
+			if (_noteID != null && _noteID.IsSet())
 			{
 				XmlElement NoteIDNode = parent.OwnerDocument.CreateElement("NoteID");
 				string NoteID = (string)(_noteID.ToXmlString());
@@ -288,7 +288,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					NoteIDNode.InnerText = NoteID;
 				parent.AppendChild(NoteIDNode);
 			}
-			if (_note.IsSet())
+			if (_note != null && _note.IsSet())
 			{
 				XmlElement NoteNode = parent.OwnerDocument.CreateElement("Note");
 				string Note = (string)(_note.ToXmlString());
@@ -412,7 +412,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_noteID.IsSet())
+			if (_noteID != null && _noteID.IsSet())
 			{
 				XmlElement NoteIDNode = parent.OwnerDocument.CreateElement("NoteID");
 				string NoteID = (string)(_noteID.ToXmlString());
@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					NoteIDNode.InnerText = NoteID;
 				parent.AppendChild(NoteIDNode);
 			}
-			if (_date.IsSet())
+			if (_date != null && _date.IsSet())
 			{
 				XmlElement DateNode = parent.OwnerDocument.CreateElement("Date");
 				string Date = (string)(_date.ToXmlString());
@@ -428,7 +428,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					DateNode.InnerText = Date;
 				parent.AppendChild(DateNode);
 			}
-			if (_note.IsSet())
+			if (_note != null && _note.IsSet())
 			{
 				XmlElement NoteNode = parent.OwnerDocument.CreateElement("Note");
 				string Note = (string)(_note.ToXmlString());
@@ -633,7 +633,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_addr1.IsSet())
+			if (_addr1 != null && _addr1.IsSet())
 			{
 				XmlElement Addr1Node = parent.OwnerDocument.CreateElement("Addr1");
 				string Addr1 = (string)(_addr1.ToXmlString());
@@ -641,7 +641,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr1Node.InnerText = Addr1;
 				parent.AppendChild(Addr1Node);
 			}
-			if (_addr2.IsSet())
+			if (_addr2 != null && _addr2.IsSet())
 			{
 				XmlElement Addr2Node = parent.OwnerDocument.CreateElement("Addr2");
 				string Addr2 = (string)(_addr2.ToXmlString());
@@ -649,7 +649,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr2Node.InnerText = Addr2;
 				parent.AppendChild(Addr2Node);
 			}
-			if (_addr3.IsSet())
+			if (_addr3 != null && _addr3.IsSet())
 			{
 				XmlElement Addr3Node = parent.OwnerDocument.CreateElement("Addr3");
 				string Addr3 = (string)(_addr3.ToXmlString());
@@ -657,7 +657,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr3Node.InnerText = Addr3;
 				parent.AppendChild(Addr3Node);
 			}
-			if (_addr4.IsSet())
+			if (_addr4 != null && _addr4.IsSet())
 			{
 				XmlElement Addr4Node = parent.OwnerDocument.CreateElement("Addr4");
 				string Addr4 = (string)(_addr4.ToXmlString());
@@ -665,7 +665,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr4Node.InnerText = Addr4;
 				parent.AppendChild(Addr4Node);
 			}
-			if (_addr5.IsSet())
+			if (_addr5 != null && _addr5.IsSet())
 			{
 				XmlElement Addr5Node = parent.OwnerDocument.CreateElement("Addr5");
 				string Addr5 = (string)(_addr5.ToXmlString());
@@ -673,7 +673,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr5Node.InnerText = Addr5;
 				parent.AppendChild(Addr5Node);
 			}
-			if (_city.IsSet())
+			if (_city != null && _city.IsSet())
 			{
 				XmlElement CityNode = parent.OwnerDocument.CreateElement("City");
 				string City = (string)(_city.ToXmlString());
@@ -681,7 +681,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					CityNode.InnerText = City;
 				parent.AppendChild(CityNode);
 			}
-			if (_state.IsSet())
+			if (_state != null && _state.IsSet())
 			{
 				XmlElement StateNode = parent.OwnerDocument.CreateElement("State");
 				string State = (string)(_state.ToXmlString());
@@ -689,7 +689,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					StateNode.InnerText = State;
 				parent.AppendChild(StateNode);
 			}
-			if (_postalCode.IsSet())
+			if (_postalCode != null && _postalCode.IsSet())
 			{
 				XmlElement PostalCodeNode = parent.OwnerDocument.CreateElement("PostalCode");
 				string PostalCode = (string)(_postalCode.ToXmlString());
@@ -697,7 +697,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					PostalCodeNode.InnerText = PostalCode;
 				parent.AppendChild(PostalCodeNode);
 			}
-			if (_country.IsSet())
+			if (_country != null && _country.IsSet())
 			{
 				XmlElement CountryNode = parent.OwnerDocument.CreateElement("Country");
 				string Country = (string)(_country.ToXmlString());
@@ -705,7 +705,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					CountryNode.InnerText = Country;
 				parent.AppendChild(CountryNode);
 			}
-			if (_note.IsSet())
+			if (_note != null && _note.IsSet())
 			{
 				XmlElement NoteNode = parent.OwnerDocument.CreateElement("Note");
 				string Note = (string)(_note.ToXmlString());
@@ -862,7 +862,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (_addr1.IsSet())
+			if (_addr1 != null && _addr1.IsSet())
 			{
 				XmlElement Addr1Node = parent.OwnerDocument.CreateElement("Addr1");
 				string Addr1 = (string)(_addr1.ToXmlString());
@@ -870,7 +870,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr1Node.InnerText = Addr1;
 				parent.AppendChild(Addr1Node);
 			}
-			if (_addr2.IsSet())
+			if (_addr2 != null && _addr2.IsSet())
 			{
 				XmlElement Addr2Node = parent.OwnerDocument.CreateElement("Addr2");
 				string Addr2 = (string)(_addr2.ToXmlString());
@@ -878,7 +878,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr2Node.InnerText = Addr2;
 				parent.AppendChild(Addr2Node);
 			}
-			if (_addr3.IsSet())
+			if (_addr3 != null && _addr3.IsSet())
 			{
 				XmlElement Addr3Node = parent.OwnerDocument.CreateElement("Addr3");
 				string Addr3 = (string)(_addr3.ToXmlString());
@@ -886,7 +886,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr3Node.InnerText = Addr3;
 				parent.AppendChild(Addr3Node);
 			}
-			if (_addr4.IsSet())
+			if (_addr4 != null && _addr4.IsSet())
 			{
 				XmlElement Addr4Node = parent.OwnerDocument.CreateElement("Addr4");
 				string Addr4 = (string)(_addr4.ToXmlString());
@@ -894,7 +894,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					Addr4Node.InnerText = Addr4;
 				parent.AppendChild(Addr4Node);
 			}
-			if (_addr5.IsSet())
+			if (_addr5 != null && _addr5.IsSet())
 			{
 				XmlElement Addr5Node = parent.OwnerDocument.CreateElement("Addr5");
 				string Addr5 = (string)(_addr5.ToXmlString());
@@ -1044,7 +1044,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal void ToXml(XmlNode parent)
 		{
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement TxnIDNode = parent.OwnerDocument.CreateElement("TxnID");
 				string TxnID = (string)(_txnID.ToXmlString());
@@ -1057,7 +1057,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				// With no plain value but a macro set, an empty TxnID element is written with only
 				// a useMacro attribute. The value comes from GetValueUseMacro. If neither is set,
 				// no TxnID element is written at all.
-				if (_txnID.IsSetUseMacro() == true)
+				if (_txnID != null && _txnID.IsSetUseMacro() == true)
 				{
 					XmlElement TxnIDMacroNode = parent.OwnerDocument.CreateElement("TxnID");
 					parent.AppendChild(TxnIDMacroNode);
@@ -1067,7 +1067,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					TxnIDMacroAttrib.Value = _txnID.GetValueUseMacro();
 				}
 			}
-			if (_paymentAmount.IsSet())
+			if (_paymentAmount != null && _paymentAmount.IsSet())
 			{
 				XmlElement PaymentAmountNode = parent.OwnerDocument.CreateElement("PaymentAmount");
 				string PaymentAmount = (string)(_paymentAmount.ToXmlString());
@@ -1099,7 +1099,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					((SetCredit) SetCreditLocal1).ToXml(SetCreditLocalItemNode);
 				}
 			}
-			if (_discountAmount.IsSet())
+			if (_discountAmount != null && _discountAmount.IsSet())
 			{
 				XmlElement DiscountAmountNode = parent.OwnerDocument.CreateElement("DiscountAmount");
 				string DiscountAmount = (string)(_discountAmount.ToXmlString());

@@ -44,13 +44,13 @@ namespace Ability.QbfcNet.QbfcNet13
         /// Rate is written before EffectiveDate, and an unset field is left out.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if(_rate.IsSet()) {
+            if(_rate != null && _rate.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Rate");
                 string val = _rate.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
                 parent.AppendChild(elem);
             }
-            if(_effectiveDate.IsSet()) {
+            if(_effectiveDate != null && _effectiveDate.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("EffectiveDate");
                 string val = _effectiveDate.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
@@ -58,8 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
         }
         /// <summary>
-        /// A missing Rate or EffectiveDate leaves that field null, so ToXml on the result would
-        /// throw.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal static RateEntry FromXml(XmlNode node) {
             var obj = new RateEntry(false);

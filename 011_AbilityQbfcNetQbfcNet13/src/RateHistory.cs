@@ -44,13 +44,13 @@ namespace Ability.QbfcNet.QbfcNet13
         /// Rate comes before EffectiveDate; an unset field produces no element.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if(_rate.IsSet()) {
+            if(_rate != null && _rate.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Rate");
                 string val = _rate.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
                 parent.AppendChild(elem);
             }
-            if(_effectiveDate.IsSet()) {
+            if(_effectiveDate != null && _effectiveDate.IsSet()) {
                 XmlElement elem = parent.OwnerDocument.CreateElement("EffectiveDate");
                 string val = _effectiveDate.ToXmlString();
                 if(val != null) { elem.InnerText = val; }
@@ -58,8 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
         }
         /// <summary>
-        /// Fields whose elements are absent remain null, so the parsed object cannot be written
-        /// back unless both were present.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal static RateHistory FromXml(XmlNode node) {
             var obj = new RateHistory(false);

@@ -149,7 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (_txnID.IsSet() == true)
+      if (_txnID != null && _txnID.IsSet() == true)
       {
         XmlElement NewTxnID = parent.OwnerDocument.CreateElement("TxnID");
         string xmlStrTxnID = _txnID.ToXmlString();
@@ -161,7 +161,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(NewTxnID);
       }
 
-      if (_editSequence.IsSet() == true)
+      if (_editSequence != null && _editSequence.IsSet() == true)
       {
         XmlElement NewEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
         string xmlStrEditSequence = _editSequence.ToXmlString();
@@ -194,7 +194,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (_txnDate.IsSet() == true)
+      if (_txnDate != null && _txnDate.IsSet() == true)
       {
         XmlElement NewTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
         string xmlStrTxnDate = _txnDate.ToXmlString();
@@ -205,7 +205,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(NewTxnDate);
       }
 
-      if (_refNumber.IsSet() == true)
+      if (_refNumber != null && _refNumber.IsSet() == true)
       {
         XmlElement NewRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
         string xmlStrRefNumber = _refNumber.ToXmlString();
@@ -216,7 +216,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(NewRefNumber);
       }
 
-      if (_totalAmount.IsSet() == true)
+      if (_totalAmount != null && _totalAmount.IsSet() == true)
       {
         XmlElement NewTotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
         string xmlStrTotalAmount = _totalAmount.ToXmlString();
@@ -227,7 +227,7 @@ namespace Ability.QbfcNet.QbfcNet13
         parent.AppendChild(NewTotalAmount);
       }
 
-      if (_exchangeRate.IsSet() == true)
+      if (_exchangeRate != null && _exchangeRate.IsSet() == true)
       {
         XmlElement NewExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
         string xmlStrExchangeRate = _exchangeRate.ToXmlString();
@@ -248,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
       }
 
-      if (_memo.IsSet() == true)
+      if (_memo != null && _memo.IsSet() == true)
       {
         XmlElement NewMemo = parent.OwnerDocument.CreateElement("Memo");
         string xmlStrMemo = _memo.ToXmlString();

@@ -108,18 +108,27 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute Attr0 = parent.OwnerDocument.CreateAttribute("requestID");
-      Attr0.Value = _requestID.ToString();
-      parent.Attributes.Append(Attr0);
+      if (_requestID != null)
+      {
+        XmlAttribute Attr0 = parent.OwnerDocument.CreateAttribute("requestID");
+        Attr0.Value = _requestID.ToString();
+        parent.Attributes.Append(Attr0);
+      }
       XmlAttribute Attr1 = parent.OwnerDocument.CreateAttribute("statusCode");
       Attr1.Value = _statusCode.ToString();
       parent.Attributes.Append(Attr1);
-      XmlAttribute Attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      Attr2.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(Attr2);
-      XmlAttribute Attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-      Attr3.Value = _statusMessage.ToString();
-      parent.Attributes.Append(Attr3);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute Attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        Attr2.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(Attr2);
+      }
+      if (_statusMessage != null)
+      {
+        XmlAttribute Attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+        Attr3.Value = _statusMessage.ToString();
+        parent.Attributes.Append(Attr3);
+      }
 
       if (_receivePaymentRet != null)
       {

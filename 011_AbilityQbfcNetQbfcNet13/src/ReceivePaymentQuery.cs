@@ -121,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 _ortxnQuery.ToXml(parent);
             }
 
-      if (_includeLineItems.IsSet() == true)
+      if (_includeLineItems != null && _includeLineItems.IsSet() == true)
       {
         XmlElement NewIncludeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
         string xmlStrIncludeLineItems = _includeLineItems.ToXmlString();

@@ -96,32 +96,44 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// All seven attributes are always written, and the counts are written even when they are 0.
+    /// A null string attribute is left out, and the counts are written even when they are 0.
     /// Records follow as one ReceivePaymentRet element each.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute Attr0 = parent.OwnerDocument.CreateAttribute("requestID");
-      Attr0.Value = _requestID.ToString();
-      parent.Attributes.Append(Attr0);
+      if (_requestID != null)
+      {
+        XmlAttribute Attr0 = parent.OwnerDocument.CreateAttribute("requestID");
+        Attr0.Value = _requestID.ToString();
+        parent.Attributes.Append(Attr0);
+      }
       XmlAttribute Attr1 = parent.OwnerDocument.CreateAttribute("statusCode");
       Attr1.Value = _statusCode.ToString();
       parent.Attributes.Append(Attr1);
-      XmlAttribute Attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      Attr2.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(Attr2);
-      XmlAttribute Attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-      Attr3.Value = _statusMessage.ToString();
-      parent.Attributes.Append(Attr3);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute Attr2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        Attr2.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(Attr2);
+      }
+      if (_statusMessage != null)
+      {
+        XmlAttribute Attr3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+        Attr3.Value = _statusMessage.ToString();
+        parent.Attributes.Append(Attr3);
+      }
       XmlAttribute Attr4 = parent.OwnerDocument.CreateAttribute("retCount");
       Attr4.Value = _retCount.ToString();
       parent.Attributes.Append(Attr4);
       XmlAttribute Attr5 = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
       Attr5.Value = _iteratorRemainingCount.ToString();
       parent.Attributes.Append(Attr5);
-      XmlAttribute Attr6 = parent.OwnerDocument.CreateAttribute("iteratorID");
-      Attr6.Value = _iteratorID.ToString();
-      parent.Attributes.Append(Attr6);
+      if (_iteratorID != null)
+      {
+        XmlAttribute Attr6 = parent.OwnerDocument.CreateAttribute("iteratorID");
+        Attr6.Value = _iteratorID.ToString();
+        parent.Attributes.Append(Attr6);
+      }
 
       if (_receivePaymentRetList != null)
       {

@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// without error for objects built with init true.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      if (_txnID.IsSet()) {
+      if (_txnID != null && _txnID.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnID");
         var iiv = _txnID.ToXmlString();
         // A null string still produces an element, just an empty one, because the append happens
@@ -215,25 +215,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_timeCreated.IsSet()) {
+      if (_timeCreated != null && _timeCreated.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TimeCreated");
         var iiv = _timeCreated.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_timeModified.IsSet()) {
+      if (_timeModified != null && _timeModified.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TimeModified");
         var iiv = _timeModified.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_editSequence.IsSet()) {
+      if (_editSequence != null && _editSequence.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("EditSequence");
         var iiv = _editSequence.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_txnNumber.IsSet()) {
+      if (_txnNumber != null && _txnNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnNumber");
         var iiv = _txnNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -257,19 +257,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_txnDate.IsSet()) {
+      if (_txnDate != null && _txnDate.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnDate");
         var iiv = _txnDate.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_refNumber.IsSet()) {
+      if (_refNumber != null && _refNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("RefNumber");
         var iiv = _refNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_totalAmount.IsSet()) {
+      if (_totalAmount != null && _totalAmount.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TotalAmount");
         var iiv = _totalAmount.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -283,13 +283,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_exchangeRate.IsSet()) {
+      if (_exchangeRate != null && _exchangeRate.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("ExchangeRate");
         var iiv = _exchangeRate.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_totalAmountInHomeCurrency.IsSet()) {
+      if (_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
         var iiv = _totalAmountInHomeCurrency.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -303,7 +303,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_memo.IsSet()) {
+      if (_memo != null && _memo.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("Memo");
         var iiv = _memo.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -325,19 +325,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_unusedPayment.IsSet()) {
+      if (_unusedPayment != null && _unusedPayment.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("UnusedPayment");
         var iiv = _unusedPayment.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_unusedCredits.IsSet()) {
+      if (_unusedCredits != null && _unusedCredits.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("UnusedCredits");
         var iiv = _unusedCredits.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_externalGUID.IsSet()) {
+      if (_externalGUID != null && _externalGUID.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("ExternalGUID");
         var iiv = _externalGUID.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;

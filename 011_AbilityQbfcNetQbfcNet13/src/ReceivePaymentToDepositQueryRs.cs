@@ -123,9 +123,9 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+                if (this._requestID != null)
                 {
-                    // The five status attributes are always written, whether or not FromXml found
-                    // them in the source XML.
+                    // A null string attribute is left out.
                     XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
 
                     attribute.Value = this._requestID.ToString();
@@ -139,12 +139,14 @@ namespace Ability.QbfcNet.QbfcNet13
                     attribute.Value = this._statusCode.ToString();
                     parent.Attributes.Append(attribute);
                 }
+                if (this._statusSeverity != null)
                 {
                     XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
 
                     attribute.Value = this._statusSeverity.ToString();
                     parent.Attributes.Append(attribute);
                 }
+                if (this._statusMessage != null)
                 {
                     XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
 

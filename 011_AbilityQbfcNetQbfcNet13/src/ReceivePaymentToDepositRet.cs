@@ -103,23 +103,23 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
     /// <summary>
     /// Writes the set fields under parent in this order. Scalars are written when IsSet is true,
-    /// and CurrencyRef and CustomerRef only when their nested ToXml added children. A null scalar
-    /// field, as FromXml leaves for a missing element, would fail at its IsSet call.
+    /// and CurrencyRef and CustomerRef only when their nested ToXml added children. A field left
+    /// null by FromXml is skipped.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      if (_txnID.IsSet()) {
+      if (_txnID != null && _txnID.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnID");
         var iiv = _txnID.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_txnLineID.IsSet()) {
+      if (_txnLineID != null && _txnLineID.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnLineID");
         var iiv = _txnLineID.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_txnType.IsSet()) {
+      if (_txnType != null && _txnType.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnType");
         var iiv = _txnType.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -134,19 +134,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_txnDate.IsSet()) {
+      if (_txnDate != null && _txnDate.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("TxnDate");
         var iiv = _txnDate.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_refNumber.IsSet()) {
+      if (_refNumber != null && _refNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("RefNumber");
         var iiv = _refNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_amount.IsSet()) {
+      if (_amount != null && _amount.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("Amount");
         var iiv = _amount.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
@@ -160,13 +160,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
           if (xn.HasChildNodes) parent.AppendChild(xn);
         }
       }
-      if (_exchangeRate.IsSet()) {
+      if (_exchangeRate != null && _exchangeRate.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("ExchangeRate");
         var iiv = _exchangeRate.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_amountInHomeCurrency.IsSet()) {
+      if (_amountInHomeCurrency != null && _amountInHomeCurrency.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("AmountInHomeCurrency");
         var iiv = _amountInHomeCurrency.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;

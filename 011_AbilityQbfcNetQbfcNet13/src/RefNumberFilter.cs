@@ -40,13 +40,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// element. If neither is set, parent gets no children.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      if (_matchCriterion.IsSet()) {
+      if (_matchCriterion != null && _matchCriterion.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("MatchCriterion");
         var iiv = _matchCriterion.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_refNumber.IsSet()) {
+      if (_refNumber != null && _refNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("RefNumber");
         var iiv = _refNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;

@@ -41,13 +41,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// out, with no empty element written in its place.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
-      if (_fromRefNumber.IsSet()) {
+      if (_fromRefNumber != null && _fromRefNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("FromRefNumber");
         var iiv = _fromRefNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;
         parent.AppendChild(xn);
       }
-      if (_toRefNumber.IsSet()) {
+      if (_toRefNumber != null && _toRefNumber.IsSet()) {
         var xn = parent.OwnerDocument.CreateElement("ToRefNumber");
         var iiv = _toRefNumber.ToXmlString();
         if (iiv != null) xn.InnerText = iiv;

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// TxnID may carry either a literal value or a useMacro reference; a literal value wins
 			// when both are set.
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				XmlElement elemTxnID = parent.OwnerDocument.CreateElement("TxnID");
 				string valTxnID = _txnID.ToXmlString();
@@ -58,7 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					elemTxnID.InnerText = valTxnID;
 				parent.AppendChild(elemTxnID);
 			}
-			else if(_txnID.IsSetUseMacro())
+			else if(_txnID != null && _txnID.IsSetUseMacro())
 			{
 				// In the macro form the element is written empty and the macro name goes in the
 				// useMacro attribute.
@@ -69,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrTxnID.Value = _txnID.GetValueUseMacro();
 			}
 			
-			if(_refundAmount.IsSet())
+			if(_refundAmount != null && _refundAmount.IsSet())
 			{
 				XmlElement elemRefundAmount = parent.OwnerDocument.CreateElement("RefundAmount");
 				// macro does not get parsed for this type
@@ -81,8 +81,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// Fields whose elements are absent stay null, so calling ToXml on a parsed object that
-		/// lacked one would throw.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static RefundAppliedToTxnAdd FromXml(XmlNode node)
 		{

@@ -103,7 +103,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Unlike the add form, TxnID here never writes a useMacro attribute.
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				XmlElement elemTxnID = parent.OwnerDocument.CreateElement("TxnID");
 				// macro does not get parsed for this type
@@ -113,7 +113,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemTxnID);
 			}
 			
-			if(_txnType.IsSet())
+			if(_txnType != null && _txnType.IsSet())
 			{
 				XmlElement elemTxnType = parent.OwnerDocument.CreateElement("TxnType");
 				// macro does not get parsed for this type
@@ -123,7 +123,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemTxnType);
 			}
 			
-			if(_txnDate.IsSet())
+			if(_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement elemTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				// macro does not get parsed for this type
@@ -133,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemTxnDate);
 			}
 			
-			if(_refNumber.IsSet())
+			if(_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement elemRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				// macro does not get parsed for this type
@@ -143,7 +143,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemRefNumber);
 			}
 			
-			if(_creditRemaining.IsSet())
+			if(_creditRemaining != null && _creditRemaining.IsSet())
 			{
 				XmlElement elemCreditRemaining = parent.OwnerDocument.CreateElement("CreditRemaining");
 				// macro does not get parsed for this type
@@ -153,7 +153,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemCreditRemaining);
 			}
 			
-			if(_refundAmount.IsSet())
+			if(_refundAmount != null && _refundAmount.IsSet())
 			{
 				XmlElement elemRefundAmount = parent.OwnerDocument.CreateElement("RefundAmount");
 				// macro does not get parsed for this type
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemRefundAmount);
 			}
 			
-			if(_creditRemainingInHomeCurrency.IsSet())
+			if(_creditRemainingInHomeCurrency != null && _creditRemainingInHomeCurrency.IsSet())
 			{
 				XmlElement elemCreditRemainingInHomeCurrency = parent.OwnerDocument.CreateElement("CreditRemainingInHomeCurrency");
 				// macro does not get parsed for this type
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemCreditRemainingInHomeCurrency);
 			}
 			
-			if(_refundAmountInHomeCurrency.IsSet())
+			if(_refundAmountInHomeCurrency != null && _refundAmountInHomeCurrency.IsSet())
 			{
 				XmlElement elemRefundAmountInHomeCurrency = parent.OwnerDocument.CreateElement("RefundAmountInHomeCurrency");
 				// macro does not get parsed for this type

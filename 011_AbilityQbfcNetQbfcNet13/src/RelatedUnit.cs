@@ -59,7 +59,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				XmlElement elemName = parent.OwnerDocument.CreateElement("Name");
 				// macro does not get parsed for this type
@@ -69,7 +69,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemName);
 			}
 			
-			if(_abbreviation.IsSet())
+			if(_abbreviation != null && _abbreviation.IsSet())
 			{
 				XmlElement elemAbbreviation = parent.OwnerDocument.CreateElement("Abbreviation");
 				// macro does not get parsed for this type
@@ -80,7 +80,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			
 			// The ratio is held as a price type and written through its own string form.
-			if(_conversionRatio.IsSet())
+			if(_conversionRatio != null && _conversionRatio.IsSet())
 			{
 				XmlElement elemConversionRatio = parent.OwnerDocument.CreateElement("ConversionRatio");
 				// macro does not get parsed for this type
@@ -92,8 +92,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// Missing child elements leave the matching field null; a later ToXml on such an object
-		/// would fail at IsSet.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static RelatedUnit FromXml(XmlNode node)
 		{

@@ -51,7 +51,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_fromReportModifiedDate.IsSet())
+			if(_fromReportModifiedDate != null && _fromReportModifiedDate.IsSet())
 			{
 				XmlElement elemFromReportModifiedDate = parent.OwnerDocument.CreateElement("FromReportModifiedDate");
 				// macro does not get parsed for this type
@@ -61,7 +61,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemFromReportModifiedDate);
 			}
 			
-			if(_toReportModifiedDate.IsSet())
+			if(_toReportModifiedDate != null && _toReportModifiedDate.IsSet())
 			{
 				XmlElement elemToReportModifiedDate = parent.OwnerDocument.CreateElement("ToReportModifiedDate");
 				// macro does not get parsed for this type
@@ -73,7 +73,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// A missing bound element leaves its field null, and ToXml would then fail on that field.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static ReportModifiedDateRangeFilter FromXml(XmlNode node)
 		{

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if(_fromReportDate.IsSet())
+			if(_fromReportDate != null && _fromReportDate.IsSet())
 			{
 				XmlElement elemFromReportDate = parent.OwnerDocument.CreateElement("FromReportDate");
 				// macro does not get parsed for this type
@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(elemFromReportDate);
 			}
 			
-			if(_toReportDate.IsSet())
+			if(_toReportDate != null && _toReportDate.IsSet())
 			{
 				XmlElement elemToReportDate = parent.OwnerDocument.CreateElement("ToReportDate");
 				// macro does not get parsed for this type
@@ -72,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// A missing date element leaves its field null, so ToXml on such an object would throw.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static ReportPeriod FromXml(XmlNode node)
 		{

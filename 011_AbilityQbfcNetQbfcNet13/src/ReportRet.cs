@@ -80,42 +80,42 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // Scalar fields are written only when IsSet is true. A set value whose XML string is
             // null still yields an empty element.
-            if (_reportTitle.IsSet())
+            if (_reportTitle != null && _reportTitle.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("ReportTitle");
                 string tmpInnerText = _reportTitle.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_reportSubtitle.IsSet())
+            if (_reportSubtitle != null && _reportSubtitle.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("ReportSubtitle");
                 string tmpInnerText = _reportSubtitle.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_reportBasis.IsSet())
+            if (_reportBasis != null && _reportBasis.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("ReportBasis");
                 string tmpInnerText = _reportBasis.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_numRows.IsSet())
+            if (_numRows != null && _numRows.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("NumRows");
                 string tmpInnerText = _numRows.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_numColumns.IsSet())
+            if (_numColumns != null && _numColumns.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("NumColumns");
                 string tmpInnerText = _numColumns.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_numColTitleRows.IsSet())
+            if (_numColTitleRows != null && _numColTitleRows.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("NumColTitleRows");
                 string tmpInnerText = _numColTitleRows.ToXmlString();

@@ -39,14 +39,14 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_agingReportBasis.IsSet())
+            if (_agingReportBasis != null && _agingReportBasis.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("AgingReportBasis");
                 string tmpInnerText = _agingReportBasis.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_summaryReportBasis.IsSet())
+            if (_summaryReportBasis != null && _summaryReportBasis.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("SummaryReportBasis");
                 string tmpInnerText = _summaryReportBasis.ToXmlString();

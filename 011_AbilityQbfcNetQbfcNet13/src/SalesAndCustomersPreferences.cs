@@ -71,14 +71,14 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Scalar preferences depend on IsSet alone. A set value with a null XML string still
             // gives an empty element.
-            if (_defaultFOB.IsSet())
+            if (_defaultFOB != null && _defaultFOB.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("DefaultFOB");
                 string tmpInnerText = _defaultFOB.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_defaultMarkup.IsSet())
+            if (_defaultMarkup != null && _defaultMarkup.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("DefaultMarkup");
                 string tmpInnerText = _defaultMarkup.ToXmlString();
@@ -87,14 +87,14 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Booleans follow the same rule, so only a value that is set, whether true or false,
             // appears in the output.
-            if (_isTrackingReimbursedExpensesAsIncome.IsSet())
+            if (_isTrackingReimbursedExpensesAsIncome != null && _isTrackingReimbursedExpensesAsIncome.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("IsTrackingReimbursedExpensesAsIncome");
                 string tmpInnerText = _isTrackingReimbursedExpensesAsIncome.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_isAutoApplyingPayments.IsSet())
+            if (_isAutoApplyingPayments != null && _isAutoApplyingPayments.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("IsAutoApplyingPayments");
                 string tmpInnerText = _isAutoApplyingPayments.ToXmlString();

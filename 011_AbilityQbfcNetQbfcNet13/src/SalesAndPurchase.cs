@@ -70,14 +70,14 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_salesDesc.IsSet())
+            if (_salesDesc != null && _salesDesc.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("SalesDesc");
                 string tmpInnerText = _salesDesc.ToXmlString();
                 if (tmpInnerText != null) tmpValue.InnerText = tmpInnerText;
                 parent.AppendChild(tmpValue);
             }
-            if (_salesPrice.IsSet())
+            if (_salesPrice != null && _salesPrice.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("SalesPrice");
                 string tmpInnerText = _salesPrice.ToXmlString();
@@ -93,7 +93,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 tmpIncomeAccountRef.ToXml(tmpValue);
                 if (tmpValue.HasChildNodes) parent.AppendChild(tmpValue);
             }
-            if (_purchaseDesc.IsSet())
+            if (_purchaseDesc != null && _purchaseDesc.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("PurchaseDesc");
                 string tmpInnerText = _purchaseDesc.ToXmlString();
@@ -102,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             // Cost uses the same price holder as sales price, so both are formatted by
             // QBPriceType.ToXmlString.
-            if (_purchaseCost.IsSet())
+            if (_purchaseCost != null && _purchaseCost.IsSet())
             {
                 XmlElement tmpValue = parent.OwnerDocument.CreateElement("PurchaseCost");
                 string tmpInnerText = _purchaseCost.ToXmlString();

@@ -75,11 +75,9 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            // IsSet is called without a null check here and in the other scalar fields. An object
-            // built with init false, whose element was absent in FromXml, will throw on this line
-            // instead of skipping the field.
-            if (_salesDesc.IsSet() == true) { XmlElement XML_salesDesc = parent.OwnerDocument.CreateElement("SalesDesc"); String value10=_salesDesc.ToXmlString(); if(value10!=null) XML_salesDesc.InnerText= value10; parent.AppendChild(XML_salesDesc); }
-            if (_salesPrice.IsSet() == true) { XmlElement XML_salesPrice = parent.OwnerDocument.CreateElement("SalesPrice"); String value9=_salesPrice.ToXmlString(); if(value9!=null) XML_salesPrice.InnerText= value9; parent.AppendChild(XML_salesPrice); }
+            // A field left null by FromXml is skipped.
+            if (_salesDesc != null && _salesDesc.IsSet() == true) { XmlElement XML_salesDesc = parent.OwnerDocument.CreateElement("SalesDesc"); String value10=_salesDesc.ToXmlString(); if(value10!=null) XML_salesDesc.InnerText= value10; parent.AppendChild(XML_salesDesc); }
+            if (_salesPrice != null && _salesPrice.IsSet() == true) { XmlElement XML_salesPrice = parent.OwnerDocument.CreateElement("SalesPrice"); String value9=_salesPrice.ToXmlString(); if(value9!=null) XML_salesPrice.InnerText= value9; parent.AppendChild(XML_salesPrice); }
             // Reference fields are tested for null instead of IsSet. An empty element is built
             // first, and it is attached only if the reference wrote child nodes into it, so an
             // unset reference leaves no empty tag.
@@ -87,14 +85,14 @@ namespace Ability.QbfcNet.QbfcNet13
             // The HasChildNodes check is what keeps an untouched IncomeAccountRef out of the
             // output. Removing it would send an empty IncomeAccountRef element.
             if ((value8 = _incomeAccountRef)!=null) { XmlElement XML_incomeAccountRef = parent.OwnerDocument.CreateElement("IncomeAccountRef"); value8.ToXml(XML_incomeAccountRef); if(XML_incomeAccountRef.HasChildNodes) parent.AppendChild(XML_incomeAccountRef); }
-            if (_applyIncomeAccountRefToExistingTxns.IsSet() == true) { XmlElement XML_applyIncomeAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyIncomeAccountRefToExistingTxns"); String value7=_applyIncomeAccountRefToExistingTxns.ToXmlString(); if(value7!=null) XML_applyIncomeAccountRefToExistingTxns.InnerText= value7; parent.AppendChild(XML_applyIncomeAccountRefToExistingTxns); }
-            if (_purchaseDesc.IsSet() == true) { XmlElement XML_purchaseDesc = parent.OwnerDocument.CreateElement("PurchaseDesc"); String value6=_purchaseDesc.ToXmlString(); if(value6!=null) XML_purchaseDesc.InnerText= value6; parent.AppendChild(XML_purchaseDesc); }
-            if (_purchaseCost.IsSet() == true) { XmlElement XML_purchaseCost = parent.OwnerDocument.CreateElement("PurchaseCost"); String value5=_purchaseCost.ToXmlString(); if(value5!=null) XML_purchaseCost.InnerText= value5; parent.AppendChild(XML_purchaseCost); }
+            if (_applyIncomeAccountRefToExistingTxns != null && _applyIncomeAccountRefToExistingTxns.IsSet() == true) { XmlElement XML_applyIncomeAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyIncomeAccountRefToExistingTxns"); String value7=_applyIncomeAccountRefToExistingTxns.ToXmlString(); if(value7!=null) XML_applyIncomeAccountRefToExistingTxns.InnerText= value7; parent.AppendChild(XML_applyIncomeAccountRefToExistingTxns); }
+            if (_purchaseDesc != null && _purchaseDesc.IsSet() == true) { XmlElement XML_purchaseDesc = parent.OwnerDocument.CreateElement("PurchaseDesc"); String value6=_purchaseDesc.ToXmlString(); if(value6!=null) XML_purchaseDesc.InnerText= value6; parent.AppendChild(XML_purchaseDesc); }
+            if (_purchaseCost != null && _purchaseCost.IsSet() == true) { XmlElement XML_purchaseCost = parent.OwnerDocument.CreateElement("PurchaseCost"); String value5=_purchaseCost.ToXmlString(); if(value5!=null) XML_purchaseCost.InnerText= value5; parent.AppendChild(XML_purchaseCost); }
             QBBaseRef value4;
             if ((value4 = _purchaseTaxCodeRef)!=null) { XmlElement XML_purchaseTaxCodeRef = parent.OwnerDocument.CreateElement("PurchaseTaxCodeRef"); value4.ToXml(XML_purchaseTaxCodeRef); if(XML_purchaseTaxCodeRef.HasChildNodes) parent.AppendChild(XML_purchaseTaxCodeRef); }
             QBBaseRef value3;
             if ((value3 = _expenseAccountRef)!=null) { XmlElement XML_expenseAccountRef = parent.OwnerDocument.CreateElement("ExpenseAccountRef"); value3.ToXml(XML_expenseAccountRef); if(XML_expenseAccountRef.HasChildNodes) parent.AppendChild(XML_expenseAccountRef); }
-            if (_applyExpenseAccountRefToExistingTxns.IsSet() == true) { XmlElement XML_applyExpenseAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyExpenseAccountRefToExistingTxns"); String value2=_applyExpenseAccountRefToExistingTxns.ToXmlString(); if(value2!=null) XML_applyExpenseAccountRefToExistingTxns.InnerText= value2; parent.AppendChild(XML_applyExpenseAccountRefToExistingTxns); }
+            if (_applyExpenseAccountRefToExistingTxns != null && _applyExpenseAccountRefToExistingTxns.IsSet() == true) { XmlElement XML_applyExpenseAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyExpenseAccountRefToExistingTxns"); String value2=_applyExpenseAccountRefToExistingTxns.ToXmlString(); if(value2!=null) XML_applyExpenseAccountRefToExistingTxns.InnerText= value2; parent.AppendChild(XML_applyExpenseAccountRefToExistingTxns); }
             QBBaseRef value1;
             if ((value1 = _prefVendorRef)!=null) { XmlElement XML_prefVendorRef = parent.OwnerDocument.CreateElement("PrefVendorRef"); value1.ToXml(XML_prefVendorRef); if(XML_prefVendorRef.HasChildNodes) parent.AppendChild(XML_prefVendorRef); }
         }

@@ -76,7 +76,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         /// <param name="parent">node to append our XML to</param>
         internal void ToXml(System.Xml.XmlNode parent) {
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 System.Xml.XmlElement elemDesc = parent.OwnerDocument.CreateElement("Desc");
                 string strXmlDesc = _desc.ToXmlString();
                 if (strXmlDesc != null) {

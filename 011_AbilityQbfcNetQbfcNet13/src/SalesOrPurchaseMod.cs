@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// </summary>
         /// <param name="parent">node to append our XML to</param>
         internal void ToXml(System.Xml.XmlNode parent) {
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 System.Xml.XmlElement elemDesc = parent.OwnerDocument.CreateElement("Desc");
                 string strXmlDesc = _desc.ToXmlString();
                 if (strXmlDesc != null) {
@@ -109,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemAccountRef);
                 }
             }
-            if (_applyAccountRefToExistingTxns.IsSet()) {
+            if (_applyAccountRefToExistingTxns != null && _applyAccountRefToExistingTxns.IsSet()) {
                 System.Xml.XmlElement elemApplyAccountRefToExistingTxns = parent.OwnerDocument.CreateElement("ApplyAccountRefToExistingTxns");
                 string strXmlApplyAccountRefToExistingTxns = _applyAccountRefToExistingTxns.ToXmlString();
                 if (strXmlApplyAccountRefToExistingTxns != null) {

@@ -315,7 +315,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
                 // Scalar fields are written only when IsSet is true, so a field that was created
                 // but never assigned produces no element.
-                if (this._txnDate.IsSet())
+                if (this._txnDate?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("TxnDate");
                     string value = this._txnDate.ToXmlString();
@@ -324,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._refNumber.IsSet())
+                if (this._refNumber?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("RefNumber");
                     string value = this._refNumber.ToXmlString();
@@ -351,7 +351,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._ponumber.IsSet())
+                if (this._ponumber?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("PONumber");
                     string value = this._ponumber.ToXmlString();
@@ -367,7 +367,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._dueDate.IsSet())
+                if (this._dueDate?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("DueDate");
                     string value = this._dueDate.ToXmlString();
@@ -383,7 +383,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._fob.IsSet())
+                if (this._fob?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("FOB");
                     string value = this._fob.ToXmlString();
@@ -391,7 +391,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._shipDate.IsSet())
+                if (this._shipDate?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("ShipDate");
                     string value = this._shipDate.ToXmlString();
@@ -415,7 +415,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._isManuallyClosed.IsSet())
+                if (this._isManuallyClosed?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("IsManuallyClosed");
                     string value = this._isManuallyClosed.ToXmlString();
@@ -423,7 +423,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._memo.IsSet())
+                if (this._memo?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("Memo");
                     string value = this._memo.ToXmlString();
@@ -439,7 +439,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._isToBePrinted.IsSet())
+                if (this._isToBePrinted?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("IsToBePrinted");
                     string value = this._isToBePrinted.ToXmlString();
@@ -447,7 +447,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._isToBeEmailed.IsSet())
+                if (this._isToBeEmailed?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("IsToBeEmailed");
                     string value = this._isToBeEmailed.ToXmlString();
@@ -455,7 +455,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._isTaxIncluded.IsSet())
+                if (this._isTaxIncluded?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                     string value = this._isTaxIncluded.ToXmlString();
@@ -471,7 +471,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(node); // Don't append it if it has no elements.
                     
             }
-                if (this._other.IsSet())
+                if (this._other?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("Other");
                     string value = this._other.ToXmlString();
@@ -479,7 +479,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._exchangeRate.IsSet())
+                if (this._exchangeRate?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("ExchangeRate");
                     string value = this._exchangeRate.ToXmlString();
@@ -487,7 +487,7 @@ namespace Ability.QbfcNet.QbfcNet13
                         elem.InnerText = value;
                     parent.AppendChild(elem);
                 }
-                if (this._externalGUID.IsSet())
+                if (this._externalGUID?.IsSet() ?? false)
                 {
                     XmlElement elem = parent.OwnerDocument.CreateElement("ExternalGUID");
                     string value = this._externalGUID.ToXmlString();

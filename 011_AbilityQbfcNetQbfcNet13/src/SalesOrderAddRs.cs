@@ -122,21 +122,28 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>    
     internal void ToXml(XmlNode parent)
     {     
-      // Attributes are written before child elements; a null requestID, severity or message makes
-      // the ToString calls throw, so a response loaded without those attributes cannot be written
-      // back as it stands.
-      XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
-      requestID.Value = _requestID.ToString();
-      parent.Attributes.Append(requestID);
+      // A null string attribute is left out.
+      if (_requestID != null)
+      {
+        XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
+        requestID.Value = _requestID.ToString();
+        parent.Attributes.Append(requestID);
+      }
       XmlAttribute statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       statusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(statusCode);
-      XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      statusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(statusSeverity);
-      XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      statusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(statusMessage);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        statusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(statusSeverity);
+      }
+      if (_statusMessage != null)
+      {
+        XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        statusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(statusMessage);
+      }
             
       SalesOrderRet _salesOrderRetInst = _salesOrderRet;
       if (_salesOrderRetInst != null)

@@ -102,9 +102,9 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             QBBaseRef value15;
             if ((value15 = _itemRef)!=null) { XmlElement XML_itemRef = parent.OwnerDocument.CreateElement("ItemRef"); value15.ToXml(XML_itemRef); if(XML_itemRef.HasChildNodes) parent.AppendChild(XML_itemRef); }
-            if (_desc.IsSet() == true) { XmlElement XML_desc = parent.OwnerDocument.CreateElement("Desc"); String value14=_desc.ToXmlString(); if(value14!=null) XML_desc.InnerText= value14; parent.AppendChild(XML_desc); }
-            if (_quantity.IsSet() == true) { XmlElement XML_quantity = parent.OwnerDocument.CreateElement("Quantity"); String value13=_quantity.ToXmlString(); if(value13!=null) XML_quantity.InnerText= value13; parent.AppendChild(XML_quantity); }
-            if (_unitOfMeasure.IsSet() == true) { XmlElement XML_unitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure"); String value12=_unitOfMeasure.ToXmlString(); if(value12!=null) XML_unitOfMeasure.InnerText= value12; parent.AppendChild(XML_unitOfMeasure); }
+            if (_desc != null && _desc.IsSet() == true) { XmlElement XML_desc = parent.OwnerDocument.CreateElement("Desc"); String value14=_desc.ToXmlString(); if(value14!=null) XML_desc.InnerText= value14; parent.AppendChild(XML_desc); }
+            if (_quantity != null && _quantity.IsSet() == true) { XmlElement XML_quantity = parent.OwnerDocument.CreateElement("Quantity"); String value13=_quantity.ToXmlString(); if(value13!=null) XML_quantity.InnerText= value13; parent.AppendChild(XML_quantity); }
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet() == true) { XmlElement XML_unitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure"); String value12=_unitOfMeasure.ToXmlString(); if(value12!=null) XML_unitOfMeasure.InnerText= value12; parent.AppendChild(XML_unitOfMeasure); }
             // The choice group writes its own elements straight into parent, with no wrapper
             // element. Its output therefore sits between UnitOfMeasure and ClassRef, with no
             // ORRatePriceLevel tag around it.
@@ -112,9 +112,9 @@ namespace Ability.QbfcNet.QbfcNet13
             if ((value11 = _orratePriceLevel)!=null) { value11.ToXml(parent); }
             QBBaseRef value10;
             if ((value10 = _classRef)!=null) { XmlElement XML_classRef = parent.OwnerDocument.CreateElement("ClassRef"); value10.ToXml(XML_classRef); if(XML_classRef.HasChildNodes) parent.AppendChild(XML_classRef); }
-            if (_amount.IsSet() == true) { XmlElement XML_amount = parent.OwnerDocument.CreateElement("Amount"); String value9=_amount.ToXmlString(); if(value9!=null) XML_amount.InnerText= value9; parent.AppendChild(XML_amount); }
-            if (_taxAmount.IsSet() == true) { XmlElement XML_taxAmount = parent.OwnerDocument.CreateElement("TaxAmount"); String value8=_taxAmount.ToXmlString(); if(value8!=null) XML_taxAmount.InnerText= value8; parent.AppendChild(XML_taxAmount); }
-            if (_optionForPriceRuleConflict.IsSet() == true) { XmlElement XML_optionForPriceRuleConflict = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict"); String value7=_optionForPriceRuleConflict.ToXmlString(); if(value7!=null) XML_optionForPriceRuleConflict.InnerText= value7; parent.AppendChild(XML_optionForPriceRuleConflict); }
+            if (_amount != null && _amount.IsSet() == true) { XmlElement XML_amount = parent.OwnerDocument.CreateElement("Amount"); String value9=_amount.ToXmlString(); if(value9!=null) XML_amount.InnerText= value9; parent.AppendChild(XML_amount); }
+            if (_taxAmount != null && _taxAmount.IsSet() == true) { XmlElement XML_taxAmount = parent.OwnerDocument.CreateElement("TaxAmount"); String value8=_taxAmount.ToXmlString(); if(value8!=null) XML_taxAmount.InnerText= value8; parent.AppendChild(XML_taxAmount); }
+            if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet() == true) { XmlElement XML_optionForPriceRuleConflict = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict"); String value7=_optionForPriceRuleConflict.ToXmlString(); if(value7!=null) XML_optionForPriceRuleConflict.InnerText= value7; parent.AppendChild(XML_optionForPriceRuleConflict); }
             QBBaseRef value6;
             if ((value6 = _inventorySiteRef)!=null) { XmlElement XML_inventorySiteRef = parent.OwnerDocument.CreateElement("InventorySiteRef"); value6.ToXml(XML_inventorySiteRef); if(XML_inventorySiteRef.HasChildNodes) parent.AppendChild(XML_inventorySiteRef); }
             QBBaseRef value5;
@@ -125,9 +125,9 @@ namespace Ability.QbfcNet.QbfcNet13
             if ((value4 = _orserialLotNumber)!=null) { value4.ToXml(parent); }
             QBBaseRef value3;
             if ((value3 = _salesTaxCodeRef)!=null) { XmlElement XML_salesTaxCodeRef = parent.OwnerDocument.CreateElement("SalesTaxCodeRef"); value3.ToXml(XML_salesTaxCodeRef); if(XML_salesTaxCodeRef.HasChildNodes) parent.AppendChild(XML_salesTaxCodeRef); }
-            if (_isManuallyClosed.IsSet() == true) { XmlElement XML_isManuallyClosed = parent.OwnerDocument.CreateElement("IsManuallyClosed"); String value2=_isManuallyClosed.ToXmlString(); if(value2!=null) XML_isManuallyClosed.InnerText= value2; parent.AppendChild(XML_isManuallyClosed); }
-            if (_other1.IsSet() == true) { XmlElement XML_other1 = parent.OwnerDocument.CreateElement("Other1"); String value1=_other1.ToXmlString(); if(value1!=null) XML_other1.InnerText= value1; parent.AppendChild(XML_other1); }
-            if (_other2.IsSet() == true) { XmlElement XML_other2 = parent.OwnerDocument.CreateElement("Other2"); String value=_other2.ToXmlString(); if(value!=null) XML_other2.InnerText= value; parent.AppendChild(XML_other2); }
+            if (_isManuallyClosed != null && _isManuallyClosed.IsSet() == true) { XmlElement XML_isManuallyClosed = parent.OwnerDocument.CreateElement("IsManuallyClosed"); String value2=_isManuallyClosed.ToXmlString(); if(value2!=null) XML_isManuallyClosed.InnerText= value2; parent.AppendChild(XML_isManuallyClosed); }
+            if (_other1 != null && _other1.IsSet() == true) { XmlElement XML_other1 = parent.OwnerDocument.CreateElement("Other1"); String value1=_other1.ToXmlString(); if(value1!=null) XML_other1.InnerText= value1; parent.AppendChild(XML_other1); }
+            if (_other2 != null && _other2.IsSet() == true) { XmlElement XML_other2 = parent.OwnerDocument.CreateElement("Other2"); String value=_other2.ToXmlString(); if(value!=null) XML_other2.InnerText= value; parent.AppendChild(XML_other2); }
             // Each DataExt item becomes its own sibling DataExt element, in list order. An empty
             // list writes nothing. The element is appended before item.ToXml fills it, so an item
             // that writes nothing still leaves an empty DataExt tag.

@@ -88,10 +88,9 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // Output order follows the order of these blocks: TxnLineID, ItemGroupRef, Quantity,
             // UnitOfMeasure, OverrideUOMSetRef, then each SalesOrderLineMod. Moving a block
-            // changes the element order of the written XML. The scalar fields here are
-            // dereferenced without a null check, so ToXml expects them to exist, as the init
-            // constructor provides.
-            if (_txnLineID.IsSet()){
+            // changes the element order of the written XML. A field left null by FromXml is
+            // skipped.
+            if (_txnLineID != null && _txnLineID.IsSet()){
                 XmlElement _txnLineIDEl = parent.OwnerDocument.CreateElement("TxnLineID");
                 String _txnLineIDS = _txnLineID.ToXmlString();
                 // A set value whose string form is null still produces an element, only an empty
@@ -113,7 +112,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(_itemGroupRefEl);
             }
 
-            if (_quantity.IsSet()){
+            if (_quantity != null && _quantity.IsSet()){
                 XmlElement _quantityEl = parent.OwnerDocument.CreateElement("Quantity");
                 String _quantityS = _quantity.ToXmlString();
                 if (_quantityS != null)
@@ -121,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_quantityEl);
             }
             
-            if (_unitOfMeasure.IsSet()){
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()){
                 XmlElement _unitOfMeasureEl = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 String _unitOfMeasureS = _unitOfMeasure.ToXmlString();
                 if (_unitOfMeasureS != null)
@@ -320,8 +319,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // Element order here is TxnLineID, ItemGroupRef, Desc, Quantity, UnitOfMeasure,
             // OverrideUOMSetRef, IsPrintItemsInGroup, TotalAmount, then the SalesOrderLineRet
             // items, then the DataExtRet items. Reordering these blocks reorders the output.
-            // Scalar fields are used without a null check.
-            if (_txnLineID.IsSet()){
+            // A field left null by FromXml is skipped.
+            if (_txnLineID != null && _txnLineID.IsSet()){
                 XmlElement _txnLineIDEl = parent.OwnerDocument.CreateElement("TxnLineID");
                 String _txnLineIDS = _txnLineID.ToXmlString();
                 if (_txnLineIDS != null)
@@ -339,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(_itemGroupRefEl);
             }
 
-            if (_desc.IsSet()){
+            if (_desc != null && _desc.IsSet()){
                 XmlElement _descEl = parent.OwnerDocument.CreateElement("Desc");
                 String _descS = _desc.ToXmlString();
                 if (_descS != null)
@@ -347,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_descEl);
             }
             
-            if (_quantity.IsSet()){
+            if (_quantity != null && _quantity.IsSet()){
                 XmlElement _quantityEl = parent.OwnerDocument.CreateElement("Quantity");
                 String _quantityS = _quantity.ToXmlString();
                 if (_quantityS != null)
@@ -355,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_quantityEl);
             }
             
-            if (_unitOfMeasure.IsSet()){
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()){
                 XmlElement _unitOfMeasureEl = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 String _unitOfMeasureS = _unitOfMeasure.ToXmlString();
                 if (_unitOfMeasureS != null)
@@ -371,7 +370,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(_overrideUOMSetRefEl);
             }
 
-            if (_isPrintItemsInGroup.IsSet()){
+            if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet()){
                 XmlElement _isPrintItemsInGroupEl = parent.OwnerDocument.CreateElement("IsPrintItemsInGroup");
                 String _isPrintItemsInGroupS = _isPrintItemsInGroup.ToXmlString();
                 if (_isPrintItemsInGroupS != null)
@@ -379,7 +378,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_isPrintItemsInGroupEl);
             }
             
-            if (_totalAmount.IsSet()){
+            if (_totalAmount != null && _totalAmount.IsSet()){
                 XmlElement _totalAmountEl = parent.OwnerDocument.CreateElement("TotalAmount");
                 String _totalAmountS = _totalAmount.ToXmlString();
                 if (_totalAmountS != null)
@@ -664,7 +663,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             // OptionForPriceRuleConflict, InventorySiteRef, InventorySiteLocationRef, the serial
             // or lot choice, SalesTaxCodeRef, IsManuallyClosed, Other1, Other2. Moving a block
             // changes where its element lands in the output.
-            if (_txnLineID.IsSet()){
+            if (_txnLineID != null && _txnLineID.IsSet()){
                 XmlElement _txnLineIDEl = parent.OwnerDocument.CreateElement("TxnLineID");
                 String _txnLineIDS = _txnLineID.ToXmlString();
                 if (_txnLineIDS != null)
@@ -680,7 +679,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(_itemRefEl);
             }
 
-            if (_desc.IsSet()){
+            if (_desc != null && _desc.IsSet()){
                 XmlElement _descEl = parent.OwnerDocument.CreateElement("Desc");
                 String _descS = _desc.ToXmlString();
                 if (_descS != null)
@@ -688,7 +687,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_descEl);
             }
             
-            if (_quantity.IsSet()){
+            if (_quantity != null && _quantity.IsSet()){
                 XmlElement _quantityEl = parent.OwnerDocument.CreateElement("Quantity");
                 String _quantityS = _quantity.ToXmlString();
                 if (_quantityS != null)
@@ -696,7 +695,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_quantityEl);
             }
             
-            if (_unitOfMeasure.IsSet()){
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()){
                 XmlElement _unitOfMeasureEl = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 String _unitOfMeasureS = _unitOfMeasure.ToXmlString();
                 if (_unitOfMeasureS != null)
@@ -728,7 +727,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // Amount and TaxAmount are written only when set. An unset amount leaves the element
             // out entirely rather than writing a zero.
-            if (_amount.IsSet()){
+            if (_amount != null && _amount.IsSet()){
                 XmlElement _amountEl = parent.OwnerDocument.CreateElement("Amount");
                 String _amountS = _amount.ToXmlString();
                 if (_amountS != null)
@@ -736,7 +735,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_amountEl);
             }
             
-            if (_taxAmount.IsSet()){
+            if (_taxAmount != null && _taxAmount.IsSet()){
                 XmlElement _taxAmountEl = parent.OwnerDocument.CreateElement("TaxAmount");
                 String _taxAmountS = _taxAmount.ToXmlString();
                 if (_taxAmountS != null)
@@ -744,7 +743,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_taxAmountEl);
             }
             
-            if (_optionForPriceRuleConflict.IsSet()){
+            if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet()){
                 XmlElement _optionForPriceRuleConflictEl = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
                 String _optionForPriceRuleConflictS = _optionForPriceRuleConflict.ToXmlString();
                 if (_optionForPriceRuleConflictS != null)
@@ -784,7 +783,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
             // IsManuallyClosed appears only when set, so leaving it unset sends no closing
             // instruction for the line.
-            if (_isManuallyClosed.IsSet()){
+            if (_isManuallyClosed != null && _isManuallyClosed.IsSet()){
                 XmlElement _isManuallyClosedEl = parent.OwnerDocument.CreateElement("IsManuallyClosed");
                 String _isManuallyClosedS = _isManuallyClosed.ToXmlString();
                 if (_isManuallyClosedS != null)
@@ -792,7 +791,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_isManuallyClosedEl);
             }
             
-            if (_other1.IsSet()){
+            if (_other1 != null && _other1.IsSet()){
                 XmlElement _other1El = parent.OwnerDocument.CreateElement("Other1");
                 String _other1S = _other1.ToXmlString();
                 if (_other1S != null)
@@ -800,7 +799,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 parent.AppendChild(_other1El);
             }
             
-            if (_other2.IsSet()){
+            if (_other2 != null && _other2.IsSet()){
                 XmlElement _other2El = parent.OwnerDocument.CreateElement("Other2");
                 String _other2S = _other2.ToXmlString();
                 if (_other2S != null)

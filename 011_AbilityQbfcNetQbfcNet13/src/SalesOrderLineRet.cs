@@ -127,7 +127,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{				
 			
 			// TxnLineID
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				// An element is written only when the value was set, so unset fields are left out
 				// rather than sent as empty.
@@ -154,7 +154,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Desc
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Desc");
 				string data = _desc.ToXmlString();
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Quantity
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Quantity");
 				string data = _quantity.ToXmlString();
@@ -172,7 +172,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// UnitOfMeasure
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string data = _unitOfMeasure.ToXmlString();
@@ -207,7 +207,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Amount
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Amount");
 				string data = _amount.ToXmlString();
@@ -216,7 +216,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// TaxAmount
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TaxAmount");
 				string data = _taxAmount.ToXmlString();
@@ -260,7 +260,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Invoiced
-			if (_invoiced.IsSet())
+			if (_invoiced != null && _invoiced.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Invoiced");
 				string data = _invoiced.ToXmlString();
@@ -269,7 +269,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// IsManuallyClosed
-			if (_isManuallyClosed.IsSet())
+			if (_isManuallyClosed != null && _isManuallyClosed.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("IsManuallyClosed");
 				string data = _isManuallyClosed.ToXmlString();
@@ -278,7 +278,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Other1
-			if (_other1.IsSet())
+			if (_other1 != null && _other1.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Other1");
 				string data = _other1.ToXmlString();
@@ -287,7 +287,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			// Other2
-			if (_other2.IsSet())
+			if (_other2 != null && _other2.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Other2");
 				string data = _other2.ToXmlString();

@@ -14,9 +14,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal SalesOrderMod(bool init)
     {
-      // With false every field stays null; FromXml then creates only the fields found in the node,
-      // and ToXml skips null references but calls IsSet on the value fields, which needs them to
-      // exist.
+      // A field left null by FromXml is skipped.
       if (!init) return;
       _txnID = new QBIDType(true);
       _editSequence = new QBStringType(true);
@@ -266,7 +264,7 @@ namespace Ability.QbfcNet.QbfcNet13
       
       // Value fields are written only when IsSet reports a value, so an untouched field sends no
       // element and leaves that part of the order unchanged.
-      if(_txnID.IsSet())
+      if(_txnID != null && _txnID.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("TxnID");
@@ -279,7 +277,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_editSequence.IsSet())
+      if(_editSequence != null && _editSequence.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("EditSequence");
@@ -320,7 +318,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_templateRefparentNode.HasChildNodes)
         parent.AppendChild(_templateRefparentNode);
       }
-      if(_txnDate.IsSet())
+      if(_txnDate != null && _txnDate.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("TxnDate");
@@ -331,7 +329,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_refNumber.IsSet())
+      if(_refNumber != null && _refNumber.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("RefNumber");
@@ -360,7 +358,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_shipAddressparentNode.HasChildNodes)
         parent.AppendChild(_shipAddressparentNode);
       }
-      if(_ponumber.IsSet())
+      if(_ponumber != null && _ponumber.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("PONumber");
@@ -380,7 +378,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_termsRefparentNode.HasChildNodes)
         parent.AppendChild(_termsRefparentNode);
       }
-      if(_dueDate.IsSet())
+      if(_dueDate != null && _dueDate.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("DueDate");
@@ -400,7 +398,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_salesRepRefparentNode.HasChildNodes)
         parent.AppendChild(_salesRepRefparentNode);
       }
-      if(_fob.IsSet())
+      if(_fob != null && _fob.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("FOB");
@@ -411,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_shipDate.IsSet())
+      if(_shipDate != null && _shipDate.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("ShipDate");
@@ -440,7 +438,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_itemSalesTaxRefparentNode.HasChildNodes)
         parent.AppendChild(_itemSalesTaxRefparentNode);
       }
-      if(_isManuallyClosed.IsSet())
+      if(_isManuallyClosed != null && _isManuallyClosed.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("IsManuallyClosed");
@@ -451,7 +449,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_memo.IsSet())
+      if(_memo != null && _memo.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("Memo");
@@ -471,7 +469,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_customerMsgRefparentNode.HasChildNodes)
         parent.AppendChild(_customerMsgRefparentNode);
       }
-      if(_isToBePrinted.IsSet())
+      if(_isToBePrinted != null && _isToBePrinted.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("IsToBePrinted");
@@ -482,7 +480,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_isToBeEmailed.IsSet())
+      if(_isToBeEmailed != null && _isToBeEmailed.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("IsToBeEmailed");
@@ -493,7 +491,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_isTaxIncluded.IsSet())
+      if(_isTaxIncluded != null && _isTaxIncluded.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("IsTaxIncluded");
@@ -513,7 +511,7 @@ namespace Ability.QbfcNet.QbfcNet13
         if (_customerSalesTaxCodeRefparentNode.HasChildNodes)
         parent.AppendChild(_customerSalesTaxCodeRefparentNode);
       }
-      if(_other.IsSet())
+      if(_other != null && _other.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("Other");
@@ -524,7 +522,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(refParent);
       }
-      if(_exchangeRate.IsSet())
+      if(_exchangeRate != null && _exchangeRate.IsSet())
       {
         XmlElement refParent;
         refParent = parent.OwnerDocument.CreateElement("ExchangeRate");

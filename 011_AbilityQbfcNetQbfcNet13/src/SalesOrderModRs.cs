@@ -99,11 +99,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// The four status attributes are always written and are not null-checked, so calling this
-        /// on an instance whose string fields were never read in throws a NullReferenceException.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("requestID");
                 part.Value = _requestID.ToString();
@@ -116,12 +116,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(part);
             }
 
+            if (_statusSeverity != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 part.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(part);
             }
 
+            if (_statusMessage != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("statusMessage");
                 part.Value = _statusMessage.ToString();

@@ -86,12 +86,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All seven attributes are written unconditionally. requestID, statusSeverity,
-        /// statusMessage and iteratorID must be non-null, or ToString throws. Integer fields
-        /// default to "0".
+        /// A null string attribute is left out. Integer fields default to "0".
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("requestID");
                 part.Value = _requestID.ToString();
@@ -104,12 +103,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(part);
             }
 
+            if (_statusSeverity != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 part.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(part);
             }
 
+            if (_statusMessage != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("statusMessage");
                 part.Value = _statusMessage.ToString();
@@ -128,6 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(part);
             }
 
+            if (_iteratorID != null)
             {
                 XmlAttribute part = parent.OwnerDocument.CreateAttribute("iteratorID");
                 part.Value = _iteratorID.ToString();

@@ -421,16 +421,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		#region Serialization Functions
 		/// <summary>
-		/// Serialization needs an instance whose scalar fields are non-null. ToXml calls IsSet() on
-		/// them with no null check, so an order built by FromXml from XML that lacked, say, TxnID
-		/// throws here. The reference, address and list fields are null-checked and are skipped
-		/// instead.
+		/// A field left null by FromXml is skipped. The reference, address and list fields are
+		/// null-checked and are skipped instead.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
 
 			// Scalars are written when IsSet is true even if ToXmlString returns null. In that
 			// case an empty element such as TxnID with no text is still emitted.
-			if (_txnID.IsSet()) {
+			if (_txnID != null && _txnID.IsSet()) {
 				System.Xml.XmlElement _xmlTxnID = parent.OwnerDocument.CreateElement("TxnID");
 				string _txnIDString = _txnID.ToXmlString();
 				if (_txnIDString != null) {
@@ -439,7 +437,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlTxnID);
 			}
 
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				System.Xml.XmlElement _xmlTimeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string _timeCreatedString = _timeCreated.ToXmlString();
 				if (_timeCreatedString != null) {
@@ -448,7 +446,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlTimeCreated);
 			}
 
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				System.Xml.XmlElement _xmlTimeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string _timeModifiedString = _timeModified.ToXmlString();
 				if (_timeModifiedString != null) {
@@ -457,7 +455,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlTimeModified);
 			}
 
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				System.Xml.XmlElement _xmlEditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string _editSequenceString = _editSequence.ToXmlString();
 				if (_editSequenceString != null) {
@@ -466,7 +464,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlEditSequence);
 			}
 
-			if (_txnNumber.IsSet()) {
+			if (_txnNumber != null && _txnNumber.IsSet()) {
 				System.Xml.XmlElement _xmlTxnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
 				string _txnNumberString = _txnNumber.ToXmlString();
 				if (_txnNumberString != null) {
@@ -510,7 +508,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_txnDate.IsSet()) {
+			if (_txnDate != null && _txnDate.IsSet()) {
 				System.Xml.XmlElement _xmlTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string _txnDateString = _txnDate.ToXmlString();
 				if (_txnDateString != null) {
@@ -519,7 +517,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlTxnDate);
 			}
 
-			if (_refNumber.IsSet()) {
+			if (_refNumber != null && _refNumber.IsSet()) {
 				System.Xml.XmlElement _xmlRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string _refNumberString = _refNumber.ToXmlString();
 				if (_refNumberString != null) {
@@ -570,7 +568,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_ponumber.IsSet()) {
+			if (_ponumber != null && _ponumber.IsSet()) {
 				System.Xml.XmlElement _xmlPONumber = parent.OwnerDocument.CreateElement("PONumber");
 				string _ponumberString = _ponumber.ToXmlString();
 				if (_ponumberString != null) {
@@ -589,7 +587,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_dueDate.IsSet()) {
+			if (_dueDate != null && _dueDate.IsSet()) {
 				System.Xml.XmlElement _xmlDueDate = parent.OwnerDocument.CreateElement("DueDate");
 				string _dueDateString = _dueDate.ToXmlString();
 				if (_dueDateString != null) {
@@ -608,7 +606,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_fob.IsSet()) {
+			if (_fob != null && _fob.IsSet()) {
 				System.Xml.XmlElement _xmlFOB = parent.OwnerDocument.CreateElement("FOB");
 				string _fobString = _fob.ToXmlString();
 				if (_fobString != null) {
@@ -617,7 +615,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlFOB);
 			}
 
-			if (_shipDate.IsSet()) {
+			if (_shipDate != null && _shipDate.IsSet()) {
 				System.Xml.XmlElement _xmlShipDate = parent.OwnerDocument.CreateElement("ShipDate");
 				string _shipDateString = _shipDate.ToXmlString();
 				if (_shipDateString != null) {
@@ -636,7 +634,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_subtotal.IsSet()) {
+			if (_subtotal != null && _subtotal.IsSet()) {
 				System.Xml.XmlElement _xmlSubtotal = parent.OwnerDocument.CreateElement("Subtotal");
 				string _subtotalString = _subtotal.ToXmlString();
 				if (_subtotalString != null) {
@@ -655,7 +653,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_salesTaxPercentage.IsSet()) {
+			if (_salesTaxPercentage != null && _salesTaxPercentage.IsSet()) {
 				System.Xml.XmlElement _xmlSalesTaxPercentage = parent.OwnerDocument.CreateElement("SalesTaxPercentage");
 				string _salesTaxPercentageString = _salesTaxPercentage.ToXmlString();
 				if (_salesTaxPercentageString != null) {
@@ -664,7 +662,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlSalesTaxPercentage);
 			}
 
-			if (_salesTaxTotal.IsSet()) {
+			if (_salesTaxTotal != null && _salesTaxTotal.IsSet()) {
 				System.Xml.XmlElement _xmlSalesTaxTotal = parent.OwnerDocument.CreateElement("SalesTaxTotal");
 				string _salesTaxTotalString = _salesTaxTotal.ToXmlString();
 				if (_salesTaxTotalString != null) {
@@ -673,7 +671,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlSalesTaxTotal);
 			}
 
-			if (_totalAmount.IsSet()) {
+			if (_totalAmount != null && _totalAmount.IsSet()) {
 				System.Xml.XmlElement _xmlTotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
 				string _totalAmountString = _totalAmount.ToXmlString();
 				if (_totalAmountString != null) {
@@ -692,7 +690,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_exchangeRate.IsSet()) {
+			if (_exchangeRate != null && _exchangeRate.IsSet()) {
 				System.Xml.XmlElement _xmlExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string _exchangeRateString = _exchangeRate.ToXmlString();
 				if (_exchangeRateString != null) {
@@ -701,7 +699,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlExchangeRate);
 			}
 
-			if (_totalAmountInHomeCurrency.IsSet()) {
+			if (_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet()) {
 				System.Xml.XmlElement _xmlTotalAmountInHomeCurrency = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
 				string _totalAmountInHomeCurrencyString = _totalAmountInHomeCurrency.ToXmlString();
 				if (_totalAmountInHomeCurrencyString != null) {
@@ -710,7 +708,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlTotalAmountInHomeCurrency);
 			}
 
-			if (_isManuallyClosed.IsSet()) {
+			if (_isManuallyClosed != null && _isManuallyClosed.IsSet()) {
 				System.Xml.XmlElement _xmlIsManuallyClosed = parent.OwnerDocument.CreateElement("IsManuallyClosed");
 				string _isManuallyClosedString = _isManuallyClosed.ToXmlString();
 				if (_isManuallyClosedString != null) {
@@ -719,7 +717,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlIsManuallyClosed);
 			}
 
-			if (_isFullyInvoiced.IsSet()) {
+			if (_isFullyInvoiced != null && _isFullyInvoiced.IsSet()) {
 				System.Xml.XmlElement _xmlIsFullyInvoiced = parent.OwnerDocument.CreateElement("IsFullyInvoiced");
 				string _isFullyInvoicedString = _isFullyInvoiced.ToXmlString();
 				if (_isFullyInvoicedString != null) {
@@ -728,7 +726,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlIsFullyInvoiced);
 			}
 
-			if (_memo.IsSet()) {
+			if (_memo != null && _memo.IsSet()) {
 				System.Xml.XmlElement _xmlMemo = parent.OwnerDocument.CreateElement("Memo");
 				string _memoString = _memo.ToXmlString();
 				if (_memoString != null) {
@@ -747,7 +745,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_isToBePrinted.IsSet()) {
+			if (_isToBePrinted != null && _isToBePrinted.IsSet()) {
 				System.Xml.XmlElement _xmlIsToBePrinted = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string _isToBePrintedString = _isToBePrinted.ToXmlString();
 				if (_isToBePrintedString != null) {
@@ -756,7 +754,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlIsToBePrinted);
 			}
 
-			if (_isToBeEmailed.IsSet()) {
+			if (_isToBeEmailed != null && _isToBeEmailed.IsSet()) {
 				System.Xml.XmlElement _xmlIsToBeEmailed = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string _isToBeEmailedString = _isToBeEmailed.ToXmlString();
 				if (_isToBeEmailedString != null) {
@@ -765,7 +763,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlIsToBeEmailed);
 			}
 
-			if (_isTaxIncluded.IsSet()) {
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet()) {
 				System.Xml.XmlElement _xmlIsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string _isTaxIncludedString = _isTaxIncluded.ToXmlString();
 				if (_isTaxIncludedString != null) {
@@ -784,7 +782,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_other.IsSet()) {
+			if (_other != null && _other.IsSet()) {
 				System.Xml.XmlElement _xmlOther = parent.OwnerDocument.CreateElement("Other");
 				string _otherString = _other.ToXmlString();
 				if (_otherString != null) {
@@ -793,7 +791,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(_xmlOther);
 			}
 
-			if (_externalGUID.IsSet()) {
+			if (_externalGUID != null && _externalGUID.IsSet()) {
 				System.Xml.XmlElement _xmlExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string _externalGUIDString = _externalGUID.ToXmlString();
 				if (_externalGUIDString != null) {

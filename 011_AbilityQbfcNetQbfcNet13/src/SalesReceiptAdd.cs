@@ -264,16 +264,15 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _templateRef.ToXml(_3);
         if(_3.HasChildNodes) parent.AppendChild(_3);
       }
-      // Scalar fields like this one are dereferenced without a null check. ToXml therefore expects
-      // them to exist, which the constructor guarantees only when init is true.
-      if(_txnDate.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if(_txnDate != null && _txnDate.IsSet()) {
         var _4 = parent.OwnerDocument.CreateElement("TxnDate");
         string _4_val = _txnDate.ToXmlString();
         // A set value whose string form is null still produces the element, only without text.
         if(_4_val != null) _4.InnerText = _4_val;
         parent.AppendChild(_4);
       }
-      if(_refNumber.IsSet()) {
+      if(_refNumber != null && _refNumber.IsSet()) {
         var _5 = parent.OwnerDocument.CreateElement("RefNumber");
         string _5_val = _refNumber.ToXmlString();
         if(_5_val != null) _5.InnerText = _5_val;
@@ -289,13 +288,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _shipAddress.ToXml(_7);
         if(_7.HasChildNodes) parent.AppendChild(_7);
       }
-      if(_isPending.IsSet()) {
+      if(_isPending != null && _isPending.IsSet()) {
         var _8 = parent.OwnerDocument.CreateElement("IsPending");
         string _8_val = _isPending.ToXmlString();
         if(_8_val != null) _8.InnerText = _8_val;
         parent.AppendChild(_8);
       }
-      if(_checkNumber.IsSet()) {
+      if(_checkNumber != null && _checkNumber.IsSet()) {
         var _9 = parent.OwnerDocument.CreateElement("CheckNumber");
         string _9_val = _checkNumber.ToXmlString();
         if(_9_val != null) _9.InnerText = _9_val;
@@ -306,7 +305,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _paymentMethodRef.ToXml(_10);
         if(_10.HasChildNodes) parent.AppendChild(_10);
       }
-      if(_dueDate.IsSet()) {
+      if(_dueDate != null && _dueDate.IsSet()) {
         var _11 = parent.OwnerDocument.CreateElement("DueDate");
         string _11_val = _dueDate.ToXmlString();
         if(_11_val != null) _11.InnerText = _11_val;
@@ -317,7 +316,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _salesRepRef.ToXml(_12);
         if(_12.HasChildNodes) parent.AppendChild(_12);
       }
-      if(_shipDate.IsSet()) {
+      if(_shipDate != null && _shipDate.IsSet()) {
         var _13 = parent.OwnerDocument.CreateElement("ShipDate");
         string _13_val = _shipDate.ToXmlString();
         if(_13_val != null) _13.InnerText = _13_val;
@@ -328,7 +327,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _shipMethodRef.ToXml(_14);
         if(_14.HasChildNodes) parent.AppendChild(_14);
       }
-      if(_fob.IsSet()) {
+      if(_fob != null && _fob.IsSet()) {
         var _15 = parent.OwnerDocument.CreateElement("FOB");
         string _15_val = _fob.ToXmlString();
         if(_15_val != null) _15.InnerText = _15_val;
@@ -339,7 +338,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _itemSalesTaxRef.ToXml(_16);
         if(_16.HasChildNodes) parent.AppendChild(_16);
       }
-      if(_memo.IsSet()) {
+      if(_memo != null && _memo.IsSet()) {
         var _17 = parent.OwnerDocument.CreateElement("Memo");
         string _17_val = _memo.ToXmlString();
         if(_17_val != null) _17.InnerText = _17_val;
@@ -350,19 +349,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _customerMsgRef.ToXml(_18);
         if(_18.HasChildNodes) parent.AppendChild(_18);
       }
-      if(_isToBePrinted.IsSet()) {
+      if(_isToBePrinted != null && _isToBePrinted.IsSet()) {
         var _19 = parent.OwnerDocument.CreateElement("IsToBePrinted");
         string _19_val = _isToBePrinted.ToXmlString();
         if(_19_val != null) _19.InnerText = _19_val;
         parent.AppendChild(_19);
       }
-      if(_isToBeEmailed.IsSet()) {
+      if(_isToBeEmailed != null && _isToBeEmailed.IsSet()) {
         var _20 = parent.OwnerDocument.CreateElement("IsToBeEmailed");
         string _20_val = _isToBeEmailed.ToXmlString();
         if(_20_val != null) _20.InnerText = _20_val;
         parent.AppendChild(_20);
       }
-      if(_isTaxIncluded.IsSet()) {
+      if(_isTaxIncluded != null && _isTaxIncluded.IsSet()) {
         var _21 = parent.OwnerDocument.CreateElement("IsTaxIncluded");
         string _21_val = _isTaxIncluded.ToXmlString();
         if(_21_val != null) _21.InnerText = _21_val;
@@ -383,19 +382,19 @@ namespace Ability.QbfcNet.QbfcNet13 {
         _creditCardTxnInfo.ToXml(_24);
         if(_24.HasChildNodes) parent.AppendChild(_24);
       }
-      if(_other.IsSet()) {
+      if(_other != null && _other.IsSet()) {
         var _25 = parent.OwnerDocument.CreateElement("Other");
         string _25_val = _other.ToXmlString();
         if(_25_val != null) _25.InnerText = _25_val;
         parent.AppendChild(_25);
       }
-      if(_exchangeRate.IsSet()) {
+      if(_exchangeRate != null && _exchangeRate.IsSet()) {
         var _26 = parent.OwnerDocument.CreateElement("ExchangeRate");
         string _26_val = _exchangeRate.ToXmlString();
         if(_26_val != null) _26.InnerText = _26_val;
         parent.AppendChild(_26);
       }
-      if(_externalGUID.IsSet()) {
+      if(_externalGUID != null && _externalGUID.IsSet()) {
         var _27 = parent.OwnerDocument.CreateElement("ExternalGUID");
         string _27_val = _externalGUID.ToXmlString();
         if(_27_val != null) _27.InnerText = _27_val;
@@ -588,8 +587,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
           result._includeRetElementList.Add(item.InnerText);
         }
       }
-      // Fields for absent elements are still null here. Passing the result to ToXml relies on the
-      // null checks above.
+      // A field left null by FromXml is skipped.
       return result;
     }
   }

@@ -166,20 +166,28 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Add attributes
-			XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			// All four attributes are written on every call and are never skipped. Each one calls
-			// ToString on its field, so a field that is still null throws here.
-			attrrequestID.Value = this._requestID.ToString();
-			parent.Attributes.Append(attrrequestID);
+			if (this._requestID != null)
+			{
+				XmlAttribute attrrequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				attrrequestID.Value = this._requestID.ToString();
+				parent.Attributes.Append(attrrequestID);
+			}
 			XmlAttribute attrstatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attrstatusCode.Value = this._statusCode.ToString();
 			parent.Attributes.Append(attrstatusCode);
-			XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attrstatusSeverity.Value = this._statusSeverity.ToString();
-			parent.Attributes.Append(attrstatusSeverity);
-			XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attrstatusMessage.Value = this._statusMessage.ToString();
-			parent.Attributes.Append(attrstatusMessage);
+			if (this._statusSeverity != null)
+			{
+				XmlAttribute attrstatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attrstatusSeverity.Value = this._statusSeverity.ToString();
+				parent.Attributes.Append(attrstatusSeverity);
+			}
+			if (this._statusMessage != null)
+			{
+				XmlAttribute attrstatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attrstatusMessage.Value = this._statusMessage.ToString();
+				parent.Attributes.Append(attrstatusMessage);
+			}
 
 			// Add own-class members
 			SalesReceiptRet tmpsalesReceiptRet;

@@ -345,7 +345,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemItemRef);
                 }
             }
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 System.Xml.XmlElement elemDesc = parent.OwnerDocument.CreateElement("Desc");
                 string strXmlDesc = _desc.ToXmlString();
                 if (strXmlDesc != null) {
@@ -353,7 +353,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemDesc);
             }
-            if (_quantity.IsSet()) {
+            if (_quantity != null && _quantity.IsSet()) {
                 System.Xml.XmlElement elemQuantity = parent.OwnerDocument.CreateElement("Quantity");
                 string strXmlQuantity = _quantity.ToXmlString();
                 if (strXmlQuantity != null) {
@@ -361,7 +361,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemQuantity);
             }
-            if (_unitOfMeasure.IsSet()) {
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()) {
                 System.Xml.XmlElement elemUnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string strXmlUnitOfMeasure = _unitOfMeasure.ToXmlString();
                 if (strXmlUnitOfMeasure != null) {
@@ -379,7 +379,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemClassRef);
                 }
             }
-            if (_amount.IsSet()) {
+            if (_amount != null && _amount.IsSet()) {
                 System.Xml.XmlElement elemAmount = parent.OwnerDocument.CreateElement("Amount");
                 string strXmlAmount = _amount.ToXmlString();
                 if (strXmlAmount != null) {
@@ -387,7 +387,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemAmount);
             }
-            if (_taxAmount.IsSet()) {
+            if (_taxAmount != null && _taxAmount.IsSet()) {
                 System.Xml.XmlElement elemTaxAmount = parent.OwnerDocument.CreateElement("TaxAmount");
                 string strXmlTaxAmount = _taxAmount.ToXmlString();
                 if (strXmlTaxAmount != null) {
@@ -395,7 +395,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemTaxAmount);
             }
-            if (_optionForPriceRuleConflict.IsSet()) {
+            if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet()) {
                 System.Xml.XmlElement elemOptionForPriceRuleConflict = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
                 string strXmlOptionForPriceRuleConflict = _optionForPriceRuleConflict.ToXmlString();
                 if (strXmlOptionForPriceRuleConflict != null) {
@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
             if (_orserialLotNumber != null) {
                 _orserialLotNumber.ToXml(parent);
             }
-            if (_serviceDate.IsSet()) {
+            if (_serviceDate != null && _serviceDate.IsSet()) {
                 System.Xml.XmlElement elemServiceDate = parent.OwnerDocument.CreateElement("ServiceDate");
                 string strXmlServiceDate = _serviceDate.ToXmlString();
                 if (strXmlServiceDate != null) {
@@ -435,7 +435,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemSalesTaxCodeRef);
                 }
             }
-            if (_isTaxable.IsSet()) {
+            if (_isTaxable != null && _isTaxable.IsSet()) {
                 System.Xml.XmlElement elemIsTaxable = parent.OwnerDocument.CreateElement("IsTaxable");
                 string strXmlIsTaxable = _isTaxable.ToXmlString();
                 if (strXmlIsTaxable != null) {
@@ -450,7 +450,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemOverrideItemAccountRef);
                 }
             }
-            if (_other1.IsSet()) {
+            if (_other1 != null && _other1.IsSet()) {
                 System.Xml.XmlElement elemOther1 = parent.OwnerDocument.CreateElement("Other1");
                 string strXmlOther1 = _other1.ToXmlString();
                 if (strXmlOther1 != null) {
@@ -458,7 +458,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemOther1);
             }
-            if (_other2.IsSet()) {
+            if (_other2 != null && _other2.IsSet()) {
                 System.Xml.XmlElement elemOther2 = parent.OwnerDocument.CreateElement("Other2");
                 string strXmlOther2 = _other2.ToXmlString();
                 if (strXmlOther2 != null) {

@@ -157,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     parent.AppendChild(elemItemGroupRef);
                 }
             }
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 System.Xml.XmlElement elemDesc = parent.OwnerDocument.CreateElement("Desc");
                 string strXmlDesc = _desc.ToXmlString();
                 if (strXmlDesc != null) {
@@ -165,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemDesc);
             }
-            if (_quantity.IsSet()) {
+            if (_quantity != null && _quantity.IsSet()) {
                 System.Xml.XmlElement elemQuantity = parent.OwnerDocument.CreateElement("Quantity");
                 string strXmlQuantity = _quantity.ToXmlString();
                 if (strXmlQuantity != null) {
@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemQuantity);
             }
-            if (_unitOfMeasure.IsSet()) {
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet()) {
                 System.Xml.XmlElement elemUnitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string strXmlUnitOfMeasure = _unitOfMeasure.ToXmlString();
                 if (strXmlUnitOfMeasure != null) {
@@ -181,7 +181,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 }
                 parent.AppendChild(elemUnitOfMeasure);
             }
-            if (_serviceDate.IsSet()) {
+            if (_serviceDate != null && _serviceDate.IsSet()) {
                 System.Xml.XmlElement elemServiceDate = parent.OwnerDocument.CreateElement("ServiceDate");
                 string strXmlServiceDate = _serviceDate.ToXmlString();
                 if (strXmlServiceDate != null) {

@@ -51,9 +51,8 @@ namespace Ability.QbfcNet.QbfcNet13
 	public class SalesReceiptLineGroupMod : ISalesReceiptLineGroupMod, IQBBase
 	{
 		/// <summary>
-		/// Every field is null unless the init constructor or FromXml assigns it. ToXml calls IsSet
-		/// on the scalar fields without a null check, so those fields must be non-null before
-		/// writing.
+		/// Every field is null unless the init constructor or FromXml assigns it. A field left null
+		/// by FromXml is skipped.
 		/// </summary>
 		private QBIDType _txnLineID;
 		private QBBaseRef _itemGroupRef;
@@ -129,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			XmlDocument doc = parent.OwnerDocument;
 
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				// The element is still appended when ToXmlString returns null, giving an empty
 				// TxnLineID element.
@@ -139,7 +138,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					element.InnerText = text;
 				parent.AppendChild(element);
 			}
-			else if (_txnLineID.IsSetUseMacro())
+			else if (_txnLineID != null && _txnLineID.IsSetUseMacro())
 			{
 				XmlElement element = doc.CreateElement("TxnLineID");
 				parent.AppendChild(element);
@@ -159,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(element);
 			}
 
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement element = doc.CreateElement("Quantity");
 				string text = _quantity.ToXmlString();
@@ -168,7 +167,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement element = doc.CreateElement("UnitOfMeasure");
 				string text = _unitOfMeasure.ToXmlString();

@@ -78,8 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13
 	public class SalesReceiptLineGroupRet : ISalesReceiptLineGroupRet, IQBBase
 	{
 		/// <summary>
-		/// Same rule as the modify type: fields are null unless the init constructor or FromXml
-		/// sets them, and ToXml calls IsSet on the scalar fields without a null check.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		private QBIDType _txnLineID;
 		private QBBaseRef _itemGroupRef;
@@ -197,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			XmlDocument doc = parent.OwnerDocument;
 
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				XmlElement element = doc.CreateElement("TxnLineID");
 				// If ToXmlString returns null, the element is still appended without text. The
@@ -216,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(element);
 			}
 
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement element = doc.CreateElement("Desc");
 				string text = _desc.ToXmlString();
@@ -225,7 +224,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement element = doc.CreateElement("Quantity");
 				string text = _quantity.ToXmlString();
@@ -234,7 +233,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement element = doc.CreateElement("UnitOfMeasure");
 				string text = _unitOfMeasure.ToXmlString();
@@ -251,7 +250,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(element);
 			}
 
-			if (_isPrintItemsInGroup.IsSet())
+			if (_isPrintItemsInGroup != null && _isPrintItemsInGroup.IsSet())
 			{
 				XmlElement element = doc.CreateElement("IsPrintItemsInGroup");
 				string text = _isPrintItemsInGroup.ToXmlString();
@@ -260,7 +259,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 
-			if (_totalAmount.IsSet())
+			if (_totalAmount != null && _totalAmount.IsSet())
 			{
 				XmlElement element = doc.CreateElement("TotalAmount");
 				string text = _totalAmount.ToXmlString();
@@ -269,7 +268,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(element);
 			}
 
-			if (_serviceDate.IsSet())
+			if (_serviceDate != null && _serviceDate.IsSet())
 			{
 				XmlElement element = doc.CreateElement("ServiceDate");
 				string text = _serviceDate.ToXmlString();

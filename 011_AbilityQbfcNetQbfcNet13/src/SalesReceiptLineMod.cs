@@ -204,13 +204,12 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <summary>
         /// Appends this line's elements to parent in a fixed order, and that order is the element
         /// sequence of the request. Moving a block changes the XML that is sent. Unset scalar
-        /// values are skipped, and references that write no children are dropped. It needs the
-        /// init-true layout: scalar fields are dereferenced with no null check, so an object read
-        /// by FromXml with a missing scalar element throws here.
+        /// values are skipped, and references that write no children are dropped. A field left
+        /// null by FromXml is skipped.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (_txnLineID.IsSet())
+            if (_txnLineID != null && _txnLineID.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TxnLineID");
                 string val = _txnLineID.ToXmlString();
@@ -222,7 +221,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            else if (_txnLineID.IsSetUseMacro())
+            else if (_txnLineID != null && _txnLineID.IsSetUseMacro())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TxnLineID");
                 parent.AppendChild(elem);
@@ -243,7 +242,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(elem);
                 }
             }
-            if (_desc.IsSet())
+            if (_desc != null && _desc.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Desc");
                 string val = _desc.ToXmlString();
@@ -253,7 +252,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_quantity.IsSet())
+            if (_quantity != null && _quantity.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Quantity");
                 string val = _quantity.ToXmlString();
@@ -263,7 +262,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_unitOfMeasure.IsSet())
+            if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("UnitOfMeasure");
                 string val = _unitOfMeasure.ToXmlString();
@@ -303,7 +302,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(elem);
                 }
             }
-            if (_amount.IsSet())
+            if (_amount != null && _amount.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Amount");
                 string val = _amount.ToXmlString();
@@ -313,7 +312,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_taxAmount.IsSet())
+            if (_taxAmount != null && _taxAmount.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TaxAmount");
                 string val = _taxAmount.ToXmlString();
@@ -323,7 +322,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_optionForPriceRuleConflict.IsSet())
+            if (_optionForPriceRuleConflict != null && _optionForPriceRuleConflict.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("OptionForPriceRuleConflict");
                 string val = _optionForPriceRuleConflict.ToXmlString();
@@ -363,7 +362,7 @@ namespace Ability.QbfcNet.QbfcNet13
             {
                 qborserialLotNumber.ToXml(parent);
             }
-            if (_serviceDate.IsSet())
+            if (_serviceDate != null && _serviceDate.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ServiceDate");
                 string val = _serviceDate.ToXmlString();
@@ -395,7 +394,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(elem);
                 }
             }
-            if (_other1.IsSet())
+            if (_other1 != null && _other1.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Other1");
                 string val = _other1.ToXmlString();
@@ -405,7 +404,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_other2.IsSet())
+            if (_other2 != null && _other2.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Other2");
                 string val = _other2.ToXmlString();

@@ -290,15 +290,14 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Writes the line's child elements into parent in a fixed order that mirrors FromXml.
-		/// Reordering the blocks changes the element order in the produced XML. Every field is
-		/// null-checked or IsSet-checked except the simple values, which are dereferenced directly,
-		/// so a line built by FromXml from XML lacking those elements fails here.
+		/// Reordering the blocks changes the element order in the produced XML. A field left null
+		/// by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			// Simple values are written only when IsSet reports true. A set value whose
 			// ToXmlString returns null still produces an empty element rather than being skipped.
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TxnLineID");
 				string strval = _txnLineID.ToXmlString();
@@ -321,7 +320,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(elem);
 				}
 			}
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Desc");
 				string strval = _desc.ToXmlString();
@@ -331,7 +330,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Quantity");
 				string strval = _quantity.ToXmlString();
@@ -341,7 +340,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string strval = _unitOfMeasure.ToXmlString();
@@ -383,7 +382,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(elem);
 				}
 			}
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Amount");
 				string strval = _amount.ToXmlString();
@@ -393,7 +392,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TaxAmount");
 				string strval = _taxAmount.ToXmlString();
@@ -435,7 +434,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				orserialLotNumber.ToXml(parent);
 			}
 
-			if (_serviceDate.IsSet())
+			if (_serviceDate != null && _serviceDate.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ServiceDate");
 				string strval = _serviceDate.ToXmlString();
@@ -456,7 +455,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(elem);
 				}
 			}
-			if (_isTaxable.IsSet())
+			if (_isTaxable != null && _isTaxable.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxable");
 				string strval = _isTaxable.ToXmlString();
@@ -466,7 +465,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_other1.IsSet())
+			if (_other1 != null && _other1.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Other1");
 				string strval = _other1.ToXmlString();
@@ -476,7 +475,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elem);
 			}
-			if (_other2.IsSet())
+			if (_other2 != null && _other2.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Other2");
 				string strval = _other2.ToXmlString();

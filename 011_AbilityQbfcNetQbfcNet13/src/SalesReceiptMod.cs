@@ -88,8 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			// element is present, so members with no element stay null after a read.
 			if (!init) return;
 			// With init true, every member exists, so ToXml can call IsSet on each of them without
-			// a null check. An object from FromXml can have null simple members, and ToXml would
-			// then throw on IsSet.
+			// a null check. A field left null by FromXml is skipped.
 			_txnID = new QBIDType(true);
 			_editSequence = new QBStringType(true);
 			_customerRef = new QBBaseRef(true);
@@ -314,7 +313,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Add class members
-			if(this._txnID.IsSet()) 
+			if(this._txnID != null && this._txnID.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmptxnID = parent.OwnerDocument.CreateElement("TxnID");
 				string tmptxnID = this._txnID.ToXmlString();
@@ -323,7 +322,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmptxnID != null) xmltmptxnID.InnerText = tmptxnID;
 				parent.AppendChild(xmltmptxnID);
 			} 
-			else if(this._txnID.IsSetUseMacro()) 
+			else if(this._txnID != null && this._txnID.IsSetUseMacro()) 
 			{
 				System.Xml.XmlElement xmltmptxnID = parent.OwnerDocument.CreateElement("TxnID");
 				parent.AppendChild(xmltmptxnID);
@@ -334,7 +333,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				attrtmptxnID.Value = this._txnID.GetValueUseMacro();
 			} 
 			// EditSequence has no macro branch. It appears only when a value is set.
-			if(this._editSequence.IsSet()) 
+			if(this._editSequence != null && this._editSequence.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpeditSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string tmpeditSequence = this._editSequence.ToXmlString();
@@ -366,14 +365,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmptemplateRef.ToXml(xmltmptemplateRef);
 				if(xmltmptemplateRef.HasChildNodes) parent.AppendChild(xmltmptemplateRef);
 			}
-			if(this._txnDate.IsSet()) 
+			if(this._txnDate != null && this._txnDate.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmptxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string tmptxnDate = this._txnDate.ToXmlString();
 				if(tmptxnDate != null) xmltmptxnDate.InnerText = tmptxnDate;
 				parent.AppendChild(xmltmptxnDate);
 			}
-			if(this._refNumber.IsSet()) 
+			if(this._refNumber != null && this._refNumber.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmprefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string tmprefNumber = this._refNumber.ToXmlString();
@@ -397,14 +396,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpshipAddress.ToXml(xmltmpshipAddress);
 				if(xmltmpshipAddress.HasChildNodes) parent.AppendChild(xmltmpshipAddress);
 			}
-			if(this._isPending.IsSet()) 
+			if(this._isPending != null && this._isPending.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpisPending = parent.OwnerDocument.CreateElement("IsPending");
 				string tmpisPending = this._isPending.ToXmlString();
 				if(tmpisPending != null) xmltmpisPending.InnerText = tmpisPending;
 				parent.AppendChild(xmltmpisPending);
 			}
-			if(this._checkNumber.IsSet()) 
+			if(this._checkNumber != null && this._checkNumber.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpcheckNumber = parent.OwnerDocument.CreateElement("CheckNumber");
 				string tmpcheckNumber = this._checkNumber.ToXmlString();
@@ -419,7 +418,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmppaymentMethodRef.ToXml(xmltmppaymentMethodRef);
 				if(xmltmppaymentMethodRef.HasChildNodes) parent.AppendChild(xmltmppaymentMethodRef);
 			}
-			if(this._dueDate.IsSet()) 
+			if(this._dueDate != null && this._dueDate.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpdueDate = parent.OwnerDocument.CreateElement("DueDate");
 				string tmpdueDate = this._dueDate.ToXmlString();
@@ -434,7 +433,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpsalesRepRef.ToXml(xmltmpsalesRepRef);
 				if(xmltmpsalesRepRef.HasChildNodes) parent.AppendChild(xmltmpsalesRepRef);
 			}
-			if(this._shipDate.IsSet()) 
+			if(this._shipDate != null && this._shipDate.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpshipDate = parent.OwnerDocument.CreateElement("ShipDate");
 				string tmpshipDate = this._shipDate.ToXmlString();
@@ -449,7 +448,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpshipMethodRef.ToXml(xmltmpshipMethodRef);
 				if(xmltmpshipMethodRef.HasChildNodes) parent.AppendChild(xmltmpshipMethodRef);
 			}
-			if(this._fob.IsSet()) 
+			if(this._fob != null && this._fob.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpfob = parent.OwnerDocument.CreateElement("FOB");
 				string tmpfob = this._fob.ToXmlString();
@@ -464,7 +463,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpitemSalesTaxRef.ToXml(xmltmpitemSalesTaxRef);
 				if(xmltmpitemSalesTaxRef.HasChildNodes) parent.AppendChild(xmltmpitemSalesTaxRef);
 			}
-			if(this._memo.IsSet()) 
+			if(this._memo != null && this._memo.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpmemo = parent.OwnerDocument.CreateElement("Memo");
 				string tmpmemo = this._memo.ToXmlString();
@@ -479,21 +478,21 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpcustomerMsgRef.ToXml(xmltmpcustomerMsgRef);
 				if(xmltmpcustomerMsgRef.HasChildNodes) parent.AppendChild(xmltmpcustomerMsgRef);
 			}
-			if(this._isToBePrinted.IsSet()) 
+			if(this._isToBePrinted != null && this._isToBePrinted.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpisToBePrinted = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string tmpisToBePrinted = this._isToBePrinted.ToXmlString();
 				if(tmpisToBePrinted != null) xmltmpisToBePrinted.InnerText = tmpisToBePrinted;
 				parent.AppendChild(xmltmpisToBePrinted);
 			}
-			if(this._isToBeEmailed.IsSet()) 
+			if(this._isToBeEmailed != null && this._isToBeEmailed.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpisToBeEmailed = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string tmpisToBeEmailed = this._isToBeEmailed.ToXmlString();
 				if(tmpisToBeEmailed != null) xmltmpisToBeEmailed.InnerText = tmpisToBeEmailed;
 				parent.AppendChild(xmltmpisToBeEmailed);
 			}
-			if(this._isTaxIncluded.IsSet()) 
+			if(this._isTaxIncluded != null && this._isTaxIncluded.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpisTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string tmpisTaxIncluded = this._isTaxIncluded.ToXmlString();
@@ -515,14 +514,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmpdepositToAccountRef.ToXml(xmltmpdepositToAccountRef);
 				if(xmltmpdepositToAccountRef.HasChildNodes) parent.AppendChild(xmltmpdepositToAccountRef);
 			}
-			if(this._other.IsSet()) 
+			if(this._other != null && this._other.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpother = parent.OwnerDocument.CreateElement("Other");
 				string tmpother = this._other.ToXmlString();
 				if(tmpother != null) xmltmpother.InnerText = tmpother;
 				parent.AppendChild(xmltmpother);
 			}
-			if(this._exchangeRate.IsSet()) 
+			if(this._exchangeRate != null && this._exchangeRate.IsSet()) 
 			{
 				System.Xml.XmlElement xmltmpexchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string tmpexchangeRate = this._exchangeRate.ToXmlString();

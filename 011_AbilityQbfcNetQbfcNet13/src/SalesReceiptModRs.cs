@@ -124,6 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
                 attrib.Value = this._requestID.ToString();
@@ -134,11 +135,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attrib.Value = this._statusCode.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusSeverity != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attrib.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusMessage != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attrib.Value = this._statusMessage.ToString();

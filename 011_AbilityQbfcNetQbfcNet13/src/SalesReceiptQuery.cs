@@ -147,7 +147,7 @@ namespace Ability.QbfcNet.QbfcNet13
             #region IncludeLineItems
             // IncludeLineItems is emitted only when set. If ToXmlString yields null, an empty
             // element is still appended.
-            if (this._includeLineItems.IsSet())
+            if (this._includeLineItems?.IsSet() ?? false)
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IncludeLineItems");
                 string value = this._includeLineItems.ToXmlString();

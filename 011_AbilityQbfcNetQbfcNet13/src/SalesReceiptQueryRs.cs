@@ -110,11 +110,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All seven attributes are written unconditionally, so the three string fields need values
-        /// before this is called. Numeric fields are written as their current value, including 0.
+        /// A null string attribute is left out. Numeric fields are written as their current
+        /// value, including 0.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
                 attrib.Value = this._requestID.ToString();
@@ -125,11 +126,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attrib.Value = this._statusCode.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusSeverity != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attrib.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusMessage != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attrib.Value = this._statusMessage.ToString();
@@ -145,6 +148,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 attrib.Value = this._iteratorRemainingCount.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._iteratorID != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("iteratorID");
                 attrib.Value = this._iteratorID.ToString();

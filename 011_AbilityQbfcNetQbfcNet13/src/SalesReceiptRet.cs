@@ -278,7 +278,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // Scalar values are written only when IsSet reports a value. The element is still
             // appended when ToXmlString returns null, which gives an empty element rather than no
             // element.
-            if (_txnID.IsSet())
+            if (_txnID != null && _txnID.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TxnID");
                 var s = _txnID.ToXmlString();
@@ -286,7 +286,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_timeCreated.IsSet())
+            if (_timeCreated != null && _timeCreated.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TimeCreated");
                 var s = _timeCreated.ToXmlString();
@@ -294,7 +294,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_timeModified.IsSet())
+            if (_timeModified != null && _timeModified.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TimeModified");
                 var s = _timeModified.ToXmlString();
@@ -302,7 +302,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_editSequence.IsSet())
+            if (_editSequence != null && _editSequence.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("EditSequence");
                 var s = _editSequence.ToXmlString();
@@ -310,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_txnNumber.IsSet())
+            if (_txnNumber != null && _txnNumber.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TxnNumber");
                 var s = _txnNumber.ToXmlString();
@@ -346,7 +346,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TxnDate");
                 var s = _txnDate.ToXmlString();
@@ -354,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_refNumber.IsSet())
+            if (_refNumber != null && _refNumber.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("RefNumber");
                 var s = _refNumber.ToXmlString();
@@ -396,7 +396,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_isPending.IsSet())
+            if (_isPending != null && _isPending.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("IsPending");
                 var s = _isPending.ToXmlString();
@@ -404,7 +404,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_checkNumber.IsSet())
+            if (_checkNumber != null && _checkNumber.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("CheckNumber");
                 var s = _checkNumber.ToXmlString();
@@ -420,7 +420,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_dueDate.IsSet())
+            if (_dueDate != null && _dueDate.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("DueDate");
                 var s = _dueDate.ToXmlString();
@@ -436,7 +436,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_shipDate.IsSet())
+            if (_shipDate != null && _shipDate.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("ShipDate");
                 var s = _shipDate.ToXmlString();
@@ -452,7 +452,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_fob.IsSet())
+            if (_fob != null && _fob.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("FOB");
                 var s = _fob.ToXmlString();
@@ -460,7 +460,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_subtotal.IsSet())
+            if (_subtotal != null && _subtotal.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("Subtotal");
                 var s = _subtotal.ToXmlString();
@@ -476,7 +476,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_salesTaxPercentage.IsSet())
+            if (_salesTaxPercentage != null && _salesTaxPercentage.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("SalesTaxPercentage");
                 var s = _salesTaxPercentage.ToXmlString();
@@ -484,7 +484,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_salesTaxTotal.IsSet())
+            if (_salesTaxTotal != null && _salesTaxTotal.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("SalesTaxTotal");
                 var s = _salesTaxTotal.ToXmlString();
@@ -492,7 +492,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_totalAmount.IsSet())
+            if (_totalAmount != null && _totalAmount.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TotalAmount");
                 var s = _totalAmount.ToXmlString();
@@ -508,7 +508,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("ExchangeRate");
                 var s = _exchangeRate.ToXmlString();
@@ -516,7 +516,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_totalAmountInHomeCurrency.IsSet())
+            if (_totalAmountInHomeCurrency != null && _totalAmountInHomeCurrency.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("TotalAmountInHomeCurrency");
                 var s = _totalAmountInHomeCurrency.ToXmlString();
@@ -524,7 +524,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("Memo");
                 var s = _memo.ToXmlString();
@@ -540,7 +540,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_isToBePrinted.IsSet())
+            if (_isToBePrinted != null && _isToBePrinted.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("IsToBePrinted");
                 var s = _isToBePrinted.ToXmlString();
@@ -548,7 +548,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_isToBeEmailed.IsSet())
+            if (_isToBeEmailed != null && _isToBeEmailed.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("IsToBeEmailed");
                 var s = _isToBeEmailed.ToXmlString();
@@ -556,7 +556,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 var s = _isTaxIncluded.ToXmlString();
@@ -589,7 +589,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (element.HasChildNodes)
                     parent.AppendChild(element);
             }
-            if (_other.IsSet())
+            if (_other != null && _other.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("Other");
                 var s = _other.ToXmlString();
@@ -597,7 +597,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = s;
                 parent.AppendChild(element);
             }
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 var element = parent.OwnerDocument.CreateElement("ExternalGUID");
                 var s = _externalGUID.ToXmlString();

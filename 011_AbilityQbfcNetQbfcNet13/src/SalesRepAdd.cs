@@ -75,9 +75,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             #region Initial
-            // IsSet is called without a null check, so this relies on the field being non-null,
-            // which the init constructor provides.
-            if (this._initial.IsSet())
+            // A field left null by FromXml is skipped.
+            if (this._initial != null && this._initial.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("Initial");
                 string value = this._initial.ToXmlString();
@@ -89,7 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             #endregion
             #region IsActive
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
                 string value = this._isActive.ToXmlString();

@@ -109,11 +109,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Status attributes are written unconditionally, so the string fields must be non-null
-        /// here. Child elements are written only when non-null and non-empty.
+        /// A null string attribute is left out. Child elements are written only when
+        /// non-null and non-empty.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("requestID");
                 attrib.Value = this._requestID.ToString();
@@ -124,11 +125,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attrib.Value = this._statusCode.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusSeverity != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attrib.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(attrib);
             }
+            if (this._statusMessage != null)
             {
                 XmlAttribute attrib = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attrib.Value = this._statusMessage.ToString();

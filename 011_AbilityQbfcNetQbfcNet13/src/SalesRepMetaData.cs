@@ -24,11 +24,10 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// Requires the init constructor or a parsed MaxCapacity; if FromXml found no element,
-		/// _maxCapacity is null and IsSet throws.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-            if (_maxCapacity.IsSet()) {
+            if (_maxCapacity != null && _maxCapacity.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("MaxCapacity");
                 string xmlString=_maxCapacity.ToXmlString();
                 // A set value whose text form is null still yields an empty MaxCapacity element.

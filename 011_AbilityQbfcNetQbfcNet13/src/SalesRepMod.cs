@@ -93,9 +93,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             #region ListID
-            // The value fields use IsSet with no null check, so this expects an instance built
-            // with init set to true, or one where FromXml found the element.
-            if (this._listID.IsSet())
+            // A field left null by FromXml is skipped.
+            if (this._listID != null && this._listID.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("ListID");
                 string value = this._listID.ToXmlString();
@@ -107,7 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             #endregion
             #region EditSequence
-            if (this._editSequence.IsSet())
+            if (this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("EditSequence");
                 string value = this._editSequence.ToXmlString();
@@ -119,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             #endregion
             #region Initial
-            if (this._initial.IsSet())
+            if (this._initial != null && this._initial.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("Initial");
                 string value = this._initial.ToXmlString();
@@ -131,7 +130,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             #endregion
             #region IsActive
-            if (this._isActive.IsSet())
+            if (this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement child = parent.OwnerDocument.CreateElement("IsActive");
                 string value = this._isActive.ToXmlString();

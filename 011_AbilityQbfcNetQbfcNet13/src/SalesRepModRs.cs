@@ -102,27 +102,34 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Writes the four status attributes unconditionally, so RequestID, StatusSeverity and
-    /// StatusMessage must be non-null or ToString throws. A response built by FromXml from XML
-    /// lacking one of those attributes cannot be written back.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      tempRequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(tempRequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        tempRequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(tempRequestID);
+      }
 
       XmlAttribute tempStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       tempStatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(tempStatusCode);
 
-      XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      tempStatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(tempStatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        tempStatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(tempStatusSeverity);
+      }
 
-      XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      tempStatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(tempStatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        tempStatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(tempStatusMessage);
+      }
 
       // A child element is appended only if its own ToXml produced content, so an empty
       // SalesRepRet or ErrorRecovery leaves no empty tag behind.

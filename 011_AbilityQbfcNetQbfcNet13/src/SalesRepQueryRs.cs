@@ -91,26 +91,35 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// RequestID, StatusSeverity and StatusMessage must be non-null or ToString throws here.
+    /// A null string attribute is left out.
     /// retCount is written as stored, not recounted from the list.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      tempRequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(tempRequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        tempRequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(tempRequestID);
+      }
 
       XmlAttribute tempStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       tempStatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(tempStatusCode);
 
-      XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      tempStatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(tempStatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        tempStatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(tempStatusSeverity);
+      }
 
-      XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      tempStatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(tempStatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        tempStatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(tempStatusMessage);
+      }
 
       XmlAttribute tempretCount = parent.OwnerDocument.CreateAttribute("retCount");
       tempretCount.Value = _retCount.ToString();

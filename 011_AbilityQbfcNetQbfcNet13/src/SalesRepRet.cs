@@ -59,9 +59,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// Initial, IsActive, SalesRepEntityRef. Keep this order if fields are added.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-            // Each scalar field must be non-null here; an object built by FromXml from partial XML
-            // throws on the first absent element.
-            if (_listID.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("ListID");
                 string xmlString=_listID.ToXmlString();
                 // A null text form still emits the element, so a set field always produces a tag
@@ -71,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_timeCreated.IsSet()) {
+            if (_timeCreated != null && _timeCreated.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("TimeCreated");
                 string xmlString=_timeCreated.ToXmlString();
                 if (xmlString!=null) {
@@ -79,7 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_timeModified.IsSet()) {
+            if (_timeModified != null && _timeModified.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("TimeModified");
                 string xmlString=_timeModified.ToXmlString();
                 if (xmlString!=null) {
@@ -87,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("EditSequence");
                 string xmlString=_editSequence.ToXmlString();
                 if (xmlString!=null) {
@@ -95,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_initial.IsSet()) {
+            if (_initial != null && _initial.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Initial");
                 string xmlString=_initial.ToXmlString();
                 if (xmlString!=null) {
@@ -103,7 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("IsActive");
                 string xmlString=_isActive.ToXmlString();
                 if (xmlString!=null) {

@@ -21,8 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13
     private ObjectType _type = new ObjectType(typeof (SalesTaxCodeAdd));
 
     /// <summary>
-    /// With init false all fields stay null; ToXml calls IsSet on the scalar fields without a null
-    /// check, so it needs the init true form or fields set by FromXml.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal SalesTaxCodeAdd(bool init)
     {
@@ -92,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
         XmlElement NameElement = parent.OwnerDocument.CreateElement("Name");
         string NameValue = _name.ToXmlString();
@@ -102,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(NameElement);
       }
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
         XmlElement IsActiveElement = parent.OwnerDocument.CreateElement("IsActive");
         string IsActiveValue = _isActive.ToXmlString();
@@ -112,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(IsActiveElement);
       }
-      if (_isTaxable.IsSet())
+      if (_isTaxable != null && _isTaxable.IsSet())
       {
         XmlElement IsTaxableElement = parent.OwnerDocument.CreateElement("IsTaxable");
         string IsTaxableValue = _isTaxable.ToXmlString();
@@ -122,7 +121,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(IsTaxableElement);
       }
-      if (_desc.IsSet())
+      if (_desc != null && _desc.IsSet())
       {
         XmlElement DescElement = parent.OwnerDocument.CreateElement("Desc");
         string DescValue = _desc.ToXmlString();
@@ -172,8 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Fields whose element is absent stay null, so an object built here will throw in ToXml unless
-    /// every scalar element was present.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal static SalesTaxCodeAdd FromXml(XmlNode node)
     {

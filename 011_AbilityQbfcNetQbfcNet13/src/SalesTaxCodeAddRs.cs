@@ -102,27 +102,35 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// All four status attributes are always written; a null RequestID, StatusSeverity or
-    /// StatusMessage makes ToString throw. This can happen after FromXml read XML missing that
-    /// attribute.
+    /// A null string attribute is left out. This can happen after FromXml read XML missing
+    /// that attribute.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-      tempRequestID.Value = _requestID.ToString();
-      parent.Attributes.Append(tempRequestID);
+      if (_requestID != null)
+      {
+        XmlAttribute tempRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+        tempRequestID.Value = _requestID.ToString();
+        parent.Attributes.Append(tempRequestID);
+      }
 
       XmlAttribute tempStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       tempStatusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(tempStatusCode);
 
-      XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      tempStatusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(tempStatusSeverity);
+      if (_statusSeverity != null)
+      {
+        XmlAttribute tempStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        tempStatusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(tempStatusSeverity);
+      }
 
-      XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      tempStatusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(tempStatusMessage);
+      if (_statusMessage != null)
+      {
+        XmlAttribute tempStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        tempStatusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(tempStatusMessage);
+      }
 
       // Children are appended only if their ToXml produced content, so no empty SalesTaxCodeRet or
       // ErrorRecovery tag is emitted.

@@ -24,10 +24,10 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// Throws on a null _maxCapacity, which happens after FromXml on XML without MaxCapacity.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-            if (_maxCapacity.IsSet()) {
+            if (_maxCapacity != null && _maxCapacity.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("MaxCapacity");
                 string xmlString=_maxCapacity.ToXmlString();
                 // A set value with null text still yields an empty element.

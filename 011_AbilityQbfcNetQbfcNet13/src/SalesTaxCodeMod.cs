@@ -23,8 +23,7 @@ namespace Ability.QbfcNet.QbfcNet13
     private ObjectType _type = new ObjectType(typeof (SalesTaxCodeMod));
 
     /// <summary>
-    /// init false leaves every field null; ToXml calls IsSet on the scalar fields unguarded, so
-    /// each must be non-null before writing.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal SalesTaxCodeMod(bool init)
     {
@@ -110,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13
     {
       // ListID and EditSequence are written first and in this order, ahead of every field being
       // changed.
-      if (_listID.IsSet())
+      if (_listID != null && _listID.IsSet())
       {
         XmlElement ListIDElement = parent.OwnerDocument.CreateElement("ListID");
         string ListIDValue = _listID.ToXmlString();
@@ -120,7 +119,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(ListIDElement);
       }
-      if (_editSequence.IsSet())
+      if (_editSequence != null && _editSequence.IsSet())
       {
         XmlElement EditSequenceElement = parent.OwnerDocument.CreateElement("EditSequence");
         string EditSequenceValue = _editSequence.ToXmlString();
@@ -130,7 +129,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(EditSequenceElement);
       }
-      if (_name.IsSet())
+      if (_name != null && _name.IsSet())
       {
         XmlElement NameElement = parent.OwnerDocument.CreateElement("Name");
         string NameValue = _name.ToXmlString();
@@ -140,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(NameElement);
       }
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
         XmlElement IsActiveElement = parent.OwnerDocument.CreateElement("IsActive");
         string IsActiveValue = _isActive.ToXmlString();
@@ -150,7 +149,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(IsActiveElement);
       }
-      if (_isTaxable.IsSet())
+      if (_isTaxable != null && _isTaxable.IsSet())
       {
         XmlElement IsTaxableElement = parent.OwnerDocument.CreateElement("IsTaxable");
         string IsTaxableValue = _isTaxable.ToXmlString();
@@ -160,7 +159,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
         parent.AppendChild(IsTaxableElement);
       }
-      if (_desc.IsSet())
+      if (_desc != null && _desc.IsSet())
       {
         XmlElement DescElement = parent.OwnerDocument.CreateElement("Desc");
         string DescValue = _desc.ToXmlString();
@@ -209,8 +208,7 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Absent elements leave their field null, and ToXml on such an object throws at the first null
-    /// scalar field.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal static SalesTaxCodeMod FromXml(XmlNode node)
     {

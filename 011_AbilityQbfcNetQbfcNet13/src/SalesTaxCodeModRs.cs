@@ -159,23 +159,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// attribute requestID
-			XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
-			// The four status attributes are always written, even when they are unset. StatusCode
-			// has no unset state and is written as its int value, 0 when never set.
-			requestIDAttrib.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttrib);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out. StatusCode has no unset state and is written
+				// as its int value, 0 when never set.
+				requestIDAttrib.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttrib);
+			}
 			// attribute statusCode
 			XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttrib.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttrib);
 			// attribute statusSeverity
-			XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttrib.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttrib);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttrib.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttrib);
+			}
 			// attribute statusMessage
-			XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttrib.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttrib);
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttrib.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttrib);
+			}
 
 			// Aggregate
 			if (_salesTaxCodeRet != null)

@@ -74,9 +74,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// IsTaxable, Desc, ItemPurchaseTaxRef, ItemSalesTaxRef.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
-            // Scalar fields are not null-checked; calling this on a partially parsed object throws
-            // at the first absent field.
-            if (_listID.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (_listID != null && _listID.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("ListID");
                 string xmlString=_listID.ToXmlString();
                 if (xmlString!=null) {
@@ -84,7 +83,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_timeCreated.IsSet()) {
+            if (_timeCreated != null && _timeCreated.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("TimeCreated");
                 string xmlString=_timeCreated.ToXmlString();
                 if (xmlString!=null) {
@@ -92,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_timeModified.IsSet()) {
+            if (_timeModified != null && _timeModified.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("TimeModified");
                 string xmlString=_timeModified.ToXmlString();
                 if (xmlString!=null) {
@@ -100,7 +99,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence != null && _editSequence.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("EditSequence");
                 string xmlString=_editSequence.ToXmlString();
                 if (xmlString!=null) {
@@ -108,7 +107,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_name.IsSet()) {
+            if (_name != null && _name.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Name");
                 string xmlString=_name.ToXmlString();
                 // A null string form leaves the Name element empty but still appended.
@@ -117,7 +116,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive != null && _isActive.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("IsActive");
                 string xmlString=_isActive.ToXmlString();
                 if (xmlString!=null) {
@@ -125,7 +124,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_isTaxable.IsSet()) {
+            if (_isTaxable != null && _isTaxable.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("IsTaxable");
                 string xmlString=_isTaxable.ToXmlString();
                 if (xmlString!=null) {
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(node);
             }
-            if (_desc.IsSet()) {
+            if (_desc != null && _desc.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Desc");
                 string xmlString=_desc.ToXmlString();
                 if (xmlString!=null) {

@@ -29,8 +29,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// ItemSalesTaxRef comes before Amount. Amount is not null-checked, so after FromXml
-		/// without an Amount element this throws.
+		/// ItemSalesTaxRef comes before Amount. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
             QBBaseRef itemSalesTaxRef;
@@ -42,7 +41,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(node);
 				}
             }
-            if (_amount.IsSet()) {
+            if (_amount != null && _amount.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Amount");
                 string xmlString=_amount.ToXmlString();
                 if (xmlString!=null) {

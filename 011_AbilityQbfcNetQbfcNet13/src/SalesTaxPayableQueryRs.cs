@@ -151,23 +151,32 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// attribute requestID
-			XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
-			// Status attributes are always written in this fixed order, whether or not they were
-			// set.
-			requestIDAttrib.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttrib);
+			if (_requestID != null)
+			{
+				XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
+				// Status attributes are written in this fixed order; a null string one is left
+				// out.
+				requestIDAttrib.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttrib);
+			}
 			// attribute statusCode
 			XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttrib.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttrib);
 			// attribute statusSeverity
-			XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttrib.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttrib);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttrib.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttrib);
+			}
 			// attribute statusMessage
-			XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttrib.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttrib);
+			if (_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttrib.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttrib);
+			}
 			// attribute retCount
 			XmlAttribute retCountAttrib = parent.OwnerDocument.CreateAttribute("retCount");
 			// The stored count is written as is, not the list length.

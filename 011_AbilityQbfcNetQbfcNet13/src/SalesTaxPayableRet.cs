@@ -46,9 +46,8 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(node);
 				}
             }
-            // Amount is used without a null check, so it must be initialised or parsed before this
-            // runs.
-            if (_amount.IsSet()) {
+            // A field left null by FromXml is skipped.
+            if (_amount != null && _amount.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Amount");
                 string xmlString=_amount.ToXmlString();
                 if (xmlString!=null) {

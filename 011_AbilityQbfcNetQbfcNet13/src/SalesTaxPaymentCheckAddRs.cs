@@ -143,12 +143,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region internal methods
 
         /// <summary>
-        /// Every status attribute is written without a null check, so a response read from XML that
-        /// lacked requestID, statusSeverity or statusMessage throws here on ToString.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
 		{
 			//optional and unique attributes
+			if (_requestID != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
 				attr.Value = _requestID.ToString();
@@ -163,6 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusSeverity != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attr.Value = _statusSeverity.ToString();
@@ -170,6 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusMessage != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attr.Value = _statusMessage.ToString();

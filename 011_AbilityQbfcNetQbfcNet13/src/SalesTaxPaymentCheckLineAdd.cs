@@ -29,8 +29,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 		
 		/// <summary>
-		/// Emits ItemSalesTaxRef then Amount. Amount has no null guard, so it needs the init
-		/// constructor or an Amount in the parsed XML.
+		/// Emits ItemSalesTaxRef then Amount. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
             QBBaseRef itemSalesTaxRef;
@@ -42,7 +41,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					parent.AppendChild(node);
 				}
             }
-            if (_amount.IsSet()) {
+            if (_amount != null && _amount.IsSet()) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("Amount");
                 string xmlString=_amount.ToXmlString();
                 if (xmlString!=null) {

@@ -81,14 +81,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		/// <summary>
 		/// Writes child elements in a fixed schema order, so reordering these blocks changes the
-		/// XML sequence. The scalar blocks call IsSet without a null check, so those fields must be
-		/// non-null; an object from FromXml has null for every element its source lacked.
+		/// XML sequence. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
 			const string c_sqname = "TxnLineID";	// sequence name of 1st child
 
 			// Serialize each member element if it's not null
-			if (_txnLineID.IsSet()) {
+			if (_txnLineID != null && _txnLineID.IsSet()) {
 				// The element is appended even when ToXmlString returns null, which then gives an
 				// empty element rather than none.
 				System.Xml.XmlElement txnLineIDElem = parent.OwnerDocument.CreateElement(c_sqname);
@@ -111,7 +110,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_amount.IsSet()) {
+			if (_amount != null && _amount.IsSet()) {
 				System.Xml.XmlElement amountElem = parent.OwnerDocument.CreateElement("Amount");
 				string amountStrX = _amount.ToXmlString();
 				if (amountStrX != null) {
@@ -120,7 +119,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(amountElem);
 			}
 
-			if (_taxAmount.IsSet()) {
+			if (_taxAmount != null && _taxAmount.IsSet()) {
 				System.Xml.XmlElement taxAmountElem = parent.OwnerDocument.CreateElement("TaxAmount");
 				string taxAmountStrX = _taxAmount.ToXmlString();
 				if (taxAmountStrX != null) {

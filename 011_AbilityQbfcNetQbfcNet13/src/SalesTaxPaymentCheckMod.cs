@@ -141,7 +141,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
 		{
 			//optional and unique element
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
                 System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("TxnID");
 				string str = _txnID.ToXmlString();
@@ -151,7 +151,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique element
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
                 System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("EditSequence");
 				string str = _editSequence.ToXmlString();
@@ -161,7 +161,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique element
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
                 System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("TxnDate");
 				string str = _txnDate.ToXmlString();
@@ -187,7 +187,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_orcheckPrint.ToXml(parent);
 
 			//optional and unique element
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
                 System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("Memo");
 				string str = _memo.ToXmlString();

@@ -137,12 +137,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region internal methods
 
         /// <summary>
-        /// Status attributes are written unconditionally, and any null string among them throws on
-        /// ToString.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
 		{
 			//optional and unique attributes
+			if (_requestID != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
 				attr.Value = _requestID.ToString();
@@ -157,6 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusSeverity != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attr.Value = _statusSeverity.ToString();
@@ -164,6 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusMessage != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attr.Value = _statusMessage.ToString();

@@ -156,7 +156,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				_orsalesTaxPaymentCheckQuery.ToXml(parent);
 
 			//optional and unique element
-			if (_includeLineItems.IsSet())
+			if (_includeLineItems?.IsSet() ?? false)
 			{
                 System.Xml.XmlElement element = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string str = _includeLineItems.ToXmlString();

@@ -134,12 +134,12 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region internal methods
 
         /// <summary>
-        /// All seven attributes are always written, so a null iteratorID or status string makes
-        /// ToXml throw.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
 		{
 			//optional and unique attributes
+			if (_requestID != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("requestID");
 				attr.Value = _requestID.ToString();
@@ -154,6 +154,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusSeverity != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				attr.Value = _statusSeverity.ToString();
@@ -161,6 +162,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_statusMessage != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("statusMessage");
 				attr.Value = _statusMessage.ToString();
@@ -182,6 +184,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 
 			//optional and unique attributes
+			if (_iteratorID != null)
 			{
                 System.Xml.XmlAttribute attr = parent.OwnerDocument.CreateAttribute("iteratorID");
 				attr.Value = _iteratorID.ToString();

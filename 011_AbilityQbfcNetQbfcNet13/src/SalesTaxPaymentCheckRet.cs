@@ -247,7 +247,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 			const string c_sqname = "TxnID";	// sequence name of 1st child
 
 			// Serialize each member element if it's not null
-			if (_txnID.IsSet()) {
+			if (_txnID != null && _txnID.IsSet()) {
 				// The element is written even if its text is null, leaving it empty.
 				System.Xml.XmlElement txnIDElem = parent.OwnerDocument.CreateElement(c_sqname);
 				string txnIDStrX = _txnID.ToXmlString();
@@ -257,7 +257,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(txnIDElem);
 			}
 
-			if (_timeCreated.IsSet()) {
+			if (_timeCreated != null && _timeCreated.IsSet()) {
 				System.Xml.XmlElement timeCreatedElem = parent.OwnerDocument.CreateElement("TimeCreated");
 				string timeCreatedStrX = _timeCreated.ToXmlString();
 				if (timeCreatedStrX != null) {
@@ -266,7 +266,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(timeCreatedElem);
 			}
 
-			if (_timeModified.IsSet()) {
+			if (_timeModified != null && _timeModified.IsSet()) {
 				System.Xml.XmlElement timeModifiedElem = parent.OwnerDocument.CreateElement("TimeModified");
 				string timeModifiedStrX = _timeModified.ToXmlString();
 				if (timeModifiedStrX != null) {
@@ -275,7 +275,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(timeModifiedElem);
 			}
 
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				System.Xml.XmlElement editSequenceElem = parent.OwnerDocument.CreateElement("EditSequence");
 				string editSequenceStrX = _editSequence.ToXmlString();
 				if (editSequenceStrX != null) {
@@ -284,7 +284,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(editSequenceElem);
 			}
 
-			if (_txnNumber.IsSet()) {
+			if (_txnNumber != null && _txnNumber.IsSet()) {
 				System.Xml.XmlElement txnNumberElem = parent.OwnerDocument.CreateElement("TxnNumber");
 				string txnNumberStrX = _txnNumber.ToXmlString();
 				if (txnNumberStrX != null) {
@@ -305,7 +305,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_txnDate.IsSet()) {
+			if (_txnDate != null && _txnDate.IsSet()) {
 				System.Xml.XmlElement txnDateElem = parent.OwnerDocument.CreateElement("TxnDate");
 				string txnDateStrX = _txnDate.ToXmlString();
 				if (txnDateStrX != null) {
@@ -324,7 +324,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_amount.IsSet()) {
+			if (_amount != null && _amount.IsSet()) {
 				System.Xml.XmlElement amountElem = parent.OwnerDocument.CreateElement("Amount");
 				string amountStrX = _amount.ToXmlString();
 				if (amountStrX != null) {
@@ -333,7 +333,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(amountElem);
 			}
 
-			if (_refNumber.IsSet()) {
+			if (_refNumber != null && _refNumber.IsSet()) {
 				System.Xml.XmlElement refNumberElem = parent.OwnerDocument.CreateElement("RefNumber");
 				string refNumberStrX = _refNumber.ToXmlString();
 				if (refNumberStrX != null) {
@@ -342,7 +342,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(refNumberElem);
 			}
 
-			if (_memo.IsSet()) {
+			if (_memo != null && _memo.IsSet()) {
 				System.Xml.XmlElement memoElem = parent.OwnerDocument.CreateElement("Memo");
 				string memoStrX = _memo.ToXmlString();
 				if (memoStrX != null) {
@@ -372,7 +372,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_isToBePrinted.IsSet()) {
+			if (_isToBePrinted != null && _isToBePrinted.IsSet()) {
 				System.Xml.XmlElement isToBePrintedElem = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string isToBePrintedStrX = _isToBePrinted.ToXmlString();
 				if (isToBePrintedStrX != null) {
@@ -381,7 +381,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(isToBePrintedElem);
 			}
 
-			if (_externalGUID.IsSet()) {
+			if (_externalGUID != null && _externalGUID.IsSet()) {
 				System.Xml.XmlElement externalGUIDElem = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string externalGUIDStrX = _externalGUID.ToXmlString();
 				if (externalGUIDStrX != null) {

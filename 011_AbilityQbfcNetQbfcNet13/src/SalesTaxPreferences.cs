@@ -137,7 +137,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_paySalesTax.IsSet()) {
+			if (_paySalesTax != null && _paySalesTax.IsSet()) {
 				// An unset value writes nothing; a set value whose text is null still writes an
 				// empty element.
 				System.Xml.XmlElement paySalesTaxElem = parent.OwnerDocument.CreateElement("PaySalesTax");
@@ -168,7 +168,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 			}
 
-			if (_isUsingVendorTaxCode.IsSet()) {
+			if (_isUsingVendorTaxCode != null && _isUsingVendorTaxCode.IsSet()) {
 				System.Xml.XmlElement isUsingVendorTaxCodeElem = parent.OwnerDocument.CreateElement("IsUsingVendorTaxCode");
 				string isUsingVendorTaxCodeStrX = _isUsingVendorTaxCode.ToXmlString();
 				if (isUsingVendorTaxCodeStrX != null) {
@@ -177,7 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(isUsingVendorTaxCodeElem);
 			}
 
-			if (_isUsingCustomerTaxCode.IsSet()) {
+			if (_isUsingCustomerTaxCode != null && _isUsingCustomerTaxCode.IsSet()) {
 				System.Xml.XmlElement isUsingCustomerTaxCodeElem = parent.OwnerDocument.CreateElement("IsUsingCustomerTaxCode");
 				string isUsingCustomerTaxCodeStrX = _isUsingCustomerTaxCode.ToXmlString();
 				if (isUsingCustomerTaxCodeStrX != null) {
@@ -186,7 +186,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(isUsingCustomerTaxCodeElem);
 			}
 
-			if (_isUsingAmountsIncludeTax.IsSet()) {
+			if (_isUsingAmountsIncludeTax != null && _isUsingAmountsIncludeTax.IsSet()) {
 				System.Xml.XmlElement isUsingAmountsIncludeTaxElem = parent.OwnerDocument.CreateElement("IsUsingAmountsIncludeTax");
 				string isUsingAmountsIncludeTaxStrX = _isUsingAmountsIncludeTax.ToXmlString();
 				if (isUsingAmountsIncludeTaxStrX != null) {

@@ -69,14 +69,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		}
 
 		/// <summary>
-		/// Writes ListID, FullName, LineType in that order; each field must be non-null because
-		/// IsSet is called directly.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
 			const string c_sqname = "ListID";	// sequence name of 1st child
 
 			// Serialize each member element if it's not null
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				// Written even when the text is null, giving an empty element.
 				System.Xml.XmlElement listIDElem = parent.OwnerDocument.CreateElement(c_sqname);
 				string listIDStrX = _listID.ToXmlString();
@@ -86,7 +85,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(listIDElem);
 			}
 
-			if (_fullName.IsSet()) {
+			if (_fullName != null && _fullName.IsSet()) {
 				System.Xml.XmlElement fullNameElem = parent.OwnerDocument.CreateElement("FullName");
 				string fullNameStrX = _fullName.ToXmlString();
 				if (fullNameStrX != null) {
@@ -95,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(fullNameElem);
 			}
 
-			if (_lineType.IsSet()) {
+			if (_lineType != null && _lineType.IsSet()) {
 				System.Xml.XmlElement lineTypeElem = parent.OwnerDocument.CreateElement("LineType");
 				string lineTypeStrX = _lineType.ToXmlString();
 				if (lineTypeStrX != null) {

@@ -76,7 +76,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// Elements are written in declaration order, and only for fields that are set, so
 			// unset fields are left out of the request.
-			if(_listID.IsSet())
+			if(_listID != null && _listID.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("ListID");
 				string strvalue = _listID.ToXmlString();
@@ -84,14 +84,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_fullName.IsSet())
+			if(_fullName != null && _fullName.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("FullName");
 				string strvalue = _fullName.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_desc.IsSet())
+			if(_desc != null && _desc.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Desc");
 				string strvalue = _desc.ToXmlString();
@@ -106,8 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static SalesTaxReturnRet FromXml(System.Xml.XmlNode node)
 		{
-			// An element missing from the response leaves its field null, and ToXml would then
-			// throw on IsSet; these objects are read from responses, not written back.
+			// A field left null by FromXml is skipped.
 			SalesTaxReturnRet obj=new SalesTaxReturnRet(false);
 			
 			// node["ListID"] takes only the first direct child with that name, and returns null

@@ -76,7 +76,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// Only fields that are set are written, in the order ContactName, ContactValue,
 			// Relation.
-			if(_contactName.IsSet())
+			if(_contactName != null && _contactName.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("ContactName");
 				string strvalue = _contactName.ToXmlString();
@@ -84,14 +84,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_contactValue.IsSet())
+			if(_contactValue != null && _contactValue.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("ContactValue");
 				string strvalue = _contactValue.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_relation.IsSet())
+			if(_relation != null && _relation.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Relation");
 				string strvalue = _relation.ToXmlString();
@@ -106,8 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static SecondaryContact FromXml(System.Xml.XmlNode node)
 		{
-			// Fields whose elements are absent stay null, so calling ToXml on the result would
-			// throw at IsSet.
+			// A field left null by FromXml is skipped.
 			SecondaryContact obj=new SecondaryContact(false);
 			
 			XmlElement el = node["ContactName"];

@@ -64,14 +64,14 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// Only fields that are set are written, SerialNumber first; a null ToXmlString result
 			// gives an empty element.
-			if(_serialNumber.IsSet())
+			if(_serialNumber != null && _serialNumber.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("SerialNumber");
 				string strvalue = _serialNumber.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_serialNumberAddedOrRemoved.IsSet())
+			if(_serialNumberAddedOrRemoved != null && _serialNumberAddedOrRemoved.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("SerialNumberAddedOrRemoved");
 				string strvalue = _serialNumberAddedOrRemoved.ToXmlString();
@@ -86,8 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static SerialNumberRet FromXml(System.Xml.XmlNode node)
 		{
-			// A missing element leaves its field null, so ToXml on the result would throw at
-			// IsSet.
+			// A field left null by FromXml is skipped.
 			SerialNumberRet obj=new SerialNumberRet(false);
 			
 			XmlElement el = node["SerialNumber"];

@@ -74,7 +74,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			
 			// Only fields that are set are written, in the order Name, Domain, ServiceStatus.
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Name");
 				string strvalue = _name.ToXmlString();
@@ -82,14 +82,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_domain.IsSet())
+			if(_domain != null && _domain.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Domain");
 				string strvalue = _domain.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_serviceStatus.IsSet())
+			if(_serviceStatus != null && _serviceStatus.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("ServiceStatus");
 				string strvalue = _serviceStatus.ToXmlString();
@@ -104,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static Service FromXml(System.Xml.XmlNode node)
 		{
-			// Absent elements leave fields null, so ToXml on a parsed object would throw at IsSet.
+			// A field left null by FromXml is skipped.
 			Service obj=new Service(false);
 			
 			XmlElement el = node["Name"];

@@ -84,13 +84,13 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// A literal CreditTxnID takes precedence; the macro form is written only when no
 			// literal value is set.
-			if(_creditTxnID.IsSet())
+			if(_creditTxnID != null && _creditTxnID.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("CreditTxnID");
 				string strvalue = _creditTxnID.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
-			}else if(_creditTxnID.IsSetUseMacro())
+			}else if(_creditTxnID != null && _creditTxnID.IsSetUseMacro())
 			{
 				//write a macro attribute in xml
 				XmlElement el = parent.OwnerDocument.CreateElement("CreditTxnID");
@@ -101,7 +101,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				el.Attributes.Append(attr);
 				attr.Value = _creditTxnID.GetValueUseMacro();
 			}
-			if(_txnLineID.IsSet())
+			if(_txnLineID != null && _txnLineID.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("TxnLineID");
 				string strvalue = _txnLineID.ToXmlString();
@@ -109,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(el);
 			}
 			// When AppliedAmount is left out, the full open amount is applied.
-			if(_appliedAmount.IsSet())
+			if(_appliedAmount != null && _appliedAmount.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("AppliedAmount");
 				string strvalue = _appliedAmount.ToXmlString();
@@ -117,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(el);
 			}
 			// Override is sent only when set; the default is false.
-			if(_override.IsSet())
+			if(_override != null && _override.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Override");
 				string strvalue = _override.ToXmlString();

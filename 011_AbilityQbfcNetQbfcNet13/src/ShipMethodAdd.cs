@@ -11,7 +11,7 @@ namespace Ability.QbfcNet.QbfcNet13
     public class ShipMethodAdd : IShipMethodAdd
     {
         /// <summary>
-        /// These are used in ToXml without a null check, so ToXml expects them to exist.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         private QBStringType _name;
         private QBBoolType _isActive;
@@ -63,7 +63,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 var nameElement = parent.OwnerDocument.CreateElement("Name");
                 var nameValue = _name.ToXmlString();
@@ -72,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(nameElement);
             }
 
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 var isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
                 var isActiveValue = _isActive.ToXmlString();

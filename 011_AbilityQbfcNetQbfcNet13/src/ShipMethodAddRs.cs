@@ -102,26 +102,31 @@ namespace Ability.QbfcNet.QbfcNet13
         public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
         /// <summary>
-        /// The four status attributes are always written. Each string field must be non-null,
-        /// because ToString is called on it.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            var requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttribute.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttribute);
+            if (_requestID != null) {
+                var requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttribute.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttribute);
+            }
 
             var statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttribute.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttribute);
 
-            var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttribute.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttribute);
+            if (_statusSeverity != null) {
+                var statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttribute.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttribute);
+            }
 
-            var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttribute.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttribute);
+            if (_statusMessage != null) {
+                var statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttribute.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttribute);
+            }
 
             if (_shipMethodRet != null)
             {

@@ -53,7 +53,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// MaxCapacity is written only when set; a null ToXmlString result still gives an empty
 			// element.
-			if(_maxCapacity.IsSet())
+			if(_maxCapacity != null && _maxCapacity.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("MaxCapacity");
 				string strvalue = _maxCapacity.ToXmlString();
@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static ShipMethodMetaData FromXml(System.Xml.XmlNode node)
 		{
-			// When MaxCapacity is absent the field stays null, so ToXml on the result would throw.
+			// A field left null by FromXml is skipped.
 			ShipMethodMetaData obj=new ShipMethodMetaData(false);
 			
 			XmlElement el = node["MaxCapacity"];

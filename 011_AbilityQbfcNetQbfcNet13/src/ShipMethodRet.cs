@@ -105,21 +105,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// Fields are written in a fixed order, ListID, TimeCreated, TimeModified,
 			// EditSequence, Name, IsActive, and only when they are set.
-			if(_listID.IsSet())
+			if(_listID != null && _listID.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("ListID");
 				string strvalue = _listID.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("TimeCreated");
 				string strvalue = _timeCreated.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_timeModified.IsSet())
+			if(_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("TimeModified");
 				string strvalue = _timeModified.ToXmlString();
@@ -128,21 +128,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// EditSequence is the version a modify request must echo back; it is sent only when
 			// set.
-			if(_editSequence.IsSet())
+			if(_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("EditSequence");
 				string strvalue = _editSequence.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Name");
 				string strvalue = _name.ToXmlString();
 				if(null!=strvalue) el.InnerText=strvalue;
 				parent.AppendChild(el);
 			}
-			if(_isActive.IsSet())
+			if(_isActive != null && _isActive.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("IsActive");
 				string strvalue = _isActive.ToXmlString();
@@ -157,8 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static ShipMethodRet FromXml(System.Xml.XmlNode node)
 		{
-			// Each field whose element is missing stays null, so ToXml on a parsed object would
-			// throw at IsSet.
+			// A field left null by FromXml is skipped.
 			ShipMethodRet obj=new ShipMethodRet(false);
 			
 			XmlElement el = node["ListID"];

@@ -216,15 +216,14 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Writes each set field as a child element of parent, in the fixed order below. Moving a
-        /// block changes the element order in the request. Every field must be non-null, which
-        /// holds for objects built with init true. On an object from FromXml, any element that was
-        /// absent is left null, and this method would throw on it.
+        /// block changes the element order in the request. A field left null by FromXml is
+        /// skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // Unset fields produce no element at all, so the request carries only what the caller
             // assigned.
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Name");
 
@@ -238,7 +237,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 // document.
                 parent.AppendChild(elem);
             }
-            if (_addr1.IsSet())
+            if (_addr1 != null && _addr1.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr1");
 
@@ -249,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr2.IsSet())
+            if (_addr2 != null && _addr2.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr2");
 
@@ -260,7 +259,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr3.IsSet())
+            if (_addr3 != null && _addr3.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr3");
 
@@ -271,7 +270,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr4.IsSet())
+            if (_addr4 != null && _addr4.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr4");
 
@@ -282,7 +281,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr5.IsSet())
+            if (_addr5 != null && _addr5.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr5");
 
@@ -293,7 +292,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_city.IsSet())
+            if (_city != null && _city.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("City");
 
@@ -304,7 +303,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_state.IsSet())
+            if (_state != null && _state.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("State");
 
@@ -315,7 +314,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_postalCode.IsSet())
+            if (_postalCode != null && _postalCode.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("PostalCode");
 
@@ -326,7 +325,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_country.IsSet())
+            if (_country != null && _country.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Country");
 
@@ -337,7 +336,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_note.IsSet())
+            if (_note != null && _note.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Note");
 
@@ -348,7 +347,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_defaultShipTo.IsSet())
+            if (_defaultShipTo != null && _defaultShipTo.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("DefaultShipTo");
 

@@ -59,7 +59,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			
 			// Amount comes before AccountRef, and is written only when set.
-			if(_amount.IsSet())
+			if(_amount != null && _amount.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Amount");
 				string strvalue = _amount.ToXmlString();
@@ -83,7 +83,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static ShippingLineAdd FromXml(System.Xml.XmlNode node)
 		{
-			// Without an Amount element _amount stays null, and ToXml would then throw at IsSet.
+			// A field left null by FromXml is skipped.
 			ShippingLineAdd obj=new ShippingLineAdd(false);
 			
 			XmlElement el = node["Amount"];

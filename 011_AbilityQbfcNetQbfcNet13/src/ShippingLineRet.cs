@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			
 			// Amount is written first and only when set; a null ToXmlString result gives an empty
 			// element.
-			if(_amount.IsSet())
+			if(_amount != null && _amount.IsSet())
 			{
 				XmlElement el = parent.OwnerDocument.CreateElement("Amount");
 				string strvalue = _amount.ToXmlString();
@@ -83,7 +83,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// <returns>new object</returns>
 		internal static ShippingLineRet FromXml(System.Xml.XmlNode node)
 		{
-			// A missing Amount leaves _amount null, so ToXml on the result would throw at IsSet.
+			// A field left null by FromXml is skipped.
 			ShippingLineRet obj=new ShippingLineRet(false);
 			
 			XmlElement el = node["Amount"];

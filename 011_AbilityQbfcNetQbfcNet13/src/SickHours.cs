@@ -130,13 +130,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Writes only the set fields, as children of parent, in this fixed order. It needs every
-        /// field non-null, as the constructor with init true provides. On an object from FromXml,
-        /// absent elements stay null and this would throw.
+        /// Writes only the set fields, as children of parent, in this fixed order. A field left
+        /// null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_hoursAvailable.IsSet())
+            if (_hoursAvailable != null && _hoursAvailable.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("HoursAvailable");
 
@@ -148,7 +147,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_accrualPeriod.IsSet())
+            if (_accrualPeriod != null && _accrualPeriod.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("AccrualPeriod");
 
@@ -159,7 +158,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_hoursAccrued.IsSet())
+            if (_hoursAccrued != null && _hoursAccrued.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("HoursAccrued");
 
@@ -170,7 +169,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_maximumHours.IsSet())
+            if (_maximumHours != null && _maximumHours.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("MaximumHours");
 
@@ -181,7 +180,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_isResettingHoursEachNewYear.IsSet())
+            if (_isResettingHoursEachNewYear != null && _isResettingHoursEachNewYear.IsSet())
             {
                 // The element name must match the XmlElement attribute on
                 // IsResettingHoursEachNewYear, or the value would not be read back.
@@ -195,7 +194,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_hoursUsed.IsSet())
+            if (_hoursUsed != null && _hoursUsed.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("HoursUsed");
 
@@ -206,7 +205,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_accrualStartDate.IsSet())
+            if (_accrualStartDate != null && _accrualStartDate.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement(
                     "AccrualStartDate");

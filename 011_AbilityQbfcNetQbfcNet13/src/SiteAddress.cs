@@ -164,12 +164,11 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Appends the set fields to parent in the fixed order Addr1 to Country, so reordering the
-        /// blocks reorders the request. Every field must be non-null. Objects read by FromXml keep
-        /// absent elements null, and this would throw on them.
+        /// blocks reorders the request. A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            if (_addr1.IsSet())
+            if (_addr1 != null && _addr1.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr1");
 
@@ -183,7 +182,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 // a document.
                 parent.AppendChild(elem);
             }
-            if (_addr2.IsSet())
+            if (_addr2 != null && _addr2.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr2");
 
@@ -194,7 +193,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr3.IsSet())
+            if (_addr3 != null && _addr3.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr3");
 
@@ -205,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr4.IsSet())
+            if (_addr4 != null && _addr4.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr4");
 
@@ -216,7 +215,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_addr5.IsSet())
+            if (_addr5 != null && _addr5.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Addr5");
 
@@ -227,7 +226,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_city.IsSet())
+            if (_city != null && _city.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("City");
 
@@ -238,7 +237,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_state.IsSet())
+            if (_state != null && _state.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("State");
 
@@ -249,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_postalCode.IsSet())
+            if (_postalCode != null && _postalCode.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("PostalCode");
 
@@ -260,7 +259,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 }
                 parent.AppendChild(elem);
             }
-            if (_country.IsSet())
+            if (_country != null && _country.IsSet())
             {
                 var elem = parent.OwnerDocument.CreateElement("Country");
 

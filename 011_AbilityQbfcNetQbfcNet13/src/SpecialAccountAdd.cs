@@ -46,7 +46,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             //SpecialAccountType
-            if (_specialAccountType.IsSet())
+            if (_specialAccountType != null && _specialAccountType.IsSet())
             {
                 // The element is only written when the enum value has been set; an unset type
                 // produces no SpecialAccountType element at all.

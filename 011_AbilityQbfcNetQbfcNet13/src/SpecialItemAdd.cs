@@ -42,7 +42,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             //SpecialItemType
-            if (_specialItemType.IsSet())
+            if (_specialItemType != null && _specialItemType.IsSet())
             {
                 XmlElement specialItemTypeElement = parent.OwnerDocument.CreateElement("SpecialItemType");
                 string specialItemTypeString = _specialItemType.ToXmlString();
@@ -60,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (barCodeElement.HasChildNodes) parent.AppendChild(barCodeElement);
             }
             //ExternalGUID
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement externalGUIDElement = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string externalGUIDString = _externalGUID.ToXmlString();

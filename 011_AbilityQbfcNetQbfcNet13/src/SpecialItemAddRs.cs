@@ -37,23 +37,31 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region Serialization Functions
 
         /// <summary>
-        /// Status attributes are written with ToString, so each string field must be non-null
-        /// before calling this.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
-            XmlAttribute requestIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIdAttribute.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIdAttribute);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIdAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIdAttribute.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIdAttribute);
+            }
             XmlAttribute statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttribute.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttribute);
-            XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttribute.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttribute);
-            XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttribute.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttribute);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttribute.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttribute);
+            }
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttribute.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttribute);
+            }
             //ORSpecialItemRet
             ORSpecialItemRet orspecialItemRetOfSpecialItemAddRs = _orspecialItemRet;
             if (orspecialItemRetOfSpecialItemAddRs != null)

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             //Name
-            if (_name.IsSet())
+            if (_name != null && _name.IsSet())
             {
                 XmlElement nameElement = parent.OwnerDocument.CreateElement("Name");
                 string nameString = _name.ToXmlString();
@@ -59,7 +59,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(nameElement);
             }
             //IsActive
-            if (_isActive.IsSet())
+            if (_isActive != null && _isActive.IsSet())
             {
                 XmlElement isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
                 string isActiveString = _isActive.ToXmlString();
@@ -68,7 +68,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(isActiveElement);
             }
             //StdDueDays
-            if (_stdDueDays.IsSet())
+            if (_stdDueDays != null && _stdDueDays.IsSet())
             {
                 XmlElement stdDueDaysElement = parent.OwnerDocument.CreateElement("StdDueDays");
                 string stdDueDaysString = _stdDueDays.ToXmlString();
@@ -77,7 +77,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(stdDueDaysElement);
             }
             //StdDiscountDays
-            if (_stdDiscountDays.IsSet())
+            if (_stdDiscountDays != null && _stdDiscountDays.IsSet())
             {
                 XmlElement stdDiscountDaysElement = parent.OwnerDocument.CreateElement("StdDiscountDays");
                 string stdDiscountDaysString = _stdDiscountDays.ToXmlString();
@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(stdDiscountDaysElement);
             }
             //DiscountPct
-            if (_discountPct.IsSet())
+            if (_discountPct != null && _discountPct.IsSet())
             {
                 XmlElement discountPctElement = parent.OwnerDocument.CreateElement("DiscountPct");
                 string discountPctString = _discountPct.ToXmlString();

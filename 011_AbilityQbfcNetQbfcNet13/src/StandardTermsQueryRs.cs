@@ -87,11 +87,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Every status attribute is written unconditionally; a null requestID, statusSeverity or
-        /// statusMessage makes ToString throw, so those fields must be set before serializing.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
                 attribute.Value = _requestID.ToString();
@@ -102,11 +102,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attribute.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attribute.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attribute.Value = _statusMessage.ToString();

@@ -44,13 +44,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Each field is dereferenced without a null check, so ToXml needs both fields present,
-        /// which holds after construction with init true.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
             // Unset fields are left out entirely rather than written as empty elements.
-            if(_subscriberID.IsSet())
+            if(_subscriberID != null && _subscriberID.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("SubscriberID");
                 parent.AppendChild(element);
@@ -61,7 +60,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     element.InnerText = txt;
                 }
             }
-            if(_subscriptionType.IsSet())
+            if(_subscriptionType != null && _subscriptionType.IsSet())
             {
                 XmlElement element = parent.OwnerDocument.CreateElement("SubscriptionType");
                 parent.AppendChild(element);

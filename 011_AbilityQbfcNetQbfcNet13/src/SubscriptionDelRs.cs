@@ -78,11 +78,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// All four attributes are written unconditionally; a null string field makes ToString
-        /// throw, so a response built with the constructor alone can't be serialized.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if(_requestID != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
                 attribute.Value = _requestID.ToString();
@@ -93,11 +93,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attribute.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if(_statusSeverity != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attribute.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if(_statusMessage != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attribute.Value = _statusMessage.ToString();

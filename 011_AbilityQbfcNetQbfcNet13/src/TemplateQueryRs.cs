@@ -86,11 +86,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// The string status fields are written unconditionally and must be non-null, or ToString
-        /// throws.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("requestID");
                 attribute.Value = _requestID.ToString();
@@ -101,11 +101,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attribute.Value = _statusCode.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attribute.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attribute);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute attribute = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attribute.Value = _statusMessage.ToString();

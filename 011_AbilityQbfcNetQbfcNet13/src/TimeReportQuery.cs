@@ -112,12 +112,11 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// Appends children to parent in a fixed order: TimeReportType, DisplayReport, the period,
 		/// the three filters, SummarizeColumnsBy, the IncludeColumn entries, IncludeSubcolumns,
 		/// ReportCalendar, ReturnRows and ReturnColumns. Keep this order when adding fields so the
-		/// element sequence stays the same. The scalar fields are dereferenced without a null
-		/// check, so they must be non-null when this runs.
+		/// element sequence stays the same. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
 			// Unset scalars are skipped entirely, so no empty element is emitted for them.
-			if (_timeReportType.IsSet()) {
+			if (_timeReportType != null && _timeReportType.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("TimeReportType");
 				String value = _timeReportType.ToXmlString();
 				// A null string leaves the element empty but still appends it, because IsSet
@@ -126,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_displayReport.IsSet()) {
+			if (_displayReport != null && _displayReport.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("DisplayReport");
 				String value = _displayReport.ToXmlString();
 				if (value != null)
@@ -158,7 +157,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (node.HasChildNodes)
 					parent.AppendChild(node);
 			}
-			if (_summarizeColumnsBy.IsSet()) {
+			if (_summarizeColumnsBy != null && _summarizeColumnsBy.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("SummarizeColumnsBy");
 				String value = _summarizeColumnsBy.ToXmlString();
 				if (value != null)
@@ -174,28 +173,28 @@ namespace Ability.QbfcNet.QbfcNet13 {
 					node.AppendChild(parent.OwnerDocument.CreateTextNode(QBENIncludeColumnType.asString(item)));
 				}
 			}
-			if (_includeSubcolumns.IsSet()) {
+			if (_includeSubcolumns != null && _includeSubcolumns.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("IncludeSubcolumns");
 				String value = _includeSubcolumns.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_reportCalendar.IsSet()) {
+			if (_reportCalendar != null && _reportCalendar.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ReportCalendar");
 				String value = _reportCalendar.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_returnRows.IsSet()) {
+			if (_returnRows != null && _returnRows.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ReturnRows");
 				String value = _returnRows.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_returnColumns.IsSet()) {
+			if (_returnColumns != null && _returnColumns.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ReturnColumns");
 				String value = _returnColumns.ToXmlString();
 				if (value != null)

@@ -75,22 +75,27 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		}
 
 		/// <summary>
-		/// All four status attributes are always written. Each string field must be non-null, since
-		/// ToString is called on it directly.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (_requestID != null) {
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (_statusSeverity != null) {
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (_statusMessage != null) {
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			// The ReportRet element is dropped when the report wrote no children.
 			if (_reportRet != null) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ReportRet");

@@ -25,8 +25,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		private ObjectType _type = new ObjectType(typeof(TimeTrackingAdd));
 
 		/// <summary>
-		/// With init true every field is instantiated, so ToXml may call IsSet on the scalar fields
-		/// without null checks. With init false, fields stay null until FromXml sets them.
+		/// A field left null by FromXml is skipped. With init false, fields stay null until FromXml
+		/// sets them.
 		/// </summary>
 		internal TimeTrackingAdd(Boolean init) {
 			if (!init)
@@ -124,8 +124,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// <summary>
 		/// Element order is TxnDate, EntityRef, CustomerRef, ItemServiceRef, Rate, Duration,
 		/// ClassRef, PayrollItemWageRef, Notes, BillableStatus, IsBillable, ExternalGUID, then
-		/// IncludeRetElement. Keep this order when inserting fields. The non-reference scalars are
-		/// dereferenced without null checks.
+		/// IncludeRetElement. Keep this order when inserting fields. A field left null by FromXml
+		/// is skipped.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
 			// Only defMacro is null-checked among the scalars, so an instance from FromXml without
@@ -136,7 +136,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				attr.Value = _defMacro.ToString();
 				parent.Attributes.Append(attr);
 			}
-			if (_txnDate.IsSet()) {
+			if (_txnDate != null && _txnDate.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("TxnDate");
 				String value = _txnDate.ToXmlString();
 				if (value != null)
@@ -163,7 +163,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (node.HasChildNodes)
 					parent.AppendChild(node);
 			}
-			if (_rate.IsSet()) {
+			if (_rate != null && _rate.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("Rate");
 				String value = _rate.ToXmlString();
 				if (value != null)
@@ -171,7 +171,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				parent.AppendChild(node);
 			}
 			// Duration is passed through in its ToXmlString form; no conversion happens here.
-			if (_duration.IsSet()) {
+			if (_duration != null && _duration.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("Duration");
 				String value = _duration.ToXmlString();
 				if (value != null)
@@ -190,28 +190,28 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (node.HasChildNodes)
 					parent.AppendChild(node);
 			}
-			if (_notes.IsSet()) {
+			if (_notes != null && _notes.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("Notes");
 				String value = _notes.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_billableStatus.IsSet()) {
+			if (_billableStatus != null && _billableStatus.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("BillableStatus");
 				String value = _billableStatus.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_isBillable.IsSet()) {
+			if (_isBillable != null && _isBillable.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("IsBillable");
 				String value = _isBillable.ToXmlString();
 				if (value != null)
 					node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (_externalGUID.IsSet()) {
+			if (_externalGUID != null && _externalGUID.IsSet()) {
 				XmlElement node = parent.OwnerDocument.CreateElement("ExternalGUID");
 				String value = _externalGUID.ToXmlString();
 				if (value != null)

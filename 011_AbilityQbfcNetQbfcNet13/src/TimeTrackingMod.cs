@@ -92,19 +92,19 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (this._txnID.IsSet())
+			if (this._txnID != null && this._txnID.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("TxnID"); var value = this._txnID.ToXmlString();
 				if (value != null) node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (this._editSequence.IsSet())
+			if (this._editSequence != null && this._editSequence.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("EditSequence"); var value = this._editSequence.ToXmlString();
 				if (value != null) node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (this._txnDate.IsSet())
+			if (this._txnDate != null && this._txnDate.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("TxnDate"); var value = this._txnDate.ToXmlString();
 				if (value != null) node.InnerText = value;
@@ -134,13 +134,13 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (childNode.HasChildNodes) parent.AppendChild(childNode);
 				}
 			}
-			if (this._rate.IsSet())
+			if (this._rate != null && this._rate.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("Rate"); var value = this._rate.ToXmlString();
 				if (value != null) node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (this._duration.IsSet())
+			if (this._duration != null && this._duration.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("Duration"); var value = this._duration.ToXmlString();
 				if (value != null) node.InnerText = value;
@@ -162,13 +162,13 @@ namespace Ability.QbfcNet.QbfcNet13
 					if (childNode.HasChildNodes) parent.AppendChild(childNode);
 				}
 			}
-			if (this._notes.IsSet())
+			if (this._notes != null && this._notes.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("Notes"); var value = this._notes.ToXmlString();
 				if (value != null) node.InnerText = value;
 				parent.AppendChild(node);
 			}
-			if (this._billableStatus.IsSet())
+			if (this._billableStatus != null && this._billableStatus.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("BillableStatus"); var value = this._billableStatus.ToXmlString();
 				if (value != null) node.InnerText = value;
@@ -188,9 +188,8 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// Absent elements leave their fields null, not unset. ToXml calls IsSet on the value
-		/// fields without a null check, so an object read here can only be written back if every
-		/// value element was present.
+		/// Absent elements leave their fields null, not unset. A field left null by FromXml is
+		/// skipped.
 		/// </summary>
 		internal static TimeTrackingMod FromXml(XmlNode node)
 		{

@@ -59,11 +59,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		public IErrorRecovery ErrorRecovery { get { return this._errorRecovery; } }
 
 		/// <summary>
-		/// All four status attributes are always written. A string one that was never read or set
-		/// is null, and its ToString call throws.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (this._requestID != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("requestID");
@@ -76,12 +76,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				node.Value = this._statusCode.ToString();
 				parent.Attributes.Append(node);
 			}
+			if (this._statusSeverity != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("statusSeverity");
 				node.Value = this._statusSeverity.ToString();
 				parent.Attributes.Append(node);
 			}
+			if (this._statusMessage != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("statusMessage");

@@ -59,11 +59,11 @@ namespace Ability.QbfcNet.QbfcNet13
 		public ITimeTrackingRetList TimeTrackingRetList { get { return this._timeTrackingRetList; } }
 
 		/// <summary>
-		/// Every attribute is always written. A null requestID, status string or iteratorID makes
-		/// ToString throw, so a response read without those attributes cannot be written back.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (this._requestID != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("requestID");
@@ -76,12 +76,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				node.Value = this._statusCode.ToString();
 				parent.Attributes.Append(node);
 			}
+			if (this._statusSeverity != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("statusSeverity");
 				node.Value = this._statusSeverity.ToString();
 				parent.Attributes.Append(node);
 			}
+			if (this._statusMessage != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("statusMessage");
@@ -100,6 +102,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				node.Value = this._iteratorRemainingCount.ToString();
 				parent.Attributes.Append(node);
 			}
+			if (this._iteratorID != null)
 			{
 				var node =
 					parent.OwnerDocument.CreateAttribute("iteratorID");

@@ -104,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// A field that is not set writes no element, so an unset value is never sent as an
 			// empty element.
-			if( _txnID.IsSet() )
+			if( _txnID != null && _txnID.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TxnID" );
 				string tmp0 = _txnID.ToXmlString();
@@ -112,35 +112,35 @@ namespace Ability.QbfcNet.QbfcNet13
 				if ( tmp0 != null ) elem.InnerText = tmp0;
 				parent.AppendChild ( elem );
 			}
-			if( _timeCreated.IsSet() )
+			if( _timeCreated != null && _timeCreated.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TimeCreated" );
 				string tmp1 = _timeCreated.ToXmlString();
 				if ( tmp1 != null ) elem.InnerText = tmp1;
 				parent.AppendChild ( elem );
 			}
-			if( _timeModified.IsSet() )
+			if( _timeModified != null && _timeModified.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TimeModified" );
 				string tmp2 = _timeModified.ToXmlString();
 				if ( tmp2 != null ) elem.InnerText = tmp2;
 				parent.AppendChild ( elem );
 			}
-			if( _editSequence.IsSet() )
+			if( _editSequence != null && _editSequence.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "EditSequence" );
 				string tmp3 = _editSequence.ToXmlString();
 				if ( tmp3 != null ) elem.InnerText = tmp3;
 				parent.AppendChild ( elem );
 			}
-			if( _txnNumber.IsSet() )
+			if( _txnNumber != null && _txnNumber.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TxnNumber" );
 				string tmp4 = _txnNumber.ToXmlString();
 				if ( tmp4 != null ) elem.InnerText = tmp4;
 				parent.AppendChild ( elem );
 			}
-			if( _txnDate.IsSet() )
+			if( _txnDate != null && _txnDate.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TxnDate" );
 				string tmp5 = _txnDate.ToXmlString();
@@ -172,14 +172,14 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmp8.ToXml ( elem );
 				if ( elem.HasChildNodes ) parent.AppendChild ( elem );
 			}
-			if( _rate.IsSet() )
+			if( _rate != null && _rate.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Rate" );
 				string tmp9 = _rate.ToXmlString();
 				if ( tmp9 != null ) elem.InnerText = tmp9;
 				parent.AppendChild ( elem );
 			}
-			if( _duration.IsSet() )
+			if( _duration != null && _duration.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Duration" );
 				string tmp10 = _duration.ToXmlString();
@@ -200,35 +200,35 @@ namespace Ability.QbfcNet.QbfcNet13
 				tmp12.ToXml ( elem );
 				if ( elem.HasChildNodes ) parent.AppendChild ( elem );
 			}
-			if( _notes.IsSet() )
+			if( _notes != null && _notes.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Notes" );
 				string tmp13 = _notes.ToXmlString();
 				if ( tmp13 != null ) elem.InnerText = tmp13;
 				parent.AppendChild ( elem );
 			}
-			if( _billableStatus.IsSet() )
+			if( _billableStatus != null && _billableStatus.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "BillableStatus" );
 				string tmp14 = _billableStatus.ToXmlString();
 				if ( tmp14 != null ) elem.InnerText = tmp14;
 				parent.AppendChild ( elem );
 			}
-			if( _externalGUID.IsSet() )
+			if( _externalGUID != null && _externalGUID.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "ExternalGUID" );
 				string tmp15 = _externalGUID.ToXmlString();
 				if ( tmp15 != null ) elem.InnerText = tmp15;
 				parent.AppendChild ( elem );
 			}
-			if( _isBillable.IsSet() )
+			if( _isBillable != null && _isBillable.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "IsBillable" );
 				string tmp16 = _isBillable.ToXmlString();
 				if ( tmp16 != null ) elem.InnerText = tmp16;
 				parent.AppendChild ( elem );
 			}
-			if( _isBilled.IsSet() )
+			if( _isBilled != null && _isBilled.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "IsBilled" );
 				string tmp17 = _isBilled.ToXmlString();
@@ -238,9 +238,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		}
 
 		/// <summary>
-		/// Builds an entry from a response node. Only elements present under node are read; missing
-		/// ones leave their field null, so ToXml on the result can fail on the first absent scalar
-		/// field.
+		/// Builds an entry from a response node. A field left null by FromXml is skipped.
 		/// </summary>
 		internal static Ability.QbfcNet.QbfcNet13.TimeTrackingRet FromXml
 			( System.Xml.XmlNode node ) 

@@ -37,7 +37,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			if (this._maxReturned.IsSet())
+			if (this._maxReturned != null && this._maxReturned.IsSet())
 			{
 				var node = parent.OwnerDocument.CreateElement("MaxReturned"); var value = this._maxReturned.ToXmlString();
 				if (value != null) node.InnerText = value;
@@ -59,8 +59,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 		}
 		/// <summary>
-		/// Values absent from the XML stay null here, and ToXml calls IsSet on MaxReturned without
-		/// a null check.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		internal static TimeTrackingTxnFilter FromXml(XmlNode node)
 		{

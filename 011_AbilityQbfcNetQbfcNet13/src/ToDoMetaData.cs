@@ -30,7 +30,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void   ToXml ( System.Xml.XmlNode parent )
 		{
-			if( _maxCapacity.IsSet() )
+			if( _maxCapacity != null && _maxCapacity.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "MaxCapacity" );
 				string tmp36 = _maxCapacity.ToXmlString();

@@ -53,27 +53,35 @@ public IToDoRetList ToDoRetList { get { return _toDoRetList; } }
 
 internal void ToXml(XmlNode parent) { 
     
-XmlAttribute requestID = 
-    parent.OwnerDocument.CreateAttribute("requestID");
-// Throws NullReferenceException when requestID was never set, as on a freshly built object or one
-// parsed without the attribute; the same holds for the other string attributes below.
-requestID.Value = _requestID.ToString();
-parent.Attributes.Append(requestID);
+if (_requestID != null)
+{
+    XmlAttribute requestID = 
+        parent.OwnerDocument.CreateAttribute("requestID");
+    // A null string attribute is left out.
+    requestID.Value = _requestID.ToString();
+    parent.Attributes.Append(requestID);
+}
 
 XmlAttribute statusCode = 
     parent.OwnerDocument.CreateAttribute("statusCode");
 statusCode.Value = _statusCode.ToString();
 parent.Attributes.Append(statusCode);
 
-XmlAttribute statusSeverity = 
-    parent.OwnerDocument.CreateAttribute("statusSeverity");
-statusSeverity.Value = _statusSeverity.ToString();
-parent.Attributes.Append(statusSeverity);
+if (_statusSeverity != null)
+{
+    XmlAttribute statusSeverity = 
+        parent.OwnerDocument.CreateAttribute("statusSeverity");
+    statusSeverity.Value = _statusSeverity.ToString();
+    parent.Attributes.Append(statusSeverity);
+}
 
-XmlAttribute statusMessage = 
-    parent.OwnerDocument.CreateAttribute("statusMessage");
-statusMessage.Value = _statusMessage.ToString();
-parent.Attributes.Append(statusMessage);
+if (_statusMessage != null)
+{
+    XmlAttribute statusMessage = 
+        parent.OwnerDocument.CreateAttribute("statusMessage");
+    statusMessage.Value = _statusMessage.ToString();
+    parent.Attributes.Append(statusMessage);
+}
 
 XmlAttribute retCount = 
     parent.OwnerDocument.CreateAttribute("retCount");

@@ -82,56 +82,56 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void   ToXml ( System.Xml.XmlNode parent )
 		{
-			if( _listID.IsSet() )
+			if( _listID != null && _listID.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "ListID" );
 				string tmp38 = _listID.ToXmlString();
 				if ( tmp38 != null ) elem.InnerText = tmp38;
 				parent.AppendChild ( elem );
 			}
-			if( _timeCreated.IsSet() )
+			if( _timeCreated != null && _timeCreated.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TimeCreated" );
 				string tmp39 = _timeCreated.ToXmlString();
 				if ( tmp39 != null ) elem.InnerText = tmp39;
 				parent.AppendChild ( elem );
 			}
-			if( _timeModified.IsSet() )
+			if( _timeModified != null && _timeModified.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "TimeModified" );
 				string tmp40 = _timeModified.ToXmlString();
 				if ( tmp40 != null ) elem.InnerText = tmp40;
 				parent.AppendChild ( elem );
 			}
-			if( _editSequence.IsSet() )
+			if( _editSequence != null && _editSequence.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "EditSequence" );
 				string tmp41 = _editSequence.ToXmlString();
 				if ( tmp41 != null ) elem.InnerText = tmp41;
 				parent.AppendChild ( elem );
 			}
-			if( _notes.IsSet() )
+			if( _notes != null && _notes.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Notes" );
 				string tmp42 = _notes.ToXmlString();
 				if ( tmp42 != null ) elem.InnerText = tmp42;
 				parent.AppendChild ( elem );
 			}
-			if( _isActive.IsSet() )
+			if( _isActive != null && _isActive.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "IsActive" );
 				string tmp43 = _isActive.ToXmlString();
 				if ( tmp43 != null ) elem.InnerText = tmp43;
 				parent.AppendChild ( elem );
 			}
-			if( _type.IsSet() )
+			if( _type != null && _type.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Type" );
 				string tmp44 = _type.ToXmlString();
 				if ( tmp44 != null ) elem.InnerText = tmp44;
 				parent.AppendChild ( elem );
 			}
-			if( _priority.IsSet() )
+			if( _priority != null && _priority.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Priority" );
 				string tmp45 = _priority.ToXmlString();
@@ -142,21 +142,21 @@ namespace Ability.QbfcNet.QbfcNet13
 			// element name depends on which alternative is set.
 			ORListRef tmp46 = _orlistRef;
 			if ( tmp46 != null ) tmp46.ToXml ( parent );
-			if( _isDone.IsSet() )
+			if( _isDone != null && _isDone.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "IsDone" );
 				string tmp47 = _isDone.ToXmlString();
 				if ( tmp47 != null ) elem.InnerText = tmp47;
 				parent.AppendChild ( elem );
 			}
-			if( _reminderDate.IsSet() )
+			if( _reminderDate != null && _reminderDate.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "ReminderDate" );
 				string tmp48 = _reminderDate.ToXmlString();
 				if ( tmp48 != null ) elem.InnerText = tmp48;
 				parent.AppendChild ( elem );
 			}
-			if( _reminderTime.IsSet() )
+			if( _reminderTime != null && _reminderTime.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "ReminderTime" );
 				string tmp49 = _reminderTime.ToXmlString();

@@ -33,14 +33,14 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void   ToXml ( System.Xml.XmlNode parent )
 		{
-			if( _operator.IsSet() )
+			if( _operator != null && _operator.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Operator" );
 				string tmp61 = _operator.ToXmlString();
 				if ( tmp61 != null ) elem.InnerText = tmp61;
 				parent.AppendChild ( elem );
 			}
-			if( _amount.IsSet() )
+			if( _amount != null && _amount.IsSet() )
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement ( "Amount" );
 				string tmp62 = _amount.ToXmlString();

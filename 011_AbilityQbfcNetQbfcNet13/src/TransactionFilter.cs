@@ -87,10 +87,8 @@ public IQBENTransactionPaidStatusFilterType TransactionPaidStatusFilter { get { 
 public ICurrencyFilter CurrencyFilter { get { return _currencyFilter; } }
 
 internal void ToXml(XmlNode parent) { 
-    // Unlike the sub-filters, the simple values are dereferenced without a null check, so ToXml
-    // throws on a filter parsed without MaxReturned; the same applies to the three status filters
-    // below.
-    if (_maxReturned.IsSet()) { XmlElement maxReturned = parent.OwnerDocument.CreateElement("MaxReturned"); var xmltext = _maxReturned.ToXmlString(); if (xmltext != null) { maxReturned.InnerText = xmltext; } parent.AppendChild(maxReturned); }
+    // A field left null by FromXml is skipped.
+    if (_maxReturned != null && _maxReturned.IsSet()) { XmlElement maxReturned = parent.OwnerDocument.CreateElement("MaxReturned"); var xmltext = _maxReturned.ToXmlString(); if (xmltext != null) { maxReturned.InnerText = xmltext; } parent.AppendChild(maxReturned); }
     // Written straight into the parent with no wrapper element of its own, and read back from the
     // same node in FromXml.
     if (this._ortransactionRefNumberFilter != null) { _ortransactionRefNumberFilter.ToXml(parent); }
@@ -104,9 +102,9 @@ internal void ToXml(XmlNode parent) {
     if (this._transactionClassFilter != null) { XmlElement transactionClassFilter = parent.OwnerDocument.CreateElement("TransactionClassFilter"); _transactionClassFilter.ToXml(transactionClassFilter); if (transactionClassFilter.HasChildNodes) { parent.AppendChild(transactionClassFilter); } }
     if (this._transactionTypeFilter != null) { XmlElement transactionTypeFilter = parent.OwnerDocument.CreateElement("TransactionTypeFilter"); _transactionTypeFilter.ToXml(transactionTypeFilter); if (transactionTypeFilter.HasChildNodes) { parent.AppendChild(transactionTypeFilter); } }
     // When ToXmlString returns null the element is still appended, empty.
-    if (_transactionDetailLevelFilter.IsSet()) { XmlElement transactionDetailLevelFilter = parent.OwnerDocument.CreateElement("TransactionDetailLevelFilter"); var xmltext = _transactionDetailLevelFilter.ToXmlString(); if (xmltext != null) { transactionDetailLevelFilter.InnerText = xmltext; } parent.AppendChild(transactionDetailLevelFilter); }
-    if (_transactionPostingStatusFilter.IsSet()) { XmlElement transactionPostingStatusFilter = parent.OwnerDocument.CreateElement("TransactionPostingStatusFilter"); var xmltext = _transactionPostingStatusFilter.ToXmlString(); if (xmltext != null) { transactionPostingStatusFilter.InnerText = xmltext; } parent.AppendChild(transactionPostingStatusFilter); }
-    if (_transactionPaidStatusFilter.IsSet()) { XmlElement transactionPaidStatusFilter = parent.OwnerDocument.CreateElement("TransactionPaidStatusFilter"); var xmltext = _transactionPaidStatusFilter.ToXmlString(); if (xmltext != null) { transactionPaidStatusFilter.InnerText = xmltext; } parent.AppendChild(transactionPaidStatusFilter); }
+    if (_transactionDetailLevelFilter != null && _transactionDetailLevelFilter.IsSet()) { XmlElement transactionDetailLevelFilter = parent.OwnerDocument.CreateElement("TransactionDetailLevelFilter"); var xmltext = _transactionDetailLevelFilter.ToXmlString(); if (xmltext != null) { transactionDetailLevelFilter.InnerText = xmltext; } parent.AppendChild(transactionDetailLevelFilter); }
+    if (_transactionPostingStatusFilter != null && _transactionPostingStatusFilter.IsSet()) { XmlElement transactionPostingStatusFilter = parent.OwnerDocument.CreateElement("TransactionPostingStatusFilter"); var xmltext = _transactionPostingStatusFilter.ToXmlString(); if (xmltext != null) { transactionPostingStatusFilter.InnerText = xmltext; } parent.AppendChild(transactionPostingStatusFilter); }
+    if (_transactionPaidStatusFilter != null && _transactionPaidStatusFilter.IsSet()) { XmlElement transactionPaidStatusFilter = parent.OwnerDocument.CreateElement("TransactionPaidStatusFilter"); var xmltext = _transactionPaidStatusFilter.ToXmlString(); if (xmltext != null) { transactionPaidStatusFilter.InnerText = xmltext; } parent.AppendChild(transactionPaidStatusFilter); }
     // Elements are appended in field order; keep this order when adding filters, since the
     // receiving side may expect this element sequence.
     if (this._currencyFilter != null) { XmlElement currencyFilter = parent.OwnerDocument.CreateElement("CurrencyFilter"); _currencyFilter.ToXml(currencyFilter); if (currencyFilter.HasChildNodes) { parent.AppendChild(currencyFilter); } }

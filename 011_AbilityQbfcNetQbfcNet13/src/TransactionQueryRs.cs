@@ -58,27 +58,35 @@ public ITransactionRetList TransactionRetList { get { return _transactionRetList
 
 internal void ToXml(XmlNode parent) { 
     
-XmlAttribute requestID = 
-    parent.OwnerDocument.CreateAttribute("requestID");
-// Throws when requestID is null; iteratorID below does the same when the response had no iterator
-// attribute.
-requestID.Value = _requestID.ToString();
-parent.Attributes.Append(requestID);
+if (_requestID != null)
+{
+    XmlAttribute requestID = 
+        parent.OwnerDocument.CreateAttribute("requestID");
+    // A null string attribute is left out.
+    requestID.Value = _requestID.ToString();
+    parent.Attributes.Append(requestID);
+}
 
 XmlAttribute statusCode = 
     parent.OwnerDocument.CreateAttribute("statusCode");
 statusCode.Value = _statusCode.ToString();
 parent.Attributes.Append(statusCode);
 
-XmlAttribute statusSeverity = 
-    parent.OwnerDocument.CreateAttribute("statusSeverity");
-statusSeverity.Value = _statusSeverity.ToString();
-parent.Attributes.Append(statusSeverity);
+if (_statusSeverity != null)
+{
+    XmlAttribute statusSeverity = 
+        parent.OwnerDocument.CreateAttribute("statusSeverity");
+    statusSeverity.Value = _statusSeverity.ToString();
+    parent.Attributes.Append(statusSeverity);
+}
 
-XmlAttribute statusMessage = 
-    parent.OwnerDocument.CreateAttribute("statusMessage");
-statusMessage.Value = _statusMessage.ToString();
-parent.Attributes.Append(statusMessage);
+if (_statusMessage != null)
+{
+    XmlAttribute statusMessage = 
+        parent.OwnerDocument.CreateAttribute("statusMessage");
+    statusMessage.Value = _statusMessage.ToString();
+    parent.Attributes.Append(statusMessage);
+}
 
 XmlAttribute retCount = 
     parent.OwnerDocument.CreateAttribute("retCount");
@@ -91,10 +99,13 @@ XmlAttribute iteratorRemainingCount =
 iteratorRemainingCount.Value = _iteratorRemainingCount.ToString();
 parent.Attributes.Append(iteratorRemainingCount);
 
-XmlAttribute iteratorID = 
-    parent.OwnerDocument.CreateAttribute("iteratorID");
-iteratorID.Value = _iteratorID.ToString();
-parent.Attributes.Append(iteratorID);
+if (_iteratorID != null)
+{
+    XmlAttribute iteratorID = 
+        parent.OwnerDocument.CreateAttribute("iteratorID");
+    iteratorID.Value = _iteratorID.ToString();
+    parent.Attributes.Append(iteratorID);
+}
     // One TransactionRet element per record, attached before the record writes its content.
     if (this._transactionRetList != null) { foreach ( TransactionRet cast in _transactionRetList) { XmlElement e  = parent.OwnerDocument.CreateElement("TransactionRet"); parent.AppendChild(e); cast.ToXml(e); } }
 }

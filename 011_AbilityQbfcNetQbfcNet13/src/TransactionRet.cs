@@ -186,10 +186,8 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
         {
             QBBaseRef grpRec;
-            // ToXml dereferences simple fields without a null check, so calling it on a record
-            // read by FromXml that lacks TxnType throws. Only records built with init true are
-            // guaranteed to have every field.
-            if (this._txnType.IsSet())
+            // A field left null by FromXml is skipped.
+            if (this._txnType != null && this._txnType.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TxnType");
                 string val;
@@ -198,7 +196,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TxnID");
                 string val;
@@ -206,7 +204,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._txnLineID.IsSet())
+            if (this._txnLineID != null && this._txnLineID.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TxnLineID");
                 string val;
@@ -214,7 +212,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TimeCreated");
                 string val;
@@ -222,7 +220,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TimeModified");
                 string val;
@@ -250,7 +248,7 @@ namespace Ability.QbfcNet.QbfcNet13
             } // if
             // Elements are appended in this order, so keep the sequence when adding or moving
             // fields.
-            if (this._txnDate.IsSet())
+            if (this._txnDate != null && this._txnDate.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TxnDate");
                 string val;
@@ -258,7 +256,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("RefNumber");
                 string val;
@@ -266,7 +264,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._amount.IsSet())
+            if (this._amount != null && this._amount.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("Amount");
                 string val;
@@ -282,7 +280,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (group.HasChildNodes)
                     parent.AppendChild(group);
             } // if
-            if (this._exchangeRate.IsSet())
+            if (this._exchangeRate != null && this._exchangeRate.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string val;
@@ -290,7 +288,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._amountInHomeCurrency.IsSet())
+            if (this._amountInHomeCurrency != null && this._amountInHomeCurrency.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("AmountInHomeCurrency");
                 string val;
@@ -298,7 +296,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     data.InnerText = val;
                 parent.AppendChild(data);
             } // if
-            if (this._memo.IsSet())
+            if (this._memo != null && this._memo.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("Memo");
                 string val;

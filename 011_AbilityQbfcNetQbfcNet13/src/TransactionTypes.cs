@@ -438,7 +438,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		internal void ToXml(XmlNode parent) {
 			// Location is written whenever it is set, even if its string form is null. In that
 			// case an empty Location element is still appended.
-			if (_location.IsSet()) {
+			if (_location != null && _location.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("Location");
 				string value = _location.ToXmlString();
 				if (value != null) {
@@ -564,7 +564,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// written only when it produced children.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_locationID.IsSet()) {
+			if (_locationID != null && _locationID.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("LocationID");
 				string value = _locationID.ToXmlString();
 				if (value != null) {
@@ -572,7 +572,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(element);
 			}
-			if (_location.IsSet()) {
+			if (_location != null && _location.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("Location");
 				string value = _location.ToXmlString();
 				if (value != null) {
@@ -705,7 +705,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// always emitted, and the address is emitted only if it wrote children.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_locationID.IsSet()) {
+			if (_locationID != null && _locationID.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("LocationID");
 				string value = _locationID.ToXmlString();
 				if (value != null) {
@@ -713,7 +713,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(element);
 			}
-			if (_mainAddress.IsSet()) {
+			if (_mainAddress != null && _mainAddress.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("MainAddress");
 				string value = _mainAddress.ToXmlString();
 				if (value != null) {
@@ -721,7 +721,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(element);
 			}
-			if (_location.IsSet()) {
+			if (_location != null && _location.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("Location");
 				string value = _location.ToXmlString();
 				if (value != null) {
@@ -841,7 +841,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// string form still produces an empty element.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
-			if (_lotNumber.IsSet()) {
+			if (_lotNumber != null && _lotNumber.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("LotNumber");
 				string value = _lotNumber.ToXmlString();
 				if (value != null) {
@@ -849,7 +849,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(element);
 			}
-			if (_countAdjustment.IsSet()) {
+			if (_countAdjustment != null && _countAdjustment.IsSet()) {
 				XmlElement element = parent.OwnerDocument.CreateElement("CountAdjustment");
 				string value = _countAdjustment.ToXmlString();
 				if (value != null) {

@@ -114,7 +114,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(defMacro);}
             // Scalar fields are written only when set. An element is still appended when
             // ToXmlString returns null, and it is then left empty.
-            if (this._txnDate.IsSet()){
+            if (this._txnDate?.IsSet() ?? false){
                 XmlElement TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string TxnDateValue = _txnDate.ToXmlString();
                 if (TxnDateValue != null){
@@ -153,13 +153,13 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(classRef);
                 }
             }
-            if (this._amount.IsSet()){
+            if (this._amount?.IsSet() ?? false){
                 XmlElement Amount = parent.OwnerDocument.CreateElement("Amount");
                 string AmountValue = _amount.ToXmlString();
                 if (AmountValue != null){
                     Amount.InnerText = AmountValue;}
                 parent.AppendChild(Amount);}
-            if (this._memo.IsSet()){
+            if (this._memo?.IsSet() ?? false){
                 XmlElement Memo = parent.OwnerDocument.CreateElement("Memo");
                 string MemoValue = _memo.ToXmlString();
                 if (MemoValue != null){

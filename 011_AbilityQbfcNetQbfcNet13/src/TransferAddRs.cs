@@ -106,6 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 XmlAttribute requestID = parent.OwnerDocument.CreateAttribute("requestID");
                 requestID.Value = _requestID.ToString();
@@ -116,11 +117,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 statusCode.Value = _statusCode.ToString();
                 parent.Attributes.Append(statusCode);
             }
+            if (_statusSeverity != null)
             {
                 XmlAttribute statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusSeverity.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(statusSeverity);
             }
+            if (_statusMessage != null)
             {
                 XmlAttribute statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusMessage.Value = _statusMessage.ToString();

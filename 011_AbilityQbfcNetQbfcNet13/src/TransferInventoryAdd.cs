@@ -105,13 +105,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 XmlAttribute defMacro = parent.OwnerDocument.CreateAttribute("defMacro");
                 defMacro.Value = _defMacro.ToString();
                 parent.Attributes.Append(defMacro);}
-            if (this._txnDate.IsSet()){
+            if (this._txnDate?.IsSet() ?? false){
                 XmlElement TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string TxnDateValue = _txnDate.ToXmlString();
                 if (TxnDateValue != null){
                     TxnDate.InnerText = TxnDateValue;}
                 parent.AppendChild(TxnDate);}
-            if (this._refNumber.IsSet()){
+            if (this._refNumber?.IsSet() ?? false){
                 XmlElement RefNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string RefNumberValue = _refNumber.ToXmlString();
                 if (RefNumberValue != null){
@@ -139,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(toInventorySiteRef);
                 }
             }
-            if (this._memo.IsSet()){
+            if (this._memo?.IsSet() ?? false){
                 XmlElement Memo = parent.OwnerDocument.CreateElement("Memo");
                 string MemoValue = _memo.ToXmlString();
                 if (MemoValue != null){
@@ -147,7 +147,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(Memo);}
             // ExternalGUID follows the same rule as the other scalars: it is written only when
             // set, and stays empty if ToXmlString returns null.
-            if (this._externalGUID.IsSet()){
+            if (this._externalGUID?.IsSet() ?? false){
                 XmlElement ExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string ExternalGUIDValue = _externalGUID.ToXmlString();
                 if (ExternalGUIDValue != null){

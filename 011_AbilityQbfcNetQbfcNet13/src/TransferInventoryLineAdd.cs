@@ -21,9 +21,8 @@ namespace Ability.QbfcNet.QbfcNet13
         private ObjectType _type = new ObjectType(typeof(TransferInventoryLineAdd));
 
         /// <summary>
-        /// With init false every field stays null, and FromXml fills in only what the XML holds.
-        /// ToXml still dereferences _quantityToTransfer without a null check, so a record read from
-        /// XML with no QuantityToTransfer throws when written again.
+        /// With init false every field stays null, and FromXml fills in only what the XML holds. A
+        /// field left null by FromXml is skipped.
         /// </summary>
         internal TransferInventoryLineAdd(bool init)
         {
@@ -138,7 +137,7 @@ namespace Ability.QbfcNet.QbfcNet13
             } // if
             // The quantity element is written whenever it is set; a set value with null text
             // produces an empty element.
-            if (this._quantityToTransfer.IsSet())
+            if (this._quantityToTransfer?.IsSet() ?? false)
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("QuantityToTransfer");
                 string val;

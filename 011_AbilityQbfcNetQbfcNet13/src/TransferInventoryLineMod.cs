@@ -18,8 +18,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// With init false every field stays null, and FromXml creates only the fields present.
-        /// ToXml checks neither TxnLineID nor QuantityToTransfer for null, so writing a parsed
-        /// record that lacks either one throws.
+        /// A field left null by FromXml is skipped.
         /// </summary>
         internal TransferInventoryLineMod(bool init)
         {
@@ -101,7 +100,7 @@ namespace Ability.QbfcNet.QbfcNet13
             ORSerialLotNumber choiceRec;
             // TxnLineID is written first, ahead of the refs and the quantity. Keep this order when
             // changing the sequence.
-            if (this._txnLineID.IsSet())
+            if (this._txnLineID != null && this._txnLineID.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("TxnLineID");
                 string val;
@@ -133,7 +132,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (group.HasChildNodes)
                     parent.AppendChild(group);
             } // if
-            if (this._quantityToTransfer.IsSet())
+            if (this._quantityToTransfer != null && this._quantityToTransfer.IsSet())
             {
                 System.Xml.XmlElement data = parent.OwnerDocument.CreateElement("QuantityToTransfer");
                 string val;

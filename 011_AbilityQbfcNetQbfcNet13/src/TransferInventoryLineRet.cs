@@ -107,7 +107,7 @@ internal void ToXml(XmlNode parent)
 {
 // Scalar fields are written only when IsSet reports a value; element order follows the field order
 // and must match the order the request format expects.
-if ( _txnLineID.IsSet() )
+if ( _txnLineID != null && _txnLineID.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnLineID");
 string xmlText = _txnLineID.ToXmlString();
@@ -153,7 +153,7 @@ if ( node.HasChildNodes )
 parent.AppendChild(node);
 }
 }
-if ( _quantityTransferred.IsSet() )
+if ( _quantityTransferred != null && _quantityTransferred.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("QuantityTransferred");
 string xmlText = _quantityTransferred.ToXmlString();

@@ -95,25 +95,25 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
             // TxnID is written only if set, and the same holds for EditSequence after it.
-            if (this._txnID.IsSet()){
+            if (this._txnID != null && this._txnID.IsSet()){
                 XmlElement TxnID = parent.OwnerDocument.CreateElement("TxnID");
                 string TxnIDValue = _txnID.ToXmlString();
                 if (TxnIDValue != null){
                     TxnID.InnerText = TxnIDValue;}
                 parent.AppendChild(TxnID);}
-            if (this._editSequence.IsSet()){
+            if (this._editSequence != null && this._editSequence.IsSet()){
                 XmlElement EditSequence = parent.OwnerDocument.CreateElement("EditSequence");
                 string EditSequenceValue = _editSequence.ToXmlString();
                 if (EditSequenceValue != null){
                     EditSequence.InnerText = EditSequenceValue;}
                 parent.AppendChild(EditSequence);}
-            if (this._txnDate.IsSet()){
+            if (this._txnDate != null && this._txnDate.IsSet()){
                 XmlElement TxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string TxnDateValue = _txnDate.ToXmlString();
                 if (TxnDateValue != null){
                     TxnDate.InnerText = TxnDateValue;}
                 parent.AppendChild(TxnDate);}
-            if (this._refNumber.IsSet()){
+            if (this._refNumber != null && this._refNumber.IsSet()){
                 XmlElement RefNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string RefNumberValue = _refNumber.ToXmlString();
                 if (RefNumberValue != null){
@@ -139,7 +139,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     parent.AppendChild(toInventorySiteRef);
                 }
             }
-            if (this._memo.IsSet()){
+            if (this._memo != null && this._memo.IsSet()){
                 XmlElement Memo = parent.OwnerDocument.CreateElement("Memo");
                 string MemoValue = _memo.ToXmlString();
                 if (MemoValue != null){

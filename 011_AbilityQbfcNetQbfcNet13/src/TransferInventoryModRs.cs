@@ -102,11 +102,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Writes the four status attributes unconditionally, so requestID, statusSeverity and
-        /// statusMessage must be non-null here or ToString throws.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("requestID");
                 attr_.Value = _requestID.ToString();
@@ -117,11 +117,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr_.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr_);
             }
+            if (_statusSeverity != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr_.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr_);
             }
+            if (_statusMessage != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr_.Value = _statusMessage.ToString();

@@ -110,9 +110,8 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var val_ = _includeLineItems;
-                // There is no null check here, so this field must exist; after FromXml it is null
-                // unless IncludeLineItems was present.
-                if (val_.IsSet())
+                // A field left null by FromXml is skipped.
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("IncludeLineItems");
                     var str_ = val_.ToXmlString();

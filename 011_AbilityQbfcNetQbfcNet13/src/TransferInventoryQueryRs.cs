@@ -86,11 +86,11 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Every attribute is written without a null check, including iteratorID, which stays null
-        /// when the response was parsed without one; ToString then throws.
+        /// A null string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
+            if (_requestID != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("requestID");
                 attr_.Value = _requestID.ToString();
@@ -101,11 +101,13 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr_.Value = _statusCode.ToString();
                 parent.Attributes.Append(attr_);
             }
+            if (_statusSeverity != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 attr_.Value = _statusSeverity.ToString();
                 parent.Attributes.Append(attr_);
             }
+            if (_statusMessage != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("statusMessage");
                 attr_.Value = _statusMessage.ToString();
@@ -121,6 +123,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 attr_.Value = _iteratorRemainingCount.ToString();
                 parent.Attributes.Append(attr_);
             }
+            if (_iteratorID != null)
             {
                 var attr_ = parent.OwnerDocument.CreateAttribute("iteratorID");
                 attr_.Value = _iteratorID.ToString();

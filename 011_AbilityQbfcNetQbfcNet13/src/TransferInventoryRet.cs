@@ -171,7 +171,7 @@ internal void ToXml(XmlNode parent)
 {
 // Elements are emitted in field order, which the request format expects; reordering these blocks
 // changes the output order.
-if ( _txnID.IsSet() )
+if ( _txnID != null && _txnID.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnID");
 string xmlText = _txnID.ToXmlString();
@@ -181,7 +181,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _timeCreated.IsSet() )
+if ( _timeCreated != null && _timeCreated.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TimeCreated");
 string xmlText = _timeCreated.ToXmlString();
@@ -191,7 +191,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _timeModified.IsSet() )
+if ( _timeModified != null && _timeModified.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TimeModified");
 string xmlText = _timeModified.ToXmlString();
@@ -201,7 +201,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _editSequence.IsSet() )
+if ( _editSequence != null && _editSequence.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("EditSequence");
 string xmlText = _editSequence.ToXmlString();
@@ -211,7 +211,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _txnNumber.IsSet() )
+if ( _txnNumber != null && _txnNumber.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnNumber");
 string xmlText = _txnNumber.ToXmlString();
@@ -221,7 +221,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _txnDate.IsSet() )
+if ( _txnDate != null && _txnDate.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnDate");
 string xmlText = _txnDate.ToXmlString();
@@ -231,7 +231,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _refNumber.IsSet() )
+if ( _refNumber != null && _refNumber.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("RefNumber");
 string xmlText = _refNumber.ToXmlString();
@@ -265,7 +265,7 @@ if ( node.HasChildNodes )
 parent.AppendChild(node);
 }
 }
-if ( _memo.IsSet() )
+if ( _memo != null && _memo.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("Memo");
 string xmlText = _memo.ToXmlString();
@@ -275,7 +275,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _externalGUID.IsSet() )
+if ( _externalGUID != null && _externalGUID.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("ExternalGUID");
 string xmlText = _externalGUID.ToXmlString();

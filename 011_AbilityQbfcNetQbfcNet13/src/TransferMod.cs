@@ -105,9 +105,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             {
                 var val_ = _txnID;
-                // Unlike the references, these value fields are used without a null check and must
-                // be non-null here.
-                if (val_.IsSet())
+                // A field left null by FromXml is skipped.
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("TxnID");
                     var str_ = val_.ToXmlString();
@@ -117,7 +116,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var val_ = _editSequence;
-                if (val_.IsSet())
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("EditSequence");
                     var str_ = val_.ToXmlString();
@@ -127,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var val_ = _txnDate;
-                if (val_.IsSet())
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("TxnDate");
                     var str_ = val_.ToXmlString();
@@ -166,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var val_ = _amount;
-                if (val_.IsSet())
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("Amount");
                     var str_ = val_.ToXmlString();
@@ -176,7 +175,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
             {
                 var val_ = _memo;
-                if (val_.IsSet())
+                if (val_ != null && val_.IsSet())
                 {
                     var elem_ = parent.OwnerDocument.CreateElement("Memo");
                     var str_ = val_.ToXmlString();

@@ -183,7 +183,7 @@ internal void ToXml(XmlNode parent)
 {
 // Elements are written in field order, matching the order the format expects; each scalar appears
 // only when IsSet is true.
-if ( _txnID.IsSet() )
+if ( _txnID != null && _txnID.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnID");
 string xmlText = _txnID.ToXmlString();
@@ -193,7 +193,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _timeCreated.IsSet() )
+if ( _timeCreated != null && _timeCreated.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TimeCreated");
 string xmlText = _timeCreated.ToXmlString();
@@ -203,7 +203,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _timeModified.IsSet() )
+if ( _timeModified != null && _timeModified.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TimeModified");
 string xmlText = _timeModified.ToXmlString();
@@ -213,7 +213,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _editSequence.IsSet() )
+if ( _editSequence != null && _editSequence.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("EditSequence");
 string xmlText = _editSequence.ToXmlString();
@@ -223,7 +223,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _txnNumber.IsSet() )
+if ( _txnNumber != null && _txnNumber.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnNumber");
 string xmlText = _txnNumber.ToXmlString();
@@ -233,7 +233,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _txnDate.IsSet() )
+if ( _txnDate != null && _txnDate.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("TxnDate");
 string xmlText = _txnDate.ToXmlString();
@@ -258,7 +258,7 @@ parent.AppendChild(node);
 }
 // The balances sit between the account references in field order, so they are written there too
 // rather than grouped with Amount.
-if ( _fromAccountBalance.IsSet() )
+if ( _fromAccountBalance != null && _fromAccountBalance.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("FromAccountBalance");
 string xmlText = _fromAccountBalance.ToXmlString();
@@ -279,7 +279,7 @@ if ( node.HasChildNodes )
 parent.AppendChild(node);
 }
 }
-if ( _toAccountBalance.IsSet() )
+if ( _toAccountBalance != null && _toAccountBalance.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("ToAccountBalance");
 string xmlText = _toAccountBalance.ToXmlString();
@@ -300,7 +300,7 @@ if ( node.HasChildNodes )
 parent.AppendChild(node);
 }
 }
-if ( _amount.IsSet() )
+if ( _amount != null && _amount.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("Amount");
 string xmlText = _amount.ToXmlString();
@@ -310,7 +310,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _memo.IsSet() )
+if ( _memo != null && _memo.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("Memo");
 string xmlText = _memo.ToXmlString();

@@ -61,7 +61,7 @@ internal void ToXml(XmlNode parent)
 {
 // Either bound may be left unset and is then omitted, giving an open-ended filter; no check is
 // made that the from date precedes the to date.
-if ( _fromTxnDate.IsSet() )
+if ( _fromTxnDate != null && _fromTxnDate.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("FromTxnDate");
 string xmlText = _fromTxnDate.ToXmlString();
@@ -71,7 +71,7 @@ node.InnerText = xmlText;
 }
 parent.AppendChild(node);
 }
-if ( _toTxnDate.IsSet() )
+if ( _toTxnDate != null && _toTxnDate.IsSet() )
 {
 XmlElement node = parent.OwnerDocument.CreateElement("ToTxnDate");
 string xmlText = _toTxnDate.ToXmlString();

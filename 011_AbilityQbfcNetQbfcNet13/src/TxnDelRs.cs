@@ -21,8 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
     /// <summary>
     /// With init false, every element field stays null until FromXml finds the matching child
-    /// element. A reply missing TxnID therefore leaves _txnID null, and ToXml would throw on
-    /// IsSet().
+    /// element. A field left null by FromXml is skipped.
     /// </summary>
     internal TxnDelRs(bool init) {
       if (!init) {
@@ -77,11 +76,10 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
     /// <summary>
-    /// The status attributes are written unconditionally through ToString(). An object parsed from
-    /// a reply without requestID, statusSeverity or statusMessage throws NullReferenceException
-    /// here.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent) {
+      if (this._requestID != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("requestID");
         att.Value = this._requestID.ToString();
@@ -92,11 +90,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         att.Value = this._statusCode.ToString();
         parent.Attributes.Append(att);
       }
+      if (this._statusSeverity != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusSeverity");
         att.Value = this._statusSeverity.ToString();
         parent.Attributes.Append(att);
       }
+      if (this._statusMessage != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusMessage");
         att.Value = this._statusMessage.ToString();
@@ -104,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
       }
       // Simple elements are written only when IsSet() is true. A set value whose ToXmlString() is
       // null still produces an empty element.
-      if (_txnDelType.IsSet()) {
+      if (_txnDelType != null && _txnDelType.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TxnDelType");
         string value = _txnDelType.ToXmlString();
         if (value != null) {
@@ -112,7 +112,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(node);
       }
-      if (_txnID.IsSet()) {
+      if (_txnID != null && _txnID.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TxnID");
         string value = _txnID.ToXmlString();
         if (value != null) {
@@ -120,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(node);
       }
-      if (_timeDeleted.IsSet()) {
+      if (_timeDeleted != null && _timeDeleted.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TimeDeleted");
         string value = _timeDeleted.ToXmlString();
         if (value != null) {
@@ -128,7 +128,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(node);
       }
-      if (_refNumber.IsSet()) {
+      if (_refNumber != null && _refNumber.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("RefNumber");
         string value = _refNumber.ToXmlString();
         if (value != null) {

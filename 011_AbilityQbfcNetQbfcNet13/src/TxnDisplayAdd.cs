@@ -33,7 +33,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public IQBBaseRef EntityRef { get { return _entityRef; } }
 
     internal void ToXml(XmlNode parent) {
-      if (_txnDisplayAddType.IsSet()) {
+      if (_txnDisplayAddType != null && _txnDisplayAddType.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TxnDisplayAddType");
         string value = _txnDisplayAddType.ToXmlString();
         if (value != null) {
@@ -54,8 +54,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     }
 
     /// <summary>
-    /// Elements absent from the node leave their fields null, and calling ToXml on such an object
-    /// would throw at _txnDisplayAddType.IsSet().
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal static TxnDisplayAdd FromXml(XmlNode node) {
       TxnDisplayAdd obj = new TxnDisplayAdd(false);

@@ -36,7 +36,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// request elements are written in.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      if (_txnDisplayModType.IsSet()) {
+      if (_txnDisplayModType != null && _txnDisplayModType.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TxnDisplayModType");
         string value = _txnDisplayModType.ToXmlString();
         if (value != null) {
@@ -44,7 +44,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(node);
       }
-      if (_txnID.IsSet()) {
+      if (_txnID != null && _txnID.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("TxnID");
         string value = _txnID.ToXmlString();
         if (value != null) {
@@ -55,7 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     }
 
     /// <summary>
-    /// A node without TxnID yields an object whose ToXml throws, because _txnID is left null.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal static TxnDisplayMod FromXml(XmlNode node) {
       TxnDisplayMod obj = new TxnDisplayMod(false);

@@ -43,9 +43,10 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public string StatusMessage { get { return _statusMessage; } }
     
     /// <summary>
-    /// The string status fields must be non-null before writing, or ToString() throws.
+    /// A null string attribute is left out.
     /// </summary>
     internal void ToXml(XmlNode parent) {
+      if (this._requestID != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("requestID");
         att.Value = this._requestID.ToString();
@@ -56,11 +57,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
         att.Value = this._statusCode.ToString();
         parent.Attributes.Append(att);
       }
+      if (this._statusSeverity != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusSeverity");
         att.Value = this._statusSeverity.ToString();
         parent.Attributes.Append(att);
       }
+      if (this._statusMessage != null)
       {
         XmlAttribute att = parent.OwnerDocument.CreateAttribute("statusMessage");
         att.Value = this._statusMessage.ToString();

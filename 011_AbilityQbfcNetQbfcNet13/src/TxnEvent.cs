@@ -21,8 +21,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region Constructor/Destructor
 		/// <summary>
-		/// With init false all four fields stay null. ToXml calls IsSet on each one, so an instance
-		/// parsed from partial XML will throw a null reference error in ToXml.
+		/// With init false all four fields stay null. A field left null by FromXml is skipped.
 		/// </summary>
 		internal TxnEvent(bool init)
 		{
@@ -71,7 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Only values that are set are written. If ToXmlString returns null, an empty element
 			// is still appended.
-			if(_txnEventType.IsSet())
+			if(_txnEventType != null && _txnEventType.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TxnEventType");
 				string tmpStr;
@@ -79,7 +78,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_txnEventOperation.IsSet())
+			if(_txnEventOperation != null && _txnEventOperation.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TxnEventOperation");
 				string tmpStr;
@@ -87,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TxnID");
 				string tmpStr;
@@ -95,7 +94,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_refNumber.IsSet())
+			if(_refNumber != null && _refNumber.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("RefNumber");
 				string tmpStr;

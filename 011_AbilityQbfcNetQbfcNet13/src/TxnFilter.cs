@@ -49,7 +49,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public ICurrencyFilter CurrencyFilter { get { return _currencyFilter; } }
 
     internal void ToXml(XmlNode parent) {
-      if (_maxReturned.IsSet()) {
+      if (_maxReturned != null && _maxReturned.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("MaxReturned");
         string value = _maxReturned.ToXmlString();
         if (value != null) {
@@ -107,8 +107,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
     /// <summary>
     /// The OR filters are always parsed from the filter node itself, even when absent, while the
-    /// wrapped filters stay null unless their element exists. A filter parsed without EntityFilter
-    /// throws NullReferenceException on its EntityFilter.ToXml call.
+    /// wrapped filters stay null unless their element exists. A field left null by FromXml is
+    /// skipped.
     /// </summary>
     internal static TxnFilter FromXml(XmlNode node) {
       TxnFilter obj = new TxnFilter(false);

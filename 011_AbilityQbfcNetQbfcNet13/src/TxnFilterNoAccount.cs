@@ -43,7 +43,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public ICurrencyFilter CurrencyFilter { get { return _currencyFilter; } }
 
     internal void ToXml(XmlNode parent) {
-      if (_maxReturned.IsSet()) {
+      if (_maxReturned != null && _maxReturned.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("MaxReturned");
         string value = _maxReturned.ToXmlString();
         if (value != null) {
@@ -90,8 +90,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
     }
 
     /// <summary>
-    /// The OR filters always get an object parsed from this node. The wrapped filters stay null if
-    /// absent, which makes a later ToXml throw on them.
+    /// The OR filters always get an object parsed from this node. A field left null by FromXml is
+    /// skipped.
     /// </summary>
     internal static TxnFilterNoAccount FromXml(XmlNode node) {
       TxnFilterNoAccount obj = new TxnFilterNoAccount(false);

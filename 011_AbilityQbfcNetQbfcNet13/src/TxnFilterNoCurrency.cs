@@ -43,7 +43,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     public IORRefNumberFilter ORRefNumberFilter { get { return _orrefNumberFilter; } }
     
     internal void ToXml(XmlNode parent) {
-      if (_maxReturned.IsSet()) {
+      if (_maxReturned != null && _maxReturned.IsSet()) {
         XmlElement node = parent.OwnerDocument.CreateElement("MaxReturned");
         string value = _maxReturned.ToXmlString();
         if (value != null) {

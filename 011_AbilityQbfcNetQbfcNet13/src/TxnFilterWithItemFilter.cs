@@ -89,7 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             // MaxReturned is written only when a value has been set. An untouched default adds no
             // element at all.
-            if (this._maxReturned.IsSet())
+            if (this._maxReturned != null && this._maxReturned.IsSet())
             {
                 System.Xml.XmlElement maxreturned = parent.OwnerDocument.CreateElement("MaxReturned");
                 string maxreturnedStr = this._maxReturned.ToXmlString();

@@ -18,8 +18,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region Constructor/Destructor
 		/// <summary>
-		/// With init false both fields stay null until FromXml sets them. ToXml then calls IsSet on
-		/// them unguarded, so a null field throws there.
+		/// With init false both fields stay null until FromXml sets them. A field left null by
+		/// FromXml is skipped.
 		/// </summary>
 		internal TxnTypeID(bool init)
 		{
@@ -54,7 +54,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// TxnType is written before TxnID. The element order follows the order of these
 			// blocks.
-			if(_txnType.IsSet())
+			if(_txnType != null && _txnType.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TxnType");
 				string tmpStr;
@@ -62,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_txnID.IsSet())
+			if(_txnID != null && _txnID.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TxnID");
 				string tmpStr;

@@ -50,7 +50,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (this._txnVoidType.IsSet())
+            if (this._txnVoidType != null && this._txnVoidType.IsSet())
             {
                 System.Xml.XmlElement txnvoidtype = parent.OwnerDocument.CreateElement("TxnVoidType");
                 string txnvoidtypeStr = this._txnVoidType.ToXmlString();
@@ -61,7 +61,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // TxnID is emitted only once it has been assigned; a default ID writes nothing.
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 System.Xml.XmlElement txnid = parent.OwnerDocument.CreateElement("TxnID");
                 string txnidStr = this._txnID.ToXmlString();

@@ -132,10 +132,11 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 System.Xml.XmlAttribute requestid = parent.OwnerDocument.CreateAttribute("requestID");
-                // Each attribute is written on every call, with no IsSet-style check. The value
-                // comes from ToString on the stored field.
+                // A null string attribute is left out. The value comes from ToString on the
+                // stored field.
                 requestid.Value = this._requestID.ToString();
                 parent.Attributes.Append(requestid);
             }
@@ -148,12 +149,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(statuscode);
             }
 
+            if (this._statusSeverity != null)
             {
                 System.Xml.XmlAttribute statusseverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusseverity.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(statusseverity);
             }
 
+            if (this._statusMessage != null)
             {
                 System.Xml.XmlAttribute statusmessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusmessage.Value = this._statusMessage.ToString();
@@ -162,7 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // From here on, the child elements follow the same rule as requests: each is written
             // only when its value has been set.
-            if (this._txnVoidType.IsSet())
+            if (this._txnVoidType != null && this._txnVoidType.IsSet())
             {
                 System.Xml.XmlElement txnvoidtype = parent.OwnerDocument.CreateElement("TxnVoidType");
                 string txnvoidtypeStr = this._txnVoidType.ToXmlString();
@@ -170,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(txnvoidtype);
             }
 
-            if (this._txnID.IsSet())
+            if (this._txnID != null && this._txnID.IsSet())
             {
                 System.Xml.XmlElement txnid = parent.OwnerDocument.CreateElement("TxnID");
                 string txnidStr = this._txnID.ToXmlString();
@@ -180,7 +183,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
             // Timestamps are written as produced by the value type's ToXmlString. No formatting is
             // applied here.
-            if (this._timeCreated.IsSet())
+            if (this._timeCreated != null && this._timeCreated.IsSet())
             {
                 System.Xml.XmlElement timecreated = parent.OwnerDocument.CreateElement("TimeCreated");
                 string timecreatedStr = this._timeCreated.ToXmlString();
@@ -188,7 +191,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(timecreated);
             }
 
-            if (this._timeModified.IsSet())
+            if (this._timeModified != null && this._timeModified.IsSet())
             {
                 System.Xml.XmlElement timemodified = parent.OwnerDocument.CreateElement("TimeModified");
                 string timemodifiedStr = this._timeModified.ToXmlString();
@@ -196,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(timemodified);
             }
 
-            if (this._refNumber.IsSet())
+            if (this._refNumber != null && this._refNumber.IsSet())
             {
                 System.Xml.XmlElement refnumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string refnumberStr = this._refNumber.ToXmlString();

@@ -20,8 +20,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region Constructor/Destructor
 		/// <summary>
-		/// With init false the path field stays null. ToXml calls IsSet on it without a null check,
-		/// unlike the two nested objects.
+		/// With init false the path field stays null. A field left null by FromXml is skipped.
 		/// </summary>
 		internal UIEvent(bool init)
 		{
@@ -63,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// The scalar path is tested with IsSet, while the nested objects are tested for null
 			// and then dropped if their output is empty.
-			if(_companyFilePath.IsSet())
+			if(_companyFilePath != null && _companyFilePath.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("CompanyFilePath");
 				string tmpStr;

@@ -66,7 +66,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // The subscriber ID is written only once it has been assigned.
-            if (this._subscriberID.IsSet())
+            if (this._subscriberID != null && this._subscriberID.IsSet())
             {
                 System.Xml.XmlElement subscriberid = parent.OwnerDocument.CreateElement("SubscriberID");
                 string subscriberidStr = this._subscriberID.ToXmlString();
@@ -86,7 +86,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }
 
             // DeliveryPolicy is emitted only when set; an unset policy produces no element.
-            if (this._deliveryPolicy.IsSet())
+            if (this._deliveryPolicy != null && this._deliveryPolicy.IsSet())
             {
                 System.Xml.XmlElement deliverypolicy = parent.OwnerDocument.CreateElement("DeliveryPolicy");
                 string deliverypolicyStr = this._deliveryPolicy.ToXmlString();

@@ -86,11 +86,12 @@ namespace Ability.QbfcNet.QbfcNet13
             }}
 
         /// <summary>
-        /// Attributes are written unconditionally from the stored fields, followed by the result
-        /// element.
+        /// Attributes are written from the stored fields, a null string one left out, followed by
+        /// the result element.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 System.Xml.XmlAttribute requestid = parent.OwnerDocument.CreateAttribute("requestID");
                 requestid.Value = this._requestID.ToString();
@@ -104,12 +105,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(statuscode);
             }
 
+            if (this._statusSeverity != null)
             {
                 System.Xml.XmlAttribute statusseverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusseverity.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(statusseverity);
             }
 
+            if (this._statusMessage != null)
             {
                 System.Xml.XmlAttribute statusmessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusmessage.Value = this._statusMessage.ToString();

@@ -40,7 +40,7 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(System.Xml.XmlNode parent)
         {
             // With no ID set, the query is written with no children.
-            if (this._subscriberID.IsSet())
+            if (this._subscriberID != null && this._subscriberID.IsSet())
             {
                 System.Xml.XmlElement subscriberid = parent.OwnerDocument.CreateElement("SubscriberID");
                 string subscriberidStr = this._subscriberID.ToXmlString();

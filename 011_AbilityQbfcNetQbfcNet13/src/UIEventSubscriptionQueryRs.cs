@@ -89,6 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
+            if (this._requestID != null)
             {
                 System.Xml.XmlAttribute requestid = parent.OwnerDocument.CreateAttribute("requestID");
                 requestid.Value = this._requestID.ToString();
@@ -101,12 +102,14 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.Attributes.Append(statuscode);
             }
 
+            if (this._statusSeverity != null)
             {
                 System.Xml.XmlAttribute statusseverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
                 statusseverity.Value = this._statusSeverity.ToString();
                 parent.Attributes.Append(statusseverity);
             }
 
+            if (this._statusMessage != null)
             {
                 System.Xml.XmlAttribute statusmessage = parent.OwnerDocument.CreateAttribute("statusMessage");
                 statusmessage.Value = this._statusMessage.ToString();

@@ -30,8 +30,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			if(init==false)
 				return;
-			// With init false all six fields stay null. ToXml checks only the nested objects for
-			// null, so any scalar missing from the parsed XML makes its IsSet call throw.
+			// With init false all six fields stay null. A field left null by FromXml is skipped.
 			_subscriberID = new QBGUIDType(true);
 			_timeCreated = new QBDateTimeType(true);
 			_timeLastProcessed = new QBDateTimeType(true);
@@ -89,7 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// The output order is fixed by these blocks: SubscriberID, TimeCreated,
 			// TimeLastProcessed, COMCallbackInfo, DeliveryPolicy, CompanyFileEventSubscription.
-			if(_subscriberID.IsSet())
+			if(_subscriberID != null && _subscriberID.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("SubscriberID");
 				string tmpStr;
@@ -97,7 +96,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TimeCreated");
 				string tmpStr;
@@ -105,7 +104,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				if(tmpStr!=null)node.InnerText=tmpStr;
 				parent.AppendChild(node);
 			}
-			if(_timeLastProcessed.IsSet())
+			if(_timeLastProcessed != null && _timeLastProcessed.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("TimeLastProcessed");
 				string tmpStr;
@@ -121,7 +120,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				(_comcallbackInfo as COMCallbackInfo).ToXml(node);
 				if(node.HasChildNodes)parent.AppendChild(node);
 			}
-			if(_deliveryPolicy.IsSet())
+			if(_deliveryPolicy != null && _deliveryPolicy.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("DeliveryPolicy");
 				string tmpStr;

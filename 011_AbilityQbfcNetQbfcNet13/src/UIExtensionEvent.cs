@@ -21,8 +21,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region Constructor/Destructor
 		/// <summary>
-		/// With init false the two string fields stay null. ToXml calls IsSet on them directly, so
-		/// they must be present in the XML or set some other way.
+		/// With init false the two string fields stay null. A field left null by FromXml is
+		/// skipped.
 		/// </summary>
 		internal UIExtensionEvent(bool init)
 		{
@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 			// Scalar and nested elements alternate here: path, host, tag, window. The block order
 			// is the order written.
-			if(_companyFilePath.IsSet())
+			if(_companyFilePath != null && _companyFilePath.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("CompanyFilePath");
 				string tmpStr;
@@ -87,7 +87,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			}
 			// The event tag is written whenever it is set. If ToXmlString returns null, an empty
 			// element is still emitted.
-			if(_eventTag.IsSet())
+			if(_eventTag != null && _eventTag.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("EventTag");
 				string tmpStr;

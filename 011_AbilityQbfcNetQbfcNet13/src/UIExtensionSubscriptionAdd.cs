@@ -58,7 +58,7 @@ namespace Ability.QbfcNet.QbfcNet13
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent)
         {
-            if (this._subscriberID.IsSet())
+            if (this._subscriberID != null && this._subscriberID.IsSet())
             {
                 System.Xml.XmlElement subscriberid = parent.OwnerDocument.CreateElement("SubscriberID");
                 string subscriberidStr = this._subscriberID.ToXmlString();

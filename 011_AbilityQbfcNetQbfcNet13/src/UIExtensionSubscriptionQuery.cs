@@ -40,7 +40,7 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      if (_subscriberID.IsSet())
+      if (_subscriberID != null && _subscriberID.IsSet())
       {
         XmlElement subscriberID = parent.OwnerDocument.CreateElement("SubscriberID");
         string val = _subscriberID.ToXmlString();
@@ -52,8 +52,7 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Without a SubscriberID element the field stays null, and ToXml on that instance would then
-    /// throw when it checks the field.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal static UIExtensionSubscriptionQuery FromXml(XmlNode node)
     {

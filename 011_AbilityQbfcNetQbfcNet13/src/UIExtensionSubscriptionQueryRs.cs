@@ -90,24 +90,31 @@ namespace Ability.QbfcNet.QbfcNet13
       XmlAttribute statusSeverity;
       XmlAttribute statusMessage;
 
-      // The status strings are converted with ToString, so a null requestID, severity or message
-      // throws here; an instance built by FromXml from a node lacking any of these attributes
-      // cannot be written back.
-      requestID = parent.OwnerDocument.CreateAttribute("requestID");
-      requestID.Value = _requestID.ToString();
-      parent.Attributes.Append(requestID);
+      // A null string attribute is left out.
+      if (_requestID != null)
+      {
+        requestID = parent.OwnerDocument.CreateAttribute("requestID");
+        requestID.Value = _requestID.ToString();
+        parent.Attributes.Append(requestID);
+      }
 
       statusCode = parent.OwnerDocument.CreateAttribute("statusCode");
       statusCode.Value = _statusCode.ToString();
       parent.Attributes.Append(statusCode);
 
-      statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-      statusSeverity.Value = _statusSeverity.ToString();
-      parent.Attributes.Append(statusSeverity);
+      if (_statusSeverity != null)
+      {
+        statusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+        statusSeverity.Value = _statusSeverity.ToString();
+        parent.Attributes.Append(statusSeverity);
+      }
 
-      statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-      statusMessage.Value = _statusMessage.ToString();
-      parent.Attributes.Append(statusMessage);
+      if (_statusMessage != null)
+      {
+        statusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+        statusMessage.Value = _statusMessage.ToString();
+        parent.Attributes.Append(statusMessage);
+      }
 
 
       // The record element is built first and attached only if it gained children, so an empty

@@ -80,9 +80,8 @@ namespace Ability.QbfcNet.QbfcNet13
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
-      // Scalar fields are read without a null check, so ToXml needs an instance from the init-true
-      // constructor, or one whose XML supplied every scalar element.
-      if (_name.IsSet())
+      // A field left null by FromXml is skipped.
+      if (_name != null && _name.IsSet())
       {
         XmlElement name = parent.OwnerDocument.CreateElement("Name");
         string val = _name.ToXmlString();
@@ -90,7 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
           name.InnerText = val;
         parent.AppendChild(name);
       }
-      if (_isActive.IsSet())
+      if (_isActive != null && _isActive.IsSet())
       {
         XmlElement isActive = parent.OwnerDocument.CreateElement("IsActive");
         string val = _isActive.ToXmlString();
@@ -98,7 +97,7 @@ namespace Ability.QbfcNet.QbfcNet13
           isActive.InnerText = val;
         parent.AppendChild(isActive);
       }
-      if (_unitOfMeasureType.IsSet())
+      if (_unitOfMeasureType != null && _unitOfMeasureType.IsSet())
       {
         XmlElement unitOfMeasureType = parent.OwnerDocument.CreateElement("UnitOfMeasureType");
         string val = _unitOfMeasureType.ToXmlString();

@@ -101,27 +101,34 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region XML Methods
 		/// <summary>
-		/// Each string field is written through ToString(), so a response read from XML lacking
-		/// requestID, statusSeverity, statusMessage or iteratorID throws a NullReferenceException
-		/// here.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml (XmlNode parent)
 		{
-			XmlAttribute _requestid = parent.OwnerDocument.CreateAttribute ("requestID");
-			_requestid.Value = _requestID.ToString();
-			parent.Attributes.Append (_requestid);
+			if (_requestID != null)
+			{
+				XmlAttribute _requestid = parent.OwnerDocument.CreateAttribute ("requestID");
+				_requestid.Value = _requestID.ToString();
+				parent.Attributes.Append (_requestid);
+			}
 
 			XmlAttribute _statuscode = parent.OwnerDocument.CreateAttribute ("statusCode");
 			_statuscode.Value = _statusCode.ToString();
 			parent.Attributes.Append (_statuscode);
 
-			XmlAttribute _statusseverity = parent.OwnerDocument.CreateAttribute ("statusSeverity");
-			_statusseverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append (_statusseverity);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute _statusseverity = parent.OwnerDocument.CreateAttribute ("statusSeverity");
+				_statusseverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append (_statusseverity);
+			}
 
-			XmlAttribute _statusmessage = parent.OwnerDocument.CreateAttribute ("statusMessage");
-			_statusmessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append (_statusmessage);
+			if (_statusMessage != null)
+			{
+				XmlAttribute _statusmessage = parent.OwnerDocument.CreateAttribute ("statusMessage");
+				_statusmessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append (_statusmessage);
+			}
 
 			XmlAttribute _retcount = parent.OwnerDocument.CreateAttribute ("retCount");
 			_retcount.Value = _retCount.ToString();
@@ -131,9 +138,12 @@ namespace Ability.QbfcNet.QbfcNet13
 			_iteratorremainingcount.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append (_iteratorremainingcount);
 
-			XmlAttribute _iteratorid = parent.OwnerDocument.CreateAttribute ("iteratorID");
-			_iteratorid.Value = _iteratorID.ToString();
-			parent.Attributes.Append (_iteratorid);
+			if (_iteratorID != null)
+			{
+				XmlAttribute _iteratorid = parent.OwnerDocument.CreateAttribute ("iteratorID");
+				_iteratorid.Value = _iteratorID.ToString();
+				parent.Attributes.Append (_iteratorid);
+			}
 
 			VehicleMileageRetList vehiclemileageretlist;
 			vehiclemileageretlist = _vehicleMileageRetList;

@@ -99,9 +99,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		/// </summary>
 		internal void ToXml (XmlNode parent)
 		{
-			// This calls IsSet on each field directly, so an instance from FromXml whose node
-			// lacked one of these elements throws a NullReferenceException here.
-			if (_listID.IsSet())
+			// A field left null by FromXml is skipped.
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement _listid = parent.OwnerDocument.CreateElement ("ListID");
 				string listidstr = _listID.ToXmlString();
@@ -110,7 +109,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_listid.InnerText = listidstr;
 				parent.AppendChild(_listid);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement _editsequence = parent.OwnerDocument.CreateElement ("EditSequence");
 				string editsequencestr = _editSequence.ToXmlString();
@@ -118,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_editsequence.InnerText = editsequencestr;
 				parent.AppendChild(_editsequence);
 			}
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement _nameelement = parent.OwnerDocument.CreateElement ("Name");
 				string namestr = _name.ToXmlString();
@@ -126,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_nameelement.InnerText = namestr;
 				parent.AppendChild(_nameelement);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement _isactive = parent.OwnerDocument.CreateElement ("IsActive");
 				string isactivestr = _isActive.ToXmlString();
@@ -134,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13
 					_isactive.InnerText = isactivestr;
 				parent.AppendChild(_isactive);
 			}
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement _descelement = parent.OwnerDocument.CreateElement ("Desc");
 				string descstr = _desc.ToXmlString();

@@ -104,26 +104,34 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		#region XML Methods
 		/// <summary>
-		/// String status fields go through ToString(), so any left null after FromXml throws a
-		/// NullReferenceException here.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml (XmlNode parent)
 		{
-			XmlAttribute _requestid = parent.OwnerDocument.CreateAttribute ("requestID");
-			_requestid.Value = _requestID.ToString();
-			parent.Attributes.Append (_requestid);
+			if (_requestID != null)
+			{
+				XmlAttribute _requestid = parent.OwnerDocument.CreateAttribute ("requestID");
+				_requestid.Value = _requestID.ToString();
+				parent.Attributes.Append (_requestid);
+			}
 
 			XmlAttribute _statuscode = parent.OwnerDocument.CreateAttribute ("statusCode");
 			_statuscode.Value = _statusCode.ToString();
 			parent.Attributes.Append (_statuscode);
 
-			XmlAttribute _statusseverity = parent.OwnerDocument.CreateAttribute ("statusSeverity");
-			_statusseverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append (_statusseverity);
+			if (_statusSeverity != null)
+			{
+				XmlAttribute _statusseverity = parent.OwnerDocument.CreateAttribute ("statusSeverity");
+				_statusseverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append (_statusseverity);
+			}
 
-			XmlAttribute _statusmessage = parent.OwnerDocument.CreateAttribute ("statusMessage");
-			_statusmessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append (_statusmessage);
+			if (_statusMessage != null)
+			{
+				XmlAttribute _statusmessage = parent.OwnerDocument.CreateAttribute ("statusMessage");
+				_statusmessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append (_statusmessage);
+			}
 
 			VehicleRet vehicleret;
 			vehicleret = _vehicleRet;

@@ -143,21 +143,30 @@ namespace Ability.QbfcNet.QbfcNet13
         internal void ToXml(XmlNode parent)
         {
 
-            XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
-            requestIDAttrib.Value = _requestID.ToString();
-            parent.Attributes.Append(requestIDAttrib);
+            if (_requestID != null)
+            {
+                XmlAttribute requestIDAttrib = parent.OwnerDocument.CreateAttribute("requestID");
+                requestIDAttrib.Value = _requestID.ToString();
+                parent.Attributes.Append(requestIDAttrib);
+            }
 
             XmlAttribute statusCodeAttrib = parent.OwnerDocument.CreateAttribute("statusCode");
             statusCodeAttrib.Value = _statusCode.ToString();
             parent.Attributes.Append(statusCodeAttrib);
 
-            XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            statusSeverityAttrib.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(statusSeverityAttrib);
+            if (_statusSeverity != null)
+            {
+                XmlAttribute statusSeverityAttrib = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                statusSeverityAttrib.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(statusSeverityAttrib);
+            }
 
-            XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
-            statusMessageAttrib.Value = _statusMessage.ToString();
-            parent.Attributes.Append(statusMessageAttrib);
+            if (_statusMessage != null)
+            {
+                XmlAttribute statusMessageAttrib = parent.OwnerDocument.CreateAttribute("statusMessage");
+                statusMessageAttrib.Value = _statusMessage.ToString();
+                parent.Attributes.Append(statusMessageAttrib);
+            }
 
             // A null child means nothing is written for it, the same as when FromXml found no
             // element.

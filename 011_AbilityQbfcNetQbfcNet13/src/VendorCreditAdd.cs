@@ -173,7 +173,7 @@ namespace Ability.QbfcNet.QbfcNet13
             // Scalar fields are written only when IsSet() is true. A set value whose XML string is
             // null still produces an empty element, because the append happens outside the null
             // check.
-            if (_txnDate.IsSet())
+            if (_txnDate != null && _txnDate.IsSet())
             {
                 XmlElement xmlTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
                 string __xmlTxnDate = _txnDate.ToXmlString();
@@ -181,7 +181,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     xmlTxnDate.InnerText = __xmlTxnDate;
                 parent.AppendChild(xmlTxnDate);
             }
-            if (_refNumber.IsSet())
+            if (_refNumber != null && _refNumber.IsSet())
             {
                 XmlElement xmlRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
                 string __xmlRefNumber = _refNumber.ToXmlString();
@@ -189,7 +189,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     xmlRefNumber.InnerText = __xmlRefNumber;
                 parent.AppendChild(xmlRefNumber);
             }
-            if (_memo.IsSet())
+            if (_memo != null && _memo.IsSet())
             {
                 XmlElement xmlMemo = parent.OwnerDocument.CreateElement("Memo");
                 string __xmlMemo = _memo.ToXmlString();
@@ -197,7 +197,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     xmlMemo.InnerText = __xmlMemo;
                 parent.AppendChild(xmlMemo);
             }
-            if (_isTaxIncluded.IsSet())
+            if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
             {
                 XmlElement xmlIsTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
                 string __xmlIsTaxIncluded = _isTaxIncluded.ToXmlString();
@@ -212,7 +212,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 if (xmlSalesTaxCodeRef.HasChildNodes)
                     parent.AppendChild(xmlSalesTaxCodeRef);
             }
-            if (_exchangeRate.IsSet())
+            if (_exchangeRate != null && _exchangeRate.IsSet())
             {
                 XmlElement xmlExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
                 string __xmlExchangeRate = _exchangeRate.ToXmlString();
@@ -220,7 +220,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     xmlExchangeRate.InnerText = __xmlExchangeRate;
                 parent.AppendChild(xmlExchangeRate);
             }
-            if (_externalGUID.IsSet())
+            if (_externalGUID != null && _externalGUID.IsSet())
             {
                 XmlElement xmlExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
                 string __xmlExternalGUID = _externalGUID.ToXmlString();

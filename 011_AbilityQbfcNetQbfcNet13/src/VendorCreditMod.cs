@@ -118,7 +118,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		/// element order of the request.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent){
-			if (this._txnID.IsSet()) {
+			if (this._txnID != null && this._txnID.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TxnID");
 				string val = this._txnID.ToXmlString();
 				// A set value whose string form is null still produces an empty element rather
@@ -126,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._editSequence.IsSet()) {
+			if (this._editSequence != null && this._editSequence.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
 				string val = this._editSequence.ToXmlString();
 				if (val != null) elem.InnerText = val;
@@ -147,25 +147,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				apaccountRef.ToXml(elem);
 				if (elem.HasChildNodes) parent.AppendChild(elem);
 			}
-			if (this._txnDate.IsSet()) {
+			if (this._txnDate != null && this._txnDate.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TxnDate");
 				string val = this._txnDate.ToXmlString();
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._refNumber.IsSet()) {
+			if (this._refNumber != null && this._refNumber.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("RefNumber");
 				string val = this._refNumber.ToXmlString();
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._memo.IsSet()) {
+			if (this._memo != null && this._memo.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Memo");
 				string val = this._memo.ToXmlString();
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._isTaxIncluded.IsSet()) {
+			if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string val = this._isTaxIncluded.ToXmlString();
 				if (val != null) elem.InnerText = val;
@@ -177,13 +177,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				salesTaxCodeRef.ToXml(elem);
 				if (elem.HasChildNodes) parent.AppendChild(elem);
 			}
-			if (this._exchangeRate.IsSet()) {
+			if (this._exchangeRate != null && this._exchangeRate.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string val = this._exchangeRate.ToXmlString();
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._clearExpenseLines.IsSet()) {
+			if (this._clearExpenseLines != null && this._clearExpenseLines.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ClearExpenseLines");
 				string val = this._clearExpenseLines.ToXmlString();
 				if (val != null) elem.InnerText = val;
@@ -199,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 					i.ToXml(elem);
 				}
 			}
-			if (this._clearItemLines.IsSet()) {
+			if (this._clearItemLines != null && this._clearItemLines.IsSet()) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ClearItemLines");
 				string val = this._clearItemLines.ToXmlString();
 				if (val != null) elem.InnerText = val;

@@ -64,20 +64,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		[XmlElement("ErrorRecovery")]
 		public IErrorRecovery ErrorRecovery { get => this._errorRecovery; }
 		internal void ToXml(System.Xml.XmlNode parent){
-			System.Xml.XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			// The string attributes are converted with ToString on the field, so each must be
-			// non-null before writing, or a NullReferenceException is thrown.
-			requestIDAttr.Value = this._requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (this._requestID != null) {
+				System.Xml.XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestIDAttr.Value = this._requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			System.Xml.XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = this._statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			System.Xml.XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = this._statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			System.Xml.XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = this._statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (this._statusSeverity != null) {
+				System.Xml.XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = this._statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (this._statusMessage != null) {
+				System.Xml.XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = this._statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			// As for references in the request, the nested element is attached only if it received
 			// children.
 			VendorCreditRet vendorCreditRet = this._vendorCreditRet;

@@ -87,15 +87,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				// element.
 				orTxnQuery.ToXml(parent);
 			}
-			// Unlike the attributes above, these fields are not null-checked, so an instance from
-			// FromXml without IncludeLineItems or IncludeLinkedTxns throws here.
-			if (this._includeLineItems.IsSet()) {
+			// A field left null by FromXml is skipped.
+			if (this._includeLineItems?.IsSet() ?? false) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string val = this._includeLineItems.ToXmlString();
 				if (val != null) elem.InnerText = val;
 				parent.AppendChild(elem);
 			}
-			if (this._includeLinkedTxns.IsSet()) {
+			if (this._includeLinkedTxns?.IsSet() ?? false) {
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 				string val = this._includeLinkedTxns.ToXmlString();
 				if (val != null) elem.InnerText = val;

@@ -63,29 +63,36 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		[XmlElement("VendorCreditRet")]
 		public IVendorCreditRetList VendorCreditRetList { get => this._vendorCreditRetList; }
 		internal void ToXml(System.Xml.XmlNode parent){
-			System.Xml.XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttr.Value = this._requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if (this._requestID != null) {
+				System.Xml.XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttr.Value = this._requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			System.Xml.XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = this._statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			System.Xml.XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = this._statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			System.Xml.XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = this._statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if (this._statusSeverity != null) {
+				System.Xml.XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = this._statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if (this._statusMessage != null) {
+				System.Xml.XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = this._statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			System.Xml.XmlAttribute retCountAttr = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttr.Value = this._retCount.ToString();
 			parent.Attributes.Append(retCountAttr);
 			System.Xml.XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			iteratorRemainingCountAttr.Value = this._iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttr);
-			System.Xml.XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-			// _iteratorID is only set when the source had the attribute, so writing a response
-			// parsed without it throws here.
-			iteratorIDAttr.Value = this._iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttr);
+			if (this._iteratorID != null) {
+				System.Xml.XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+				// A null string attribute is left out.
+				iteratorIDAttr.Value = this._iteratorID.ToString();
+				parent.Attributes.Append(iteratorIDAttr);
+			}
 			VendorCreditRetList vendorCreditRetList = this._vendorCreditRetList;
 			if (vendorCreditRetList != null) {
 				// Each credit gets its own top-level element in list order, appended before it is

@@ -228,7 +228,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 		{
 			// ToXml calls IsSet on each scalar field directly, so it expects those fields to be
 			// non-null; an instance from FromXml whose element was absent leaves that field null.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement txnID = parent.OwnerDocument.CreateElement("TxnID");
 				string txnIDVal = _txnID.ToXmlString();
@@ -241,7 +241,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(txnID);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement timeCreated = parent.OwnerDocument.CreateElement("TimeCreated");
 				string timeCreatedVal = _timeCreated.ToXmlString();
@@ -252,7 +252,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(timeCreated);
 			}
 
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement timeModified = parent.OwnerDocument.CreateElement("TimeModified");
 				string timeModifiedVal = _timeModified.ToXmlString();
@@ -263,7 +263,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(timeModified);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement editSequence = parent.OwnerDocument.CreateElement("EditSequence");
 				string editSequenceVal = _editSequence.ToXmlString();
@@ -274,7 +274,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(editSequence);
 			}
 
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement txnNumber = parent.OwnerDocument.CreateElement("TxnNumber");
 				string txnNumberVal = _txnNumber.ToXmlString();
@@ -310,7 +310,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				}
 			}
 
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement txnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string txnDateVal = _txnDate.ToXmlString();
@@ -321,7 +321,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(txnDate);
 			}
 
-			if (_creditAmount.IsSet())
+			if (_creditAmount != null && _creditAmount.IsSet())
 			{
 				XmlElement creditAmount = parent.OwnerDocument.CreateElement("CreditAmount");
 				string creditAmountVal = _creditAmount.ToXmlString();
@@ -343,7 +343,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				}
 			}
 
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement exchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string exchangeRateVal = _exchangeRate.ToXmlString();
@@ -354,7 +354,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(exchangeRate);
 			}
 
-			if (_creditAmountInHomeCurrency.IsSet())
+			if (_creditAmountInHomeCurrency != null && _creditAmountInHomeCurrency.IsSet())
 			{
 				XmlElement creditAmountInHomeCurrency = parent.OwnerDocument.CreateElement("CreditAmountInHomeCurrency");
 				string creditAmountInHomeCurrencyVal = _creditAmountInHomeCurrency.ToXmlString();
@@ -365,7 +365,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(creditAmountInHomeCurrency);
 			}
 
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement refNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string refNumberVal = _refNumber.ToXmlString();
@@ -376,7 +376,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(refNumber);
 			}
 
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement memo = parent.OwnerDocument.CreateElement("Memo");
 				string memoVal = _memo.ToXmlString();
@@ -387,7 +387,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				parent.AppendChild(memo);
 			}
 
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement isTaxIncluded = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string isTaxIncludedVal = _isTaxIncluded.ToXmlString();
@@ -409,7 +409,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 				}
 			}
 
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement externalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string externalGUIDVal = _externalGUID.ToXmlString();
@@ -458,7 +458,7 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 
 			// OpenAmount is written after all line elements and before the custom fields; the
 			// element order here is the order that ends up in the document.
-			if (_openAmount.IsSet())
+			if (_openAmount != null && _openAmount.IsSet())
 			{
 				XmlElement openAmount = parent.OwnerDocument.CreateElement("OpenAmount");
 				string openAmountVal = _openAmount.ToXmlString();

@@ -108,7 +108,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		internal void ToXml(XmlNode parent) {
 			// Only values that have been set are written, so unset criteria are left out of the
 			// request.
-			if (_maxReturned.IsSet()) {
+			if (_maxReturned != null && _maxReturned.IsSet()) {
 				var e1 = parent.OwnerDocument.CreateElement("MaxReturned");
 				string v1 = _maxReturned.ToXmlString();
 				// A null string still appends the element, just with no text.
@@ -117,7 +117,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(e1);
 			}
-			if (_activeStatus.IsSet()) {
+			if (_activeStatus != null && _activeStatus.IsSet()) {
 				var e2 = parent.OwnerDocument.CreateElement("ActiveStatus");
 				string v2 = _activeStatus.ToXmlString();
 				if (v2 != null) {
@@ -125,7 +125,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(e2);
 			}
-			if (_fromModifiedDate.IsSet()) {
+			if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) {
 				var e3 = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				string v3 = _fromModifiedDate.ToXmlString();
 				if (v3 != null) {
@@ -133,7 +133,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(e3);
 			}
-			if (_toModifiedDate.IsSet()) {
+			if (_toModifiedDate != null && _toModifiedDate.IsSet()) {
 				var e4 = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				string v4 = _toModifiedDate.ToXmlString();
 				if (v4 != null) {

@@ -477,7 +477,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         {
             // Scalar fields are emitted only when IsSet reports a value, so unset fields leave the
             // stored record unchanged rather than clearing it.
-            if(this._listID.IsSet())
+            if(this._listID != null && this._listID.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ListID");
                 string s = _listID.ToXmlString();
@@ -486,21 +486,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._editSequence.IsSet())
+            if(this._editSequence != null && this._editSequence.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
                 string s = _editSequence.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._name.IsSet())
+            if(this._name != null && this._name.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Name");
                 string s = _name.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._isActive.IsSet())
+            if(this._isActive != null && this._isActive.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
                 string s = _isActive.ToXmlString();
@@ -516,49 +516,49 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _classRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._companyName.IsSet())
+            if(this._companyName != null && this._companyName.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("CompanyName");
                 string s = _companyName.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._salutation.IsSet())
+            if(this._salutation != null && this._salutation.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Salutation");
                 string s = _salutation.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._firstName.IsSet())
+            if(this._firstName != null && this._firstName.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("FirstName");
                 string s = _firstName.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._middleName.IsSet())
+            if(this._middleName != null && this._middleName.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("MiddleName");
                 string s = _middleName.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._lastName.IsSet())
+            if(this._lastName != null && this._lastName.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("LastName");
                 string s = _lastName.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._suffix.IsSet())
+            if(this._suffix != null && this._suffix.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Suffix");
                 string s = _suffix.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._jobTitle.IsSet())
+            if(this._jobTitle != null && this._jobTitle.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("JobTitle");
                 string s = _jobTitle.ToXmlString();
@@ -579,63 +579,63 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _shipAddress.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._phone.IsSet())
+            if(this._phone != null && this._phone.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Phone");
                 string s = _phone.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._mobile.IsSet())
+            if(this._mobile != null && this._mobile.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Mobile");
                 string s = _mobile.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._pager.IsSet())
+            if(this._pager != null && this._pager.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Pager");
                 string s = _pager.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._altPhone.IsSet())
+            if(this._altPhone != null && this._altPhone.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("AltPhone");
                 string s = _altPhone.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._fax.IsSet())
+            if(this._fax != null && this._fax.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Fax");
                 string s = _fax.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._email.IsSet())
+            if(this._email != null && this._email.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Email");
                 string s = _email.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._Cc.IsSet())
+            if(this._Cc != null && this._Cc.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Cc");
                 string s = _Cc.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._contact.IsSet())
+            if(this._contact != null && this._contact.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Contact");
                 string s = _contact.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._altContact.IsSet())
+            if(this._altContact != null && this._altContact.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("AltContact");
                 string s = _altContact.ToXmlString();
@@ -668,21 +668,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
                     val.ToXml(elem);
                 }
             }
-            if(this._nameOnCheck.IsSet())
+            if(this._nameOnCheck != null && this._nameOnCheck.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("NameOnCheck");
                 string s = _nameOnCheck.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._accountNumber.IsSet())
+            if(this._accountNumber != null && this._accountNumber.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("AccountNumber");
                 string s = _accountNumber.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._notes.IsSet())
+            if(this._notes != null && this._notes.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("Notes");
                 string s = _notes.ToXmlString();
@@ -712,21 +712,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _termsRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._creditLimit.IsSet())
+            if(this._creditLimit != null && this._creditLimit.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("CreditLimit");
                 string s = _creditLimit.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._vendorTaxIdent.IsSet())
+            if(this._vendorTaxIdent != null && this._vendorTaxIdent.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("VendorTaxIdent");
                 string s = _vendorTaxIdent.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._isVendorEligibleFor1099.IsSet())
+            if(this._isVendorEligibleFor1099 != null && this._isVendorEligibleFor1099.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsVendorEligibleFor1099");
                 string s = _isVendorEligibleFor1099.ToXmlString();
@@ -745,14 +745,14 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _salesTaxCodeRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._salesTaxCountry.IsSet())
+            if(this._salesTaxCountry != null && this._salesTaxCountry.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("SalesTaxCountry");
                 string s = _salesTaxCountry.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._isSalesTaxAgency.IsSet())
+            if(this._isSalesTaxAgency != null && this._isSalesTaxAgency.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsSalesTaxAgency");
                 string s = _isSalesTaxAgency.ToXmlString();
@@ -765,21 +765,21 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _salesTaxReturnRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._taxRegistrationNumber.IsSet())
+            if(this._taxRegistrationNumber != null && this._taxRegistrationNumber.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
                 string s = _taxRegistrationNumber.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._reportingPeriod.IsSet())
+            if(this._reportingPeriod != null && this._reportingPeriod.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("ReportingPeriod");
                 string s = _reportingPeriod.ToXmlString();
                 if(s != null) elem.InnerText = s;
                 parent.AppendChild(elem);
             }
-            if(this._isTaxTrackedOnPurchases.IsSet())
+            if(this._isTaxTrackedOnPurchases != null && this._isTaxTrackedOnPurchases.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxTrackedOnPurchases");
                 string s = _isTaxTrackedOnPurchases.ToXmlString();
@@ -792,7 +792,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _taxOnPurchasesAccountRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._isTaxTrackedOnSales.IsSet())
+            if(this._isTaxTrackedOnSales != null && this._isTaxTrackedOnSales.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxTrackedOnSales");
                 string s = _isTaxTrackedOnSales.ToXmlString();
@@ -805,7 +805,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 _taxOnSalesAccountRef.ToXml(elem);
                 if(elem.HasChildNodes) parent.AppendChild(elem);
             }
-            if(this._isTaxOnTax.IsSet())
+            if(this._isTaxOnTax != null && this._isTaxOnTax.IsSet())
             {
                 XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxOnTax");
                 string s = _isTaxOnTax.ToXmlString();

@@ -95,12 +95,12 @@ public class VendorModRs : IVendorModRs
 
 
   /// <summary>
-  /// Every status attribute is written unconditionally, so all four fields must be non-null before
-  /// calling, or ToString throws.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(System.Xml.XmlNode parent)
   {
     // Append attributes
+    if (_requestID != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("requestID");
       attr.Value = _requestID.ToString();
@@ -111,11 +111,13 @@ public class VendorModRs : IVendorModRs
       attr.Value = _statusCode.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusSeverity != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
       attr.Value = _statusSeverity.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusMessage != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusMessage");
       attr.Value = _statusMessage.ToString();

@@ -91,12 +91,12 @@ public class VendorQueryRs : IVendorQueryRs
 
 
   /// <summary>
-  /// All seven attributes are written even when unset, so _requestID, _statusSeverity,
-  /// _statusMessage and _iteratorID must be non-null or ToString throws.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(System.Xml.XmlNode parent)
   {
     // Append attributes
+    if (_requestID != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("requestID");
       attr.Value = _requestID.ToString();
@@ -107,11 +107,13 @@ public class VendorQueryRs : IVendorQueryRs
       attr.Value = _statusCode.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusSeverity != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
       attr.Value = _statusSeverity.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusMessage != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusMessage");
       attr.Value = _statusMessage.ToString();
@@ -127,6 +129,7 @@ public class VendorQueryRs : IVendorQueryRs
       attr.Value = _iteratorRemainingCount.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_iteratorID != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("iteratorID");
       attr.Value = _iteratorID.ToString();

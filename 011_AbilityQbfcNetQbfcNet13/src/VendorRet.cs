@@ -342,7 +342,7 @@ using Ability.QbfcNet.Util;
 		{
 			// Simple values are written only when marked as set. A set value whose text comes back
 			// null still produces an element, which is then empty.
-			if(_listID.IsSet())
+			if(_listID != null && _listID.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ListID");
 				string str = _listID.ToXmlString();
@@ -354,7 +354,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_timeCreated.IsSet())
+			if(_timeCreated != null && _timeCreated.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TimeCreated");
 				string str = _timeCreated.ToXmlString();
@@ -364,7 +364,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_timeModified.IsSet())
+			if(_timeModified != null && _timeModified.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TimeModified");
 				string str = _timeModified.ToXmlString();
@@ -374,7 +374,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_editSequence.IsSet())
+			if(_editSequence != null && _editSequence.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
 				string str = _editSequence.ToXmlString();
@@ -384,7 +384,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Name");
 				string str = _name.ToXmlString();
@@ -394,7 +394,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_isActive.IsSet())
+			if(_isActive != null && _isActive.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
 				string str = _isActive.ToXmlString();
@@ -414,7 +414,7 @@ using Ability.QbfcNet.Util;
 				// Drops the ClassRef element when nothing was written inside it.
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_isTaxAgency.IsSet())
+			if(_isTaxAgency != null && _isTaxAgency.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxAgency");
 				string str = _isTaxAgency.ToXmlString();
@@ -424,7 +424,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_companyName.IsSet())
+			if(_companyName != null && _companyName.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("CompanyName");
 				string str = _companyName.ToXmlString();
@@ -434,7 +434,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_salutation.IsSet())
+			if(_salutation != null && _salutation.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Salutation");
 				string str = _salutation.ToXmlString();
@@ -444,7 +444,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_firstName.IsSet())
+			if(_firstName != null && _firstName.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("FirstName");
 				string str = _firstName.ToXmlString();
@@ -454,7 +454,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_middleName.IsSet())
+			if(_middleName != null && _middleName.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("MiddleName");
 				string str = _middleName.ToXmlString();
@@ -464,7 +464,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_lastName.IsSet())
+			if(_lastName != null && _lastName.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("LastName");
 				string str = _lastName.ToXmlString();
@@ -474,7 +474,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_suffix.IsSet())
+			if(_suffix != null && _suffix.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Suffix");
 				string str = _suffix.ToXmlString();
@@ -484,7 +484,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_jobTitle.IsSet())
+			if(_jobTitle != null && _jobTitle.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("JobTitle");
 				string str = _jobTitle.ToXmlString();
@@ -517,7 +517,7 @@ using Ability.QbfcNet.Util;
 				_shipAddress.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_phone.IsSet())
+			if(_phone != null && _phone.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Phone");
 				string str = _phone.ToXmlString();
@@ -527,7 +527,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_mobile.IsSet())
+			if(_mobile != null && _mobile.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Mobile");
 				string str = _mobile.ToXmlString();
@@ -537,7 +537,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_pager.IsSet())
+			if(_pager != null && _pager.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Pager");
 				string str = _pager.ToXmlString();
@@ -547,7 +547,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_altPhone.IsSet())
+			if(_altPhone != null && _altPhone.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("AltPhone");
 				string str = _altPhone.ToXmlString();
@@ -557,7 +557,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_fax.IsSet())
+			if(_fax != null && _fax.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Fax");
 				string str = _fax.ToXmlString();
@@ -567,7 +567,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_email.IsSet())
+			if(_email != null && _email.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Email");
 				string str = _email.ToXmlString();
@@ -577,7 +577,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_Cc.IsSet())
+			if(_Cc != null && _Cc.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Cc");
 				string str = _Cc.ToXmlString();
@@ -587,7 +587,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_contact.IsSet())
+			if(_contact != null && _contact.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Contact");
 				string str = _contact.ToXmlString();
@@ -597,7 +597,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_altContact.IsSet())
+			if(_altContact != null && _altContact.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("AltContact");
 				string str = _altContact.ToXmlString();
@@ -633,7 +633,7 @@ using Ability.QbfcNet.Util;
 					elementContactsRet.ToXml(elem);
 				}
 			}
-			if(_nameOnCheck.IsSet())
+			if(_nameOnCheck != null && _nameOnCheck.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("NameOnCheck");
 				string str = _nameOnCheck.ToXmlString();
@@ -643,7 +643,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_accountNumber.IsSet())
+			if(_accountNumber != null && _accountNumber.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("AccountNumber");
 				string str = _accountNumber.ToXmlString();
@@ -653,7 +653,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_notes.IsSet())
+			if(_notes != null && _notes.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Notes");
 				string str = _notes.ToXmlString();
@@ -691,7 +691,7 @@ using Ability.QbfcNet.Util;
 			}
 			// The amount is formatted by its wrapper. This block only decides whether the element
 			// appears.
-			if(_creditLimit.IsSet())
+			if(_creditLimit != null && _creditLimit.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("CreditLimit");
 				string str = _creditLimit.ToXmlString();
@@ -701,7 +701,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_vendorTaxIdent.IsSet())
+			if(_vendorTaxIdent != null && _vendorTaxIdent.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("VendorTaxIdent");
 				string str = _vendorTaxIdent.ToXmlString();
@@ -711,7 +711,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_isVendorEligibleFor1099.IsSet())
+			if(_isVendorEligibleFor1099 != null && _isVendorEligibleFor1099.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsVendorEligibleFor1099");
 				string str = _isVendorEligibleFor1099.ToXmlString();
@@ -721,7 +721,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_balance.IsSet())
+			if(_balance != null && _balance.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("Balance");
 				string str = _balance.ToXmlString();
@@ -738,7 +738,7 @@ using Ability.QbfcNet.Util;
 				_billingRateRef.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_externalGUID.IsSet())
+			if(_externalGUID != null && _externalGUID.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string str = _externalGUID.ToXmlString();
@@ -755,7 +755,7 @@ using Ability.QbfcNet.Util;
 				_salesTaxCodeRef.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_salesTaxCountry.IsSet())
+			if(_salesTaxCountry != null && _salesTaxCountry.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("SalesTaxCountry");
 				string str = _salesTaxCountry.ToXmlString();
@@ -765,7 +765,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_isSalesTaxAgency.IsSet())
+			if(_isSalesTaxAgency != null && _isSalesTaxAgency.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsSalesTaxAgency");
 				string str = _isSalesTaxAgency.ToXmlString();
@@ -782,7 +782,7 @@ using Ability.QbfcNet.Util;
 				_salesTaxReturnRef.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_taxRegistrationNumber.IsSet())
+			if(_taxRegistrationNumber != null && _taxRegistrationNumber.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
 				string str = _taxRegistrationNumber.ToXmlString();
@@ -792,7 +792,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_reportingPeriod.IsSet())
+			if(_reportingPeriod != null && _reportingPeriod.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("ReportingPeriod");
 				string str = _reportingPeriod.ToXmlString();
@@ -802,7 +802,7 @@ using Ability.QbfcNet.Util;
 				}
 				parent.AppendChild(elem);
 			}
-			if(_isTaxTrackedOnPurchases.IsSet())
+			if(_isTaxTrackedOnPurchases != null && _isTaxTrackedOnPurchases.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxTrackedOnPurchases");
 				string str = _isTaxTrackedOnPurchases.ToXmlString();
@@ -819,7 +819,7 @@ using Ability.QbfcNet.Util;
 				_taxOnPurchasesAccountRef.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_isTaxTrackedOnSales.IsSet())
+			if(_isTaxTrackedOnSales != null && _isTaxTrackedOnSales.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxTrackedOnSales");
 				string str = _isTaxTrackedOnSales.ToXmlString();
@@ -836,7 +836,7 @@ using Ability.QbfcNet.Util;
 				_taxOnSalesAccountRef.ToXml(elem);
 				if(elem.HasChildNodes) {  parent.AppendChild(elem); }
 			}
-			if(_isTaxOnTax.IsSet())
+			if(_isTaxOnTax != null && _isTaxOnTax.IsSet())
 			{
 				System.Xml.XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxOnTax");
 				string str = _isTaxOnTax.ToXmlString();

@@ -62,13 +62,12 @@ public class VendorTypeAdd : IVendorTypeAdd
 
 
   /// <summary>
-  /// Name and IsActive are dereferenced without a null check, so this needs an instance built with
-  /// init true or parsed XML that held both elements.
+  /// A field left null by FromXml is skipped.
   /// </summary>
   internal void ToXml(System.Xml.XmlNode parent)
   {
     // Append child elements
-    if (_name.IsSet())
+    if (_name != null && _name.IsSet())
     {
       var node = parent.OwnerDocument.CreateElement("Name");
       {
@@ -78,7 +77,7 @@ public class VendorTypeAdd : IVendorTypeAdd
       }
       parent.AppendChild(node);
     }
-    if (_isActive.IsSet())
+    if (_isActive != null && _isActive.IsSet())
     {
       var node = parent.OwnerDocument.CreateElement("IsActive");
       {

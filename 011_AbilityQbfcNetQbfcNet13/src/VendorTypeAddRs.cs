@@ -93,12 +93,12 @@ public class VendorTypeAddRs : IVendorTypeAddRs
 
 
   /// <summary>
-  /// The four status attributes are written unconditionally; any null string field makes ToString
-  /// throw.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(System.Xml.XmlNode parent)
   {
     // Append attributes
+    if (_requestID != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("requestID");
       attr.Value = _requestID.ToString();
@@ -109,11 +109,13 @@ public class VendorTypeAddRs : IVendorTypeAddRs
       attr.Value = _statusCode.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusSeverity != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
       attr.Value = _statusSeverity.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusMessage != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusMessage");
       attr.Value = _statusMessage.ToString();

@@ -82,12 +82,12 @@ public class VendorTypeQueryRs : IVendorTypeQueryRs
 
 
   /// <summary>
-  /// All five attributes are always written, so the three string fields must be non-null before
-  /// calling.
+  /// A null string attribute is left out.
   /// </summary>
   internal void ToXml(System.Xml.XmlNode parent)
   {
     // Append attributes
+    if (_requestID != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("requestID");
       attr.Value = _requestID.ToString();
@@ -98,11 +98,13 @@ public class VendorTypeQueryRs : IVendorTypeQueryRs
       attr.Value = _statusCode.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusSeverity != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusSeverity");
       attr.Value = _statusSeverity.ToString();
       parent.Attributes.Append(attr);
     }
+    if (_statusMessage != null)
     {
       var attr = parent.OwnerDocument.CreateAttribute("statusMessage");
       attr.Value = _statusMessage.ToString();

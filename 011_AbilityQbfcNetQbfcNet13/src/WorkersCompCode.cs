@@ -71,7 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// an empty one.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-            if (_name.IsSet()) {
+            if (_name?.IsSet()??false) {
                 var xtb1 = parent.OwnerDocument.CreateElement("Name");
                 var xtv1 = _name.ToXmlString();
                 // A set value whose XML string is null still gets its element, but that element is
@@ -79,13 +79,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
                 if (xtv1 != null) xtb1.InnerText = xtv1;
                 parent.AppendChild(xtb1);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive?.IsSet()??false) {
                 var xtb2 = parent.OwnerDocument.CreateElement("IsActive");
                 var xtv2 = _isActive.ToXmlString();
                 if (xtv2 != null) xtb2.InnerText = xtv2;
                 parent.AppendChild(xtb2);
             }
-            if (_desc.IsSet()) {
+            if (_desc?.IsSet()??false) {
                 var xtb3 = parent.OwnerDocument.CreateElement("Desc");
                 var xtv3 = _desc.ToXmlString();
                 if (xtv3 != null) xtb3.InnerText = xtv3;
@@ -265,18 +265,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// Writes the four status attributes first, then the optional child elements.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-            var xta0 = parent.OwnerDocument.CreateAttribute("requestID");
-            xta0.Value = _requestID.ToString();
-            parent.Attributes.Append(xta0);
+            if (_requestID != null) {
+                var xta0 = parent.OwnerDocument.CreateAttribute("requestID");
+                xta0.Value = _requestID.ToString();
+                parent.Attributes.Append(xta0);
+            }
             var xta1 = parent.OwnerDocument.CreateAttribute("statusCode");
             xta1.Value = _statusCode.ToString();
             parent.Attributes.Append(xta1);
-            var xta2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            xta2.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(xta2);
-            var xta3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            xta3.Value = _statusMessage.ToString();
-            parent.Attributes.Append(xta3);
+            if (_statusSeverity != null) {
+                var xta2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                xta2.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(xta2);
+            }
+            if (_statusMessage != null) {
+                var xta3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                xta3.Value = _statusMessage.ToString();
+                parent.Attributes.Append(xta3);
+            }
             if (_workersCompCodeRet != null) {
                 var xtb4 = parent.OwnerDocument.CreateElement("WorkersCompCodeRet");
                 _workersCompCodeRet.ToXml(xtb4);
@@ -408,25 +414,25 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// caller actually set.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-            if (_maxReturned.IsSet()) {
+            if (_maxReturned?.IsSet()??false) {
                 var xtb1 = parent.OwnerDocument.CreateElement("MaxReturned");
                 var xtv1 = _maxReturned.ToXmlString();
                 if (xtv1 != null) xtb1.InnerText = xtv1;
                 parent.AppendChild(xtb1);
             }
-            if (_activeStatus.IsSet()) {
+            if (_activeStatus?.IsSet()??false) {
                 var xtb2 = parent.OwnerDocument.CreateElement("ActiveStatus");
                 var xtv2 = _activeStatus.ToXmlString();
                 if (xtv2 != null) xtb2.InnerText = xtv2;
                 parent.AppendChild(xtb2);
             }
-            if (_fromModifiedDate.IsSet()) {
+            if (_fromModifiedDate?.IsSet()??false) {
                 var xtb3 = parent.OwnerDocument.CreateElement("FromModifiedDate");
                 var xtv3 = _fromModifiedDate.ToXmlString();
                 if (xtv3 != null) xtb3.InnerText = xtv3;
                 parent.AppendChild(xtb3);
             }
-            if (_toModifiedDate.IsSet()) {
+            if (_toModifiedDate?.IsSet()??false) {
                 var xtb4 = parent.OwnerDocument.CreateElement("ToModifiedDate");
                 var xtv4 = _toModifiedDate.ToXmlString();
                 if (xtv4 != null) xtb4.InnerText = xtv4;
@@ -438,13 +444,13 @@ namespace Ability.QbfcNet.QbfcNet13 {
             if (_ornameFilter != null) {
                 _ornameFilter.ToXml(parent);
             }
-            if (_fromEffectiveDate.IsSet()) {
+            if (_fromEffectiveDate?.IsSet()??false) {
                 var xtb6 = parent.OwnerDocument.CreateElement("FromEffectiveDate");
                 var xtv6 = _fromEffectiveDate.ToXmlString();
                 if (xtv6 != null) xtb6.InnerText = xtv6;
                 parent.AppendChild(xtb6);
             }
-            if (_toEffectiveDate.IsSet()) {
+            if (_toEffectiveDate?.IsSet()??false) {
                 var xtb7 = parent.OwnerDocument.CreateElement("ToEffectiveDate");
                 var xtv7 = _toEffectiveDate.ToXmlString();
                 if (xtv7 != null) xtb7.InnerText = xtv7;
@@ -575,31 +581,31 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// that order, skipping any scalar that is not set.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-            if (_listID.IsSet()) {
+            if (_listID?.IsSet()??false) {
                 var xtb1 = parent.OwnerDocument.CreateElement("ListID");
                 var xtv1 = _listID.ToXmlString();
                 if (xtv1 != null) xtb1.InnerText = xtv1;
                 parent.AppendChild(xtb1);
             }
-            if (_editSequence.IsSet()) {
+            if (_editSequence?.IsSet()??false) {
                 var xtb2 = parent.OwnerDocument.CreateElement("EditSequence");
                 var xtv2 = _editSequence.ToXmlString();
                 if (xtv2 != null) xtb2.InnerText = xtv2;
                 parent.AppendChild(xtb2);
             }
-            if (_name.IsSet()) {
+            if (_name?.IsSet()??false) {
                 var xtb3 = parent.OwnerDocument.CreateElement("Name");
                 var xtv3 = _name.ToXmlString();
                 if (xtv3 != null) xtb3.InnerText = xtv3;
                 parent.AppendChild(xtb3);
             }
-            if (_isActive.IsSet()) {
+            if (_isActive?.IsSet()??false) {
                 var xtb4 = parent.OwnerDocument.CreateElement("IsActive");
                 var xtv4 = _isActive.ToXmlString();
                 if (xtv4 != null) xtb4.InnerText = xtv4;
                 parent.AppendChild(xtb4);
             }
-            if (_desc.IsSet()) {
+            if (_desc?.IsSet()??false) {
                 var xtb5 = parent.OwnerDocument.CreateElement("Desc");
                 var xtv5 = _desc.ToXmlString();
                 if (xtv5 != null) xtb5.InnerText = xtv5;
@@ -774,18 +780,24 @@ namespace Ability.QbfcNet.QbfcNet13 {
         /// only if it received content.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-            var xta0 = parent.OwnerDocument.CreateAttribute("requestID");
-            xta0.Value = _requestID.ToString();
-            parent.Attributes.Append(xta0);
+            if (_requestID != null) {
+                var xta0 = parent.OwnerDocument.CreateAttribute("requestID");
+                xta0.Value = _requestID.ToString();
+                parent.Attributes.Append(xta0);
+            }
             var xta1 = parent.OwnerDocument.CreateAttribute("statusCode");
             xta1.Value = _statusCode.ToString();
             parent.Attributes.Append(xta1);
-            var xta2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
-            xta2.Value = _statusSeverity.ToString();
-            parent.Attributes.Append(xta2);
-            var xta3 = parent.OwnerDocument.CreateAttribute("statusMessage");
-            xta3.Value = _statusMessage.ToString();
-            parent.Attributes.Append(xta3);
+            if (_statusSeverity != null) {
+                var xta2 = parent.OwnerDocument.CreateAttribute("statusSeverity");
+                xta2.Value = _statusSeverity.ToString();
+                parent.Attributes.Append(xta2);
+            }
+            if (_statusMessage != null) {
+                var xta3 = parent.OwnerDocument.CreateAttribute("statusMessage");
+                xta3.Value = _statusMessage.ToString();
+                parent.Attributes.Append(xta3);
+            }
             if (_workersCompCodeRet != null) {
                 var xtb4 = parent.OwnerDocument.CreateElement("WorkersCompCodeRet");
                 _workersCompCodeRet.ToXml(xtb4);

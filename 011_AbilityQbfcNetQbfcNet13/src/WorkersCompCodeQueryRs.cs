@@ -138,10 +138,9 @@ namespace Ability.QbfcNet.QbfcNet13
 		{
 
 
+				if (_requestID != null)
 				{
-					// Each attribute is written unconditionally; a string field left null by
-					// FromXml makes ToString throw here, so a response read without requestID,
-					// statusSeverity or statusMessage cannot be written back as it stands.
+					// A null string attribute is left out.
 					XmlAttribute a=parent.OwnerDocument.CreateAttribute("requestID");
 					a.Value = _requestID.ToString();
 					parent.Attributes.Append( a );
@@ -157,6 +156,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 
+				if (_statusSeverity != null)
 				{
 					XmlAttribute a=parent.OwnerDocument.CreateAttribute("statusSeverity");
 					a.Value = _statusSeverity.ToString();
@@ -165,6 +165,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 
+				if (_statusMessage != null)
 				{
 					XmlAttribute a=parent.OwnerDocument.CreateAttribute("statusMessage");
 					a.Value = _statusMessage.ToString();

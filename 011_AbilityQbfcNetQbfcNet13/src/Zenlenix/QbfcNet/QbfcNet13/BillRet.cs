@@ -313,7 +313,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			// Scalar fields are written whenever IsSet reports a value. A null ToXmlString still
 			// yields an element, written as an empty tag rather than omitted.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnID");
 				string xmlValue = _txnID.ToXmlString();
@@ -321,7 +321,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TimeCreated");
 				string xmlValue = _timeCreated.ToXmlString();
@@ -329,7 +329,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TimeModified");
 				string xmlValue = _timeModified.ToXmlString();
@@ -337,7 +337,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("EditSequence");
 				string xmlValue = _editSequence.ToXmlString();
@@ -345,7 +345,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_txnNumber.IsSet())
+			if (_txnNumber != null && _txnNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnNumber");
 				string xmlValue = _txnNumber.ToXmlString();
@@ -378,7 +378,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnDate");
 				string xmlValue = _txnDate.ToXmlString();
@@ -386,7 +386,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("DueDate");
 				string xmlValue = _dueDate.ToXmlString();
@@ -394,7 +394,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_amountDue.IsSet())
+			if (_amountDue != null && _amountDue.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("AmountDue");
 				string xmlValue = _amountDue.ToXmlString();
@@ -409,7 +409,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string xmlValue = _exchangeRate.ToXmlString();
@@ -417,7 +417,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_amountDueInHomeCurrency.IsSet())
+			if (_amountDueInHomeCurrency != null && _amountDueInHomeCurrency.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("AmountDueInHomeCurrency");
 				string xmlValue = _amountDueInHomeCurrency.ToXmlString();
@@ -425,7 +425,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("RefNumber");
 				string xmlValue = _refNumber.ToXmlString();
@@ -440,7 +440,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_memo.IsSet())
+			if (_memo != null && _memo.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("Memo");
 				string xmlValue = _memo.ToXmlString();
@@ -448,7 +448,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string xmlValue = _isTaxIncluded.ToXmlString();
@@ -463,7 +463,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_isPaid.IsSet())
+			if (_isPaid != null && _isPaid.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("IsPaid");
 				string xmlValue = _isPaid.ToXmlString();
@@ -471,7 +471,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string xmlValue = _externalGUID.ToXmlString();
@@ -509,7 +509,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				foreach (IORItemLineRet item in _oritemLineRetList)
 					((ORItemLineRet)item).ToXml(parent);
 			}
-			if (_openAmount.IsSet())
+			if (_openAmount != null && _openAmount.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("OpenAmount");
 				string xmlValue = _openAmount.ToXmlString();

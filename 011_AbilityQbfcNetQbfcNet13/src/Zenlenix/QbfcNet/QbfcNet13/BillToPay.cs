@@ -150,7 +150,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// A set value whose text is null still produces an empty element.
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnID");
 				string xmlValue = _txnID.ToXmlString();
@@ -158,7 +158,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_txnType.IsSet())
+			if (_txnType != null && _txnType.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnType");
 				string xmlValue = _txnType.ToXmlString();
@@ -175,7 +175,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_txnDate.IsSet())
+			if (_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("TxnDate");
 				string xmlValue = _txnDate.ToXmlString();
@@ -183,7 +183,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("RefNumber");
 				string xmlValue = _refNumber.ToXmlString();
@@ -191,7 +191,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_dueDate.IsSet())
+			if (_dueDate != null && _dueDate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("DueDate");
 				string xmlValue = _dueDate.ToXmlString();
@@ -199,7 +199,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_amountDue.IsSet())
+			if (_amountDue != null && _amountDue.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("AmountDue");
 				string xmlValue = _amountDue.ToXmlString();
@@ -215,7 +215,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (field.HasChildNodes)
 					parent.AppendChild(field);
 			}
-			if (_exchangeRate.IsSet())
+			if (_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string xmlValue = _exchangeRate.ToXmlString();
@@ -223,7 +223,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					field.InnerText = xmlValue;
 				parent.AppendChild(field);
 			}
-			if (_amountDueInHomeCurrency.IsSet())
+			if (_amountDueInHomeCurrency != null && _amountDueInHomeCurrency.IsSet())
 			{
 				XmlElement field = parent.OwnerDocument.CreateElement("AmountDueInHomeCurrency");
 				string xmlValue = _amountDueInHomeCurrency.ToXmlString();

@@ -173,28 +173,35 @@ public class CustomerModRs : ICustomerModRs, IResponse
 		
 		
 		/// <summary>
-		/// Every status attribute is written unconditionally, so a null _requestID, _statusSeverity
-		/// or _statusMessage makes ToString throw; statusMessage is optional in the schema yet
-		/// still required here.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml (XmlNode parent)
 			{
 			
-			XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value                      = this._requestID.ToString();;
-			parent.Attributes.Append(requestIDAttribute);
+			if (this._requestID != null)
+			{
+				XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value                      = this._requestID.ToString();;
+				parent.Attributes.Append(requestIDAttribute);
+			}
 			
 			XmlAttribute statusCodeAttribute              = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value                     = this._statusCode.ToString();;
 			parent.Attributes.Append(statusCodeAttribute);
 			
-			XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
-			parent.Attributes.Append(statusSeverityAttribute);
+			if (this._statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
+				parent.Attributes.Append(statusSeverityAttribute);
+			}
 			
-			XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value                  = this._statusMessage.ToString();;
-			parent.Attributes.Append(statusMessageAttribute);
+			if (this._statusMessage != null)
+			{
+				XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value                  = this._statusMessage.ToString();;
+				parent.Attributes.Append(statusMessageAttribute);
+			}
 			
 			
 			CustomerRet CustomerRet = this._customerRet;

@@ -23,9 +23,7 @@ public class CustomerMsgAdd : ICustomerMsgAdd, IQBBase
 	{
 		
 		/// <summary>
-		/// Each field is null after FromXml unless its element was present; ToXml reads _name and
-		/// _isActive without a null check, so it expects the init constructor or a full
-		/// deserialization.
+		/// A field left null by FromXml is skipped.
 		/// </summary>
 		private QBStringType                    _name;
 		private QBBoolType                      _isActive;
@@ -98,7 +96,7 @@ public class CustomerMsgAdd : ICustomerMsgAdd, IQBBase
 			
 			
 			// Only values marked as set are written, so untouched fields produce no element.
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 				{
 				XmlElement NameElement                     = parent.OwnerDocument.CreateElement("Name");
 				string txtName                             = this._name.ToXmlString();
@@ -111,7 +109,7 @@ public class CustomerMsgAdd : ICustomerMsgAdd, IQBBase
 				parent.AppendChild(NameElement);
 				}
 			
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 				{
 				XmlElement IsActiveElement                 = parent.OwnerDocument.CreateElement("IsActive");
 				string txtIsActive                         = this._isActive.ToXmlString();

@@ -163,21 +163,30 @@ public class CustomerMsgQueryRs : ICustomerMsgQueryRs, IResponse
 		internal void ToXml (XmlNode parent)
 			{
 			
-			XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value                      = this._requestID.ToString();;
-			parent.Attributes.Append(requestIDAttribute);
+			if (this._requestID != null)
+			{
+				XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value                      = this._requestID.ToString();;
+				parent.Attributes.Append(requestIDAttribute);
+			}
 			
 			XmlAttribute statusCodeAttribute              = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value                     = this._statusCode.ToString();;
 			parent.Attributes.Append(statusCodeAttribute);
 			
-			XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
-			parent.Attributes.Append(statusSeverityAttribute);
+			if (this._statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
+				parent.Attributes.Append(statusSeverityAttribute);
+			}
 			
-			XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value                  = this._statusMessage.ToString();;
-			parent.Attributes.Append(statusMessageAttribute);
+			if (this._statusMessage != null)
+			{
+				XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value                  = this._statusMessage.ToString();;
+				parent.Attributes.Append(statusMessageAttribute);
+			}
 			
 			XmlAttribute retCountAttribute                = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttribute.Value                       = this._retCount.ToString();;

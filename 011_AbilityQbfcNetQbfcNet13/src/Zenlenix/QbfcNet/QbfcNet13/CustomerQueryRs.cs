@@ -168,27 +168,35 @@ public class CustomerQueryRs : ICustomerQueryRs, IResponse
 		
 		
 		/// <summary>
-		/// All seven attributes are written without null checks, so a reply lacking statusMessage
-		/// or iteratorID throws on re-serialization.
+		/// A null string attribute is left out.
 		/// </summary>
 		internal void ToXml (XmlNode parent)
 			{
 			
-			XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
-			requestIDAttribute.Value                      = this._requestID.ToString();;
-			parent.Attributes.Append(requestIDAttribute);
+			if (this._requestID != null)
+			{
+				XmlAttribute requestIDAttribute               = parent.OwnerDocument.CreateAttribute("requestID");
+				requestIDAttribute.Value                      = this._requestID.ToString();;
+				parent.Attributes.Append(requestIDAttribute);
+			}
 			
 			XmlAttribute statusCodeAttribute              = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttribute.Value                     = this._statusCode.ToString();;
 			parent.Attributes.Append(statusCodeAttribute);
 			
-			XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
-			parent.Attributes.Append(statusSeverityAttribute);
+			if (this._statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttribute          = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttribute.Value                 = this._statusSeverity.ToString();;
+				parent.Attributes.Append(statusSeverityAttribute);
+			}
 			
-			XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttribute.Value                  = this._statusMessage.ToString();;
-			parent.Attributes.Append(statusMessageAttribute);
+			if (this._statusMessage != null)
+			{
+				XmlAttribute statusMessageAttribute           = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttribute.Value                  = this._statusMessage.ToString();;
+				parent.Attributes.Append(statusMessageAttribute);
+			}
 			
 			XmlAttribute retCountAttribute                = parent.OwnerDocument.CreateAttribute("retCount");
 			retCountAttribute.Value                       = this._retCount.ToString();;
@@ -200,9 +208,12 @@ public class CustomerQueryRs : ICustomerQueryRs, IResponse
 			iteratorRemainingCountAttribute.Value         = this._iteratorRemainingCount.ToString();;
 			parent.Attributes.Append(iteratorRemainingCountAttribute);
 			
-			XmlAttribute iteratorIDAttribute              = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttribute.Value                     = this._iteratorID.ToString();;
-			parent.Attributes.Append(iteratorIDAttribute);
+			if (this._iteratorID != null)
+			{
+				XmlAttribute iteratorIDAttribute              = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttribute.Value                     = this._iteratorID.ToString();;
+				parent.Attributes.Append(iteratorIDAttribute);
+			}
 			
 			
 			CustomerRetList CustomerRetListListObj = this._customerRetList;

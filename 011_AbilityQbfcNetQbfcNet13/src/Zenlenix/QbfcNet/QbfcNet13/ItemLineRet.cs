@@ -332,7 +332,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			// Only add the nodes that are actually set.
 
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				// The element is appended whenever the holder reports it is set. If ToXmlString
 				// returns null, the element goes out with no text rather than being dropped.
@@ -380,7 +380,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 			// Output order follows the order of these blocks. Moving a block changes where its
 			// element sits among the siblings.
-			if (_desc.IsSet())
+			if (_desc != null && _desc.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Desc");
 				string s = _desc.ToXmlString();
@@ -388,7 +388,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_quantity.IsSet())
+			if (_quantity != null && _quantity.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Quantity");
 				string s = _quantity.ToXmlString();
@@ -396,7 +396,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_unitOfMeasure.IsSet())
+			if (_unitOfMeasure != null && _unitOfMeasure.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("UnitOfMeasure");
 				string s = _unitOfMeasure.ToXmlString();
@@ -412,7 +412,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes) { parent.AppendChild(elem); }
 			}
 
-			if (_cost.IsSet())
+			if (_cost != null && _cost.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Cost");
 				string s = _cost.ToXmlString();
@@ -420,7 +420,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Amount");
 				string s = _amount.ToXmlString();
@@ -428,7 +428,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_taxAmount.IsSet())
+			if (_taxAmount != null && _taxAmount.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("TaxAmount");
 				string s = _taxAmount.ToXmlString();
@@ -460,7 +460,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes) { parent.AppendChild(elem); }
 			}
 
-			if (_billableStatus.IsSet())
+			if (_billableStatus != null && _billableStatus.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("BillableStatus");
 				string s = _billableStatus.ToXmlString();

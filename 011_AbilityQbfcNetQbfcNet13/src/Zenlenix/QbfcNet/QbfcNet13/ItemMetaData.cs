@@ -90,7 +90,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			// Only add the nodes that are actually set.
 
-			if (_maxCapacity.IsSet())
+			if (_maxCapacity != null && _maxCapacity.IsSet())
 			{
 				// If ToXmlString returns null, the element is still appended, just with no text.
 				XmlElement elem = parent.OwnerDocument.CreateElement("MaxCapacity");

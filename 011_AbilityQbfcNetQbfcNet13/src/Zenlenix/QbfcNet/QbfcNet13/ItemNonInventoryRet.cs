@@ -353,7 +353,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			// Only add the nodes that are actually set.
 
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				// The blocks run in the order the elements appear in the output, so a reordered
 				// block moves its element among the siblings.
@@ -364,7 +364,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("TimeCreated");
 				string s = _timeCreated.ToXmlString();
@@ -372,7 +372,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("TimeModified");
 				string s = _timeModified.ToXmlString();
@@ -380,7 +380,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("EditSequence");
 				string s = _editSequence.ToXmlString();
@@ -388,7 +388,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Name");
 				string s = _name.ToXmlString();
@@ -396,7 +396,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_fullName.IsSet())
+			if (_fullName != null && _fullName.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("FullName");
 				string s = _fullName.ToXmlString();
@@ -404,7 +404,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_barCodeValue.IsSet())
+			if (_barCodeValue != null && _barCodeValue.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("BarCodeValue");
 				string s = _barCodeValue.ToXmlString();
@@ -412,7 +412,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("IsActive");
 				string s = _isActive.ToXmlString();
@@ -439,7 +439,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes) { parent.AppendChild(elem); }
 			}
 
-			if (_sublevel.IsSet())
+			if (_sublevel != null && _sublevel.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("Sublevel");
 				string s = _sublevel.ToXmlString();
@@ -447,7 +447,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(elem);
 			}
 
-			if (_manufacturerPartNumber.IsSet())
+			if (_manufacturerPartNumber != null && _manufacturerPartNumber.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("ManufacturerPartNumber");
 				string s = _manufacturerPartNumber.ToXmlString();
@@ -463,7 +463,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				if (elem.HasChildNodes) { parent.AppendChild(elem); }
 			}
 
-			if (_isTaxIncluded.IsSet())
+			if (_isTaxIncluded != null && _isTaxIncluded.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string s = _isTaxIncluded.ToXmlString();
@@ -486,7 +486,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				orsalesPurchase.ToXml(parent);
 			}
 
-			if (_externalGUID.IsSet())
+			if (_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement elem = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string s = _externalGUID.ToXmlString();

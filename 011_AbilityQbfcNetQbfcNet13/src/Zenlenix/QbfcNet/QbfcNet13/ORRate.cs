@@ -57,7 +57,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// ToXmlString returns null, an empty element is still appended.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_rate.IsSet()) {
+            if (_rate != null && _rate.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("Rate");
 
                 string val1 = _rate.ToXmlString();
@@ -67,7 +67,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 parent.AppendChild(el);
             }
 
-            if (_ratePercent.IsSet()) {
+            if (_ratePercent != null && _ratePercent.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("RatePercent");
 
                 string val1 = _ratePercent.ToXmlString();

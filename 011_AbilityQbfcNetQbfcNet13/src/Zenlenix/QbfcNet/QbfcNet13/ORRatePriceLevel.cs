@@ -63,7 +63,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// when its ToXml adds no children, so an unset reference leaves no trace.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_rate.IsSet()) {
+            if (_rate != null && _rate.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("Rate");
 
                 string val1 = _rate.ToXmlString();
@@ -73,7 +73,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 parent.AppendChild(el);
             }
 
-            if (_ratePercent.IsSet()) {
+            if (_ratePercent != null && _ratePercent.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("RatePercent");
 
                 string val1 = _ratePercent.ToXmlString();

@@ -78,7 +78,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// values, ListIDWithChildren, FullNameWithChildren.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_accountTypeFilter.IsSet()) {
+            if (_accountTypeFilter != null && _accountTypeFilter.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("AccountTypeFilter");
 
                 string val1 = _accountTypeFilter.ToXmlString();
@@ -108,7 +108,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_listIDWithChildren.IsSet()) {
+            if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("ListIDWithChildren");
 
                 string val1 = _listIDWithChildren.ToXmlString();
@@ -118,7 +118,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 parent.AppendChild(el);
             }
 
-            if (_fullNameWithChildren.IsSet()) {
+            if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("FullNameWithChildren");
 
                 string val1 = _fullNameWithChildren.ToXmlString();

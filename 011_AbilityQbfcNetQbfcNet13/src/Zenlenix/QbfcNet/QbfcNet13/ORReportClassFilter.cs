@@ -87,7 +87,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_listIDWithChildren.IsSet()) {
+            if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("ListIDWithChildren");
 
                 string val1 = _listIDWithChildren.ToXmlString();
@@ -97,7 +97,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 parent.AppendChild(el);
             }
 
-            if (_fullNameWithChildren.IsSet()) {
+            if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("FullNameWithChildren");
 
                 string val1 = _fullNameWithChildren.ToXmlString();

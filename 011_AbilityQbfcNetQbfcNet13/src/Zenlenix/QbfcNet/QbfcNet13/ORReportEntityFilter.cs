@@ -77,7 +77,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// FullNameWithChildren. Each list value becomes its own element.
         /// </summary>
         internal void ToXml(XmlNode parent) {
-            if (_entityTypeFilter.IsSet()) {
+            if (_entityTypeFilter != null && _entityTypeFilter.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("EntityTypeFilter");
 
                 string val1 = _entityTypeFilter.ToXmlString();
@@ -105,7 +105,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 }
             }
 
-            if (_listIDWithChildren.IsSet()) {
+            if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("ListIDWithChildren");
 
                 string val1 = _listIDWithChildren.ToXmlString();
@@ -115,7 +115,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
                 parent.AppendChild(el);
             }
 
-            if (_fullNameWithChildren.IsSet()) {
+            if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
                 XmlElement el = parent.OwnerDocument.CreateElement("FullNameWithChildren");
 
                 string val1 = _fullNameWithChildren.ToXmlString();

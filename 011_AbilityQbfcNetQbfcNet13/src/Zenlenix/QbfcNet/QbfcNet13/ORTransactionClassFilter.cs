@@ -78,9 +78,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
           elementFullNameList.AppendChild(parent.OwnerDocument.CreateTextNode(fullNameValue.ToString()));
         }
       }
-      // Unlike the lists, these fields are dereferenced without a null check, so ToXml on a
-      // FromXml result lacking ListIDWithChildren throws NullReferenceException.
-      if (_listIDWithChildren.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
         XmlElement elementListIDWithChildren = parent.OwnerDocument.CreateElement("ListIDWithChildren");
         string _listIDWithChildrenValue = _listIDWithChildren.ToXmlString();
         // An element that is set but renders null is still appended, empty.
@@ -89,7 +88,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(elementListIDWithChildren);
       }
-      if (_fullNameWithChildren.IsSet()) {
+      if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
         XmlElement elementFullNameWithChildren = parent.OwnerDocument.CreateElement("FullNameWithChildren");
         string _fullNameWithChildrenValue = _fullNameWithChildren.ToXmlString();
         if (_fullNameWithChildrenValue != null) {

@@ -50,9 +50,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       if ((txnDateRange = _txnDateRange) != null) {
         txnDateRange.ToXml(parent);
       }
-      // _dateMacro is dereferenced without a null check, so this throws when FromXml read no
-      // DateMacro element.
-      if (_dateMacro.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_dateMacro != null && _dateMacro.IsSet()) {
         XmlElement elementDateMacro = parent.OwnerDocument.CreateElement("DateMacro");
         string _dateMacroValue = _dateMacro.ToXmlString();
         if (_dateMacroValue != null) {

@@ -73,9 +73,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     internal void ToXml(XmlNode parent) {
       BSTRList listIDList;
       BSTRList fullNameList;
-      // No null check here, so a FromXml result without EntityTypeFilter throws
-      // NullReferenceException when serialized.
-      if (_entityTypeFilter.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_entityTypeFilter != null && _entityTypeFilter.IsSet()) {
         XmlElement elementEntityTypeFilter = parent.OwnerDocument.CreateElement("EntityTypeFilter");
         string _entityTypeFilterValue = _entityTypeFilter.ToXmlString();
         if (_entityTypeFilterValue != null) {
@@ -97,7 +96,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
           elementFullNameList.AppendChild(parent.OwnerDocument.CreateTextNode(fullNameValue.ToString()));
         }
       }
-      if (_listIDWithChildren.IsSet()) {
+      if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
         XmlElement elementListIDWithChildren = parent.OwnerDocument.CreateElement("ListIDWithChildren");
         string _listIDWithChildrenValue = _listIDWithChildren.ToXmlString();
         if (_listIDWithChildrenValue != null) {
@@ -105,7 +104,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(elementListIDWithChildren);
       }
-      if (_fullNameWithChildren.IsSet()) {
+      if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
         XmlElement elementFullNameWithChildren = parent.OwnerDocument.CreateElement("FullNameWithChildren");
         string _fullNameWithChildrenValue = _fullNameWithChildren.ToXmlString();
         if (_fullNameWithChildrenValue != null) {

@@ -71,9 +71,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     internal void ToXml(XmlNode parent) {
       BSTRList listIDList;
       BSTRList fullNameList;
-      // Dereferenced without a null check, so serializing a parsed instance lacking ItemTypeFilter
-      // throws NullReferenceException.
-      if (_itemTypeFilter.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_itemTypeFilter != null && _itemTypeFilter.IsSet()) {
         XmlElement elementItemTypeFilter = parent.OwnerDocument.CreateElement("ItemTypeFilter");
         string _itemTypeFilterValue = _itemTypeFilter.ToXmlString();
         if (_itemTypeFilterValue != null) {
@@ -95,7 +94,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
           elementFullNameList.AppendChild(parent.OwnerDocument.CreateTextNode(fullNameValue.ToString()));
         }
       }
-      if (_listIDWithChildren.IsSet()) {
+      if (_listIDWithChildren != null && _listIDWithChildren.IsSet()) {
         XmlElement elementListIDWithChildren = parent.OwnerDocument.CreateElement("ListIDWithChildren");
         string _listIDWithChildrenValue = _listIDWithChildren.ToXmlString();
         if (_listIDWithChildrenValue != null) {
@@ -103,7 +102,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(elementListIDWithChildren);
       }
-      if (_fullNameWithChildren.IsSet()) {
+      if (_fullNameWithChildren != null && _fullNameWithChildren.IsSet()) {
         XmlElement elementFullNameWithChildren = parent.OwnerDocument.CreateElement("FullNameWithChildren");
         string _fullNameWithChildrenValue = _fullNameWithChildren.ToXmlString();
         if (_fullNameWithChildrenValue != null) {

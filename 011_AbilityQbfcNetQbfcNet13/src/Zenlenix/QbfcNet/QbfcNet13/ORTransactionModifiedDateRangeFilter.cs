@@ -58,8 +58,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       if ((modifiedDateRange = _modifiedDateRange) != null) {
         modifiedDateRange.ToXml(parent);
       }
-      // No null check, so a FromXml result lacking DateMacro throws NullReferenceException here.
-      if (_dateMacro.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_dateMacro != null && _dateMacro.IsSet()) {
         XmlElement elementDateMacro = parent.OwnerDocument.CreateElement("DateMacro");
         string _dateMacroValue = _dateMacro.ToXmlString();
         if (_dateMacroValue != null) {

@@ -50,8 +50,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       if ((txnDateFilter = _txnDateFilter) != null) {
         txnDateFilter.ToXml(parent);
       }
-      // _dateMacro is not null-checked, so ToXml on a parsed instance without DateMacro throws.
-      if (_dateMacro.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_dateMacro != null && _dateMacro.IsSet()) {
         XmlElement elementDateMacro = parent.OwnerDocument.CreateElement("DateMacro");
         string _dateMacroValue = _dateMacro.ToXmlString();
         if (_dateMacroValue != null) {

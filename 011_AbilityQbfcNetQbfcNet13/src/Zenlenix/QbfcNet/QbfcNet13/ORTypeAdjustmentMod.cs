@@ -46,9 +46,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
     /// </summary>
     internal void ToXml(XmlNode parent) {
       LotAdjustment lotAdjustment;
-      // _serialNumber is not null-checked, so serializing a parsed instance without SerialNumber
-      // throws NullReferenceException.
-      if (_serialNumber.IsSet()) {
+      // A field left null by FromXml is skipped.
+      if (_serialNumber != null && _serialNumber.IsSet()) {
         XmlElement elementSerialNumber = parent.OwnerDocument.CreateElement("SerialNumber");
         string _serialNumberValue = _serialNumber.ToXmlString();
         if (_serialNumberValue != null) {

@@ -46,11 +46,10 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
       get { return _orType; }
     }
     /// <summary>
-    /// Both amounts are written if set; neither is null-checked, so a parsed instance with only one
-    /// of them throws when serialized.
+    /// A field left null by FromXml is skipped.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      if (_newValue.IsSet()) {
+      if (_newValue != null && _newValue.IsSet()) {
         XmlElement elementNewValue = parent.OwnerDocument.CreateElement("NewValue");
         string _newValueValue = _newValue.ToXmlString();
         if (_newValueValue != null) {
@@ -58,7 +57,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         }
         parent.AppendChild(elementNewValue);
       }
-      if (_valueDifference.IsSet()) {
+      if (_valueDifference != null && _valueDifference.IsSet()) {
         XmlElement elementValueDifference = parent.OwnerDocument.CreateElement("ValueDifference");
         string _valueDifferenceValue = _valueDifference.ToXmlString();
         if (_valueDifferenceValue != null) {

@@ -173,7 +173,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			// A set TxnID is written as text; otherwise a macro-only TxnID is written as an empty
 			// element carrying a useMacro attribute. When neither holds, no TxnID element is
 			// emitted.
-			if (this._txnID.IsSet()) 
+			if (this._txnID != null && this._txnID.IsSet()) 
 			{
 				XmlElement TxnIDParentNode = parent.OwnerDocument.CreateElement("TxnID");
 				string TxnIDStrVal = this._txnID.ToXmlString();
@@ -183,7 +183,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(TxnIDParentNode);
 			}
-			else if (this._txnID.IsSetUseMacro()) 
+			else if (this._txnID != null && this._txnID.IsSetUseMacro()) 
 			{
 				XmlElement TxnIDParentNode = parent.OwnerDocument.CreateElement("TxnID");
 				parent.AppendChild(TxnIDParentNode);
@@ -191,7 +191,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				TxnIDParentNode.Attributes.Append(TxnIDAttr);
 				TxnIDAttr.Value = this._txnID.GetValueUseMacro();
 			}
-			if (this._editSequence.IsSet()) 
+			if (this._editSequence != null && this._editSequence.IsSet()) 
 			{
 				XmlElement EditSequenceParentNode = parent.OwnerDocument.CreateElement("EditSequence");
 				string EditSequenceStrVal = this._editSequence.ToXmlString();
@@ -249,7 +249,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			}
 			// Scalar fields are written only when IsSet is true. A set value whose XML string is
 			// null still yields an empty element, which differs from omitting the field.
-			if (this._txnDate.IsSet()) 
+			if (this._txnDate != null && this._txnDate.IsSet()) 
 			{
 				XmlElement TxnDateParentNode = parent.OwnerDocument.CreateElement("TxnDate");
 				string TxnDateStrVal = this._txnDate.ToXmlString();
@@ -259,7 +259,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(TxnDateParentNode);
 			}
-			if (this._refNumber.IsSet()) 
+			if (this._refNumber != null && this._refNumber.IsSet()) 
 			{
 				XmlElement RefNumberParentNode = parent.OwnerDocument.CreateElement("RefNumber");
 				string RefNumberStrVal = this._refNumber.ToXmlString();
@@ -305,7 +305,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._dueDate.IsSet()) 
+			if (this._dueDate != null && this._dueDate.IsSet()) 
 			{
 				XmlElement DueDateParentNode = parent.OwnerDocument.CreateElement("DueDate");
 				string DueDateStrVal = this._dueDate.ToXmlString();
@@ -315,7 +315,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(DueDateParentNode);
 			}
-			if (this._expectedDate.IsSet()) 
+			if (this._expectedDate != null && this._expectedDate.IsSet()) 
 			{
 				XmlElement ExpectedDateParentNode = parent.OwnerDocument.CreateElement("ExpectedDate");
 				string ExpectedDateStrVal = this._expectedDate.ToXmlString();
@@ -337,7 +337,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._fob.IsSet()) 
+			if (this._fob != null && this._fob.IsSet()) 
 			{
 				XmlElement FOBParentNode = parent.OwnerDocument.CreateElement("FOB");
 				string FOBStrVal = this._fob.ToXmlString();
@@ -347,7 +347,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(FOBParentNode);
 			}
-			if (this._isManuallyClosed.IsSet()) 
+			if (this._isManuallyClosed != null && this._isManuallyClosed.IsSet()) 
 			{
 				XmlElement IsManuallyClosedParentNode = parent.OwnerDocument.CreateElement("IsManuallyClosed");
 				string IsManuallyClosedStrVal = this._isManuallyClosed.ToXmlString();
@@ -357,7 +357,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(IsManuallyClosedParentNode);
 			}
-			if (this._memo.IsSet()) 
+			if (this._memo != null && this._memo.IsSet()) 
 			{
 				XmlElement MemoParentNode = parent.OwnerDocument.CreateElement("Memo");
 				string MemoStrVal = this._memo.ToXmlString();
@@ -367,7 +367,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(MemoParentNode);
 			}
-			if (this._vendorMsg.IsSet()) 
+			if (this._vendorMsg != null && this._vendorMsg.IsSet()) 
 			{
 				XmlElement VendorMsgParentNode = parent.OwnerDocument.CreateElement("VendorMsg");
 				string VendorMsgStrVal = this._vendorMsg.ToXmlString();
@@ -377,7 +377,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(VendorMsgParentNode);
 			}
-			if (this._isToBePrinted.IsSet()) 
+			if (this._isToBePrinted != null && this._isToBePrinted.IsSet()) 
 			{
 				XmlElement IsToBePrintedParentNode = parent.OwnerDocument.CreateElement("IsToBePrinted");
 				string IsToBePrintedStrVal = this._isToBePrinted.ToXmlString();
@@ -387,7 +387,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(IsToBePrintedParentNode);
 			}
-			if (this._isToBeEmailed.IsSet()) 
+			if (this._isToBeEmailed != null && this._isToBeEmailed.IsSet()) 
 			{
 				XmlElement IsToBeEmailedParentNode = parent.OwnerDocument.CreateElement("IsToBeEmailed");
 				string IsToBeEmailedStrVal = this._isToBeEmailed.ToXmlString();
@@ -397,7 +397,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(IsToBeEmailedParentNode);
 			}
-			if (this._isTaxIncluded.IsSet()) 
+			if (this._isTaxIncluded != null && this._isTaxIncluded.IsSet()) 
 			{
 				XmlElement IsTaxIncludedParentNode = parent.OwnerDocument.CreateElement("IsTaxIncluded");
 				string IsTaxIncludedStrVal = this._isTaxIncluded.ToXmlString();
@@ -419,7 +419,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					}
 				}
 			}
-			if (this._other1.IsSet()) 
+			if (this._other1 != null && this._other1.IsSet()) 
 			{
 				XmlElement Other1ParentNode = parent.OwnerDocument.CreateElement("Other1");
 				string Other1StrVal = this._other1.ToXmlString();
@@ -429,7 +429,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(Other1ParentNode);
 			}
-			if (this._other2.IsSet()) 
+			if (this._other2 != null && this._other2.IsSet()) 
 			{
 				XmlElement Other2ParentNode = parent.OwnerDocument.CreateElement("Other2");
 				string Other2StrVal = this._other2.ToXmlString();
@@ -439,7 +439,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(Other2ParentNode);
 			}
-			if (this._exchangeRate.IsSet()) 
+			if (this._exchangeRate != null && this._exchangeRate.IsSet()) 
 			{
 				XmlElement ExchangeRateParentNode = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string ExchangeRateStrVal = this._exchangeRate.ToXmlString();

@@ -94,12 +94,11 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		public IErrorRecovery ErrorRecovery { get { return this._errorRecovery; }}
 		
 		/// <summary>
-		/// Writes all four status attributes unconditionally. Calling ToString on a null requestID,
-		/// severity or message throws, so these must be populated first, for example by FromXml on
-		/// a reply that included them.
+		/// Writes the status attributes. A null string attribute is left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
+			if (this._requestID != null)
 			{
 				XmlAttribute RequestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
 				RequestIDAttr.Value = this._requestID.ToString();
@@ -110,11 +109,13 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				StatusCodeAttr.Value = this._statusCode.ToString();
 				parent.Attributes.Append(StatusCodeAttr);
 			}
+			if (this._statusSeverity != null)
 			{
 				XmlAttribute StatusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
 				StatusSeverityAttr.Value = this._statusSeverity.ToString();
 				parent.Attributes.Append(StatusSeverityAttr);
 			}
+			if (this._statusMessage != null)
 			{
 				XmlAttribute StatusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
 				StatusMessageAttr.Value = this._statusMessage.ToString();

@@ -202,9 +202,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				// wrapper element, so its output lies between the attributes and IncludeLineItems.
 				_ortxnQuery.ToXml(parent);
 			}
-			// No null check here: after FromXml on XML without IncludeLineItems this field is
-			// null, so ToXml on such an object throws.
-			if(_includeLineItems.IsSet())
+			// A field left null by FromXml is skipped.
+			if(_includeLineItems != null && _includeLineItems.IsSet())
 			{
 				XmlElement elIncludeLineItems = parent.OwnerDocument.CreateElement("IncludeLineItems");
 				string strIncludeLineItems = _includeLineItems.ToXmlString();
@@ -218,7 +217,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			}
 			// Same as IncludeLineItems: an object read by FromXml without IncludeLinkedTxns has a
 			// null field here.
-			if(_includeLinkedTxns.IsSet())
+			if(_includeLinkedTxns != null && _includeLinkedTxns.IsSet())
 			{
 				XmlElement elIncludeLinkedTxns = parent.OwnerDocument.CreateElement("IncludeLinkedTxns");
 				string strIncludeLinkedTxns = _includeLinkedTxns.ToXmlString();

@@ -266,21 +266,28 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// attributes
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			// The string fields are dereferenced with ToString, so an object whose requestID,
-			// statusSeverity, statusMessage or iteratorID was never read from XML throws
-			// NullReferenceException here.
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if(_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if(_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if(_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			XmlAttribute retCountAttr = parent.OwnerDocument.CreateAttribute("retCount");
 			// retCount and iteratorRemainingCount are written even when zero, since an int field
 			// has no unset state.
@@ -289,9 +296,12 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlAttribute iteratorRemainingCountAttr = parent.OwnerDocument.CreateAttribute("iteratorRemainingCount");
 			iteratorRemainingCountAttr.Value = _iteratorRemainingCount.ToString();
 			parent.Attributes.Append(iteratorRemainingCountAttr);
-			XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
-			iteratorIDAttr.Value = _iteratorID.ToString();
-			parent.Attributes.Append(iteratorIDAttr);
+			if(_iteratorID != null)
+			{
+				XmlAttribute iteratorIDAttr = parent.OwnerDocument.CreateAttribute("iteratorID");
+				iteratorIDAttr.Value = _iteratorID.ToString();
+				parent.Attributes.Append(iteratorIDAttr);
+			}
 			
 			// nested objects & lists
 			if (_purchaseOrderRetList != null)

@@ -191,10 +191,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					parent.AppendChild(elARAccountRef);
 				}
 			}
-			// No null check: after FromXml without TxnDate this field is null and ToXml throws
-			// here; the same holds for RefNumber, TotalAmount, ExchangeRate, Memo and
-			// ExternalGUID.
-			if(_txnDate.IsSet())
+			// A field left null by FromXml is skipped.
+			if(_txnDate != null && _txnDate.IsSet())
 			{
 				XmlElement elTxnDate = parent.OwnerDocument.CreateElement("TxnDate");
 				string strTxnDate = _txnDate.ToXmlString();
@@ -205,7 +203,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elTxnDate);
 			}
-			if(_refNumber.IsSet())
+			if(_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement elRefNumber = parent.OwnerDocument.CreateElement("RefNumber");
 				string strRefNumber = _refNumber.ToXmlString();
@@ -215,7 +213,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elRefNumber);
 			}
-			if(_totalAmount.IsSet())
+			if(_totalAmount != null && _totalAmount.IsSet())
 			{
 				XmlElement elTotalAmount = parent.OwnerDocument.CreateElement("TotalAmount");
 				string strTotalAmount = _totalAmount.ToXmlString();
@@ -225,7 +223,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				}
 				parent.AppendChild(elTotalAmount);
 			}
-			if(_exchangeRate.IsSet())
+			if(_exchangeRate != null && _exchangeRate.IsSet())
 			{
 				XmlElement elExchangeRate = parent.OwnerDocument.CreateElement("ExchangeRate");
 				string strExchangeRate = _exchangeRate.ToXmlString();
@@ -244,7 +242,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					parent.AppendChild(elPaymentMethodRef);
 				}
 			}
-			if(_memo.IsSet())
+			if(_memo != null && _memo.IsSet())
 			{
 				XmlElement elMemo = parent.OwnerDocument.CreateElement("Memo");
 				string strMemo = _memo.ToXmlString();
@@ -273,7 +271,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 					parent.AppendChild(elCreditCardTxnInfo);
 				}
 			}
-			if(_externalGUID.IsSet())
+			if(_externalGUID != null && _externalGUID.IsSet())
 			{
 				XmlElement elExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				string strExternalGUID = _externalGUID.ToXmlString();

@@ -237,20 +237,28 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// attributes
-			XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
-			// The string fields are dereferenced with ToString, so a missing requestID,
-			// statusSeverity or statusMessage throws NullReferenceException here.
-			requestIDAttr.Value = _requestID.ToString();
-			parent.Attributes.Append(requestIDAttr);
+			if(_requestID != null)
+			{
+				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
+				// A null string attribute is left out.
+				requestIDAttr.Value = _requestID.ToString();
+				parent.Attributes.Append(requestIDAttr);
+			}
 			XmlAttribute statusCodeAttr = parent.OwnerDocument.CreateAttribute("statusCode");
 			statusCodeAttr.Value = _statusCode.ToString();
 			parent.Attributes.Append(statusCodeAttr);
-			XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			statusSeverityAttr.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(statusSeverityAttr);
-			XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
-			statusMessageAttr.Value = _statusMessage.ToString();
-			parent.Attributes.Append(statusMessageAttr);
+			if(_statusSeverity != null)
+			{
+				XmlAttribute statusSeverityAttr = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				statusSeverityAttr.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(statusSeverityAttr);
+			}
+			if(_statusMessage != null)
+			{
+				XmlAttribute statusMessageAttr = parent.OwnerDocument.CreateAttribute("statusMessage");
+				statusMessageAttr.Value = _statusMessage.ToString();
+				parent.Attributes.Append(statusMessageAttr);
+			}
 			
 			// nested objects & lists
 			if (_receivePaymentRet != null)

@@ -127,7 +127,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// init true.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-			if (_notes.IsSet()) {
+			if (_notes != null && _notes.IsSet()) {
 				System.Xml.XmlElement _notesElement = parent.OwnerDocument.CreateElement("Notes");
 				string _notesString = _notes.ToXmlString();
 				// A set value whose string form is null still produces an element, just an empty
@@ -137,7 +137,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_notesElement);
 			}
-			if (_isActive.IsSet()) {
+			if (_isActive != null && _isActive.IsSet()) {
 				System.Xml.XmlElement _isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
 				string _isActiveString = _isActive.ToXmlString();
 				if (null != _isActiveString) {
@@ -145,7 +145,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_isActiveElement);
 			}
-			if (_type_2.IsSet()) {
+			if (_type_2 != null && _type_2.IsSet()) {
 				System.Xml.XmlElement _typeElement = parent.OwnerDocument.CreateElement("Type");
 				string _typeString = _type_2.ToXmlString();
 				if (null != _typeString) {
@@ -153,7 +153,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_typeElement);
 			}
-			if (_priority.IsSet()) {
+			if (_priority != null && _priority.IsSet()) {
 				System.Xml.XmlElement _priorityElement = parent.OwnerDocument.CreateElement("Priority");
 				string _priorityString = _priority.ToXmlString();
 				if (null != _priorityString) {
@@ -167,7 +167,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
             if (null != (_tmp_ORListRef = _orlistRef)) {
                 _tmp_ORListRef.ToXml(parent);
             }
-			if (_isDone.IsSet()) {
+			if (_isDone != null && _isDone.IsSet()) {
 				System.Xml.XmlElement _isDoneElement = parent.OwnerDocument.CreateElement("IsDone");
 				string _isDoneString = _isDone.ToXmlString();
 				if (null != _isDoneString) {
@@ -175,7 +175,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_isDoneElement);
 			}
-			if (_reminderDate.IsSet()) {
+			if (_reminderDate != null && _reminderDate.IsSet()) {
 				System.Xml.XmlElement _reminderDateElement = parent.OwnerDocument.CreateElement("ReminderDate");
 				string _reminderDateString = _reminderDate.ToXmlString();
 				if (null != _reminderDateString) {
@@ -183,7 +183,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_reminderDateElement);
 			}
-			if (_reminderTime.IsSet()) {
+			if (_reminderTime != null && _reminderTime.IsSet()) {
 				System.Xml.XmlElement _reminderTimeElement = parent.OwnerDocument.CreateElement("ReminderTime");
 				string _reminderTimeString = _reminderTime.ToXmlString();
 				if (null != _reminderTimeString) {

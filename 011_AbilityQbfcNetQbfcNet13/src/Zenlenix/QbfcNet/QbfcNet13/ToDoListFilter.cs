@@ -93,7 +93,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// sequence. The IsSet calls assume the fields are not null.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-			if (_maxReturned.IsSet()) {
+			if (_maxReturned != null && _maxReturned.IsSet()) {
 				System.Xml.XmlElement _maxReturnedElement = parent.OwnerDocument.CreateElement("MaxReturned");
 				string _maxReturnedString = _maxReturned.ToXmlString();
 				if (null != _maxReturnedString) {
@@ -101,7 +101,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_maxReturnedElement);
 			}
-			if (_activeStatus.IsSet()) {
+			if (_activeStatus != null && _activeStatus.IsSet()) {
 				System.Xml.XmlElement _activeStatusElement = parent.OwnerDocument.CreateElement("ActiveStatus");
 				string _activeStatusString = _activeStatus.ToXmlString();
 				if (null != _activeStatusString) {
@@ -111,7 +111,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 			}
 			// FromModifiedDate and ToModifiedDate are written on their own, with no check that the
 			// range runs from earlier to later.
-			if (_fromModifiedDate.IsSet()) {
+			if (_fromModifiedDate != null && _fromModifiedDate.IsSet()) {
 				System.Xml.XmlElement _fromModifiedDateElement = parent.OwnerDocument.CreateElement("FromModifiedDate");
 				string _fromModifiedDateString = _fromModifiedDate.ToXmlString();
 				if (null != _fromModifiedDateString) {
@@ -119,7 +119,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_fromModifiedDateElement);
 			}
-			if (_toModifiedDate.IsSet()) {
+			if (_toModifiedDate != null && _toModifiedDate.IsSet()) {
 				System.Xml.XmlElement _toModifiedDateElement = parent.OwnerDocument.CreateElement("ToModifiedDate");
 				string _toModifiedDateString = _toModifiedDate.ToXmlString();
 				if (null != _toModifiedDateString) {
@@ -132,7 +132,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
             if (null != (_tmp_ORNameFilter = _ornameFilter)) {
                 _tmp_ORNameFilter.ToXml(parent);
             }
-			if (_doneStatus.IsSet()) {
+			if (_doneStatus != null && _doneStatus.IsSet()) {
 				System.Xml.XmlElement _doneStatusElement = parent.OwnerDocument.CreateElement("DoneStatus");
 				string _doneStatusString = _doneStatus.ToXmlString();
 				if (null != _doneStatusString) {

@@ -145,7 +145,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
         /// optional fields. Nothing here enforces that they are present.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-			if (_listID.IsSet()) {
+			if (_listID != null && _listID.IsSet()) {
 				System.Xml.XmlElement _listIDElement = parent.OwnerDocument.CreateElement("ListID");
 				string _listIDString = _listID.ToXmlString();
 				// If a set value gives a null string, the element is still written, just with no
@@ -155,7 +155,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_listIDElement);
 			}
-			if (_editSequence.IsSet()) {
+			if (_editSequence != null && _editSequence.IsSet()) {
 				System.Xml.XmlElement _editSequenceElement = parent.OwnerDocument.CreateElement("EditSequence");
 				string _editSequenceString = _editSequence.ToXmlString();
 				if (null != _editSequenceString) {
@@ -163,7 +163,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_editSequenceElement);
 			}
-			if (_notes.IsSet()) {
+			if (_notes != null && _notes.IsSet()) {
 				System.Xml.XmlElement _notesElement = parent.OwnerDocument.CreateElement("Notes");
 				string _notesString = _notes.ToXmlString();
 				if (null != _notesString) {
@@ -171,7 +171,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_notesElement);
 			}
-			if (_isActive.IsSet()) {
+			if (_isActive != null && _isActive.IsSet()) {
 				System.Xml.XmlElement _isActiveElement = parent.OwnerDocument.CreateElement("IsActive");
 				string _isActiveString = _isActive.ToXmlString();
 				if (null != _isActiveString) {
@@ -179,7 +179,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_isActiveElement);
 			}
-			if (_type_2.IsSet()) {
+			if (_type_2 != null && _type_2.IsSet()) {
 				System.Xml.XmlElement _typeElement = parent.OwnerDocument.CreateElement("Type");
 				string _typeString = _type_2.ToXmlString();
 				if (null != _typeString) {
@@ -187,7 +187,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_typeElement);
 			}
-			if (_priority.IsSet()) {
+			if (_priority != null && _priority.IsSet()) {
 				System.Xml.XmlElement _priorityElement = parent.OwnerDocument.CreateElement("Priority");
 				string _priorityString = _priority.ToXmlString();
 				if (null != _priorityString) {
@@ -200,7 +200,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
             if (null != (_tmp_ORListRef = _orlistRef)) {
                 _tmp_ORListRef.ToXml(parent);
             }
-			if (_isDone.IsSet()) {
+			if (_isDone != null && _isDone.IsSet()) {
 				System.Xml.XmlElement _isDoneElement = parent.OwnerDocument.CreateElement("IsDone");
 				string _isDoneString = _isDone.ToXmlString();
 				if (null != _isDoneString) {
@@ -208,7 +208,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_isDoneElement);
 			}
-			if (_reminderDate.IsSet()) {
+			if (_reminderDate != null && _reminderDate.IsSet()) {
 				System.Xml.XmlElement _reminderDateElement = parent.OwnerDocument.CreateElement("ReminderDate");
 				string _reminderDateString = _reminderDate.ToXmlString();
 				if (null != _reminderDateString) {
@@ -216,7 +216,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 				}
 				parent.AppendChild(_reminderDateElement);
 			}
-			if (_reminderTime.IsSet()) {
+			if (_reminderTime != null && _reminderTime.IsSet()) {
 				System.Xml.XmlElement _reminderTimeElement = parent.OwnerDocument.CreateElement("ReminderTime");
 				string _reminderTimeString = _reminderTime.ToXmlString();
 				if (null != _reminderTimeString) {

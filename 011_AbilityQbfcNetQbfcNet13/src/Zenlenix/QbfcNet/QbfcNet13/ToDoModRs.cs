@@ -106,22 +106,27 @@ namespace Zenlenix.QbfcNet.QbfcNet13 {
 
         #region Xml
         /// <summary>
-        /// Writes the status values as attributes. The string fields are dereferenced without a
-        /// null check, so a reply read without one of these attributes makes this method throw.
+        /// Writes the status values as attributes. A null string attribute is left out.
         /// </summary>
         internal void ToXml(System.Xml.XmlNode parent) {
-			System.Xml.XmlAttribute _requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
-			_requestIDAttribute.Value = _requestID.ToString();
-			parent.Attributes.Append(_requestIDAttribute);
+			if (_requestID != null) {
+				System.Xml.XmlAttribute _requestIDAttribute = parent.OwnerDocument.CreateAttribute("requestID");
+				_requestIDAttribute.Value = _requestID.ToString();
+				parent.Attributes.Append(_requestIDAttribute);
+			}
 			System.Xml.XmlAttribute _statusCodeAttribute = parent.OwnerDocument.CreateAttribute("statusCode");
 			_statusCodeAttribute.Value = _statusCode.ToString();
 			parent.Attributes.Append(_statusCodeAttribute);
-			System.Xml.XmlAttribute _statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			_statusSeverityAttribute.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(_statusSeverityAttribute);
-			System.Xml.XmlAttribute _statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
-			_statusMessageAttribute.Value = _statusMessage.ToString();
-			parent.Attributes.Append(_statusMessageAttribute);
+			if (_statusSeverity != null) {
+				System.Xml.XmlAttribute _statusSeverityAttribute = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				_statusSeverityAttribute.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(_statusSeverityAttribute);
+			}
+			if (_statusMessage != null) {
+				System.Xml.XmlAttribute _statusMessageAttribute = parent.OwnerDocument.CreateAttribute("statusMessage");
+				_statusMessageAttribute.Value = _statusMessage.ToString();
+				parent.Attributes.Append(_statusMessageAttribute);
+			}
             ToDoRet _tmp_toDoRet;
             if (null != (_tmp_toDoRet = _toDoRet)) {
                 System.Xml.XmlElement _child = parent.OwnerDocument.CreateElement("ToDoRet");

@@ -57,7 +57,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 			// Only fields marked as set are written, so a freshly constructed record adds no child
 			// elements at all.
-			if (_txnDelType.IsSet())
+			if (_txnDelType != null && _txnDelType.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TxnDelType");
 				string outString = _txnDelType.ToXmlString();
@@ -69,7 +69,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_txnID.IsSet())
+			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TxnID");
 				string outString = _txnID.ToXmlString();
@@ -80,7 +80,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeCreated");
 				string outString = _timeCreated.ToXmlString();
@@ -91,7 +91,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_timeDeleted.IsSet())
+			if (_timeDeleted != null && _timeDeleted.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeDeleted");
 				string outString = _timeDeleted.ToXmlString();
@@ -102,7 +102,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_refNumber.IsSet())
+			if (_refNumber != null && _refNumber.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("RefNumber");
 				string outString = _refNumber.ToXmlString();

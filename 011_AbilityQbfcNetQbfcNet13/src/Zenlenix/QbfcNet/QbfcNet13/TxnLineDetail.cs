@@ -39,7 +39,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Unset fields are skipped, so an untouched detail writes nothing.
-			if (_txnLineID.IsSet())
+			if (_txnLineID != null && _txnLineID.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TxnLineID");
 				string outString = _txnLineID.ToXmlString();
@@ -50,7 +50,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_amount.IsSet())
+			if (_amount != null && _amount.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("Amount");
 				string outString = _amount.ToXmlString();

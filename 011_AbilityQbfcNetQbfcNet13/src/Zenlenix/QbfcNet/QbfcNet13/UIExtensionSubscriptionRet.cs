@@ -87,20 +87,20 @@ namespace Zenlenix.QbfcNet.QbfcNet13
         {
             // Simple-valued children are written only when IsSet reports a value. This assumes the
             // fields are not null, which holds only for instances built with init true.
-            if (_subscriberID.IsSet() == true)
+            if (_subscriberID != null && _subscriberID.IsSet() == true)
             {
                 var node = parent.OwnerDocument.CreateElement("SubscriberID"); String val;
                 // A null string from ToXmlString leaves the element empty but still appends it.
                 val = _subscriberID.ToXmlString(); if (val != null) node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (_timeCreated.IsSet() == true)
+            if (_timeCreated != null && _timeCreated.IsSet() == true)
             {
                 var node = parent.OwnerDocument.CreateElement("TimeCreated"); String val;
                 val = _timeCreated.ToXmlString(); if (val != null) node.InnerText = val;
                 parent.AppendChild(node);
             }
-            if (_timeLastProcessed.IsSet() == true)
+            if (_timeLastProcessed != null && _timeLastProcessed.IsSet() == true)
             {
                 var node = parent.OwnerDocument.CreateElement("TimeLastProcessed"); String val;
                 val = _timeLastProcessed.ToXmlString(); if (val != null) node.InnerText = val;

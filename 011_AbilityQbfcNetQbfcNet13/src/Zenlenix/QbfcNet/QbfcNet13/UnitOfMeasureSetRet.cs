@@ -80,7 +80,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Scalar fields are written only when set, each as one element named after the field.
-			if (_listID.IsSet())
+			if (_listID != null && _listID.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("ListID");
 				string outString = _listID.ToXmlString();
@@ -91,7 +91,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_timeCreated.IsSet())
+			if (_timeCreated != null && _timeCreated.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeCreated");
 				string outString = _timeCreated.ToXmlString();
@@ -102,7 +102,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_timeModified.IsSet())
+			if (_timeModified != null && _timeModified.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("TimeModified");
 				string outString = _timeModified.ToXmlString();
@@ -113,7 +113,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_editSequence.IsSet())
+			if (_editSequence != null && _editSequence.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("EditSequence");
 				string outString = _editSequence.ToXmlString();
@@ -124,7 +124,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_name.IsSet())
+			if (_name != null && _name.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("Name");
 				string outString = _name.ToXmlString();
@@ -135,7 +135,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_isActive.IsSet())
+			if (_isActive != null && _isActive.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("IsActive");
 				string outString = _isActive.ToXmlString();
@@ -146,7 +146,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_unitOfMeasureType.IsSet())
+			if (_unitOfMeasureType != null && _unitOfMeasureType.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("UnitOfMeasureType");
 				string outString = _unitOfMeasureType.ToXmlString();

@@ -66,7 +66,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Only set values are emitted, so callers send just the accrual settings they assign.
-			if (_hoursAvailable.IsSet())
+			if (_hoursAvailable != null && _hoursAvailable.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("HoursAvailable");
 				string outString = _hoursAvailable.ToXmlString();
@@ -78,7 +78,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_accrualPeriod.IsSet())
+			if (_accrualPeriod != null && _accrualPeriod.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("AccrualPeriod");
 				string outString = _accrualPeriod.ToXmlString();
@@ -89,7 +89,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_hoursAccrued.IsSet())
+			if (_hoursAccrued != null && _hoursAccrued.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("HoursAccrued");
 				string outString = _hoursAccrued.ToXmlString();
@@ -100,7 +100,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_maximumHours.IsSet())
+			if (_maximumHours != null && _maximumHours.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("MaximumHours");
 				string outString = _maximumHours.ToXmlString();
@@ -111,7 +111,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_isResettingHoursEachNewYear.IsSet())
+			if (_isResettingHoursEachNewYear != null && _isResettingHoursEachNewYear.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("IsResettingHoursEachNewYear");
 				string outString = _isResettingHoursEachNewYear.ToXmlString();
@@ -122,7 +122,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_hoursUsed.IsSet())
+			if (_hoursUsed != null && _hoursUsed.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("HoursUsed");
 				string outString = _hoursUsed.ToXmlString();
@@ -133,7 +133,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 				parent.AppendChild(element);
 			}
-			if (_accrualStartDate.IsSet())
+			if (_accrualStartDate != null && _accrualStartDate.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("AccrualStartDate");
 				string outString = _accrualStartDate.ToXmlString();

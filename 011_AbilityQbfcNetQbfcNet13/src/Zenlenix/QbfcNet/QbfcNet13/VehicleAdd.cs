@@ -101,7 +101,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		{
 
 			// Unset fields produce no element at all, rather than an empty one.
-			if(_name.IsSet())
+			if(_name != null && _name.IsSet())
 			{
 				XmlElement nodeName = (XmlElement)parent.OwnerDocument.CreateElement("Name");
 				string strName = _name.ToXmlString();
@@ -111,7 +111,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(nodeName);
 			}
 
-			if(_isActive.IsSet())
+			if(_isActive != null && _isActive.IsSet())
 			{
 				XmlElement nodeIsActive = (XmlElement)parent.OwnerDocument.CreateElement("IsActive");
 				string strIsActive = _isActive.ToXmlString();
@@ -120,7 +120,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(nodeIsActive);
 			}
 
-			if(_desc.IsSet())
+			if(_desc != null && _desc.IsSet())
 			{
 				XmlElement nodeDesc = (XmlElement)parent.OwnerDocument.CreateElement("Desc");
 				string strDesc = _desc.ToXmlString();

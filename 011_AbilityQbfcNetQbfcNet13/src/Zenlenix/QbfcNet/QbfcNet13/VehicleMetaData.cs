@@ -34,7 +34,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// An unset capacity writes no element, so an untouched record leaves the parent empty.
-			if (_maxCapacity.IsSet())
+			if (_maxCapacity != null && _maxCapacity.IsSet())
 			{
 				XmlElement element = parent.OwnerDocument.CreateElement("MaxCapacity");
 				string outString = _maxCapacity.ToXmlString();

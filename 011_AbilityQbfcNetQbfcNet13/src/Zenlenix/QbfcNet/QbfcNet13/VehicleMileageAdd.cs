@@ -257,7 +257,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 			// The order in which elements are appended sets their order in the output XML. Keep it
 			// in step with the schema sequence.
-			if(_tripStartDate.IsSet())
+			if(_tripStartDate?.IsSet() ?? false)
 			{
 				XmlElement nodeTripStartDate = (XmlElement)parent.OwnerDocument.CreateElement("TripStartDate");
 				string strTripStartDate = _tripStartDate.ToXmlString();
@@ -266,7 +266,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(nodeTripStartDate);
 			}
 
-			if(_tripEndDate.IsSet())
+			if(_tripEndDate?.IsSet() ?? false)
 			{
 				XmlElement nodeTripEndDate = (XmlElement)parent.OwnerDocument.CreateElement("TripEndDate");
 				string strTripEndDate = _tripEndDate.ToXmlString();
@@ -284,7 +284,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				oORVehicleMileageAdd.ToXml(parent);
 			}
 
-			if(_notes.IsSet())
+			if(_notes?.IsSet() ?? false)
 			{
 				XmlElement nodeNotes = (XmlElement)parent.OwnerDocument.CreateElement("Notes");
 				string strNotes = _notes.ToXmlString();
@@ -293,7 +293,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 				parent.AppendChild(nodeNotes);
 			}
 
-			if(_billableStatus.IsSet())
+			if(_billableStatus?.IsSet() ?? false)
 			{
 				XmlElement nodeBillableStatus = (XmlElement)parent.OwnerDocument.CreateElement("BillableStatus");
 				string strBillableStatus = _billableStatus.ToXmlString();

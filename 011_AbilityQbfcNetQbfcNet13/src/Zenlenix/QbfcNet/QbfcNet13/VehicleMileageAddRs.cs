@@ -176,24 +176,33 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// The status attributes are written unconditionally. Child records are written only when
-		/// they produce content.
+		/// A null string attribute is left out. Child records are written only when they produce
+		/// content.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
 			// Set Attributes
-			XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
-			attRequestID.Value = _requestID.ToString();
-			parent.Attributes.Append(attRequestID);
+			if(_requestID != null)
+			{
+				XmlAttribute attRequestID = parent.OwnerDocument.CreateAttribute("requestID");
+				attRequestID.Value = _requestID.ToString();
+				parent.Attributes.Append(attRequestID);
+			}
 			XmlAttribute attStatusCode = parent.OwnerDocument.CreateAttribute("statusCode");
 			attStatusCode.Value = _statusCode.ToString();
 			parent.Attributes.Append(attStatusCode);
-			XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
-			attStatusSeverity.Value = _statusSeverity.ToString();
-			parent.Attributes.Append(attStatusSeverity);
-			XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
-			attStatusMessage.Value = _statusMessage.ToString();
-			parent.Attributes.Append(attStatusMessage);
+			if(_statusSeverity != null)
+			{
+				XmlAttribute attStatusSeverity = parent.OwnerDocument.CreateAttribute("statusSeverity");
+				attStatusSeverity.Value = _statusSeverity.ToString();
+				parent.Attributes.Append(attStatusSeverity);
+			}
+			if(_statusMessage != null)
+			{
+				XmlAttribute attStatusMessage = parent.OwnerDocument.CreateAttribute("statusMessage");
+				attStatusMessage.Value = _statusMessage.ToString();
+				parent.Attributes.Append(attStatusMessage);
+			}
 
 			VehicleMileageRet oVehicleMileageRet = _vehicleMileageRet;
 			if(oVehicleMileageRet != null)

@@ -72,7 +72,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 
 			// MaxReturned is emitted only when set. Otherwise the count is left to the receiving
 			// side.
-			if(_maxReturned.IsSet())
+			if(_maxReturned != null && _maxReturned.IsSet())
 			{
 				XmlElement nodeMaxReturned = (XmlElement)parent.OwnerDocument.CreateElement("MaxReturned");
 				string strMaxReturned = _maxReturned.ToXmlString();

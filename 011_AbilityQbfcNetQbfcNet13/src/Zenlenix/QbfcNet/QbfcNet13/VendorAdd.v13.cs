@@ -453,7 +453,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			
 			// A field that was never set writes no element at all. A field that is set but whose
 			// ToXmlString() returns null still writes an empty <Name/> element.
-			if (_name.IsSet()) 
+			if (_name != null && _name.IsSet()) 
 			{
 				nName = parent.OwnerDocument.CreateElement("Name");
 				
@@ -464,7 +464,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsActive;
 			string sIsActive;
 			
-			if (_isActive.IsSet()) 
+			if (_isActive != null && _isActive.IsSet()) 
 			{
 				nIsActive = parent.OwnerDocument.CreateElement("IsActive");
 				
@@ -491,7 +491,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nCompanyName;
 			string sCompanyName;
 			
-			if (_companyName.IsSet()) 
+			if (_companyName != null && _companyName.IsSet()) 
 			{
 				nCompanyName = parent.OwnerDocument.CreateElement("CompanyName");
 				
@@ -502,7 +502,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nSalutation;
 			string sSalutation;
 			
-			if (_salutation.IsSet()) 
+			if (_salutation != null && _salutation.IsSet()) 
 			{
 				nSalutation = parent.OwnerDocument.CreateElement("Salutation");
 				
@@ -513,7 +513,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nFirstName;
 			string sFirstName;
 			
-			if (_firstName.IsSet()) 
+			if (_firstName != null && _firstName.IsSet()) 
 			{
 				nFirstName = parent.OwnerDocument.CreateElement("FirstName");
 				
@@ -524,7 +524,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nMiddleName;
 			string sMiddleName;
 			
-			if (_middleName.IsSet()) 
+			if (_middleName != null && _middleName.IsSet()) 
 			{
 				nMiddleName = parent.OwnerDocument.CreateElement("MiddleName");
 				
@@ -535,7 +535,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nLastName;
 			string sLastName;
 			
-			if (_lastName.IsSet()) 
+			if (_lastName != null && _lastName.IsSet()) 
 			{
 				nLastName = parent.OwnerDocument.CreateElement("LastName");
 				
@@ -546,7 +546,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nSuffix;
 			string sSuffix;
 			
-			if (_suffix.IsSet()) 
+			if (_suffix != null && _suffix.IsSet()) 
 			{
 				nSuffix = parent.OwnerDocument.CreateElement("Suffix");
 				
@@ -557,7 +557,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nJobTitle;
 			string sJobTitle;
 			
-			if (_jobTitle.IsSet()) 
+			if (_jobTitle != null && _jobTitle.IsSet()) 
 			{
 				nJobTitle = parent.OwnerDocument.CreateElement("JobTitle");
 				
@@ -596,7 +596,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nPhone;
 			string sPhone;
 			
-			if (_phone.IsSet()) 
+			if (_phone != null && _phone.IsSet()) 
 			{
 				nPhone = parent.OwnerDocument.CreateElement("Phone");
 				
@@ -607,7 +607,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nMobile;
 			string sMobile;
 			
-			if (_mobile.IsSet()) 
+			if (_mobile != null && _mobile.IsSet()) 
 			{
 				nMobile = parent.OwnerDocument.CreateElement("Mobile");
 				
@@ -618,7 +618,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nPager;
 			string sPager;
 			
-			if (_pager.IsSet()) 
+			if (_pager != null && _pager.IsSet()) 
 			{
 				nPager = parent.OwnerDocument.CreateElement("Pager");
 				
@@ -629,7 +629,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nAltPhone;
 			string sAltPhone;
 			
-			if (_altPhone.IsSet()) 
+			if (_altPhone != null && _altPhone.IsSet()) 
 			{
 				nAltPhone = parent.OwnerDocument.CreateElement("AltPhone");
 				
@@ -640,7 +640,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nFax;
 			string sFax;
 			
-			if (_fax.IsSet()) 
+			if (_fax != null && _fax.IsSet()) 
 			{
 				nFax = parent.OwnerDocument.CreateElement("Fax");
 				
@@ -651,7 +651,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nEmail;
 			string sEmail;
 			
-			if (_email.IsSet()) 
+			if (_email != null && _email.IsSet()) 
 			{
 				nEmail = parent.OwnerDocument.CreateElement("Email");
 				
@@ -662,7 +662,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nCc;
 			string sCc;
 			
-			if (_Cc.IsSet()) 
+			if (_Cc != null && _Cc.IsSet()) 
 			{
 				nCc = parent.OwnerDocument.CreateElement("Cc");
 				
@@ -673,7 +673,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nContact;
 			string sContact;
 			
-			if (_contact.IsSet()) 
+			if (_contact != null && _contact.IsSet()) 
 			{
 				nContact = parent.OwnerDocument.CreateElement("Contact");
 				
@@ -684,7 +684,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nAltContact;
 			string sAltContact;
 			
-			if (_altContact.IsSet()) 
+			if (_altContact != null && _altContact.IsSet()) 
 			{
 				nAltContact = parent.OwnerDocument.CreateElement("AltContact");
 				
@@ -728,7 +728,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nNameOnCheck;
 			string sNameOnCheck;
 			
-			if (_nameOnCheck.IsSet()) 
+			if (_nameOnCheck != null && _nameOnCheck.IsSet()) 
 			{
 				nNameOnCheck = parent.OwnerDocument.CreateElement("NameOnCheck");
 				
@@ -739,7 +739,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nAccountNumber;
 			string sAccountNumber;
 			
-			if (_accountNumber.IsSet()) 
+			if (_accountNumber != null && _accountNumber.IsSet()) 
 			{
 				nAccountNumber = parent.OwnerDocument.CreateElement("AccountNumber");
 				
@@ -750,7 +750,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nNotes;
 			string sNotes;
 			
-			if (_notes.IsSet()) 
+			if (_notes != null && _notes.IsSet()) 
 			{
 				nNotes = parent.OwnerDocument.CreateElement("Notes");
 				
@@ -804,7 +804,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nCreditLimit;
 			string sCreditLimit;
 			
-			if (_creditLimit.IsSet()) 
+			if (_creditLimit != null && _creditLimit.IsSet()) 
 			{
 				nCreditLimit = parent.OwnerDocument.CreateElement("CreditLimit");
 				
@@ -815,7 +815,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nVendorTaxIdent;
 			string sVendorTaxIdent;
 			
-			if (_vendorTaxIdent.IsSet()) 
+			if (_vendorTaxIdent != null && _vendorTaxIdent.IsSet()) 
 			{
 				nVendorTaxIdent = parent.OwnerDocument.CreateElement("VendorTaxIdent");
 				
@@ -826,7 +826,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsVendorEligibleFor1099;
 			string sIsVendorEligibleFor1099;
 			
-			if (_isVendorEligibleFor1099.IsSet()) 
+			if (_isVendorEligibleFor1099 != null && _isVendorEligibleFor1099.IsSet()) 
 			{
 				nIsVendorEligibleFor1099 = parent.OwnerDocument.CreateElement("IsVendorEligibleFor1099");
 				
@@ -837,7 +837,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nOpenBalance;
 			string sOpenBalance;
 			
-			if (_openBalance.IsSet()) 
+			if (_openBalance != null && _openBalance.IsSet()) 
 			{
 				nOpenBalance = parent.OwnerDocument.CreateElement("OpenBalance");
 				
@@ -848,7 +848,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nOpenBalanceDate;
 			string sOpenBalanceDate;
 			
-			if (_openBalanceDate.IsSet()) 
+			if (_openBalanceDate != null && _openBalanceDate.IsSet()) 
 			{
 				nOpenBalanceDate = parent.OwnerDocument.CreateElement("OpenBalanceDate");
 				
@@ -873,7 +873,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nExternalGUID;
 			string sExternalGUID;
 			
-			if (_externalGUID.IsSet()) 
+			if (_externalGUID != null && _externalGUID.IsSet()) 
 			{
 				nExternalGUID = parent.OwnerDocument.CreateElement("ExternalGUID");
 				
@@ -898,7 +898,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nSalesTaxCountry;
 			string sSalesTaxCountry;
 			
-			if (_salesTaxCountry.IsSet()) 
+			if (_salesTaxCountry != null && _salesTaxCountry.IsSet()) 
 			{
 				nSalesTaxCountry = parent.OwnerDocument.CreateElement("SalesTaxCountry");
 				
@@ -909,7 +909,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsSalesTaxAgency;
 			string sIsSalesTaxAgency;
 			
-			if (_isSalesTaxAgency.IsSet()) 
+			if (_isSalesTaxAgency != null && _isSalesTaxAgency.IsSet()) 
 			{
 				nIsSalesTaxAgency = parent.OwnerDocument.CreateElement("IsSalesTaxAgency");
 				
@@ -934,7 +934,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nTaxRegistrationNumber;
 			string sTaxRegistrationNumber;
 			
-			if (_taxRegistrationNumber.IsSet()) 
+			if (_taxRegistrationNumber != null && _taxRegistrationNumber.IsSet()) 
 			{
 				nTaxRegistrationNumber = parent.OwnerDocument.CreateElement("TaxRegistrationNumber");
 				
@@ -945,7 +945,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nReportingPeriod;
 			string sReportingPeriod;
 			
-			if (_reportingPeriod.IsSet()) 
+			if (_reportingPeriod != null && _reportingPeriod.IsSet()) 
 			{
 				nReportingPeriod = parent.OwnerDocument.CreateElement("ReportingPeriod");
 				
@@ -956,7 +956,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsTaxTrackedOnPurchases;
 			string sIsTaxTrackedOnPurchases;
 			
-			if (_isTaxTrackedOnPurchases.IsSet()) 
+			if (_isTaxTrackedOnPurchases != null && _isTaxTrackedOnPurchases.IsSet()) 
 			{
 				nIsTaxTrackedOnPurchases = parent.OwnerDocument.CreateElement("IsTaxTrackedOnPurchases");
 				
@@ -981,7 +981,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsTaxTrackedOnSales;
 			string sIsTaxTrackedOnSales;
 			
-			if (_isTaxTrackedOnSales.IsSet()) 
+			if (_isTaxTrackedOnSales != null && _isTaxTrackedOnSales.IsSet()) 
 			{
 				nIsTaxTrackedOnSales = parent.OwnerDocument.CreateElement("IsTaxTrackedOnSales");
 				
@@ -1006,7 +1006,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 			XmlElement nIsTaxOnTax;
 			string sIsTaxOnTax;
 			
-			if (_isTaxOnTax.IsSet()) 
+			if (_isTaxOnTax != null && _isTaxOnTax.IsSet()) 
 			{
 				nIsTaxOnTax = parent.OwnerDocument.CreateElement("IsTaxOnTax");
 				
