@@ -33,11 +33,11 @@ namespace Ability.CustomerDisplay.QbposAddon.Tests
             var screen = new RecordingClient();
             using (HubClientConnection.Connect<CustomerDisplayHub>(screen))
             {
-                Call(addon, "posOnReceiptChanged", Receipt(5001, Coffee + "," + Mug, "{ TenderType: 1, TenderAmount: 50.0 }, { TenderType: 1, TenderAmount: -5.0 }"));
+                Call(addon, "posOnReceiptChanged", Receipt(5002, Coffee + "," + Mug, "{ TenderType: 1, TenderAmount: 50.0 }, { TenderType: 1, TenderAmount: -5.0 }"));
 
-                TestSetup.Eventually(() => screen.Values("SetReceipt").OfType<ReceiptDto>().Any(r => r.ListId == 5001));
+                TestSetup.Eventually(() => screen.Values("SetReceipt").OfType<ReceiptDto>().Any(r => r.ListId == 5002));
             }
-            var shown = screen.Values("SetReceipt").OfType<ReceiptDto>().Last(r => r.ListId == 5001);
+            var shown = screen.Values("SetReceipt").OfType<ReceiptDto>().Last(r => r.ListId == 5002);
             Assert.Equal(new[] { "Coffee", "Mug" }, shown.Items.Select(i => i.ItemName));
             Assert.Equal(50m, shown.AmountTendered);
             Assert.Equal(7.5m, shown.AmountChange);
