@@ -129,36 +129,34 @@ namespace LanvaLioServer
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Handle(client));
+                new Thread(() => Handle(client)) { IsBackground = true }.Start();
             }
         }
 
-        /// <summary>One request per connection: read it, answer, close.</summary>
+        /// <summary>
+        /// The requests of a connection, answered in turn until the client closes it. The connection is
+        /// kept open, as a real server does: Mono's client reads the answer while it is still sending
+        /// the request, and an answer that closes the connection makes it close the socket under its
+        /// own send of a large body (SocketError.OperationAborted).
+        /// </summary>
         private void Handle(TcpClient client)
         {
             using (client)
             {
                 var stream = client.GetStream();
-                var request = Exchange.Read(stream);
-                if (request != null)
+                try
                 {
-                    Handle(request, request);
-                    Log?.WriteLine(request.HttpMethod + " " + Uri.UnescapeDataString(request.RawUrl) + " " + request.StatusCode
-                        + ((request.Header("Content-Type") ?? "").Contains("json") ? " " + Encoding.UTF8.GetString(request.Body) : ""));
-                    request.Write(stream);
-                    // Closes gracefully: whatever the client still sends is read, so the close
-                    // doesn't reset the connection before the client has read the answer.
-                    client.Client.Shutdown(SocketShutdown.Send);
-                    client.ReceiveTimeout = 5000;
-                    try
+                    Exchange request;
+                    while ((request = Exchange.Read(stream)) != null)
                     {
-                        while (stream.Read(new byte[4096], 0, 4096) > 0)
-                        {
-                        }
+                        Handle(request, request);
+                        Log?.WriteLine(request.HttpMethod + " " + Uri.UnescapeDataString(request.RawUrl) + " " + request.StatusCode
+                            + ((request.Header("Content-Type") ?? "").Contains("json") ? " " + Encoding.UTF8.GetString(request.Body) : ""));
+                        request.Write(stream);
                     }
-                    catch (IOException)
-                    {
-                    }
+                }
+                catch (IOException)
+                {
                 }
             }
         }
@@ -469,7 +467,7 @@ namespace LanvaLioServer
                 {
                     head.Append(header.Key + ": " + header.Value + "\r\n");
                 }
-                head.Append("Content-Length: " + ResponseBody.Length + "\r\nConnection: close\r\n\r\n");
+                head.Append("Content-Length: " + ResponseBody.Length + "\r\n\r\n");
                 var bytes = Encoding.UTF8.GetBytes(head.ToString());
                 stream.Write(bytes, 0, bytes.Length);
                 stream.Write(ResponseBody, 0, ResponseBody.Length);
