@@ -66,16 +66,20 @@ namespace Ability.CustomerDisplay.QbposAddon.Tests
         {
             var addon = new ReceiptAddon(Pos);
             var screen = new RecordingClient();
+            // Pushes land in no set order: the screen joining must not be sent a customer an earlier
+            // test left, and this test's own Ann must have landed before the POS clears her.
+            Shared.Cds.SetCustomer(null);
+            CustomerModel ann;
             using (HubClientConnection.Connect<CustomerDisplayHub>(screen))
             {
                 Call(addon, "posOnCustomerChanged", Receipt(5001, "", "", ", BillToCustSID: 7001"));
-                TestSetup.Eventually(() => screen.Values("SetCustomer").OfType<CustomerModel>().Any(c => c.FirstName == "Ann"));
+                ann = Field<CustomerModel>(addon, "_customer");
+                TestSetup.Eventually(() => screen.Values("SetCustomer").Contains(ann) && ann.FirstName == "Ann");
                 Call(addon, "posOnCustomerChanged", Receipt(5001, "", "", ", BillToCustSID: 0"));
                 TestSetup.Eventually(() => screen.Calls.Last(c => c.Method == "SetCustomer").Value == null);
             }
             Call(addon, "posGetCompanyInfo");
 
-            var ann = screen.Values("SetCustomer").OfType<CustomerModel>().First(c => c.FirstName == "Ann");
             Assert.True(ann.IsRewardsMember);
             Assert.Equal("Springfield", ann.City);
             Assert.Null(Call(addon, "posGetCustomerByListId", 9999L));
@@ -140,11 +144,12 @@ namespace Ability.CustomerDisplay.QbposAddon.Tests
                 Call(addon, "cdsOnUpdateCustomer", null, new UpdateCustomerEventArgs(new CustomerModel { FirstName = "Bo", Phone = "5550199" }));
 
                 TestSetup.Eventually(() => receipt.Fields.ContainsKey("BillToCustSID"));
+                // Pushed on a pool task, so it may land after the customer is attached.
+                TestSetup.Eventually(() => screen.Values("TotalCustomer").OfType<TotalCustomerMessage>().Any(m => m.SkipProcessing == true));
             }
             var added = Pos.Customers[(long)receipt.Fields["BillToCustSID"]];
             Assert.Equal("5550199", added["LastName"]);
             Assert.Equal("true", added["IsOkToEMail"]);
-            Assert.Contains(screen.Values("TotalCustomer").OfType<TotalCustomerMessage>(), m => m.SkipProcessing == true);
         }
 
         [Fact]

@@ -59,12 +59,19 @@ namespace Ability.CustomerDisplay.Service.Tests
         [Fact]
         public void FinalizedScreenKeepsTheSaleUntilTheStateChanges()
         {
-            _service.SetReceipt(Sale(77));
-            _service.SetFinalState();
-            _service.SetReceipt(new Receipt());
-            var finalized = new RecordingClient();
-            using (HubClientConnection.Connect<CustomerDisplayHub>(finalized))
-                TestSetup.Eventually(() => finalized.Values("SetReceipt").OfType<ReceiptDto>().Any(r => r.ListId == 77));
+            // The sale is pushed twice, when set and when the finalized screen joins, in no set order;
+            // both must land (on a screen there all along) before the idle screen joins.
+            var watcher = new RecordingClient();
+            using (HubClientConnection.Connect<CustomerDisplayHub>(watcher))
+            {
+                _service.SetReceipt(Sale(77));
+                _service.SetFinalState();
+                _service.SetReceipt(new Receipt());
+                var finalized = new RecordingClient();
+                using (HubClientConnection.Connect<CustomerDisplayHub>(finalized))
+                    TestSetup.Eventually(() => finalized.Values("SetReceipt").OfType<ReceiptDto>().Any(r => r.ListId == 77));
+                TestSetup.Eventually(() => watcher.Values("SetReceipt").OfType<ReceiptDto>().Count(r => r.ListId == 77) == 2);
+            }
 
             _service.SetState(DisplayState.Idle);
             _service.SetReceipt(new Receipt());
