@@ -289,8 +289,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
 		/// <summary>
-		/// Writes the four status attributes unconditionally, then the optional aggregates. The
-		/// string fields are read through ToString, so they need values first.
+		/// Writes statusCode, and requestID, statusSeverity and statusMessage when they have values,
+		/// then the optional aggregates.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
 			if (_requestID != null) {
