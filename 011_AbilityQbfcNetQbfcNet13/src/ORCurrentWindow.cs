@@ -67,10 +67,16 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal static ORCurrentWindow FromXml(XmlNode node)
 		{
 			ORCurrentWindow newORCurrentWindow = new ORCurrentWindow(false);
-			newORCurrentWindow._txnTypeID = Ability.QbfcNet.QbfcNet13.TxnTypeID.FromXml(node);
-			newORCurrentWindow._orType = ENORCurrentWindow.orcwTxnTypeID;
-			newORCurrentWindow._listTypeID = Ability.QbfcNet.QbfcNet13.ListTypeID.FromXml(node);
-			newORCurrentWindow._orType = ENORCurrentWindow.orcwListTypeID;
+			if (node["TxnType"] != null || node["TxnID"] != null)
+			{
+				newORCurrentWindow._txnTypeID = Ability.QbfcNet.QbfcNet13.TxnTypeID.FromXml(node);
+				newORCurrentWindow._orType = ENORCurrentWindow.orcwTxnTypeID;
+			}
+			else if (node["ListType"] != null || node["ListID"] != null)
+			{
+				newORCurrentWindow._listTypeID = Ability.QbfcNet.QbfcNet13.ListTypeID.FromXml(node);
+				newORCurrentWindow._orType = ENORCurrentWindow.orcwListTypeID;
+			}
 			return newORCurrentWindow;
 		}
 
