@@ -80,9 +80,9 @@ namespace Ability.QbfcNet.QbfcNet13
 			t._orcustomPrice = Ability.QbfcNet.QbfcNet13.ORCustomPrice.FromXml (node);
 			t._orType = ENORPriceLevelPrice.orplpORCustomPrice;
 			t._priceLevelAdjustment = Ability.QbfcNet.QbfcNet13.PriceLevelAdjustment.FromXml (node);
-			// This unconditionally overwrites the previous line, so ortype read from XML is always
-			// orplpPriceLevelAdjustment.
-			t._orType = ENORPriceLevelPrice.orplpPriceLevelAdjustment;
+			// ortype follows the branch actually present in the node.
+			if (node ["CustomPrice"] == null && node ["CustomPricePercent"] == null)
+				t._orType = ENORPriceLevelPrice.orplpPriceLevelAdjustment;
 			return t;
 		}
 	}
