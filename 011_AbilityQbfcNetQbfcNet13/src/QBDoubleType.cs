@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Ability.QbfcNet.QbfcNet13.Helpers;
 
 namespace Ability.QbfcNet.QbfcNet13
@@ -12,8 +13,8 @@ namespace Ability.QbfcNet.QbfcNet13
         public string GetAsString()
         {
             // Writes at least two and at most five decimals, for example 3 gives "3.00" and
-            // 1.234567 gives "1.23457"; the separator follows the current culture.
-            return Value.ToString("0.00###");
+            // 1.234567 gives "1.23457"; the separator is always a dot (invariant culture).
+            return Value.ToString("0.00###", CultureInfo.InvariantCulture);
         }
 
         public string GetMaxValue()
@@ -28,9 +29,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
         public void SetAsString(string val)
         {
-            // Parsing uses the current culture, so on some cultures "1.5" is read differently or
-            // throws.
-            Value = double.Parse(val);
+            // Parsing uses the invariant culture, so "1.5" is read the same on every culture.
+            Value = double.Parse(val, CultureInfo.InvariantCulture);
         }
 
         public override string ToString()
