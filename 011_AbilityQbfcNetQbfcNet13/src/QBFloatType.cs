@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Ability.QbfcNet.QbfcNet13
 {
@@ -10,13 +11,13 @@ namespace Ability.QbfcNet.QbfcNet13
 
         public string GetAsString()
         {
-            // The culture-dependent default format is used for both display and XML output.
-            return Value.ToString();
+            // The invariant culture format is used for both display and XML output.
+            return Value.ToString(CultureInfo.InvariantCulture);
         }
 
         public void SetAsString(string val)
         {
-            Value = float.Parse(val);
+            Value = float.Parse(val, CultureInfo.InvariantCulture);
         }
 
         public override string ToString()
