@@ -118,12 +118,12 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Blocks on .Result, so failures come back wrapped in AggregateException; calling this
-        /// from a context with a single-threaded synchronization context can deadlock.
+        /// Blocks on .Result, so failures come back wrapped in AggregateException; the request runs
+        /// on the thread pool, so it does not depend on the caller's synchronization context.
         /// </summary>
         public IMsgSetResponse DoRequestsFromXMLString(string qbXMLRequest)
         {
-            return DoRequestsFromXmlStringAsync(qbXMLRequest).Result;
+            return Task.Run(() => DoRequestsFromXmlStringAsync(qbXMLRequest)).Result;
         }
 
         public Task<IMsgSetResponse> DoRequestsFromXmlStringAsync(string qbXmlRequest)
