@@ -223,6 +223,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 			// Nullable<T> converts to its underlying type. A missing value with a Nullable T gives
 			// null, but with a value type T it throws.
+			if (value == null && Nullable.GetUnderlyingType(t) != null) return default(T);
 			t = Nullable.GetUnderlyingType(t) ?? t;
 
 			return (T)Convert.ChangeType(value, t);
