@@ -76,13 +76,14 @@ namespace Ability.QbfcNet.QbfcNet13
         // FromXml
         internal static ORBillingRateItem FromXml(XmlNode node)
         {
-            // Both forms are always parsed from the same node whatever it contains, so ortype
-            // always ends as the adjustment form, even when only a custom rate was present.
+            // Both forms are always parsed from the same node whatever it contains; ortype is the
+            // adjustment form only when no custom rate was present.
             ORBillingRateItem retObject = new ORBillingRateItem(false);
             retObject._orcustomRate = Ability.QbfcNet.QbfcNet13.ORCustomRate.FromXml(node);
             retObject._orType = ENORBillingRateItem.orbriORCustomRate;
             retObject._billingRateAdjustment = Ability.QbfcNet.QbfcNet13.BillingRateAdjustment.FromXml(node);
-            retObject._orType = ENORBillingRateItem.orbriBillingRateAdjustment;
+            if (node["CustomRate"] == null && node["CustomRatePercent"] == null)
+                retObject._orType = ENORBillingRateItem.orbriBillingRateAdjustment;
             return retObject;
         }
     }

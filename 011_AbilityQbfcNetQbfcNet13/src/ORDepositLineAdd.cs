@@ -76,13 +76,14 @@ namespace Ability.QbfcNet.QbfcNet13
         // FromXml
         internal static ORDepositLineAdd FromXml(XmlNode node)
         {
-            // Both forms are always parsed from the same node, so ortype always ends as the
-            // deposit-info form, whatever was present.
+            // Both forms are always parsed from the same node; ortype is the deposit-info form
+            // only when no payment was named.
             ORDepositLineAdd retObject = new ORDepositLineAdd(false);
             retObject._paymentLine = Ability.QbfcNet.QbfcNet13.PaymentLine.FromXml(node);
             retObject._orType = ENORDepositLineAdd.ordlaPaymentLine;
             retObject._depositInfo = Ability.QbfcNet.QbfcNet13.DepositInfo.FromXml(node);
-            retObject._orType = ENORDepositLineAdd.ordlaDepositInfo;
+            if (node["PaymentTxnID"] == null)
+                retObject._orType = ENORDepositLineAdd.ordlaDepositInfo;
             return retObject;
         }
     }

@@ -76,13 +76,14 @@ namespace Ability.QbfcNet.QbfcNet13
         // FromXml
         internal static ORDepositLineMod FromXml(XmlNode node)
         {
-            // Both forms are always parsed from one node, so ortype always ends as the
-            // deposit-info-modify form.
+            // Both forms are always parsed from one node; ortype is the deposit-info-modify form
+            // only when no payment was named.
             ORDepositLineMod retObject = new ORDepositLineMod(false);
             retObject._paymentLine = Ability.QbfcNet.QbfcNet13.PaymentLine.FromXml(node);
             retObject._orType = ENORDepositLineMod.ordlmPaymentLine;
             retObject._depositInfoMod = Ability.QbfcNet.QbfcNet13.DepositInfoMod.FromXml(node);
-            retObject._orType = ENORDepositLineMod.ordlmDepositInfoMod;
+            if (node["PaymentTxnID"] == null)
+                retObject._orType = ENORDepositLineMod.ordlmDepositInfoMod;
             return retObject;
         }
     }
