@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace Ability.QbfcNet.QbfcNet13
 {
     public class QBPercentType : QBDoubleType, IQBPercentType
@@ -9,7 +11,7 @@ namespace Ability.QbfcNet.QbfcNet13
         public override string ToString()
         {
             // "#.#####" drops leading and trailing zeros, so 0 gives "" and 0.5 gives ".5".
-            return Value.ToString("#.#####");
+            return Value.ToString("#.#####", CultureInfo.InvariantCulture);
         }
 
         internal override string ToXmlString()
