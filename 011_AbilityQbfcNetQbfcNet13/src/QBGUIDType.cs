@@ -30,7 +30,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
         public string ToString(string format, IFormatProvider formatProvider)
         {
-            return Value.ToString(formatProvider);
+            return Value?.ToString(formatProvider);
         }
 
         #endregion

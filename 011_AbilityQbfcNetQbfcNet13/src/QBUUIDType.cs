@@ -21,6 +21,6 @@ namespace Ability.QbfcNet.QbfcNet13
     /// <summary>
     /// The format argument is not used; only the provider is passed on.
     /// </summary>
-    public string ToString(string format, IFormatProvider formatProvider) => Value.ToString(formatProvider);
+    public string ToString(string format, IFormatProvider formatProvider) => Value?.ToString(formatProvider);
   }
 }
