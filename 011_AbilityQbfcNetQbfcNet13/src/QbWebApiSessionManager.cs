@@ -254,7 +254,7 @@ namespace Ability.QbfcNet.QbfcNet13
         public string GetCurrentCompanyFileName()
         {
             // Blocks on the async call; errors come wrapped in AggregateException.
-            return this.GetCurrentCompanyFileNameAsync().Result;
+            return Task.Run(() => this.GetCurrentCompanyFileNameAsync()).Result;
         }
 
         public IMsgSetResponse GetErrorRecoveryStatus()
@@ -298,7 +298,7 @@ namespace Ability.QbfcNet.QbfcNet13
         public void GetVersion(out short MajorVersion, out short MinorVersion, out ENReleaseLevel releaseLevel, out short releaseNumber)
         {
             // Blocks on the async call; an HTTP failure comes out as AggregateException.
-            var result = GetVersionAsync().Result;
+            var result = Task.Run(() => GetVersionAsync()).Result;
 
             MajorVersion = result.MajorVersion;
             MinorVersion = result.MinorVersion;
