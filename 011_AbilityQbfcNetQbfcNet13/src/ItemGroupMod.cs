@@ -26,7 +26,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Only an init instance has every field non-null; one built by FromXml may have null
-		/// scalar fields, which ToXml dereferences through IsSet.
+		/// scalar fields, which ToXml skips.
 		/// </summary>
 		internal ItemGroupMod(bool init)
 		{
