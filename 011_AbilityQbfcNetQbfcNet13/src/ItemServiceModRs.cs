@@ -137,8 +137,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
         /// <summary>
-        /// Attributes are written first and unconditionally through ToString on each field. The
-        /// child elements are added only when they produce content.
+        /// Attributes are written first through ToString on each field; a null string attribute
+        /// is left out. The child elements are added only when they produce content.
         /// </summary>
         internal void ToXml (XmlNode parent)
         {
