@@ -102,7 +102,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
     /// <summary>
     /// The four status values are written as attributes and the returned records as child elements.
-    /// Each attribute value is produced by calling ToString on the field.
+    /// Each attribute value is produced by calling ToString on the field; a null string attribute
+    /// is left out.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent)
     {
