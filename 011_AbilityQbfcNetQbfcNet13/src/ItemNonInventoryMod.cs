@@ -226,8 +226,7 @@ namespace Ability.QbfcNet.QbfcNet13
 		internal void ToXml(XmlNode parent)
 		{
 			// Scalar fields are written only when IsSet() is true, so a field created as an empty
-			// placeholder adds no element. This assumes the field is not null, and after FromXml
-			// it can be.
+			// placeholder adds no element. A field left null by FromXml is skipped as well.
 			if(this._listID != null && this._listID.IsSet())
 			{
 				XmlElement dataElement = parent.OwnerDocument.CreateElement("ListID");
