@@ -32,8 +32,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
             
         internal ItemPaymentMod(bool init)
         {
-            // With init false every field stays null, so ToXml on such an object relies on FromXml
-            // having filled the scalar fields it calls IsSet on.
+            // With init false every field stays null until FromXml fills those present in the
+            // reply; ToXml skips fields that remain null.
             if (!init) return;
             _listID = new QBIDType(true);
             _editSequence = new QBStringType(true);
