@@ -244,7 +244,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(_TxnNumber);
             }
             {
-                // Reference fields are null-checked, unlike scalars, because FromXml leaves them
+                // Reference fields are null-checked, like scalars, because FromXml leaves them
                 // null when the element is missing.
                 QBBaseRef v = this._vendorRef;
                 if (v != null)
