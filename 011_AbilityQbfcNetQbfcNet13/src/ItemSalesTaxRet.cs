@@ -210,7 +210,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(child);
 			}
 
-		    // Unlike the plain fields, references are null-checked. The element is appended only
+		    // Like the plain fields, references are null-checked. The element is appended only
 		    // if the reference wrote at least one child, so an empty reference leaves no empty
 		    // ClassRef tag.
 		    if (_classRef != null)
