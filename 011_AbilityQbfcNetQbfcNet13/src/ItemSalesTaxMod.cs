@@ -198,8 +198,8 @@ namespace Ability.QbfcNet.QbfcNet13
     }
 
     /// <summary>
-    /// Builds an instance from a parsed node; fields whose element is absent stay null, so ToXml on
-    /// such an instance must not reach a null scalar field.
+    /// Builds an instance from a parsed node; fields whose element is absent stay null, and ToXml
+    /// skips them.
     /// </summary>
     internal static ItemSalesTaxMod FromXml(System.Xml.XmlNode node)
     {
