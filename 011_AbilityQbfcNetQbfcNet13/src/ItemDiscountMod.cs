@@ -319,8 +319,8 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Missing elements leave their fields null, not empty wrappers, so an object read here
-        /// must have its fields checked before ToXml runs.
+        /// Missing elements leave their fields null, not empty wrappers, and ToXml skips such
+        /// fields.
         /// </summary>
         internal static ItemDiscountMod FromXml(XmlNode node)
         {
