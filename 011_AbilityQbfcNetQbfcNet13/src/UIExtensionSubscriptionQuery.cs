@@ -34,9 +34,8 @@ namespace Ability.QbfcNet.QbfcNet13
 
     #region Internal Functions
     /// <summary>
-    /// SubscriberID is written only when it has been set, so an unset query produces no child
-    /// elements. This assumes the field is not null, which holds for instances built with init
-    /// true.
+    /// SubscriberID is written only when it has been set, so an unset query, or one read from XML
+    /// without it, produces no child elements.
     /// </summary>
     internal void ToXml(XmlNode parent)
     {
