@@ -106,7 +106,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
         }
 
         /// <summary>
-        /// Status attributes are always written, and a null string among them throws on ToString.
+        /// Status attributes are written, except a null string among them, which is left out.
         /// retCount is taken from the stored field, not from the list size, so the two can
         /// disagree.
         /// </summary>
