@@ -134,7 +134,7 @@ namespace Ability.QbfcNet.QbfcNet13
                     child.InnerText = sValue;
                 parent.AppendChild(child);
             }
-            // References are null-checked, unlike the scalar fields, and are appended only if they
+            // References are null-checked, like the scalar fields, and are appended only if they
             // wrote at least one child. This means an unset reference adds no empty element.
             if (_expenseAccountRef != null)
             {
