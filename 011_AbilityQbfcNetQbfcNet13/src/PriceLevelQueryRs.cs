@@ -77,8 +77,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		
 		/// <summary>
-		/// Status attributes and retCount are always written; null strings left by FromXml for
-		/// absent attributes throw on ToString.
+		/// statusCode and retCount are always written; null strings left by FromXml for absent
+		/// attributes are left out.
 		/// </summary>
 		internal void ToXml(XmlNode parent) {
 			if(_requestID != null) {
