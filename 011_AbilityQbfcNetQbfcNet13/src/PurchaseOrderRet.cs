@@ -979,8 +979,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 					aggregate._dataExtRetList.Add(DataExtRet.FromXml(element));
 				}
 			}
-			// Fields with no matching element are left null, not unset. Only the reference and
-			// address fields, together with the three lists, are null-checked again in ToXml.
+			// Fields with no matching element are left null, not unset. Every field is
+			// null-checked again in ToXml.
 			return aggregate;
 		}
 	}
