@@ -587,8 +587,7 @@ namespace Ability.QbfcNet.QbfcNet13
       XmlElement myReportRetElem;
       ReportRet myReportRet;
 
-      // Each of the four status attributes is written unconditionally by calling ToString on its
-      // field.
+      // statusCode is always written; a null string status attribute is left out.
       if (_requestID != null)
       {
         myRequestIDAttr = parent.OwnerDocument.CreateAttribute("requestID");
