@@ -511,8 +511,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		/// <summary>
 		/// Only set values are written, so an instance made with init true and left untouched
-		/// produces no elements. Calling this on an instance built by FromXml without both elements
-		/// dereferences a null field.
+		/// produces no elements. A field left null by FromXml is skipped.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent)
 		{
