@@ -203,8 +203,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// <summary>
     /// Writes the set fields as child elements of parent, in this fixed order. The order matches
     /// the element sequence the request schema expects, so moving a block reorders the output. The
-    /// scalar blocks call IsSet on fields that FromXml may have left null, so this is only reached
-    /// without error for objects built with init true.
+    /// scalar blocks skip fields that FromXml left null.
     /// </summary>
     internal void ToXml(System.Xml.XmlNode parent) {
       if (_txnID != null && _txnID.IsSet()) {
