@@ -63,8 +63,8 @@ namespace Ability.QbfcNet.QbfcNet13
         {
             QBBaseRef value4;
             if ((value4 = _itemGroupRef)!=null) { XmlElement XML_itemGroupRef = parent.OwnerDocument.CreateElement("ItemGroupRef"); value4.ToXml(XML_itemGroupRef); if(XML_itemGroupRef.HasChildNodes) parent.AppendChild(XML_itemGroupRef); }
-            // IsSet is called on a field that may be null after FromXml when the Desc element was
-            // absent. In that case the call throws.
+            // A field is null after FromXml when its element, such as Desc, was absent. In that
+            // case it is skipped.
             if (_desc != null && _desc.IsSet() == true) { XmlElement XML_desc = parent.OwnerDocument.CreateElement("Desc"); String value9=_desc.ToXmlString(); if(value9!=null) XML_desc.InnerText= value9; parent.AppendChild(XML_desc); }
             if (_quantity != null && _quantity.IsSet() == true) { XmlElement XML_quantity = parent.OwnerDocument.CreateElement("Quantity"); String value8=_quantity.ToXmlString(); if(value8!=null) XML_quantity.InnerText= value8; parent.AppendChild(XML_quantity); }
             if (_unitOfMeasure != null && _unitOfMeasure.IsSet() == true) { XmlElement XML_unitOfMeasure = parent.OwnerDocument.CreateElement("UnitOfMeasure"); String value7=_unitOfMeasure.ToXmlString(); if(value7!=null) XML_unitOfMeasure.InnerText= value7; parent.AppendChild(XML_unitOfMeasure); }
