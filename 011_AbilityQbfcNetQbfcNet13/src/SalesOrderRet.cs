@@ -422,7 +422,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		#region Serialization Functions
 		/// <summary>
 		/// A field left null by FromXml is skipped. The reference, address and list fields are
-		/// null-checked and are skipped instead.
+		/// null-checked and are skipped too.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
 
