@@ -239,8 +239,7 @@ namespace Ability.QbfcNet.QbfcNet13 {
     /// OwnerDocument is used to create every node.
     /// </summary>
     internal void ToXml(XmlNode parent) {
-      // This is the only scalar with a null check, because FromXml creates it only when the
-      // attribute is present.
+      // The null check is needed because FromXml creates it only when the attribute is present.
       if(_defMacro != null && _defMacro.IsSet()) {
         var attribute_defMacro = parent.OwnerDocument.CreateAttribute("defMacro");
         attribute_defMacro.Value = _defMacro.ToString();
