@@ -118,9 +118,8 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         /// <summary>
-        /// Writes the four status attributes first, then the optional child elements. Each
-        /// attribute is written whatever its value, so the string fields are expected to hold a
-        /// value by this point.
+        /// Writes the four status attributes first, then the optional child elements. A null
+        /// string attribute is left out.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
