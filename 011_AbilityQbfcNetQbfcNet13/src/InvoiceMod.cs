@@ -199,7 +199,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				parent.AppendChild(tempEditSequence);
 			}
 			{
-				// Reference and address blocks are null-checked, unlike the scalar fields. The
+				// Reference and address blocks are null-checked, like the scalar fields. The
 				// element is attached only if the child's ToXml wrote something into it, so an
 				// untouched reference adds nothing.
 				QBBaseRef temp = _customerRef;

@@ -111,7 +111,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 parent.AppendChild(node);
             }
             QBBaseRef salesRepEntityRef;
-            // The ref is null-checked, unlike the scalar fields, and is appended only if its own
+            // The ref is null-checked, like the scalar fields, and is appended only if its own
             // ToXml wrote child nodes, so an empty ref adds no tag.
             if ((salesRepEntityRef=_salesRepEntityRef)!=null) {
                 System.Xml.XmlElement node=parent.OwnerDocument.CreateElement("SalesRepEntityRef");
