@@ -73,13 +73,12 @@ namespace Ability.QbfcNet.QbfcNet13
 
         public override string ToString()
         {
-            // Throws NullReferenceException when T is string and the value is null.
-            return Value.ToString();
+            return Value?.ToString();
         }
 
         public string ToString(string format, IFormatProvider formatProvider)
         {
-            return Value.ToString();
+            return Value?.ToString();
         }
     }
 }

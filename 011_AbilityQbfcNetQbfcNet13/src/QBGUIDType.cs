@@ -21,7 +21,6 @@ namespace Ability.QbfcNet.QbfcNet13
 
         internal string ToXmlString()
         {
-            // ToString throws when the value is null.
             return ToString();
         }
 
