@@ -232,13 +232,12 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 
 		/// <summary>
-		/// Writes every status attribute unconditionally, in a fixed order, followed by one
+		/// Writes the status attributes in a fixed order, leaving out a null string one, followed by one
 		/// JournalEntryRet element per list entry. Each entry element is attached before the entry
 		/// fills it.
 		/// </summary>
 		internal void ToXml(XmlNode parent){
-			// The string fields are read through ToString, so each one needs a value before this
-			// runs.
+			// A string field left null by FromXml writes no attribute.
 			if (_requestID != null) {
 				XmlAttribute requestIDAttr = parent.OwnerDocument.CreateAttribute("requestID"); requestIDAttr.Value = _requestID.ToString(); parent.Attributes.Append(requestIDAttr);
 			}
