@@ -18,8 +18,7 @@ namespace Ability.QbfcNet.QbfcNet13
         private ObjectType _type = new ObjectType(typeof(ORClassFilter));
         
         /// <summary>
-        /// Without init all forms are null, so ToXml on such an object needs FromXml to have filled
-        /// in the scalar forms it checks.
+        /// Without init all forms are null, and ToXml skips a form that is null.
         /// </summary>
         internal ORClassFilter(bool init)
         {
