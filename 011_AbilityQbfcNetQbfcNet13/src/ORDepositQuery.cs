@@ -52,8 +52,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
         /// <summary>
-        /// The filter is always parsed and ortype always ends as ordqDepositFilter, even when TxnID
-        /// elements were found, so ortype never reports ordqTxnIDList after this method.
+        /// The filter is always parsed, but ortype ends as ordqDepositFilter only when no TxnID
+        /// elements were found.
         /// </summary>
         internal static ORDepositQuery FromXml(XmlNode node) {
             ORDepositQuery val = new ORDepositQuery(false);
