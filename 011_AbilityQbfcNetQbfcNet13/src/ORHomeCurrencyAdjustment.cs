@@ -48,8 +48,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
             }
         }
         /// <summary>
-        /// The exchange rate is always parsed and ortype always ends as orhcaCurrencyExchangeRate,
-        /// overriding the flag choice.
+        /// The exchange rate is always parsed, but ortype ends as orhcaCurrencyExchangeRate only
+        /// when no flag was read.
         /// </summary>
         internal static ORHomeCurrencyAdjustment FromXml(XmlNode node) {
             ORHomeCurrencyAdjustment val = new ORHomeCurrencyAdjustment(false);
