@@ -88,8 +88,7 @@ namespace Ability.QbfcNet.QbfcNet13
             ORItemGroupLine obj = new ORItemGroupLine(false);
             XmlElement valueNode = node["ClearItemsInGroup"];
             XmlNode xmlNode = valueNode;
-            // The flag stays null when absent, so ToXml on a parsed object without this child
-            // would dereference null.
+            // The flag stays null when absent, and ToXml skips it.
             if (valueNode != null)
             {
                 obj._clearItemsInGroup = new QBBoolType(false);
