@@ -71,8 +71,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			{
 			PriceLevelPerItemRetCurrency o;
 			o = _priceLevelPerItemRetCurrency;
-			// This null check guards the composite branch, while the scalar above relies on IsSet
-			// and is assumed non-null.
+			// A null branch writes nothing, as for the scalar above.
 			if (o != null)
 				o.ToXml (parent);
 			}
