@@ -91,7 +91,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal static ORPaymentMethodListQuery FromXml(System.Xml.XmlNode node)
 		{
-			// Each branch found below overwrites ortype, so the last one checked wins.
+			// The FullName branch overwrites ortype set by the ListID branch.
 			ORPaymentMethodListQuery ret = new ORPaymentMethodListQuery(false);// Fill ListIDList
 			System.Xml.XmlNodeList ns = node.SelectNodes("ListID");
 			if(ns != null && ns.Count > 0)
