@@ -89,7 +89,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 		internal static ORPriceLevelQuery FromXml(System.Xml.XmlNode node)
 		{
-			// Later branches overwrite ortype set by earlier ones.
+			// The FullName branch overwrites ortype set by the ListID branch.
 			ORPriceLevelQuery ret = new ORPriceLevelQuery(false);// Fill ListIDList
 			System.Xml.XmlNodeList ns = node.SelectNodes("ListID");
 			if(ns != null && ns.Count > 0)
