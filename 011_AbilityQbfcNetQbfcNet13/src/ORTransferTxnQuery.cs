@@ -54,7 +54,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// Set only by FromXml. The value produced there is always orttqTransferTxnFilter.
+		/// Set only by FromXml. It is orttqTransferTxnFilter only when no TxnID was read.
 		/// </summary>
 		public virtual ENORTransferTxnQuery ortype
 		{get{ return _orType;}}
