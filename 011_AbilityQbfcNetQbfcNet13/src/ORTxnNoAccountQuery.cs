@@ -70,8 +70,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// Set only by FromXml. The result there is always ortnaqTxnFilterNoAccount, because that
-		/// assignment comes last with no condition.
+		/// Set only by FromXml. It is ortnaqTxnFilterNoAccount only when no list branch was read.
 		/// </summary>
 		public virtual ENORTxnNoAccountQuery ortype
 		{get{ return _orType;}}
