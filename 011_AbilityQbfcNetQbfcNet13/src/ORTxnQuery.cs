@@ -72,7 +72,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// Set only by FromXml. The value produced there is always ortqTxnFilter.
+		/// Set only by FromXml. It is ortqTxnFilter only when no list was read.
 		/// </summary>
 		public virtual ENORTxnQuery ortype
 		{get{ return _orType;}}

@@ -55,7 +55,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// Set only by FromXml. The value produced there is always orvmqVehicleMileageFilter.
+		/// Set only by FromXml. It is orvmqVehicleMileageFilter only when no TxnID was read.
 		/// </summary>
 		public virtual ENORVehicleMileageQuery ortype
 		{get{ return _orType;}}

@@ -62,7 +62,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
 
 		/// <summary>
-		/// Set only by FromXml. The value produced there is always orvlqVendorListFilter.
+		/// Set only by FromXml. It is orvlqVendorListFilter only when no ID or name was read.
 		/// </summary>
 		public virtual ENORVendorListQuery ortype
 		{get{ return _orType;}}
