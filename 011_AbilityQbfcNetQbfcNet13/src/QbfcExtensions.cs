@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection.Emit;
@@ -226,7 +227,7 @@ namespace Ability.QbfcNet.QbfcNet13
 			if (value == null && Nullable.GetUnderlyingType(t) != null) return default(T);
 			t = Nullable.GetUnderlyingType(t) ?? t;
 
-			return (T)Convert.ChangeType(value, t);
+			return (T)Convert.ChangeType(value, t, CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Zenlenix.QbfcNet.QbfcNet13.Reports
 {
@@ -216,9 +217,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13.Reports
 
         case ENdataType.dtAMTTYPE:
         case ENdataType.dtPRICETYPE:
-          // Parsing uses the current thread culture, so decimal and date formats depend on the
-          // machine's regional settings.
-          if (decimal.TryParse(value, out var decVal))
+          // Numbers are read with the invariant dot, whatever the machine's regional settings.
+          if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out var decVal))
           {
             return decVal;
           }
@@ -226,7 +226,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13.Reports
 
         case ENdataType.dtQUANTYPE:
         case ENdataType.dtPERCENTTYPE:
-          if (decimal.TryParse(value, out decVal))
+          if (decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out decVal))
           {
             return decVal;
           }
