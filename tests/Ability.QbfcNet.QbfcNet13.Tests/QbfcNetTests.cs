@@ -1,9 +1,11 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Web.Script.Serialization;
 using System.Xml.Linq;
@@ -155,6 +157,46 @@ public class QbfcNetTests
         Assert.Equal("There is an invalid reference to QuickBooks Customer \"Zed\".", error.StatusMessage);
         Assert.Null(error.Detail);
         Assert.Equal("sdk log text", response.QbSdkLogError);
+    }
+
+    // The caller's thread is blocked, as a UI thread is while it waits: it never runs what is posted to it.
+    private sealed class BlockedThreadContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state) { }
+    }
+
+    [Fact]
+    public async Task WebApiSession_DoRequests_DoesNotWaitForTheBlockedCallersThread()
+    {
+        var posted = AnswerOnce(out var url, HttpStatusCode.OK, new JavaScriptSerializer().Serialize(new SdkResponse { Xml = Response }));
+        var session = new QbWebApiSessionManager(url, "user", "secret");
+        var call = Task.Factory.StartNew(() =>
+        {
+            SynchronizationContext.SetSynchronizationContext(new BlockedThreadContext());
+            return session.DoRequests(BuildRequestSet(session)).ResponseList.Count;
+        }, TaskCreationOptions.LongRunning);
+
+        Assert.True(call.Wait(TimeSpan.FromSeconds(30)), "DoRequests never returned");
+        Assert.Equal(3, call.Result);
+        await posted;
+    }
+
+    [Fact]
+    public void RequestAndResponse_KeepTheDecimalDotUnderACommaCulture()
+    {
+        var culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var session = new QbWebApiSessionManager("http://127.0.0.1/", "u", "p");
+            Assert.Equal("12.50", XDocument.Parse(BuildRequestSet(session).ToXMLString()).Descendants("Amount").Single().Value);
+            var bill = (IBillRet)session.ToMsgSetResponse(Response, "US", 13, 0).ResponseList.GetAt(0).Detail;
+            Assert.Equal(42.5, bill.AmountDue.GetValue());
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
     }
 
     [Fact]
