@@ -27,7 +27,23 @@ namespace Ability.QbfcNet.QbfcNet13
 			var serializer = new JavaScriptSerializer();
 			// Properties missing from the JSON stay null, so the message can be null for a body
 			// that is not an SdkError.
-			var sdkError = serializer.Deserialize<SdkError>(content);
+			SdkError sdkError;
+			try
+			{
+				sdkError = serializer.Deserialize<SdkError>(content);
+			}
+			catch (ArgumentException)
+			{
+				sdkError = null;
+			}
+			catch (InvalidOperationException)
+			{
+				sdkError = null;
+			}
+
+			// A body that is not JSON, or is JSON null, falls back to the status code name.
+			if (sdkError == null)
+				return new QbWebApiException(code.ToString()) { Data = { {"Content", content} } };
 
 			// The raw body, server message and server stack trace travel in Data, so callers can
 			// log them without parsing again.
