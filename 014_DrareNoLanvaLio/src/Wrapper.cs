@@ -606,9 +606,9 @@ internal class Wrapper : OAuthWebWrapper {
 
         if (signal.Equals("EndBatch", StringComparison.InvariantCultureIgnoreCase)) {
             Logger.TraceLog(ErrorLevel.Info, ErrorCode.NONE, "Ending batch " + label);
-            // A committed batch keeps its entry. A later StartBatch on the same rule reuses it and
-            // replaces its Code and create data.
-            if (CommitBatch(rule)) return true;
+            // The entry is removed once the batch is committed or was rolled back. A later
+            // StartBatch on the same rule then starts from a fresh entry.
+            if (CommitBatch(rule)) { _sbatches.Remove(rule); return true; }
             Config.Err(ErrorCode.ERRPARSE_CONFIG_INVALID, "Internal error", "Failed to commit batch");
             return false;
         }
