@@ -181,6 +181,7 @@ namespace DrareNo.Laserfiche
                             folder_id = Folder.Create(folder_info, folder_name, EntryNameOption.FixNameIfNecessary, _session);
                             break;
                         case ConfigBase.OverWrite.Rename:
+                            folder_id = folder_new.Id;
                             break;
                         // Delete creates the folder in place of the conflicting entry.
                         case ConfigBase.OverWrite.Delete:
@@ -389,6 +390,7 @@ namespace DrareNo.Laserfiche
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 finally
                 {
