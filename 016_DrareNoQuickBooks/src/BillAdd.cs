@@ -85,6 +85,7 @@ namespace DrareNo.QuickBooks
         {
             var e = new ExpendLineAdd();
             _value.Add(e);
+            Count++;
             return e;
         }
 
@@ -168,6 +169,7 @@ namespace DrareNo.QuickBooks
         {
             var e = new ORItemLineAdd();
             _value.Add(e);
+            Count++;
             return e;
         }
 
@@ -747,6 +749,7 @@ namespace DrareNo.QuickBooks
         public void Add(string addValue)
         {
             _value.Add(addValue);
+            Count++;
         }
 
         public string GetAt(int index)
