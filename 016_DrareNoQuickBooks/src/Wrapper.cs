@@ -442,13 +442,13 @@ namespace DrareNo.QuickBooks
                         {
                             var cccRet = (ICreditCardCreditRet)response.Detail;
 
-                            Config.Debug(string.Format("Credit Card Credit added: {0} for the amount of: ${1} to {2}" + " by Invoice No {3}", cccRet.TxnID.GetValue(), cccRet.Amount.GetValue(), cccRet.AccountRef.FullName.GetValue(), cccRet.RefNumber.GetValue()));
+                            Config.Debug(string.Format("Credit Card Credit added: {0} for the amount of: ${1} to {2}" + " by Invoice No {3}", cccRet.TxnID.GetValue(), cccRet.Amount.GetValue(), cccRet.AccountRef.FullName.GetValue(), cccRet.RefNumber?.GetValue()));
                         }
                         else if (rule.ObjectType.StartsWith("CC"))
                         {
                             var ccRet = (ICreditCardChargeRet)response.Detail;
 
-                            Config.Debug(string.Format("Credit Card charge added: {0} for the amount of: ${1} to {2}" + " by Invoice No {3}", ccRet.TxnID.GetValue(), ccRet.Amount.GetValue(), ccRet.AccountRef.FullName.GetValue(), ccRet.RefNumber.GetValue()));
+                            Config.Debug(string.Format("Credit Card charge added: {0} for the amount of: ${1} to {2}" + " by Invoice No {3}", ccRet.TxnID.GetValue(), ccRet.Amount.GetValue(), ccRet.AccountRef.FullName.GetValue(), ccRet.RefNumber?.GetValue()));
                         }
                         else if (rule.ObjectType.StartsWith("Checks"))
                         {
@@ -463,13 +463,13 @@ namespace DrareNo.QuickBooks
                                 // Log that the bill was added.
                                 var billRet = (IBillRet)response.Detail;
 
-                                Config.Debug(string.Format("Bill added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", billRet.TxnID.GetValue(), billRet.AmountDue.GetValue(), billRet.VendorRef.FullName.GetValue(), billRet.RefNumber.GetValue()));
+                                Config.Debug(string.Format("Bill added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", billRet.TxnID.GetValue(), billRet.AmountDue.GetValue(), billRet.VendorRef.FullName.GetValue(), billRet.RefNumber?.GetValue()));
                             }
                             else
                             {
                                 var creditAddr = (IVendorCreditRet)response.Detail;
 
-                                Config.Debug(string.Format("Credit added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", creditAddr.TxnID.GetValue(), creditAddr.CreditAmount.GetValue(), creditAddr.VendorRef.FullName.GetValue(), creditAddr.RefNumber.GetValue()));
+                                Config.Debug(string.Format("Credit added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", creditAddr.TxnID.GetValue(), creditAddr.CreditAmount.GetValue(), creditAddr.VendorRef.FullName.GetValue(), creditAddr.RefNumber?.GetValue()));
                             }
 
                         }
@@ -2135,6 +2135,8 @@ namespace DrareNo.QuickBooks
 
                 // Lister toutes les CONDITIONS DE PAIEMENT
                 _mySessionManager.BeginSession("", ENOpenMode.omDontCare);
+                try
+                {
 
                 // Create the message set request object to hold our request
                 var requestMsgSet = _mySessionManager.CreateMsgSetRequest("US", 13, 0);
@@ -2161,14 +2163,18 @@ namespace DrareNo.QuickBooks
                         var terms = termsQueryList.GetAt(termsQueryWalker);
 
                         // Only standard terms are read from each entry.
-                        retVal.Add(terms.StandardTermsRet.Name.GetValue());
+                        if (terms.StandardTermsRet != null)
+                            retVal.Add(terms.StandardTermsRet.Name.GetValue());
 
                     }
                 }
 
-                // Reached only when the query succeeds; an exception leaves this method before the
-                // session is ended.
-                _mySessionManager.EndSession();
+                }
+                finally
+                {
+                    // The session is ended whether or not the query succeeds.
+                    _mySessionManager.EndSession();
+                }
                 break;
             }
 
