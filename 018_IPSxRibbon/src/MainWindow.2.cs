@@ -909,6 +909,7 @@ namespace IPSxRibbon
             // FirstOrDefault gives null when no mode matches the operation.
             this.CurrentScanMode = ScanMode.All.FirstOrDefault(m => m.Mode == scanMode);
             Scan();
+            this.CurrentScanMode = ScanMode.Append;
         }
 
         void OnInsertAfter(object sender, ExecutedRoutedEventArgs e)
