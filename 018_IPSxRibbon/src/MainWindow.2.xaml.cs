@@ -746,8 +746,12 @@ namespace IPSxRibbon
                 // Skipping web verification and exporting extraction errors are always switched
                 // together. The global flag mirrors the project so that code reading
                 // SystemVariables sees the change.
-                Project.Current.Parameters.GetParameter("SkipWebVerify").Value = value ? "Yes" : "No";
-                Project.Current.Parameters.GetParameter("ExportXtractErrors").Value = value ? "Yes" : "No";
+                var skipParameter = Project.Current.Parameters.GetParameter("SkipWebVerify");
+                if (skipParameter != null)
+                    skipParameter.Value = value ? "Yes" : "No";
+                var exportParameter = Project.Current.Parameters.GetParameter("ExportXtractErrors");
+                if (exportParameter != null)
+                    exportParameter.Value = value ? "Yes" : "No";
                 IPSxCore.SystemVariables.SkipWebVerify = value;
                 Project.Current.Parameters.Update();
                 OnPropertyChanged("SkipVerify");
