@@ -415,9 +415,8 @@ namespace IPSxRibbon {
 
                 if (settings.Parent.DisplayName.Equals("Outputs", StringComparison.InvariantCultureIgnoreCase) == false)
                 {
-                    // previousSelectedItem is dereferenced here, so this branch expects an earlier
-                    // selection to exist.
-                    if (settings != previousSelectedItem.FindAncestorOfType<Settings>())
+                    // Without an earlier selection the settings are always refreshed.
+                    if (previousSelectedItem == null || settings != previousSelectedItem.FindAncestorOfType<Settings>())
                     {
                         RefreshSettings(settings);
                     }
@@ -700,14 +699,21 @@ namespace IPSxRibbon {
             if (_image != null) this._image.Free();
             stream.IdrsImage = sample.Image.IdrsImage;
 
-            // A detached settings node returns before any operations run and before
-            // OnFinishPreview is invoked. The progress shown by RefreshSettings is not closed on
-            // this path.
-            if (settings.Parent == null) return null;
+            // A detached settings node returns before any operations run. OnFinishPreview is
+            // still invoked so the progress shown by RefreshSettings is closed on this path.
+            if (settings.Parent == null)
+            {
+                Dispatcher.Invoke(() => OnFinishPreview(settings, sample));
+                return null;
+            }
 
             // With preview disabled, the context is still prepared above but no operation is
-            // applied and OnFinishPreview is not invoked.
-            if (!IPSxCore.UserSettings.Current.EnablePreviewInDesigner) return stream;
+            // applied. OnFinishPreview is still invoked.
+            if (!IPSxCore.UserSettings.Current.EnablePreviewInDesigner)
+            {
+                Dispatcher.Invoke(() => OnFinishPreview(settings, sample));
+                return stream;
+            }
             try
             {
                 IEnumerable<Settings> operations = settings.GetAllOperations();
