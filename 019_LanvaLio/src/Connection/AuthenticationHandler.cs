@@ -351,10 +351,12 @@ namespace LanvaLio.Connection
         /// </summary>
         private async Task SignOutAsyncAux(CancellationToken? cancellation = null)
         {
-            // A service connection has no server session to end, so it returns without clearing
-            // Context and stays signed in.
+            // A service connection has no server session to end, so it only clears Context.
             if (connection.Context.ServiceConnection)
+            {
+                connection.Context.Clear();
                 return;
+            }
             // Tokens must be non-null here. Signing out twice, or signing out before any sign-in,
             // throws NullReferenceException.
             JObject content = GetSignOutContent(connection.Context.Tokens.RefreshToken, connection.Context.ClientId, connection.Context.ClientSecret);
@@ -564,10 +566,13 @@ namespace LanvaLio.Connection
         {
             lock (TokenSync)
             {
-                // A service connection has no server session to end, so it returns without
-                // clearing Context, just like the async path.
+                // A service connection has no server session to end, so it only clears
+                // Context, just like the async path.
                 if (connection.Context.ServiceConnection)
+                {
+                    connection.Context.Clear();
                     return;
+                }
                 JObject content = GetSignOutContent(connection.Context.Tokens.RefreshToken, connection.Context.ClientId, connection.Context.ClientSecret);
                 try
                 {
