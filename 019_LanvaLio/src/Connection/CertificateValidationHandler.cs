@@ -180,10 +180,8 @@ namespace LanvaLio.Connection
         {
             invalidCertificates.Remove(thumbprint);
 
-            // Removes only the first authority mapped to this thumbprint. Other authorities that
-            // share it stay mapped until further calls remove them.
-            string authority = requestUriToThumprint.Where(kvp => kvp.Value.Equals(thumbprint)).Select(kvp => kvp.Key).FirstOrDefault();
-            if (!String.IsNullOrEmpty(authority))
+            // Removes every authority mapped to this thumbprint.
+            foreach (string authority in requestUriToThumprint.Where(kvp => kvp.Value.Equals(thumbprint)).Select(kvp => kvp.Key).ToList())
             {
                 requestUriToThumprint.Remove(authority);
             }
