@@ -1476,7 +1476,8 @@ namespace LanvaLio.Connection
 
         private async Task<HttpResponseMessage> SendAsyncAux(String endpoint, HttpMethod method, HttpContent content)
         {
-            using var request = await CreateRequestAsync(endpoint, method, content); // Create per call because content could not be sent twice
+            // Not disposed here: disposing the request would dispose the content, which the caller owns and may resend.
+            var request = await CreateRequestAsync(endpoint, method, content); // Create per call because content could not be sent twice
             
             return await httpClient.SendAsync(request);
         }
