@@ -149,10 +149,10 @@ namespace LanvaLio.Services.Cache
             this.cache.Remove(tmpthisinstance);
         }
 
-        public Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode tmpthisinstance)
         {
+            await this.lifeCycleService.DeleteAsync(tmpthisinstance);
             this.cache.Remove(tmpthisinstance);
-            return this.lifeCycleService.DeleteAsync(tmpthisinstance);
         }
     }
 }
