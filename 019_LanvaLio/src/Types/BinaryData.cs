@@ -128,6 +128,7 @@ namespace LanvaLio.Types
 
             if (binaryDataFilePath == null)
             {
+                Clear();
                 binaryDataFilePath = Path.GetTempFileName();
                 IsManaged = true;
             }
