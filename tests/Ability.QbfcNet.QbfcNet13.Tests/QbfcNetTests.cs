@@ -222,6 +222,7 @@ public class QbfcNetTests
     [Theory]
     [InlineData(HttpStatusCode.InternalServerError, "{\"Message\":\"An error has occurred.\",\"ExceptionMessage\":\"QuickBooks is not running.\"}", "QuickBooks is not running.")]
     [InlineData(HttpStatusCode.Unauthorized, "", "HTTP 401 Unauthorized - check username and password")]
+    [InlineData(HttpStatusCode.BadGateway, "<html><body>Bad Gateway</body></html>", "BadGateway")]
     public async Task WebApiSession_HttpFailure_ThrowsWithTheServiceMessage(HttpStatusCode status, string body, string message)
     {
         var posted = AnswerOnce(out var url, status, body);
