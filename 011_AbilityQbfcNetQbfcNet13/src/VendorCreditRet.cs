@@ -226,8 +226,8 @@ namespace Ability.QbfcNet.QbfcNet13       	// VendorCreditRet
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
-			// ToXml calls IsSet on each scalar field directly, so it expects those fields to be
-			// non-null; an instance from FromXml whose element was absent leaves that field null.
+			// ToXml calls IsSet on each scalar field only when it is non-null; an instance from
+			// FromXml whose element was absent leaves that field null, and it is skipped.
 			if (_txnID != null && _txnID.IsSet())
 			{
 				XmlElement txnID = parent.OwnerDocument.CreateElement("TxnID");
