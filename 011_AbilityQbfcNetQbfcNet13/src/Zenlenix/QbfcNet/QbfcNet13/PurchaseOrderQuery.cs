@@ -11,7 +11,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 	{
 		/// <summary>
 		/// Every field stays null unless the constructor is called with true or FromXml finds the
-		/// matching attribute or element; ToXml checks most fields for null for this reason.
+		/// matching attribute or element; ToXml checks every field for null for this reason.
 		/// </summary>
 		private QBENmetaDataType _metaData;
 		private QBENiteratorType _iterator; 
