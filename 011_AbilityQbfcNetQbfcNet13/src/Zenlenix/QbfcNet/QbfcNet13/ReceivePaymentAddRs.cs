@@ -231,8 +231,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13
 		
 		
 		/// <summary>
-		/// Writes the four status attributes unconditionally, then the payment record and error
-		/// recovery when they have content.
+		/// Writes the status code and each status string that is set, then the payment record and
+		/// error recovery when they have content.
 		/// </summary>
 		internal void ToXml(XmlNode parent)
 		{
