@@ -85,8 +85,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13
         // ToXml                                                             [internal]
         internal void ToXml(XmlNode parent)
         {
-            // Simple-valued children are written only when IsSet reports a value. This assumes the
-            // fields are not null, which holds only for instances built with init true.
+            // Simple-valued children are written only when IsSet reports a value. Fields left null
+            // by FromXml are skipped.
             if (_subscriberID != null && _subscriberID.IsSet() == true)
             {
                 var node = parent.OwnerDocument.CreateElement("SubscriberID"); String val;
@@ -127,8 +127,8 @@ namespace Zenlenix.QbfcNet.QbfcNet13
         // FromXml                                                           [internal]
         internal static UIExtensionSubscriptionRet FromXml(XmlNode node)
         {
-            // Starting from false means absent elements stay null, not empty. A record read back
-            // and written again can therefore hit the IsSet calls on null fields.
+            // Starting from false means absent elements stay null, not empty. ToXml skips such
+            // null fields when the record is written again.
             var val = new UIExtensionSubscriptionRet(false);
             XmlNode tmp;
             // The indexer returns the first child with this exact name, or null. Repeated elements
