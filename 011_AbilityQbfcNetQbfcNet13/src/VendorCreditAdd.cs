@@ -268,7 +268,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
         /// <summary>
         /// Reads only elements that are present. Absent ones stay null, and ToXml skips null
-        /// references and lists. Lookups go by name, so the order of elements in the input does not
+        /// members. Lookups go by name, so the order of elements in the input does not
         /// matter here, unlike in ToXml.
         /// </summary>
         internal static VendorCreditAdd FromXml(XmlNode node)
