@@ -54,9 +54,8 @@ namespace Ability.QbfcNet.QbfcNet13
         #endregion
 
         /// <summary>
-        /// When init is true, every field holds an empty, unset object, so ToXml can call IsSet
-        /// without null checks. When init is false, fields stay null until FromXml fills the ones
-        /// present.
+        /// When init is true, every field holds an empty, unset object. When init is false, fields
+        /// stay null until FromXml fills the ones present, and ToXml skips those still null.
         /// </summary>
         internal SalesRepAdd(bool init)
         {
