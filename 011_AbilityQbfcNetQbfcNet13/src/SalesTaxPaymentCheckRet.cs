@@ -240,8 +240,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 
 		/// <summary>
 		/// Child order follows the schema sequence: the scalar fields and references first, then
-		/// every line, then every data extension. Scalar fields are tested with IsSet directly and
-		/// must not be null; references and lists are null-checked and skipped when null.
+		/// every line, then every data extension. Scalar fields are skipped when null or not set;
+		/// references and lists are null-checked and skipped when null.
 		/// </summary>
 		internal void ToXml(System.Xml.XmlNode parent) {
 			const string c_sqname = "TxnID";	// sequence name of 1st child
