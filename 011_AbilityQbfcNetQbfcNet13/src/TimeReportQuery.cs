@@ -23,9 +23,8 @@ namespace Ability.QbfcNet.QbfcNet13 {
 		private ObjectType _type = new ObjectType(typeof(TimeReportQuery));
 
 		/// <summary>
-		/// With init true every field gets a fresh instance, so ToXml can call IsSet on the scalar
-		/// fields without null checks. With init false every field stays null and FromXml fills in
-		/// only those elements found in the input.
+		/// With init true every field gets a fresh instance. With init false every field stays null
+		/// and FromXml fills in only those elements found in the input; ToXml skips the rest.
 		/// </summary>
 		internal TimeReportQuery(Boolean init) {
 			if (!init)
