@@ -101,8 +101,8 @@ namespace Ability.QbfcNet.QbfcNet13
         public ITransferRet TransferRet { get { return _transferRet; } }
 
         /// <summary>
-        /// Writes the four status attributes unconditionally, then the TransferRet element only if
-        /// it produced child nodes.
+        /// Writes statusCode always and each string status attribute only when it is not null, then
+        /// the TransferRet element only if it produced child nodes.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
