@@ -104,8 +104,8 @@ namespace Ability.QbfcNet.QbfcNet13
         public IErrorRecovery ErrorRecovery { get { return _errorRecovery; } }
 
         /// <summary>
-        /// Writes the status attributes unconditionally. Each child element is appended only if its
-        /// own ToXml added children to it.
+        /// Writes statusCode always and each string status attribute only when it is not null. Each
+        /// child element is appended only if its own ToXml added children to it.
         /// </summary>
         internal void ToXml(XmlNode parent)
         {
