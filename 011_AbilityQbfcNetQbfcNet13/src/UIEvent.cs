@@ -60,8 +60,8 @@ namespace Ability.QbfcNet.QbfcNet13
 		#region Internal Methods
 		internal void ToXml(XmlNode parent)
 		{
-			// The scalar path is tested with IsSet, while the nested objects are tested for null
-			// and then dropped if their output is empty.
+			// The scalar path is tested for null and IsSet, while the nested objects are tested for
+			// null and then dropped if their output is empty.
 			if(_companyFilePath != null && _companyFilePath.IsSet())
 			{
 				XmlNode node=parent.OwnerDocument.CreateElement("CompanyFilePath");
