@@ -191,10 +191,10 @@ namespace LanvaLio.Services.Cache
         }
 
         /// See <see cref="IUserService.DesactivateAsync"/>
-        public Task DesactivateAsync(MCode thisinstance)
+        public async Task DesactivateAsync(MCode thisinstance)
         {
+            await userService.DesactivateAsync(thisinstance);
             cache.Remove(thisinstance);
-            return userService.DesactivateAsync(thisinstance);
         }
 
         /// See <see cref="IUserService.Reactivate"/>
