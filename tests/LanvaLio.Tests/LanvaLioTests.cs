@@ -47,6 +47,22 @@ namespace LanvaLio.Tests
         }
 
         [Fact]
+        public async Task A401OnAPostWithABodyRetriesWithTheSameBody()
+        {
+            using (var server = new DocumentServer())
+            {
+                server.Put("importchannel", "IC1", new { state = "NEW" });
+                var batches = SignIn(server).GetService<IStandardImportBatchService>();
+
+                server.ExpireAccessTokens();
+                var batch = await batches.StartCreateBatchAsync(new MSIBatchCreateData { ImportChannel = new MCode("IC1"), Variables = new JRaw("{}") });
+
+                Assert.Equal("IC1", (string)server.Get("database/code(DB)/standardimportbatch/code(" + batch.Code + ")")["importChannel"]);
+                Assert.Equal(2, server.Requests.Count(r => r == "POST database/code(DB)/standardimportbatch"));
+            }
+        }
+
+        [Fact]
         public void ServiceFactoryCallReturnsTheDeserializedMessage()
         {
             using (var server = new DocumentServer())
