@@ -63,6 +63,20 @@ namespace LanvaLio.Tests
         }
 
         [Fact]
+        public void SignOutEndsAServiceConnection()
+        {
+            using (var server = new DocumentServer())
+            {
+                var connection = new Connection.Connection(server.Url, new ConnectionContext { Database = server.Database });
+                connection.SignInService("client", "client-secret");
+
+                connection.SignOut();
+
+                Assert.True(connection.IsAnonymous);
+            }
+        }
+
+        [Fact]
         public void ServiceFactoryCallReturnsTheDeserializedMessage()
         {
             using (var server = new DocumentServer())
