@@ -112,6 +112,15 @@ namespace DrareNo.Laserfiche.Tests
             Assert.DoesNotContain(Root.Descendants("document"), d => d.Attribute("lock") != null || d.Attribute("checkedOut") != null);
         }
 
+        [Fact]
+        public void DocumentFieldThatFailsToConvertIsReportedAsAnError()
+        {
+            bool done = FileDocument("<rule path='1' name='\"INV-\" + Invoice.Number' class='1'><field label='1' value='Invoice.Number' /><field label='2' value='\"May 40\"' /></rule>", "", null, "page.tif");
+
+            Assert.False(done);
+            Assert.Equal(ErrorCode.Format, _error.Code);
+        }
+
         [Theory]
         [InlineData("database='Docs' username='admin' password='secret'", ErrorCode.Config)]
         [InlineData("server='{0}' tenant='Docs' username='admin'", ErrorCode.LoginFailed)]
