@@ -74,6 +74,14 @@ public class QuickBooksTests
     }
 
     [Fact]
+    public void PostedBillWithoutRefNumber_IsReportedAsAdded()
+    {
+        var output = Load();
+        Assert.True(Post(output, "Invoice", "No Number Supply", ""), output.GetLastError().Message);
+        output.Finalize();
+    }
+
+    [Fact]
     public void AddObject_RefusesDuplicatesOfTheSameVendorAndUnknownObjectTypes()
     {
         var output = Load();
