@@ -388,10 +388,6 @@ namespace DrareNo.Laserfiche
                         }
                     }
                 }
-                catch (Exception)
-                {
-                    throw;
-                }
                 finally
                 {
                     // If the document was checked out, check it back in.
