@@ -1,4 +1,4 @@
-// Stand-in for the document server ("Pulse") behind the LanvaLio REST client (019_LanvaLio): a
+// Stand-in for the document server ("Pulse") behind the LanvaLio REST client: a
 // small HTTP server on 127.0.0.1 that serves the sign-in, refresh and sign-out routes under
 // /pulse_auth/ and, under /ws/api/rest/, keeps in memory the resources it is sent (or given with
 // Put) and answers from them. Errors are JSON {nature, message, details}. It reads HTTP itself over a

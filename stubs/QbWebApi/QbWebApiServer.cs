@@ -1,5 +1,5 @@
 // Stand-in for the QuickBooks SDK web service (an ASP.NET Web API on a machine running QuickBooks desktop)
-// that 011's QbWebApiSessionManager talks to, as a plain HTTP server on 127.0.0.1. Routes, relative to its
+// that Ability.QbfcNet.QbfcNet13's QbWebApiSessionManager talks to, as a plain HTTP server on 127.0.0.1. Routes, relative to its
 // base URL: POST sdk (the qbXML request as the body; JSON {Xml, Message, SdkLog, Error} back), GET sdk/version
 // (JSON {MajorVersion, MinorVersion, ReleaseNumber, ReleaseLevel}), GET sdk/currentcompanyfile (a JSON string).
 // Every call needs Basic credentials equal to the user and password it was started with (401 with a Basic
