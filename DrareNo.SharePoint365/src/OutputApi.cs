@@ -29,11 +29,11 @@ namespace DrareNo.SharePoint365
 
             // The dialog is built only after initialisation succeeds, so it never receives an
             // uninitialised config.
-            DlgSetup f = new DlgSetup();
+            DlgSetup dialog = new DlgSetup();
             // Config is cast to the concrete Config type the dialog edits, the same type passed to
             // the base constructor.
-            f.Init((Config)Config);
-            return f.ShowDialog() == DialogResult.OK;
+            dialog.Init((Config)Config);
+            return dialog.ShowDialog() == DialogResult.OK;
         }
 
         /// <summary>

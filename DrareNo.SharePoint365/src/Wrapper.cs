@@ -118,7 +118,7 @@ namespace DrareNo.SharePoint365
                             new OAuthBrokerDelegate(OauthAppKey, OauthAppSecret, "http://localhost:8691/oauth/", "common") :
                             new OAuthBrokerDelegate(OauthAppKey, OauthAppSecret, "http://localhost:8691/oauth/", _tenant);
                     else                                                                                        // Default key
-                        _oauthBrokerDelegate = _oauthBrokerDelegate = string.IsNullOrEmpty(_tenant) ? new OAuthBrokerDelegate("YOUR_CLIENT_ID", "YOUR_CLIENT_SECRET", "http://localhost:8691/oauth/", "common") : 
+                        _oauthBrokerDelegate = string.IsNullOrEmpty(_tenant) ? new OAuthBrokerDelegate("YOUR_CLIENT_ID", "YOUR_CLIENT_SECRET", "http://localhost:8691/oauth/", "common") : 
                             new OAuthBrokerDelegate("YOUR_CLIENT_ID", "YOUR_CLIENT_SECRET", "http://localhost:8691/oauth/", _tenant);
                     
                     // A configured callback replaces the delegate's default redirect handling.
@@ -152,8 +152,8 @@ namespace DrareNo.SharePoint365
                     }
                     else
                     {
-                        string s = !string.IsNullOrEmpty(OauthPath) ? OauthPath : "<default>";
-                        base.Config.Debug("Initializing OAuthBroker from path:" + s, null);
+                        string tokenPath = !string.IsNullOrEmpty(OauthPath) ? OauthPath : "<default>";
+                        base.Config.Debug("Initializing OAuthBroker from path:" + tokenPath, null);
                         OAuthBroker.Login(OauthPath, OauthUser);
                     }
                 }
@@ -697,8 +697,8 @@ namespace DrareNo.SharePoint365
                     ruleSet.Context.CurrentNode = rule.Path;
 
                 List<ObjectType> objectTypes = GetObjectTypes(_database);
-                ObjectType objectName = objectTypes.FirstOrDefault(o => o.Id == rule.ObjectType);
-                if ("Folder".Equals(objectName?.Model, StringComparison.InvariantCultureIgnoreCase))
+                ObjectType objectType = objectTypes.FirstOrDefault(o => o.Id == rule.ObjectType);
+                if ("Folder".Equals(objectType?.Model, StringComparison.InvariantCultureIgnoreCase))
                 {
                     #region Folder
                     // Get a name
@@ -764,9 +764,7 @@ namespace DrareNo.SharePoint365
             }
 
             // Always reports success; failures surface only as exceptions.
-            bool result1 = true;
-
-            return result1;
+            return true;
         }
 
         // Private section
@@ -803,8 +801,7 @@ namespace DrareNo.SharePoint365
 
                 using (StreamWriter writer = new StreamWriter(request.GetRequestStream()))
                 {
-                    string stringObj = JsonHelper.ToJson(folder);
-                    writer.Write(stringObj);
+                    writer.Write(JsonHelper.ToJson(folder));
                     writer.Flush();
                     writer.Close();
                 }
@@ -994,8 +991,7 @@ namespace DrareNo.SharePoint365
 
                     using (StreamWriter writer = new StreamWriter(fileUploadSessionRequest.GetRequestStream()))
                     {
-                        string stringObj = JsonHelper.ToJson(jsonItem);
-                        writer.Write(stringObj);
+                        writer.Write(JsonHelper.ToJson(jsonItem));
                         writer.Flush();
                     }
 
@@ -1029,19 +1025,18 @@ namespace DrareNo.SharePoint365
                         {
                             GraphHelper.JsonGraphFileItem jsonFileProperties = null;
 
-                            int BUFFER_SIZE = 1;
+                            int backoffSeconds = 1;
 
                             #region Retry for 5 times
                             // At most five rounds. If every round ends on a retryable server
                             // error, the method falls through and returns null.
                             for (int i = 0; i < 5; i++)
                             {
-                                // This sleep also runs before the first attempt. BUFFER_SIZE is
-                                // used here as a backoff multiplier, not as a buffer size. The
-                                // waits are 1, 2, 4, 8 and 16 seconds, each with up to 998 ms of
-                                // random jitter added.
-                                Thread.Sleep(1000 * (BUFFER_SIZE * 1) + GetRandomNumber(0, 999));
-                                BUFFER_SIZE *= 2;
+                                // This sleep also runs before the first attempt. The waits are
+                                // 1, 2, 4, 8 and 16 seconds, each with up to 998 ms of random
+                                // jitter added.
+                                Thread.Sleep(1000 * backoffSeconds + GetRandomNumber(0, 999));
+                                backoffSeconds *= 2;
 
                                 int offset = 0;
                                 int endOffset = 4194303;
@@ -1117,7 +1112,7 @@ namespace DrareNo.SharePoint365
                                         fileUploadSessionRequest.Headers.Add(HttpRequestHeader.ContentRange, $"bytes {offset}-{endOffset}/" + localFileLength.ToString());
 
                                         fileUploadSessionRequest.Headers.Add(HttpRequestHeader.Authorization, "Bearer " + OAuthBroker.GetAccessCode());
-                                        fileUploadSessionRequest.Timeout = -1;
+                                        fileUploadSessionRequest.Timeout = Timeout.Infinite;
                                         fileUploadSessionRequest.ReadWriteTimeout = 60000;
                                         fileUploadSessionRequest.AllowWriteStreamBuffering = true;
                                         fileUploadSessionRequest.KeepAlive = false;
@@ -1244,8 +1239,8 @@ namespace DrareNo.SharePoint365
                     }};
 
                 List<ObjectType> objectTypes = GetObjectTypes(_database);
-                ObjectType objectName = objectTypes.FirstOrDefault(o => o.Id == rule.ObjectType);
-                if (objectName != null) jsonItem.ContentType = new GraphHelper.JsonGraphContentTypeInfo { Id = objectName.Id };
+                ObjectType objectType = objectTypes.FirstOrDefault(o => o.Id == rule.ObjectType);
+                if (objectType != null) jsonItem.ContentType = new GraphHelper.JsonGraphContentTypeInfo { Id = objectType.Id };
 
                 WebRequest request = OAuthBroker.GetApiRequest("sites/" + _siteId + "/lists/" + _database + "/items/" + itemId, "PATCH");
 
@@ -1253,8 +1248,7 @@ namespace DrareNo.SharePoint365
 
                 using (StreamWriter writer = new StreamWriter(request.GetRequestStream()))
                 {
-                    string stringObj = JsonHelper.ToJson(jsonItem);
-                    writer.Write(stringObj);
+                    writer.Write(JsonHelper.ToJson(jsonItem));
                     writer.Flush();
                     writer.Close();
                 }
@@ -1288,9 +1282,9 @@ namespace DrareNo.SharePoint365
 
                 if (response != null && response.StatusCode != HttpStatusCode.Created)
                 {
-                    using (StreamReader sr = new StreamReader(response.GetResponseStream()))
+                    using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                     {
-                        string msg = sr.ReadToEnd();
+                        reader.ReadToEnd();
                     }
                 }
 
