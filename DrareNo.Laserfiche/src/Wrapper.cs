@@ -101,10 +101,8 @@ namespace DrareNo.Laserfiche
         {
             Logger.TraceVerbose($"Laserfiche.{nameof(Wrapper)}.{nameof(AddObject)}::");
 
-            //use list to avoid multiple enumeration
-            var fileList = files.ToList();
             // A caller's list is used as given; any other sequence is copied once.
-            IList<string> fileNames = files as IList<string> ?? fileList.ToList();
+            IList<string> fileNames = files as IList<string> ?? files.ToList();
 
             if (!(ruleSetBase is Config.RuleSet ruleSet))
                 throw new ICException(ErrorCode.Internal, "Internal error", "Provided ruleset is incompatible");
@@ -354,7 +352,7 @@ namespace DrareNo.Laserfiche
                     }
 
                     //use list to avoid multiple enumeration
-                    IList<string> fileNames = files as IList<string> ?? fileList.ToList();
+                    IList<string> fileNames = files as IList<string> ?? fileList;
 
                     //import files
                     var laserfiche_document_import = new DocumentImporter
@@ -564,7 +562,7 @@ namespace DrareNo.Laserfiche
             // Any earlier session is closed first, so Connect always starts a fresh session.
             Disconnect();
 
-            Config.Debug($"Connecting to {((global::DrareNo.Base.Config)Config).ProductName}");
+            Config.Debug($"Connecting to {Config.ProductName}");
 
             if (string.IsNullOrEmpty(_server))
                 throw new ICException(ErrorCode.Config, "Invalid configuration", "Server name is missing");
@@ -604,7 +602,7 @@ namespace DrareNo.Laserfiche
                     _session.LogIn(repositoryRegistration);
             }
 
-            Config.Debug($"Connected to {((global::DrareNo.Base.Config)Config).ProductName}");
+            Config.Debug($"Connected to {Config.ProductName}");
 
             // Both flags are set only after a successful login, because every failure above
             // throws.
@@ -632,16 +630,15 @@ namespace DrareNo.Laserfiche
             if (!Prepare())
                 return list;
 
-            if (int.TryParse(id, out var template_id))
+            if (int.TryParse(id, out var field_id))
             {
-                // Despite the variable's name, the id is passed to the field lookup and is read as
-                // a field id whose list items are returned.
-                FieldInfo field = global::Laserfiche.RepositoryAccess.Field.GetInfo(template_id, _session);
+                // The id is a field id whose list items are returned.
+                FieldInfo field = global::Laserfiche.RepositoryAccess.Field.GetInfo(field_id, _session);
 
-                var iFieldInfoList = field.GetItemList();
-                foreach (var s in iFieldInfoList)
+                var items = field.GetItemList();
+                foreach (var item in items)
                 {
-                    list.Add(s);
+                    list.Add(item);
                 }
             }
 
@@ -713,10 +710,10 @@ namespace DrareNo.Laserfiche
                 return new Node{Id=folder.Id.ToString(), Path=folder.Path, Name=string.IsNullOrEmpty(folder.Name) ? _database : folder.Name, Type = "Folder"};
             }
 
-            if (int.TryParse(id, out var folder_id))
+            if (int.TryParse(id, out var entry_id))
             {
                 //use GetEntryInfo() since the id might be that of a folder, document or shortcut
-                EntryInfo entry = Entry.GetEntryInfo(folder_id, _session);
+                EntryInfo entry = Entry.GetEntryInfo(entry_id, _session);
 
                 if (entry.EntryType == EntryType.Folder)
                 {
