@@ -467,9 +467,9 @@ namespace DrareNo.QuickBooks
                             }
                             else
                             {
-                                var creditAddr = (IVendorCreditRet)response.Detail;
+                                var creditRet = (IVendorCreditRet)response.Detail;
 
-                                Config.Debug(string.Format("Credit added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", creditAddr.TxnID.GetValue(), creditAddr.CreditAmount.GetValue(), creditAddr.VendorRef.FullName.GetValue(), creditAddr.RefNumber?.GetValue()));
+                                Config.Debug(string.Format("Credit added: {0} for the amount of: ${1} to the Vendor: {2}" + " by Invoice No {3}", creditRet.TxnID.GetValue(), creditRet.CreditAmount.GetValue(), creditRet.VendorRef.FullName.GetValue(), creditRet.RefNumber?.GetValue()));
                             }
 
                         }
@@ -501,9 +501,7 @@ namespace DrareNo.QuickBooks
 
         private bool CCCheckForDuplicatesRq(Config.Rule rule, Evaluator evaluator, Dictionary<string, string> fields, IMsgSetRequest requestMsgSet)
         {
-            var requestAdded = false;
-
-            return requestAdded;
+            return false;
         }
 
         /// <summary>
@@ -522,11 +520,11 @@ namespace DrareNo.QuickBooks
                     // Appending adds the request to the set before the fields are filled. A throw
                     // while filling leaves a partial request that is never sent, because
                     // CreateObject aborts.
-                    var ccAddRq = requestMsgSet.AppendCreditCardCreditAddRq();
+                    var cccAddRq = requestMsgSet.AppendCreditCardCreditAddRq();
 
-                    SetCCCHeaderFields(rule, evaluator, fields, ccAddRq);
+                    SetCCCHeaderFields(rule, evaluator, fields, cccAddRq);
 
-                    SetCCCItemLineFields(rule, evaluator, fields, ccAddRq);
+                    SetCCCItemLineFields(rule, evaluator, fields, cccAddRq);
                 }
                 catch (Exception exception)
                 {
@@ -774,9 +772,7 @@ namespace DrareNo.QuickBooks
 
         private bool CreditCheckForDuplicatesRq(Config.Rule rule, Evaluator evaluator, Dictionary<string, string> fields, IMsgSetRequest requestMsgSet)
         {
-            var requestAdded = false;
-
-            return requestAdded;
+            return false;
         }
 
         /// <summary>
@@ -972,21 +968,21 @@ namespace DrareNo.QuickBooks
             // Each key from Parser.GetLineItems becomes one transaction line. The SortedDictionary
             // makes lines go out in ascending key order, whatever order the parser returned them
             // in.
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
             // When no line items are found, the whole document becomes a single line with key 0,
             // so line fields are evaluated against the header values. If fields is empty too, no
             // line is added at all.
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var expenseLineAdd = billAddRq.ExpenseLineAddList.Append();
 
@@ -1001,7 +997,7 @@ namespace DrareNo.QuickBooks
                         {
                             // Line fields are evaluated against that one line's values, not
                             // against the whole document as the header fields are.
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1067,18 +1063,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CreditExpenseLine."));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var expenseLineAdd = creditAddRq.ExpenseLineAddList.Append();
 
@@ -1091,7 +1087,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1155,18 +1151,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("ItemLine."));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var itemLineAdd = billAddRq.ORItemLineAddList.Append().ItemLineAdd;
 
@@ -1183,7 +1179,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1259,18 +1255,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CreditItemLine."));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var itemLineAdd = creditAddRq.ORItemLineAddList.Append().ItemLineAdd;
 
@@ -1285,7 +1281,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1420,18 +1416,18 @@ namespace DrareNo.QuickBooks
             // "CCExpenseLine" filter because the third letter differs.
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CCCExpenseLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var expenseLineAdd = cccAddRq.ExpenseLineAddList.Append();
 
@@ -1444,7 +1440,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1504,18 +1500,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CCCItemLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var itemLineAdd = cccAddRq.ORItemLineAddList.Append().ItemLineAdd;
 
@@ -1530,7 +1526,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1666,18 +1662,18 @@ namespace DrareNo.QuickBooks
             // credit-card-credit mappings.
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CCExpenseLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var expenseLineAdd = ccAddRq.ExpenseLineAddList.Append();
 
@@ -1690,7 +1686,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1750,18 +1746,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("CCItemLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var itemLineAdd = ccAddRq.ORItemLineAddList.Append().ItemLineAdd;
 
@@ -1776,7 +1772,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -1912,18 +1908,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("ChecksExpenseLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var expenseLineAdd = checksAddRq.ExpenseLineAddList.Append();
 
@@ -1936,7 +1932,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -2000,18 +1996,18 @@ namespace DrareNo.QuickBooks
         {
             var ruleFieldsToBeEvaluated = rule.Fields.FindAll(f => f.Label.StartsWith("ChecksItemLine"));
 
-            var sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
+            var lineItems = new SortedDictionary<int, Dictionary<string, string>>(Parser.GetLineItems(fields));
 
-            if (sortedDictionary.Keys.Count <= 0)
+            if (lineItems.Keys.Count <= 0)
             {
                 if (fields.Count > 0)
                 {
-                    sortedDictionary = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
+                    lineItems = new SortedDictionary<int, Dictionary<string, string>>(){{ 0, fields }};
                 }
             }
 
-            if (sortedDictionary.Keys.Count <= 0) return;
-            foreach (var sortedKey in sortedDictionary.Keys)
+            if (lineItems.Keys.Count <= 0) return;
+            foreach (var lineNumber in lineItems.Keys)
             {
                 var itemLineAdd = checksAddRq.ORItemLineAddList.Append().ItemLineAdd;
 
@@ -2026,7 +2022,7 @@ namespace DrareNo.QuickBooks
                         // do nothing if empty, field can be empty, ==> empty attribute is added
                         try
                         {
-                            string value = evaluator.Evaluate(field.Value, sortedDictionary[sortedKey]);
+                            string value = evaluator.Evaluate(field.Value, lineItems[lineNumber]);
 
                             if (!string.IsNullOrEmpty(value))
                             {
@@ -2098,10 +2094,10 @@ namespace DrareNo.QuickBooks
         {
             Logger.TraceVerbose("QuickBooks.Wrapper.GetList:: \"" + id + "\"");
 
-            var retVal = new List<string>();
+            var values = new List<string>();
 
             if(!Prepare())
-                return retVal;
+                return values;
 
             switch (id)
             {
@@ -2110,7 +2106,7 @@ namespace DrareNo.QuickBooks
 
                 // A fixed list of bill elements; it is not read from the company file.
                 case "IncludeRetElementList":
-                    retVal = new List<string>() {"TxnID", "TimeCreated", "TimeModified",
+                    values = new List<string>() {"TxnID", "TimeCreated", "TimeModified",
                             "EditSequence", "TxnNumber", "VendorRef", "VendorAddress", "APAccountRef", 
                             "TxnDate", "DueDate", "AmountDue", "CurrencyRef", "ExchangeRate", 
                             "AmountDueInHomeCurrency", "TermsRef", "Memo", "IsTaxIncluded", 
@@ -2120,18 +2116,18 @@ namespace DrareNo.QuickBooks
                     break;
 
                 case "BillableStatus":
-                    retVal = new List<string>() {"Billable", "NotBillable", "HasBeenBilled"};
+                    values = new List<string>() {"Billable", "NotBillable", "HasBeenBilled"};
                 break;
 
                 case "SerialLotNumberType":
-                    retVal = new List<string>() {"LotNumber", "SerialNumber"};
+                    values = new List<string>() {"LotNumber", "SerialNumber"};
                 break;
 
                 case "RefNumber":
                 break;
 
                 case "Terms":
-                retVal = new List<string>();
+                values = new List<string>();
 
                 // Lister toutes les CONDITIONS DE PAIEMENT
                 _mySessionManager.BeginSession("", ENOpenMode.omDontCare);
@@ -2164,7 +2160,7 @@ namespace DrareNo.QuickBooks
 
                         // Only standard terms are read from each entry.
                         if (terms.StandardTermsRet != null)
-                            retVal.Add(terms.StandardTermsRet.Name.GetValue());
+                            values.Add(terms.StandardTermsRet.Name.GetValue());
 
                     }
                 }
@@ -2178,7 +2174,7 @@ namespace DrareNo.QuickBooks
                 break;
             }
 
-            return retVal;
+            return values;
         }
         
         /// <summary>
@@ -2189,69 +2185,69 @@ namespace DrareNo.QuickBooks
         {
             Logger.TraceVerbose("QuickBooks.Wrapper.GetIndexFields:: \"" + id + "\"");
 
-            var retVal = new List<IndexField>();
+            var indexFields = new List<IndexField>();
 
             if(!Prepare())
-                return retVal;
+                return indexFields;
 
 
             if(string.IsNullOrEmpty(id))
-                return retVal;
+                return indexFields;
 
             switch (id)
             {
                 case "CC Items":
-                    retVal.AddRange(CCHeaderFields);
-                    retVal.AddRange(CCItemLineFields);
+                    indexFields.AddRange(CCHeaderFields);
+                    indexFields.AddRange(CCItemLineFields);
                     break;
 
                 case "CC Expenses":
-                    retVal.AddRange(CCHeaderFields);
-                    retVal.AddRange(CCExpenseLineFields);
+                    indexFields.AddRange(CCHeaderFields);
+                    indexFields.AddRange(CCExpenseLineFields);
                     break;
 
                 case "CCC Items":
-                    retVal.AddRange(CCCHeaderFields);
-                    retVal.AddRange(CCCItemLineFields);
+                    indexFields.AddRange(CCCHeaderFields);
+                    indexFields.AddRange(CCCItemLineFields);
                     break;
 
                 case "CCC Expenses":
-                    retVal.AddRange(CCCHeaderFields);
-                    retVal.AddRange(CCCExpenseLineFields);
+                    indexFields.AddRange(CCCHeaderFields);
+                    indexFields.AddRange(CCCExpenseLineFields);
                     break;
 
                 case "Checks Items":
-                    retVal.AddRange(ChecksHeaderFields);
-                    retVal.AddRange(ChecksItemLineFields);
+                    indexFields.AddRange(ChecksHeaderFields);
+                    indexFields.AddRange(ChecksItemLineFields);
                     break;
 
                 case "Checks Expenses":
-                    retVal.AddRange(ChecksHeaderFields);
-                    retVal.AddRange(ChecksExpenseLineFields);
+                    indexFields.AddRange(ChecksHeaderFields);
+                    indexFields.AddRange(ChecksExpenseLineFields);
                     break;
 
                 case "Credit Items":
-                    retVal.AddRange(CreditHeaderFields);
-                    retVal.AddRange(CreditItemLineFields);
+                    indexFields.AddRange(CreditHeaderFields);
+                    indexFields.AddRange(CreditItemLineFields);
                     break;
 
                 case "Credit Expenses":
-                    retVal.AddRange(CreditHeaderFields);
-                    retVal.AddRange(CreditExpenseLineFields);
+                    indexFields.AddRange(CreditHeaderFields);
+                    indexFields.AddRange(CreditExpenseLineFields);
                     break;
 
                 case "Items":
-                    retVal.AddRange(HeaderFields);
-                    retVal.AddRange(ItemLineFields);
+                    indexFields.AddRange(HeaderFields);
+                    indexFields.AddRange(ItemLineFields);
                     break;
 
                 case "Expenses":
-                    retVal.AddRange(HeaderFields);
-                    retVal.AddRange(ExpenseLineFields);
+                    indexFields.AddRange(HeaderFields);
+                    indexFields.AddRange(ExpenseLineFields);
                     break;
             }
 
-            return retVal;
+            return indexFields;
         }
 
         /// <summary>
@@ -2261,23 +2257,23 @@ namespace DrareNo.QuickBooks
         public override List<ObjectType> GetObjectTypes(string id)
         {
             Logger.TraceVerbose("QuickBooks.Wrapper.GetObjectTypes:: \"" + id + "\"");
-            var retVal = new List<ObjectType>();
+            var objectTypes = new List<ObjectType>();
 
             if(!Prepare())
-                return retVal;
+                return objectTypes;
 
             // The id argument is ignored; every type is always offered once Prepare succeeds.
-            retVal.Add(new ObjectType { Id = "Items", Name = "Bill Items" });
-            retVal.Add(new ObjectType { Id = "Expenses", Name = "Bill Expenses" });
-            retVal.Add(new ObjectType { Id = "Credit Items", Name = "Credit Items" });
-            retVal.Add(new ObjectType { Id = "Credit Expenses", Name = "Credit Expenses" });
-            retVal.Add(new ObjectType { Id = "CC Items", Name = "Credit Card Charges Items" });
-            retVal.Add(new ObjectType { Id = "CC Expenses", Name = "Credit Card Charges Expenses" });
-            retVal.Add(new ObjectType { Id = "CCC Items", Name = "Credit Card Credit Items" });
-			retVal.Add(new ObjectType { Id = "CCC Expenses", Name = "Credit Card Credit Expense" });
-			retVal.Add(new ObjectType { Id = "Checks Items", Name = "Checks Items" });
-			retVal.Add(new ObjectType { Id = "Checks Expenses", Name = "Checks Expenses" });
-			return retVal;
+            objectTypes.Add(new ObjectType { Id = "Items", Name = "Bill Items" });
+            objectTypes.Add(new ObjectType { Id = "Expenses", Name = "Bill Expenses" });
+            objectTypes.Add(new ObjectType { Id = "Credit Items", Name = "Credit Items" });
+            objectTypes.Add(new ObjectType { Id = "Credit Expenses", Name = "Credit Expenses" });
+            objectTypes.Add(new ObjectType { Id = "CC Items", Name = "Credit Card Charges Items" });
+            objectTypes.Add(new ObjectType { Id = "CC Expenses", Name = "Credit Card Charges Expenses" });
+            objectTypes.Add(new ObjectType { Id = "CCC Items", Name = "Credit Card Credit Items" });
+			objectTypes.Add(new ObjectType { Id = "CCC Expenses", Name = "Credit Card Credit Expense" });
+			objectTypes.Add(new ObjectType { Id = "Checks Items", Name = "Checks Items" });
+			objectTypes.Add(new ObjectType { Id = "Checks Expenses", Name = "Checks Expenses" });
+			return objectTypes;
         }
     }
 }
