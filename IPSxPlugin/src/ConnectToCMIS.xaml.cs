@@ -43,11 +43,11 @@ namespace IPSxPlugin
             // connecting.
             Settings.Password = Password;
             Settings.Connect(false);
-            var ret = Settings.Config.GetLastError();
+            var lastError = Settings.Config.GetLastError();
             // Only errors at Error level produce a message; the page result still depends on
             // Connected.
-            if (ret.Code != ErrorCode.NoError && ret.Level == ErrorLevel.Error)
-                error = Settings.GetErrorMessage(ret);
+            if (lastError.Code != ErrorCode.NoError && lastError.Level == ErrorLevel.Error)
+                error = Settings.GetErrorMessage(lastError);
             return Settings.Connected;
         }
 

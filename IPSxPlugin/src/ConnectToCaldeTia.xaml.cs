@@ -68,9 +68,9 @@ namespace IPSxPlugin
             }
             else
             {
-                var ret = Settings.Config.GetLastError();
-                if (ret.Code != ErrorCode.NoError && ret.Level == ErrorLevel.Error)
-                    error = Settings.GetErrorMessage(ret);
+                var lastError = Settings.Config.GetLastError();
+                if (lastError.Code != ErrorCode.NoError && lastError.Level == ErrorLevel.Error)
+                    error = Settings.GetErrorMessage(lastError);
             }
             return Settings.Connected && Settings.Database != null;
         }

@@ -28,10 +28,10 @@ namespace IPSxPlugin
             error = null;
 
             // Reports only a last error whose level is Error; warnings do not block saving.
-            var ret = Settings.Config.GetLastError();
+            var lastError = Settings.Config.GetLastError();
 
-            if (ret.Code != ErrorCode.NoError && ret.Level == ErrorLevel.Error)
-                error = Settings.GetErrorMessage(ret);
+            if (lastError.Code != ErrorCode.NoError && lastError.Level == ErrorLevel.Error)
+                error = Settings.GetErrorMessage(lastError);
 
             return Settings.Connected;
         }

@@ -48,9 +48,9 @@ namespace IPSxPlugin
             Settings.Protocol = "0";
             Settings.Connect(false);
             // The error text is set only for Error level; success is taken from Connected.
-            var ret = Settings.Config.GetLastError();
-            if (ret.Code != ErrorCode.NoError && ret.Level == ErrorLevel.Error)
-                error = Settings.GetErrorMessage(ret);
+            var lastError = Settings.Config.GetLastError();
+            if (lastError.Code != ErrorCode.NoError && lastError.Level == ErrorLevel.Error)
+                error = Settings.GetErrorMessage(lastError);
             return Settings.Connected;
         }
 

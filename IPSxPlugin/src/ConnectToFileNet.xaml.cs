@@ -49,9 +49,9 @@ namespace IPSxPlugin
             // it.
             Settings.Password = Password;
             Settings.Connect(false);
-            var ret = Settings.Config.GetLastError();
-            if (ret.Code != ErrorCode.NoError && ret.Level == ErrorLevel.Error)
-                error = Settings.GetErrorMessage(ret);
+            var lastError = Settings.Config.GetLastError();
+            if (lastError.Code != ErrorCode.NoError && lastError.Level == ErrorLevel.Error)
+                error = Settings.GetErrorMessage(lastError);
             return Settings.Connected;
         }
 

@@ -51,7 +51,7 @@ namespace IPSxPlugin
 			if (this.Settings != null)
 			{
 				this.Password = this.Settings.Password;
-				this.Database = ((this.Settings.Database != null) ? this.Settings.Database.Name : null);
+				this.Database = this.Settings.Database?.Name;
 			}
 			base.Loaded += new RoutedEventHandler(this.OnLoaded);
 		}
@@ -64,7 +64,7 @@ namespace IPSxPlugin
 		{
 			error = null;
 			this.Settings.Password = this.Password;
-			((dispatcher != null) ? dispatcher : null)?.Invoke(delegate ()
+			dispatcher?.Invoke(delegate ()
 			{
 				this.SetDatabase();
 			});
@@ -88,7 +88,7 @@ namespace IPSxPlugin
 		{
 			error = null;
 			this.Settings.Password = this.Password;
-			((dispatcher != null) ? dispatcher : null)?.Invoke(delegate ()
+			dispatcher?.Invoke(delegate ()
 			{
 				this.SetDatabase();
 			});

@@ -41,18 +41,18 @@ public partial class ConnectToTherefore
 
             if (key != null)
             {
-                var dw = key.GetValue("XMLEnabled");
+                var enabled = key.GetValue("XMLEnabled");
                 // The cast assumes XMLEnabled is stored as a DWORD; any other type throws and is
                 // logged by the catch below.
-                if ((dw != null) && key.GetValue("Tenant") != null && key.GetValue("XMLServer") != null && (Int32)dw > 0)
+                if ((enabled != null) && key.GetValue("Tenant") != null && key.GetValue("XMLServer") != null && (Int32)enabled > 0)
                 {
                     tenant = key.GetValue("Tenant") as String;
                     server = key.GetValue("XMLServer") as String;
                 }
                 // When DCOM is enabled too, its server replaces the XML server, while the tenant
                 // from the XML branch is kept.
-                dw = key.GetValue("DCOMEnabled");
-                if ((dw != null) && key.GetValue("DCOMServer") != null && (Int32)dw > 0)
+                enabled = key.GetValue("DCOMEnabled");
+                if ((enabled != null) && key.GetValue("DCOMServer") != null && (Int32)enabled > 0)
                 {
                     server = key.GetValue("DCOMServer") as String;
                 }

@@ -51,13 +51,13 @@ namespace IPSxPlugin
 
             try
             {
-                XmlReaderSettings sets = new XmlReaderSettings();
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
                 // Fragment conformance accepts files without a single root element, so a config
                 // element anywhere in a fragment still matches.
-                sets.ConformanceLevel = ConformanceLevel.Fragment;
-                sets.IgnoreWhitespace = true;
-                sets.IgnoreComments = true;
-                XmlReader xml = XmlReader.Create(path, sets);
+                readerSettings.ConformanceLevel = ConformanceLevel.Fragment;
+                readerSettings.IgnoreWhitespace = true;
+                readerSettings.IgnoreComments = true;
+                XmlReader xml = XmlReader.Create(path, readerSettings);
 
                 while (xml.Read())
                 {
@@ -88,18 +88,18 @@ namespace IPSxPlugin
             FileInfo[] files = null;
             try
             {
-                DirectoryInfo di = new DirectoryInfo(Project.Current.GetProjectPath());
-                files = di.GetFiles("*.xml");
+                DirectoryInfo directory = new DirectoryInfo(Project.Current.GetProjectPath());
+                files = directory.GetFiles("*.xml");
             }
             catch { return; }
 
-            foreach (FileInfo fi in files)
+            foreach (FileInfo file in files)
             {
                 // Entries named "." or ".." are skipped by name before any of them is opened.
-                if (string.Compare(".", fi.Name, StringComparison.OrdinalIgnoreCase) != 0 && string.Compare("..", fi.Name, StringComparison.OrdinalIgnoreCase) != 0)
+                if (string.Compare(".", file.Name, StringComparison.OrdinalIgnoreCase) != 0 && string.Compare("..", file.Name, StringComparison.OrdinalIgnoreCase) != 0)
                 {
-                    if (CheckConfigFile(fi.FullName))
-                        ConfigFiles.Add(fi.Name);
+                    if (CheckConfigFile(file.FullName))
+                        ConfigFiles.Add(file.Name);
                 }
             }
 
@@ -186,10 +186,10 @@ namespace IPSxPlugin
         {
             try
             {
-                XmlReaderSettings sets = new XmlReaderSettings();
-                sets.ConformanceLevel = ConformanceLevel.Fragment;
-                sets.IgnoreWhitespace = true;
-                sets.IgnoreComments = true;
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                readerSettings.ConformanceLevel = ConformanceLevel.Fragment;
+                readerSettings.IgnoreWhitespace = true;
+                readerSettings.IgnoreComments = true;
 
                 string path = null;
 
@@ -210,7 +210,7 @@ namespace IPSxPlugin
                 
                 string configPath = string.IsNullOrEmpty(path) ? Settings.GetConfigFile() : path;
 
-                XmlReader xml = XmlReader.Create(configPath, sets);
+                XmlReader xml = XmlReader.Create(configPath, readerSettings);
 
                 while (xml.Read())
                 {
@@ -229,7 +229,6 @@ namespace IPSxPlugin
                 // Every type element is removed from the config file on disk before setup runs,
                 // including in a chosen project file.
                 xdoc.Descendants("type")
-                    .Select(node => node)
                     .ToList()
                     .ForEach(x => x.Remove());
 
@@ -252,13 +251,13 @@ namespace IPSxPlugin
                         
                         string fileTarget = Settings.GetTargetName(Settings.Target);
                         string fileName = fileTarget + ".xml";
-                        int ii = 1;
+                        int number = 1;
                         // Numbers are appended until the name is free, for example Target.xml,
                         // then Target1.xml, then Target2.xml.
                         while (File.Exists(System.IO.Path.Combine(projectPath, fileName)))
                         {
-                            fileName = $"{fileTarget}{ii}.xml";
-                            ii++;
+                            fileName = $"{fileTarget}{number}.xml";
+                            number++;
                         }
 
                         File.Copy(path, System.IO.Path.Combine(projectPath, fileName));
@@ -323,55 +322,55 @@ namespace IPSxPlugin
 
         private void OnBrowseFile(object sender, RoutedEventArgs e)
         {
-            string spath = Settings.ConfigFile;
+            string storedPath = Settings.ConfigFile;
             string dir = null;
             string filter = null;
-            bool initial = true;
-            bool def = true;
+            bool skipInitialDirectory = true;
+            bool defaultFilter = true;
 
-            if (!string.IsNullOrEmpty(spath))
+            if (!string.IsNullOrEmpty(storedPath))
             {
-                dir = System.IO.Path.GetDirectoryName(spath);
+                dir = System.IO.Path.GetDirectoryName(storedPath);
                 // The initial directory is used only when the stored path has a directory part
                 // that exists.
-                initial = !(!string.IsNullOrEmpty(dir) && System.IO.Directory.Exists(dir));
-                spath = System.IO.Path.GetFileName(spath);
+                skipInitialDirectory = !(!string.IsNullOrEmpty(dir) && System.IO.Directory.Exists(dir));
+                storedPath = System.IO.Path.GetFileName(storedPath);
 
                 // A stored name with a wildcard becomes the dialog filter instead of the default
                 // xml and ini pattern.
-                if (spath.Contains('*'))
+                if (storedPath.Contains('*'))
                 {
-                    filter = spath;
-                    def = false;
+                    filter = storedPath;
+                    defaultFilter = false;
                 }
             }
 
-            var ofd = new Microsoft.Win32.OpenFileDialog()
+            var dialog = new Microsoft.Win32.OpenFileDialog()
             {
                 Title = Babl.GetString("SelectConfig"),
                 Multiselect = false,
                 RestoreDirectory = true,
             };
 
-            if (!initial)
-                ofd.InitialDirectory = dir;
-            ofd.FileName = spath;
+            if (!skipInitialDirectory)
+                dialog.InitialDirectory = dir;
+            dialog.FileName = storedPath;
 
-            if (def)
+            if (defaultFilter)
                 filter = $"*.xml;*.ini";
 
-            var exts = filter.Split(';');
-            if (exts.Length > 0)
-                ofd.DefaultExt = System.IO.Path.GetExtension(exts[0]);
+            var extensions = filter.Split(';');
+            if (extensions.Length > 0)
+                dialog.DefaultExt = System.IO.Path.GetExtension(extensions[0]);
 
             // The localized label and pattern form the first filter pair; Filter supplies the
             // remaining pairs.
-            ofd.Filter = Babl.GetString("ConfigFiles") + $"|{filter}{Filter}";
+            dialog.Filter = Babl.GetString("ConfigFiles") + $"|{filter}{Filter}";
 
-            if (ofd.ShowDialog() != true)
+            if (dialog.ShowDialog() != true)
                 return;
 
-            var path = ofd.FileName;
+            var path = dialog.FileName;
 
             Project project = Project.Current;
 
