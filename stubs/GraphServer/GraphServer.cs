@@ -203,9 +203,9 @@ namespace GraphServer
         {
             if (method == "GET")
                 return new JObject { ["nextExpectedRanges"] = new JArray(session.Data.Length + "-") };
-            Match r = Regex.Match(range ?? "", @"^bytes (\d+)-(\d+)/(\d+)$");
-            long start = r.Success ? long.Parse(r.Groups[1].Value) : -1, end = r.Success ? long.Parse(r.Groups[2].Value) : -1, total = r.Success ? long.Parse(r.Groups[3].Value) : 0;
-            if (!r.Success || start != session.Data.Length || end - start + 1 != body.Length || end >= total)
+            Match contentRange = Regex.Match(range ?? "", @"^bytes (\d+)-(\d+)/(\d+)$");
+            long start = contentRange.Success ? long.Parse(contentRange.Groups[1].Value) : -1, end = contentRange.Success ? long.Parse(contentRange.Groups[2].Value) : -1, total = contentRange.Success ? long.Parse(contentRange.Groups[3].Value) : 0;
+            if (!contentRange.Success || start != session.Data.Length || end - start + 1 != body.Length || end >= total)
             {
                 status = 400;
                 return Error("invalidRange");
