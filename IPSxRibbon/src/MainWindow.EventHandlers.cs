@@ -253,19 +253,19 @@ namespace IPSxRibbon
             // option. Inputs need more than one available input and any earlier group shown.
             // Settings need the settings permission and any earlier group shown. For example,
             // rescan off, attach on and two inputs shows inputs and settings but hides modes.
-            var x = IPSxCore.SystemVariables.ShowRescan;
-            var y = IPSxCore.SystemVariables.ShowAttach || IPSxCore.SystemVariables.ShowInsertAfter || IPSxCore.SystemVariables.ShowInsertBefore;
+            var shown = IPSxCore.SystemVariables.ShowRescan;
+            var wanted = IPSxCore.SystemVariables.ShowAttach || IPSxCore.SystemVariables.ShowInsertAfter || IPSxCore.SystemVariables.ShowInsertBefore;
 
-            ctlModes.Visibility = boolToVisibility(x && y);
+            ctlModes.Visibility = boolToVisibility(shown && wanted);
 
-            // Here x becomes "some capture group is shown", which the next groups depend on.
-            x = x || y;
-            y = AvailableInputs != null && AvailableInputs.Count > 1;
-            ctlInputs.Visibility = boolToVisibility(x && y);
+            // Here shown becomes "some capture group is shown", which the next groups depend on.
+            shown = shown || wanted;
+            wanted = AvailableInputs != null && AvailableInputs.Count > 1;
+            ctlInputs.Visibility = boolToVisibility(shown && wanted);
 
-            x = x || y;
+            shown = shown || wanted;
 
-            ctlSettings.Visibility = boolToVisibility(x && SettingsPermission);
+            ctlSettings.Visibility = boolToVisibility(shown && SettingsPermission);
 
             btnCapture.Visibility = boolToVisibility(DesignPermission && IPSxCore.SystemVariables.ShowCapture);
             LeftPaneTabs.Visibility = boolToVisibility(DesignPermission && IPSxCore.SystemVariables.ShowDesigner);
@@ -356,26 +356,26 @@ namespace IPSxRibbon
             {
                 // The trim is repeated at every level because the untrimmed string is what gets
                 // passed down the recursion.
-                var ss = searchString.Trim();
+                var trimmed = searchString.Trim();
 
                 {
                     var text = node.Name;
-                    if (String.IsNullOrWhiteSpace(text) == false && text.IndexOf(ss, StringComparison.InvariantCultureIgnoreCase) >= 0)
+                    if (String.IsNullOrWhiteSpace(text) == false && text.IndexOf(trimmed, StringComparison.InvariantCultureIgnoreCase) >= 0)
                         yield return new SearchControl.ResultContainer(node, null, text);
                 }
 
                 foreach (var field in node.Where(f => f is Field))
                 {
                     var text = field.Text;
-                    if (String.IsNullOrWhiteSpace(text) == false && text.IndexOf(ss, StringComparison.InvariantCultureIgnoreCase) >= 0)
+                    if (String.IsNullOrWhiteSpace(text) == false && text.IndexOf(trimmed, StringComparison.InvariantCultureIgnoreCase) >= 0)
                         yield return new SearchControl.ResultContainer(node, field, text);
 
                     var value = field.Value;
                     // A field with no value is skipped for the value match but can still match on
                     // its text.
-                    var s = value == null ? null : value.GetString(true);
-                    if (String.IsNullOrWhiteSpace(s) == false && s.IndexOf(ss, StringComparison.InvariantCultureIgnoreCase) >= 0)
-                        yield return new SearchControl.ResultContainer(node, field, s);
+                    var valueText = value == null ? null : value.GetString(true);
+                    if (String.IsNullOrWhiteSpace(valueText) == false && valueText.IndexOf(trimmed, StringComparison.InvariantCultureIgnoreCase) >= 0)
+                        yield return new SearchControl.ResultContainer(node, field, valueText);
                 }
 
                 foreach (var child in node)
