@@ -1213,14 +1213,14 @@ namespace DrareNo.SharePoint365
             return null;
         }
 
-        private static readonly Random Getrandom = new Random();
+        private static readonly Random SharedRandom = new Random();
         private static readonly object SyncLock = new object();
         private static int GetRandomNumber(int min, int max)
         {
             // Because of multi-threaded code, need to lock this code, since, Random number cannot be random due diff threads
             lock (SyncLock)
             {
-                return Getrandom.Next(min, max);
+                return SharedRandom.Next(min, max);
             }
         }
 
