@@ -63,8 +63,8 @@ namespace Ability.CustomerDisplay.Common
             // touching the saved list until Save.
             foreach (IdleImage item in CurrentConfig.DisplaySettings.IdleImages)
             {
-                var i = new ConfigImage(){ Caption = item.Caption, Url= item.Url };
-                IdleImages.Add(i);
+                var image = new ConfigImage(){ Caption = item.Caption, Url= item.Url };
+                IdleImages.Add(image);
             }
 
             LogoImage = new ConfigImage() {Url = CurrentConfig.DisplaySettings.TopLogoUrl};
@@ -233,9 +233,9 @@ namespace Ability.CustomerDisplay.Common
 
         public void AddRow()
         {
-            var i = new ConfigImage();
-            IdleImages.Add(i);
-            IdleImagesSelectedItem = i;
+            var image = new ConfigImage();
+            IdleImages.Add(image);
+            IdleImagesSelectedItem = image;
         }
 
         /// <summary>
@@ -275,11 +275,11 @@ namespace Ability.CustomerDisplay.Common
                     case ".png":
                     case ".jpg":
                     case ".jpeg":
-                        var i = new ConfigImage();
+                        var image = new ConfigImage();
                         // CopyImage runs before the row is added so the new row already carries
                         // its image path.
-                        i.CopyImage(file.FullName);
-                        IdleImages.Add(i);
+                        image.CopyImage(file.FullName);
+                        IdleImages.Add(image);
                         break;
                 }
             }

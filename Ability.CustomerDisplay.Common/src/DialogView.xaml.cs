@@ -62,8 +62,8 @@ namespace Ability.CustomerDisplay.Common
                 {
                     for (var count = delay; count > 0; count--)
                     {
-                        var count1 = count;
-                        Application.Current.Dispatcher.Invoke(() => view.Button.Content = $"OK ({count1})");
+                        var secondsLeft = count;
+                        Application.Current.Dispatcher.Invoke(() => view.Button.Content = $"OK ({secondsLeft})");
                         // Cancelling makes Task.Delay throw, which ends the loop before the Hide
                         // below.
                         await Task.Delay(1000, token);

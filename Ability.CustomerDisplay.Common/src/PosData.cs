@@ -117,7 +117,7 @@ namespace Ability.CustomerDisplay.Common
                 throw new InvalidOperationException("POS Data Connection Not Configured");
             }
 
-            RewardsInfo res;
+            RewardsInfo rewardsInfo;
             using (var dbConn = _factory.GetUserConnection(DbUsername, DbPassword))
             {
                 using (var cmd = new SACommand("SELECT * FROM QBPOS.Customer WHERE SID = :sid", dbConn))
@@ -130,14 +130,14 @@ namespace Ability.CustomerDisplay.Common
                             return null;
                         }
 
-                        res = new RewardsInfo();
-                        res.TrackRewards = int.Parse(reader["TrackRewards"].ToString());
-                        res.EarnBalance = (decimal)reader["EarnBalance"];
-                        res.RewardSales = (decimal)reader["RewardSales"];
-                        res.RewardEarned = (decimal)reader["RewardEarned"];
-                        res.RewardUsed = (decimal)reader["RewardUsed"];
-                        res.EarnStart = reader["EarnStart"] as DateTime?;
-                        res.RewardMargin = (decimal)reader["RewardMargin"];
+                        rewardsInfo = new RewardsInfo();
+                        rewardsInfo.TrackRewards = int.Parse(reader["TrackRewards"].ToString());
+                        rewardsInfo.EarnBalance = (decimal)reader["EarnBalance"];
+                        rewardsInfo.RewardSales = (decimal)reader["RewardSales"];
+                        rewardsInfo.RewardEarned = (decimal)reader["RewardEarned"];
+                        rewardsInfo.RewardUsed = (decimal)reader["RewardUsed"];
+                        rewardsInfo.EarnStart = reader["EarnStart"] as DateTime?;
+                        rewardsInfo.RewardMargin = (decimal)reader["RewardMargin"];
                     }
                 }
 
@@ -148,14 +148,14 @@ namespace Ability.CustomerDisplay.Common
                     {
                         if (reader.Read())
                         {
-                            res.RewardAvailable = (reader.IsDBNull(0) ? 0 : reader.GetDecimal(0));
-                            res.RewardAvailableCount = reader.GetInt32(1);
+                            rewardsInfo.RewardAvailable = (reader.IsDBNull(0) ? 0 : reader.GetDecimal(0));
+                            rewardsInfo.RewardAvailableCount = reader.GetInt32(1);
                         }
                     }
                 }
             }
 
-            return res;            
+            return rewardsInfo;            
         }
 
         public RewardsConfig GetRewardsConfig()
@@ -181,10 +181,10 @@ namespace Ability.CustomerDisplay.Common
 
                         var xml = XDocument.Parse(data);
 
-                        var rm = xml.XPathSelectElement("//Preferences/RewardMngr");
-                        var trackingOn = rm.Attribute("TrackingON").Value;
-                        var purchaseThreshold = rm.Attribute("PurchaseThreshold").Value;
-                        var amount = rm.Attribute("Amount").Value;
+                        var rewardManager = xml.XPathSelectElement("//Preferences/RewardMngr");
+                        var trackingOn = rewardManager.Attribute("TrackingON").Value;
+                        var purchaseThreshold = rewardManager.Attribute("PurchaseThreshold").Value;
+                        var amount = rewardManager.Attribute("Amount").Value;
 
                         return new RewardsConfig
                         {
@@ -299,14 +299,14 @@ namespace Ability.CustomerDisplay.Common
                         }
 
                         var doc = new XmlDocument();
-                        var val = await reader.GetFieldValueAsync<string>(0);
-                        doc.LoadXml(val);
+                        var preferences = await reader.GetFieldValueAsync<string>(0);
+                        doc.LoadXml(preferences);
                         var stores = doc.SelectSingleNode("//QBStores");
-                        var num = stores.Attributes["StoreNum"].Value;
-                        var store = stores.SelectSingleNode("QBStore[@Number='" + num + "']");
+                        var storeNumber = stores.Attributes["StoreNum"].Value;
+                        var store = stores.SelectSingleNode("QBStore[@Number='" + storeNumber + "']");
                         header.CompanyName = store.Attributes["Name"]?.Value;
                         header.StoreCode = store.Attributes["Code"]?.Value;
-                        header.StoreNumber = int.Parse(num);
+                        header.StoreNumber = int.Parse(storeNumber);
                         header.Street = store.Attributes["Street"]?.Value;
                         header.CityStateZip = store.Attributes["City"]?.Value;
                         header.Misc1 = store.Attributes["Misc1"]?.Value;

@@ -38,10 +38,10 @@ namespace Ability.CustomerDisplay.QbposAddon
                 if (Shared.SelectedCustomerEntity == null)
                     return; 
                 
-                var lid = Shared.SelectedCustomerEntity.GetFieldValue<long>("CustSID");
+                var custSid = Shared.SelectedCustomerEntity.GetFieldValue<long>("CustSID");
                 // The base URL is joined straight onto the path, so it must end with a slash. The
                 // CustSID value becomes listId.
-                var url = Config.Settings.LocatorBaseUrl + $"Signature/CustomerSignatureView?clientId={Config.Settings.LocatorClientId}&listId={lid}";
+                var url = Config.Settings.LocatorBaseUrl + $"Signature/CustomerSignatureView?clientId={Config.Settings.LocatorClientId}&listId={custSid}";
                 // Opens the page in the default browser.
                 Process.Start(url);
             }

@@ -438,8 +438,8 @@ namespace Ability.CustomerDisplay.QbposAddon
 
       var sXML = @"<?xml version=""1.0"" encoding=""UTF-8""?>" + xml;
       var response = _service.ProcessQBPOSXMLRequest(sXML);
-      var doc2 = XDocument.Parse(response) ?? throw new Exception("Could not parse pos response: " + response);
-      var element = doc2.Element("QBPOSXML")?.Element("QBPOSXMLMsgsRs")?.Elements().FirstOrDefault();
+      var responseDoc = XDocument.Parse(response) ?? throw new Exception("Could not parse pos response: " + response);
+      var element = responseDoc.Element("QBPOSXML")?.Element("QBPOSXMLMsgsRs")?.Elements().FirstOrDefault();
       if (element?.Attribute("statusSeverity")?.Value.ToUpper() != "INFO")
       {
         CdsLogger.Write("AddUpdateCustomer: Unexpected pos response: " + response, CdsLogger.PosLoggerSeverity.Info);
