@@ -299,12 +299,12 @@ namespace Ability.CustomerDisplay.Common
         public bool PosDataShowEnable => !PosDataReady;
         public string PosDataReadyString => PosDataReady ? "Enabled" : "Not Enabled";
         public string PosDataSysadminPassword { get; set; }
-        public ICommand PosDataEnableCommand => new RelayCommand(PosDataEanble);
+        public ICommand PosDataEnableCommand => new RelayCommand(PosDataEnable);
         /// <summary>
         /// Init takes the sysadmin password; both dependent properties are re-raised whether or not
         /// it succeeded.
         /// </summary>
-        private void PosDataEanble()
+        private void PosDataEnable()
         {
             var success = _posData.Init(PosDataSysadminPassword);
             RaisePropertyChanged(nameof(PosDataReadyString));
