@@ -98,8 +98,7 @@ namespace Ability.CustomerDisplay.Common
                     return;
                 }
 
-                string fileName = fileDialog.FileName;
-                CopyImage(fileName);
+                CopyImage(fileDialog.FileName);
             }
         }
 

@@ -42,7 +42,6 @@ namespace Ability.CustomerDisplay.Common
             DialogView view = null;
             try
             {
-                view = null;
                 Application.Current.Dispatcher.Invoke(() =>
                 {
                     view = _sharedView ?? (_sharedView = new DialogView());

@@ -447,9 +447,7 @@ namespace Ability.CustomerDisplay.QbposAddon
       // A missing ListID gives 0, which cdsApplyPendingReceiptChanges skips. A non-numeric value
       // makes long.Parse throw. A nonzero ListID is queued and written to BillToLookup to attach
       // the saved customer to the open receipt.
-      var listId = long.Parse(element?.Element("CustomerRet")?.Element("ListID")?.Value ?? "0");
-
-      _customerListId = listId;
+      _customerListId = long.Parse(element?.Element("CustomerRet")?.Element("ListID")?.Value ?? "0");
       cdsApplyPendingReceiptChanges();
     }
 
