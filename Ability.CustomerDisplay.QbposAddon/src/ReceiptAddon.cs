@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
-using System.Diagnostics;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Text;
@@ -212,7 +211,6 @@ namespace Ability.CustomerDisplay.QbposAddon
           {
             if (pd.Ready)
             {
-              var sw = Stopwatch.StartNew();
               await pd.PopulateReceiptDetails(currentReceiptModel);
             }
             else
@@ -237,7 +235,6 @@ namespace Ability.CustomerDisplay.QbposAddon
     /// </summary>
     private void populateReceiptNumberSdk(Receipt currentReceiptModel)
     {
-      var sw = Stopwatch.StartNew();
       var xml = new XDocument(new XDeclaration("1.0", "UTF-8", "no"),
         new XProcessingInstruction("qbposxml", "version=\"3.0\""),
           new XElement("QBPOSXML", new XElement("QBPOSXMLMsgsRq", new XAttribute("onError", "stopOnError"),
@@ -458,7 +455,6 @@ namespace Ability.CustomerDisplay.QbposAddon
     /// </summary>
     private async Task posGetCompanyInfo()
     {
-      var sw = Stopwatch.StartNew();
       using (var pd = new PosData())
       {
         if (pd.Ready)
@@ -513,7 +509,6 @@ namespace Ability.CustomerDisplay.QbposAddon
 
     private void cdsUpdateReceipt(IPOSEntity posEntity)
     {
-      var sw = Stopwatch.StartNew();
       // The model is reused for every change to the same receipt so items and tenders can be
       // matched and updated in place. It is only replaced after a DocSID change.
       var r = _currentReceiptModel ?? (_currentReceiptModel = new Receipt());
@@ -661,8 +656,6 @@ namespace Ability.CustomerDisplay.QbposAddon
 
       var tendersModel = (IPOSReceiptTenders) posEntity;
 
-      var numTenders = tendersModel.Tenders.Count();
-      var numModTenders = r.Tenders.Count;
       var index = 0;
       // splitIndex is the 1-based position of a tender among tenders of the same type, in POS
       // order. Example: card, card, cash gives the cards 1 and 2 and the cash 1. It separates
@@ -756,7 +749,6 @@ namespace Ability.CustomerDisplay.QbposAddon
       r.AmountTendered = r.Tenders.Where(i => i.TenderAmount > 0).Sum(i => i.TenderAmount);
       r.AmountChange = r.AmountTendered - r.Total;
 
-      sw.Stop();
       _currentReceiptModel = r;
       Shared.Cds.SetReceipt(r);
     }
