@@ -6,8 +6,8 @@ namespace Ability.CustomerDisplay.Common
     {
         public static string Get()
         {
-            var attribs = Assembly.GetCallingAssembly().GetCustomAttribute(typeof(AssemblyInformationalVersionAttribute));
-            return (attribs as AssemblyInformationalVersionAttribute)?.InformationalVersion;
+            var attribute = Assembly.GetCallingAssembly().GetCustomAttribute(typeof(AssemblyInformationalVersionAttribute));
+            return (attribute as AssemblyInformationalVersionAttribute)?.InformationalVersion;
         }
 
         public static string Name()
