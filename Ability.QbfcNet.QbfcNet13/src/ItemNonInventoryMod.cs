@@ -3,7 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
-#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs (fuller: it has the IQBBase base): left out of the build
+#if QBFC_REPEAT // repeat of the interfaces in IItemNonInventoryMod-IItemNonInventoryRet.cs (fuller: it has the IQBBase base): left out of the build
 	public interface IItemNonInventoryMod : IQBBase
 	{
 

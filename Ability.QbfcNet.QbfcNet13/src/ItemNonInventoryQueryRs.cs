@@ -3,7 +3,7 @@ using System.Xml;
 using System.Xml.Serialization;
 namespace Ability.QbfcNet.QbfcNet13
 {
-#if QBFC_REPEAT // repeat of the interfaces in ItemNonInventoryMod.2.cs: left out of the build
+#if QBFC_REPEAT // repeat of the interfaces in IItemNonInventoryMod-IItemNonInventoryRet.cs: left out of the build
 	public interface IItemNonInventoryQueryRs : IResponse
 	{
 
