@@ -177,8 +177,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				{
 					count = _qbsdklogStream.Read(buffer, 0, 1024);
 					// Decoding is ASCII, so any byte above 127 becomes '?'.
-					var text = Encoding.ASCII.GetString(buffer, 0, count);
-					sb.Append(text);
+					sb.Append(Encoding.ASCII.GetString(buffer, 0, count));
 				} while (count >= 1024);
 
 				return sb.ToString();

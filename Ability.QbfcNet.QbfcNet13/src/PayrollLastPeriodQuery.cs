@@ -27,8 +27,7 @@ public class PayrollLastPeriodQuery : IPayrollLastPeriodQuery, IQBBase
 
    internal static PayrollLastPeriodQuery FromXml( XmlNode node )
    {
-      PayrollLastPeriodQuery obj = new PayrollLastPeriodQuery(false);
-      return obj;
+      return new PayrollLastPeriodQuery(false);
    }
 }
 

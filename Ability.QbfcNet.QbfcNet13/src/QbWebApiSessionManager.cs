@@ -243,8 +243,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 throw QbWebApiException.Parse(httpResult.StatusCode, httpResponseContent);
 
             var js = new JavaScriptSerializer();
-            var currentCompany = js.Deserialize<string>(httpResponseContent);
-            return currentCompany;
+            return js.Deserialize<string>(httpResponseContent);
         }
 
         /// <summary>
@@ -291,8 +290,7 @@ namespace Ability.QbfcNet.QbfcNet13
                 throw QbWebApiException.Parse(httpResult.StatusCode, httpResponseContent);
 
             var js = new JavaScriptSerializer();
-            var hostVersion = js.Deserialize<SdkVersion>(httpResponseContent);
-            return hostVersion;
+            return js.Deserialize<SdkVersion>(httpResponseContent);
         }
 
         public void GetVersion(out short MajorVersion, out short MinorVersion, out ENReleaseLevel releaseLevel, out short releaseNumber)
