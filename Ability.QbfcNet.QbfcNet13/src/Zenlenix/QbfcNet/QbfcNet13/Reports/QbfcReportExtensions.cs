@@ -26,7 +26,7 @@ namespace Zenlenix.QbfcNet.QbfcNet13.Reports
       qbfcReport.ReportTitle = report.ReportTitle?.Value;
       qbfcReport.ReportSubtitle = report.ReportSubtitle?.Value;
       // A missing basis becomes rbNone rather than null, so ReportBasis is always set.
-      qbfcReport.ReportBasis = (ENReportBasis) (report.ReportBasis?.Value ?? ENReportBasis.rbNone);
+      qbfcReport.ReportBasis = report.ReportBasis?.Value ?? ENReportBasis.rbNone;
 
       // The column to property map is built once per report and shared by every row.
       var columns = GetColumnList<TRowType>(report);
