@@ -126,7 +126,7 @@ namespace Ability.QbfcNet.QbfcNet13
 				case IJournalEntryQuery journalEntryQuery: journalEntryQuery.ORTxnQuery.TxnFilter.MaxReturned.SetValue(iteratorSize);break;
 				case ILeadQuery leadQuery: leadQuery.ORLeadListQuery.LeadListFilter.MaxReturned.SetValue(iteratorSize);break;
 				case IPurchaseOrderQuery purchaseOrderQuery: purchaseOrderQuery.ORTxnQuery.TxnFilter.MaxReturned.SetValue(iteratorSize);break;
-				case IReceivePaymentQuery recievePaymentQuery: recievePaymentQuery.ORTxnQuery.TxnFilter.MaxReturned.SetValue(iteratorSize);break;
+				case IReceivePaymentQuery receivePaymentQuery: receivePaymentQuery.ORTxnQuery.TxnFilter.MaxReturned.SetValue(iteratorSize);break;
 				case ISalesOrderQuery salesOrderQuery: salesOrderQuery.ORTxnNoAccountQuery.TxnFilterNoAccount.MaxReturned.SetValue(iteratorSize);break;
 				case ISalesReceiptQuery salesReceiptQuery: salesReceiptQuery.ORTxnQuery.TxnFilter.MaxReturned.SetValue(iteratorSize);break;
 				case ISalesTaxPaymentCheckQuery salesTaxPaymentCheckQuery: salesTaxPaymentCheckQuery.ORSalesTaxPaymentCheckQuery.TxnFilterWithItemFilter.MaxReturned.SetValue(iteratorSize);break;
