@@ -22,21 +22,21 @@ namespace LanvaLio.Services.Cache
             cacheInstance = new Cache<MCode, MAccessControlListInstanceInfo>();
         }
 
-        public MCode Create(MAccessControlListCreateData tmpparamaccesControlList)
+        public MCode Create(MAccessControlListCreateData accessControlList)
         {
-            return accessControlListService.Create(tmpparamaccesControlList);
+            return accessControlListService.Create(accessControlList);
         }
-        public Task<MCode> CreateAsync(MAccessControlListCreateData tmpparamaccesControlList)
+        public Task<MCode> CreateAsync(MAccessControlListCreateData accessControlList)
         {
-            return accessControlListService.CreateAsync(tmpparamaccesControlList);
+            return accessControlListService.CreateAsync(accessControlList);
         }
-        public MInteger Count(MAccessControlListSearchCriteria tmpparamcriteria)
+        public MInteger Count(MAccessControlListSearchCriteria criteria)
         {
-            return accessControlListService.Count(tmpparamcriteria);
+            return accessControlListService.Count(criteria);
         }
-        public Task<MInteger> CountAsync(MAccessControlListSearchCriteria tmpparamcriteria)
+        public Task<MInteger> CountAsync(MAccessControlListSearchCriteria criteria)
         {
-            return accessControlListService.CountAsync(tmpparamcriteria);
+            return accessControlListService.CountAsync(criteria);
         }
         
         public IList<MAccessControlListInfo> Search(MAccessControlListSearchCriteria criteria)
@@ -47,107 +47,107 @@ namespace LanvaLio.Services.Cache
         {
             return accessControlListService.SearchAsync(criteria);
         }
-        public MAccessControlListInfo Load(MCode tmpparamcode)
+        public MAccessControlListInfo Load(MCode code)
         {
             // A null cached value is treated as a miss, so lookups that load null are fetched
             // again every time.
-            MAccessControlListInfo ret = cache.Get(tmpparamcode);
+            MAccessControlListInfo ret = cache.Get(code);
             if (ret != null)
             {
                 return ret;
             }
 
-            ret = accessControlListService.Load(tmpparamcode);
+            ret = accessControlListService.Load(code);
             // The cached object itself is returned, so callers modifying it change what later
             // loads see.
-            cache.Put(tmpparamcode, ret);
+            cache.Put(code, ret);
 
             return ret;
         }
-        public async Task<MAccessControlListInfo> LoadAsync(MCode tmpparamcode)
+        public async Task<MAccessControlListInfo> LoadAsync(MCode code)
         {
-            MAccessControlListInfo ret = cache.Get(tmpparamcode);
+            MAccessControlListInfo ret = cache.Get(code);
             if (ret != null)
             {
                 return ret;
             }
 
-            ret = await accessControlListService.LoadAsync(tmpparamcode);
-            cache.Put(tmpparamcode, ret);
+            ret = await accessControlListService.LoadAsync(code);
+            cache.Put(code, ret);
 
             return ret;
         }
-        public MAccessControlListInstanceInfo LoadInstance(MCode tmpparamcode)
+        public MAccessControlListInstanceInfo LoadInstance(MCode code)
         {
-            MAccessControlListInstanceInfo ret = cacheInstance.Get(tmpparamcode);
+            MAccessControlListInstanceInfo ret = cacheInstance.Get(code);
             if (ret != null)
             {
                 // Instances are returned as copies, so callers cannot alter the cached instance.
                 return new MAccessControlListInstanceInfo(ret);
             }
 
-            ret = accessControlListService.LoadInstance(tmpparamcode);
+            ret = accessControlListService.LoadInstance(code);
             // Instance entries are never invalidated by any method here; they stay until the
             // wrapper is discarded or replaced through the factory.
-            cacheInstance.Put(tmpparamcode, ret);
+            cacheInstance.Put(code, ret);
 
             return new MAccessControlListInstanceInfo(ret);
         }
-        public async Task<MAccessControlListInstanceInfo> LoadInstanceAsync(MCode tmpparamcode)
+        public async Task<MAccessControlListInstanceInfo> LoadInstanceAsync(MCode code)
         {
-            MAccessControlListInstanceInfo ret = cacheInstance.Get(tmpparamcode);
+            MAccessControlListInstanceInfo ret = cacheInstance.Get(code);
             if (ret != null)
             {
                 return new MAccessControlListInstanceInfo(ret);
             }
 
-            ret = await accessControlListService.LoadInstanceAsync(tmpparamcode);
-            cacheInstance.Put(tmpparamcode, ret);
+            ret = await accessControlListService.LoadInstanceAsync(code);
+            cacheInstance.Put(code, ret);
 
             return new MAccessControlListInstanceInfo(ret);
         }
 
-        public void Update(MCode tmpthisinstance, MAccessControlListData tmpparamdata)
+        public void Update(MCode accessControlList, MAccessControlListData data)
         {
-            accessControlListService.Update(tmpthisinstance, tmpparamdata);
+            accessControlListService.Update(accessControlList, data);
             // Invalidated only after the server call succeeds; if it throws, the old entry
             // remains.
-            cache.Remove(tmpthisinstance);
+            cache.Remove(accessControlList);
         }
-        public async Task UpdateAsync(MCode tmpthisinstance, MAccessControlListData tmpparamdata)
+        public async Task UpdateAsync(MCode accessControlList, MAccessControlListData data)
         {
-            await accessControlListService.UpdateAsync(tmpthisinstance, tmpparamdata);
-            cache.Remove(tmpthisinstance);
+            await accessControlListService.UpdateAsync(accessControlList, data);
+            cache.Remove(accessControlList);
         }
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode accessControlList)
         {
-            accessControlListService.Desactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            accessControlListService.Desactivate(accessControlList);
+            cache.Remove(accessControlList);
         }
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode accessControlList)
         {
-            await accessControlListService.DesactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await accessControlListService.DesactivateAsync(accessControlList);
+            cache.Remove(accessControlList);
         }
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode accessControlList)
         {
-            accessControlListService.Reactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            accessControlListService.Reactivate(accessControlList);
+            cache.Remove(accessControlList);
         }
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode accessControlList)
         {
-            await accessControlListService.ReactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await accessControlListService.ReactivateAsync(accessControlList);
+            cache.Remove(accessControlList);
         }
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode accessControlList)
         {
-            accessControlListService.Delete(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            accessControlListService.Delete(accessControlList);
+            cache.Remove(accessControlList);
         }
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode accessControlList)
         {
-            await accessControlListService.DeleteAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await accessControlListService.DeleteAsync(accessControlList);
+            cache.Remove(accessControlList);
         }
     }
 

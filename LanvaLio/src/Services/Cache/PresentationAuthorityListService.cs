@@ -32,33 +32,33 @@ namespace LanvaLio.Services.Cache
         /// Creating a list does not touch the cache. The new code has no record yet, so its first
         /// Load goes to the service.
         /// </summary>
-        public MCode Create(MAuthorityListCreateData tmpparamauthorityList)
+        public MCode Create(MAuthorityListCreateData authorityList)
         {
-            return authorityListService.Create(tmpparamauthorityList);
+            return authorityListService.Create(authorityList);
         }
-        public System.Threading.Tasks.Task<MCode> CreateAsync(MAuthorityListCreateData tmpparamauthorityList)
+        public System.Threading.Tasks.Task<MCode> CreateAsync(MAuthorityListCreateData authorityList)
         {
-            return authorityListService.CreateAsync(tmpparamauthorityList);
+            return authorityListService.CreateAsync(authorityList);
         }
-        public MInteger Count(MAuthorityListSearchCriteria tmpparamcriteria)
+        public MInteger Count(MAuthorityListSearchCriteria criteria)
         {
-            return authorityListService.Count(tmpparamcriteria);
+            return authorityListService.Count(criteria);
         }
-        public System.Threading.Tasks.Task<MInteger> CountAsync(MAuthorityListSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<MInteger> CountAsync(MAuthorityListSearchCriteria criteria)
         {
-            return authorityListService.CountAsync(tmpparamcriteria);
+            return authorityListService.CountAsync(criteria);
         }
         /// <summary>
         /// Search results are passed through and not cached. Even if a returned record is already
         /// cached under its code, the two can differ until that code is removed.
         /// </summary>
-        public IList<MAuthorityListInfo> Search(MAuthorityListSearchCriteria tmpparamcriteria)
+        public IList<MAuthorityListInfo> Search(MAuthorityListSearchCriteria criteria)
         {
-            return authorityListService.Search(tmpparamcriteria);
+            return authorityListService.Search(criteria);
         }
-        public System.Threading.Tasks.Task<IList<MAuthorityListInfo>> SearchAsync(MAuthorityListSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<IList<MAuthorityListInfo>> SearchAsync(MAuthorityListSearchCriteria criteria)
         {
-            return authorityListService.SearchAsync(tmpparamcriteria);
+            return authorityListService.SearchAsync(criteria);
         }
 
         /// <summary>
@@ -66,9 +66,9 @@ namespace LanvaLio.Services.Cache
         /// elsewhere, not through this wrapper, stays stale until one of this wrapper's change
         /// calls removes it.
         /// </summary>
-        public MAuthorityListInfo Load(MCode tmpparamcode)
+        public MAuthorityListInfo Load(MCode code)
         {
-            MAuthorityListInfo cacheResult = cache.Get(tmpparamcode);
+            MAuthorityListInfo cacheResult = cache.Get(code);
             // A null from the cache counts as a miss. If the service returned null and it was
             // stored, every later Load for that code calls the service again.
             if (cacheResult != null)
@@ -77,21 +77,21 @@ namespace LanvaLio.Services.Cache
             }
 
             // If the service throws, nothing is stored and the exception reaches the caller.
-            MAuthorityListInfo serviceResult = authorityListService.Load(tmpparamcode);
-            cache.Put(tmpparamcode, serviceResult);
+            MAuthorityListInfo serviceResult = authorityListService.Load(code);
+            cache.Put(code, serviceResult);
 
             return serviceResult;
         }
-        public async Task<MAuthorityListInfo> LoadAsync(MCode tmpparamcode)
+        public async Task<MAuthorityListInfo> LoadAsync(MCode code)
         {
-            MAuthorityListInfo cacheResult = cache.Get(tmpparamcode);
+            MAuthorityListInfo cacheResult = cache.Get(code);
             if (cacheResult != null)
             {
                 return cacheResult;
             }
 
-            MAuthorityListInfo serviceResult = await authorityListService.LoadAsync(tmpparamcode);
-            cache.Put(tmpparamcode, serviceResult);
+            MAuthorityListInfo serviceResult = await authorityListService.LoadAsync(code);
+            cache.Put(code, serviceResult);
 
             return serviceResult;
         }
@@ -99,99 +99,99 @@ namespace LanvaLio.Services.Cache
         /// The record is removed only after the remote call returns. If that call throws, the
         /// cached record stays, and the remote list was not reported as changed.
         /// </summary>
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode authorityList)
         {
-            authorityListService.Desactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            authorityListService.Desactivate(authorityList);
+            cache.Remove(authorityList);
         }
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode authorityList)
         {
             // The removal runs only once the awaited call has finished without a fault. A failed
             // call leaves the cache as it was.
-            await authorityListService.DesactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.DesactivateAsync(authorityList);
+            cache.Remove(authorityList);
         }
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode authorityList)
         {
-            authorityListService.Reactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            authorityListService.Reactivate(authorityList);
+            cache.Remove(authorityList);
         }
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode authorityList)
         {
-            await authorityListService.ReactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.ReactivateAsync(authorityList);
+            cache.Remove(authorityList);
         }
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode authorityList)
         {
-            authorityListService.Delete(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            authorityListService.Delete(authorityList);
+            cache.Remove(authorityList);
         }
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode authorityList)
         {
-            await authorityListService.DeleteAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.DeleteAsync(authorityList);
+            cache.Remove(authorityList);
         }
-        public void Update(MCode tmpthisinstance, MAuthorityListData data)
+        public void Update(MCode authorityList, MAuthorityListData data)
         {
-            authorityListService.Update(tmpthisinstance, data);
-            cache.Remove(tmpthisinstance);
+            authorityListService.Update(authorityList, data);
+            cache.Remove(authorityList);
         }
-        public async Task UpdateAsync(MCode tmpthisinstance, MAuthorityListData data)
+        public async Task UpdateAsync(MCode authorityList, MAuthorityListData data)
         {
-            await authorityListService.UpdateAsync(tmpthisinstance, data);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.UpdateAsync(authorityList, data);
+            cache.Remove(authorityList);
         }
-        public void PartialUpdate(MCode tmpthisinstance, MAuthorityListPartialUpdateData partialData)
+        public void PartialUpdate(MCode authorityList, MAuthorityListPartialUpdateData partialData)
         {
-            authorityListService.PartialUpdate(tmpthisinstance, partialData);
-            cache.Remove(tmpthisinstance);
+            authorityListService.PartialUpdate(authorityList, partialData);
+            cache.Remove(authorityList);
         }
-        public async Task PartialUpdateAsync(MCode tmpthisinstance, MAuthorityListPartialUpdateData partialData)
+        public async Task PartialUpdateAsync(MCode authorityList, MAuthorityListPartialUpdateData partialData)
         {
-            await authorityListService.PartialUpdateAsync(tmpthisinstance, partialData);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.PartialUpdateAsync(authorityList, partialData);
+            cache.Remove(authorityList);
         }
         /// <summary>
         /// An entry change removes the record of the list that owns it, not anything keyed by the
         /// entry's own code. The list record as loaded may no longer match its entries.
         /// </summary>
-        public MCode AddEntry(MCode tmpthisinstance, MAuthorityListEntryInfo entry)
+        public MCode AddEntry(MCode authorityList, MAuthorityListEntryInfo entry)
         {
             // The result is captured before the removal so the new entry's code is still returned
             // after the list is dropped from the cache.
-            var res = authorityListService.AddEntry(tmpthisinstance, entry);
-            cache.Remove(tmpthisinstance);
+            var res = authorityListService.AddEntry(authorityList, entry);
+            cache.Remove(authorityList);
             return res;
         }
-        public async Task<MCode> AddEntryAsync(MCode tmpthisinstance, MAuthorityListEntryInfo entry)
+        public async Task<MCode> AddEntryAsync(MCode authorityList, MAuthorityListEntryInfo entry)
         {
-            var res = await authorityListService.AddEntryAsync(tmpthisinstance, entry);
-            cache.Remove(tmpthisinstance);
+            var res = await authorityListService.AddEntryAsync(authorityList, entry);
+            cache.Remove(authorityList);
             return res;
         }
-        public void UpdateEntry(MCode tmpthisinstance, MCode alentry, MAuthorityListEntryInfo entry)
+        public void UpdateEntry(MCode authorityList, MCode alentry, MAuthorityListEntryInfo entry)
         {
-            authorityListService.UpdateEntry(tmpthisinstance, alentry, entry);
-            cache.Remove(tmpthisinstance);
+            authorityListService.UpdateEntry(authorityList, alentry, entry);
+            cache.Remove(authorityList);
         }
-        public async Task UpdateEntryAsync(MCode tmpthisinstance, MCode alentry, MAuthorityListEntryInfo entry)
+        public async Task UpdateEntryAsync(MCode authorityList, MCode alentry, MAuthorityListEntryInfo entry)
         {
-            await authorityListService.UpdateEntryAsync(tmpthisinstance, alentry, entry);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.UpdateEntryAsync(authorityList, alentry, entry);
+            cache.Remove(authorityList);
         }
         /// <summary>
         /// The code of the deleted entry is not a cache key here. Only the owning list's code is
         /// removed.
         /// </summary>
-        public void DeleteEntry(MCode tmpthisinstance, MCode entry)
+        public void DeleteEntry(MCode authorityList, MCode entry)
         {
-            authorityListService.DeleteEntry(tmpthisinstance, entry);
-            cache.Remove(tmpthisinstance);
+            authorityListService.DeleteEntry(authorityList, entry);
+            cache.Remove(authorityList);
         }
-        public async Task DeleteEntryAsync(MCode tmpthisinstance, MCode entry)
+        public async Task DeleteEntryAsync(MCode authorityList, MCode entry)
         {
-            await authorityListService.DeleteEntryAsync(tmpthisinstance, entry);
-            cache.Remove(tmpthisinstance);
+            await authorityListService.DeleteEntryAsync(authorityList, entry);
+            cache.Remove(authorityList);
         }
     }
 }

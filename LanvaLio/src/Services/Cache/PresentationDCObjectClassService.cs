@@ -30,64 +30,64 @@ namespace LanvaLio.Services.Cache
         /// <summary>
         /// A created class is not put in the cache. Its first Load goes to the service.
         /// </summary>
-        public MCode Create(MDCObjectClassCreateData tmpparamdata)
+        public MCode Create(MDCObjectClassCreateData data)
         {
-            return dcObjectClassService.Create(tmpparamdata);
+            return dcObjectClassService.Create(data);
         }
-        public System.Threading.Tasks.Task<MCode> CreateAsync(MDCObjectClassCreateData tmpparamdata)
+        public System.Threading.Tasks.Task<MCode> CreateAsync(MDCObjectClassCreateData data)
         {
-            return dcObjectClassService.CreateAsync(tmpparamdata);
+            return dcObjectClassService.CreateAsync(data);
         }
         /// <summary>
         /// Search results are passed through and never cached. They are not compared with records
         /// already held here.
         /// </summary>
-        public IList<MDCObjectClassInfo> Search(MDCObjectClassSearchCriteria tmpparamcriteria)
+        public IList<MDCObjectClassInfo> Search(MDCObjectClassSearchCriteria criteria)
         {
-            return dcObjectClassService.Search(tmpparamcriteria);
+            return dcObjectClassService.Search(criteria);
         }
-        public System.Threading.Tasks.Task<IList<MDCObjectClassInfo>> SearchAsync(MDCObjectClassSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<IList<MDCObjectClassInfo>> SearchAsync(MDCObjectClassSearchCriteria criteria)
         {
-            return dcObjectClassService.SearchAsync(tmpparamcriteria);
+            return dcObjectClassService.SearchAsync(criteria);
         }
-        public MInteger Count(MDCObjectClassSearchCriteria tmpparamcriteria)
+        public MInteger Count(MDCObjectClassSearchCriteria criteria)
         {
-            return dcObjectClassService.Count(tmpparamcriteria);
+            return dcObjectClassService.Count(criteria);
         }
-        public System.Threading.Tasks.Task<MInteger> CountAsync(MDCObjectClassSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<MInteger> CountAsync(MDCObjectClassSearchCriteria criteria)
         {
-            return dcObjectClassService.CountAsync(tmpparamcriteria);
+            return dcObjectClassService.CountAsync(criteria);
         }
 
         /// <summary>
         /// A cached record is returned as is. Changes made outside this wrapper stay invisible
         /// until this wrapper removes the code.
         /// </summary>
-        public MDCObjectClassInfo Load(MCode tmpparaminstance)
+        public MDCObjectClassInfo Load(MCode dcObjectClass)
         {
             // A null lookup counts as a miss. A null returned by the service is stored, but later
             // reads still miss on it and reload.
-            MDCObjectClassInfo cacheResult = cache.Get(tmpparaminstance);
+            MDCObjectClassInfo cacheResult = cache.Get(dcObjectClass);
             if (cacheResult != null)
             {
                 return cacheResult;
             }
 
-            MDCObjectClassInfo serviceResult = dcObjectClassService.Load(tmpparaminstance);
-            cache.Put(tmpparaminstance, serviceResult);
+            MDCObjectClassInfo serviceResult = dcObjectClassService.Load(dcObjectClass);
+            cache.Put(dcObjectClass, serviceResult);
 
             return serviceResult;
         }
-        public async Task<MDCObjectClassInfo> LoadAsync(MCode tmpparaminstance)
+        public async Task<MDCObjectClassInfo> LoadAsync(MCode dcObjectClass)
         {
-            MDCObjectClassInfo cacheResult = cache.Get(tmpparaminstance);
+            MDCObjectClassInfo cacheResult = cache.Get(dcObjectClass);
             if (cacheResult != null)
             {
                 return cacheResult;
             }
 
-            MDCObjectClassInfo serviceResult = await dcObjectClassService.LoadAsync(tmpparaminstance);
-            cache.Put(tmpparaminstance, serviceResult);
+            MDCObjectClassInfo serviceResult = await dcObjectClassService.LoadAsync(dcObjectClass);
+            cache.Put(dcObjectClass, serviceResult);
 
             return serviceResult;
         }
@@ -95,45 +95,45 @@ namespace LanvaLio.Services.Cache
         /// The cache is cleared after the update, and only if the update did not throw. The next
         /// Load then reads the updated class.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MDCObjectClassUpdateData tmpparamdata)
+        public void Update(MCode dcObjectClass, MDCObjectClassUpdateData data)
         {
-            dcObjectClassService.Update(tmpthisinstance, tmpparamdata);
-            cache.Remove(tmpthisinstance);
+            dcObjectClassService.Update(dcObjectClass, data);
+            cache.Remove(dcObjectClass);
         }
-        public async Task UpdateAsync(MCode tmpthisinstance, MDCObjectClassUpdateData tmpparamdata)
+        public async Task UpdateAsync(MCode dcObjectClass, MDCObjectClassUpdateData data)
         {
-            await dcObjectClassService.UpdateAsync(tmpthisinstance, tmpparamdata);
-            cache.Remove(tmpthisinstance);
+            await dcObjectClassService.UpdateAsync(dcObjectClass, data);
+            cache.Remove(dcObjectClass);
         }
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode dcObjectClass)
         {
-            dcObjectClassService.Desactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcObjectClassService.Desactivate(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode dcObjectClass)
         {
-            await dcObjectClassService.DesactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcObjectClassService.DesactivateAsync(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode dcObjectClass)
         {
-            dcObjectClassService.Reactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcObjectClassService.Reactivate(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode dcObjectClass)
         {
-            await dcObjectClassService.ReactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcObjectClassService.ReactivateAsync(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode dcObjectClass)
         {
-            dcObjectClassService.Delete(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcObjectClassService.Delete(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode dcObjectClass)
         {
-            await dcObjectClassService.DeleteAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcObjectClassService.DeleteAsync(dcObjectClass);
+            cache.Remove(dcObjectClass);
         }
     }
 }

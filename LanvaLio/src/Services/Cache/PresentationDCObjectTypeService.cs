@@ -33,21 +33,21 @@ namespace LanvaLio.Services.Cache
         /// <summary>
         /// Creation leaves the cache untouched. The new type is fetched by its first Load.
         /// </summary>
-        public MCode Create(MDCObjectTypeCreateData tmpparamdata)
+        public MCode Create(MDCObjectTypeCreateData data)
         {
-            return dcobjectTypeService.Create(tmpparamdata);
+            return dcobjectTypeService.Create(data);
         }
-        public System.Threading.Tasks.Task<MCode> CreateAsync(MDCObjectTypeCreateData tmpparamdata)
+        public System.Threading.Tasks.Task<MCode> CreateAsync(MDCObjectTypeCreateData data)
         {
-            return dcobjectTypeService.CreateAsync(tmpparamdata);
+            return dcobjectTypeService.CreateAsync(data);
         }
-        public IList<MCode> SearchCode(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public IList<MCode> SearchCode(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.SearchCode(tmpparamcriteria);
+            return dcobjectTypeService.SearchCode(criteria);
         }
-        public System.Threading.Tasks.Task<IList<MCode>> SearchCodeAsync(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<IList<MCode>> SearchCodeAsync(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.SearchCodeAsync(tmpparamcriteria);
+            return dcobjectTypeService.SearchCodeAsync(criteria);
         }
         public IList<MDCObjectTypeInfo> SearchInfo(MDCObjectTypeSearchCriteria criteria)
         {
@@ -60,64 +60,64 @@ namespace LanvaLio.Services.Cache
         /// <summary>
         /// This result is not cached and is fetched from the service on every call.
         /// </summary>
-        public MCode SearchCommonIndexModel(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public MCode SearchCommonIndexModel(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.SearchCommonIndexModel(tmpparamcriteria);
+            return dcobjectTypeService.SearchCommonIndexModel(criteria);
         }
-        public System.Threading.Tasks.Task<MCode> SearchCommonIndexModelAsync(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<MCode> SearchCommonIndexModelAsync(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.SearchCommonIndexModelAsync(tmpparamcriteria);
+            return dcobjectTypeService.SearchCommonIndexModelAsync(criteria);
         }
         /// <summary>
         /// Type paths are computed by the service on every call. Dropping a type from the cache
         /// does not affect this call.
         /// </summary>
-        public IList<MCodeList> ComputeTypePaths(MCode tmpparaminstance)
+        public IList<MCodeList> ComputeTypePaths(MCode dcObjectType)
         {
-            return dcobjectTypeService.ComputeTypePaths(tmpparaminstance);
+            return dcobjectTypeService.ComputeTypePaths(dcObjectType);
         }
-        public System.Threading.Tasks.Task<IList<MCodeList>> ComputeTypePathsAsync(MCode tmpparaminstance)
+        public System.Threading.Tasks.Task<IList<MCodeList>> ComputeTypePathsAsync(MCode dcObjectType)
         {
-            return dcobjectTypeService.ComputeTypePathsAsync(tmpparaminstance);
+            return dcobjectTypeService.ComputeTypePathsAsync(dcObjectType);
         }
-        public MInteger Count(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public MInteger Count(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.Count(tmpparamcriteria);
+            return dcobjectTypeService.Count(criteria);
         }
-        public System.Threading.Tasks.Task<MInteger> CountAsync(MDCObjectTypeSearchCriteria tmpparamcriteria)
+        public System.Threading.Tasks.Task<MInteger> CountAsync(MDCObjectTypeSearchCriteria criteria)
         {
-            return dcobjectTypeService.CountAsync(tmpparamcriteria);
+            return dcobjectTypeService.CountAsync(criteria);
         }
 
         /// <summary>
         /// A hit returns the stored record without a remote call. Only this wrapper's own change
         /// calls remove it.
         /// </summary>
-        public MDCObjectTypeInfo Load(MCode tmpparaminstance)
+        public MDCObjectTypeInfo Load(MCode dcObjectType)
         {
             // A null lookup counts as a miss, so a null stored after a null service result gives
             // no benefit and reloads each time.
-            MDCObjectTypeInfo cacheResult = cache.Get(tmpparaminstance);
+            MDCObjectTypeInfo cacheResult = cache.Get(dcObjectType);
             if (cacheResult != null)
             {
                 return cacheResult;
             }
 
-            MDCObjectTypeInfo serviceResult = dcobjectTypeService.Load(tmpparaminstance);
-            cache.Put(tmpparaminstance, serviceResult);
+            MDCObjectTypeInfo serviceResult = dcobjectTypeService.Load(dcObjectType);
+            cache.Put(dcObjectType, serviceResult);
 
             return serviceResult;
         }
-        public async Task<MDCObjectTypeInfo> LoadAsync(MCode tmpparaminstance)
+        public async Task<MDCObjectTypeInfo> LoadAsync(MCode dcObjectType)
         {
-            MDCObjectTypeInfo cacheResult = cache.Get(tmpparaminstance);
+            MDCObjectTypeInfo cacheResult = cache.Get(dcObjectType);
             if (cacheResult != null)
             {
                 return cacheResult;
             }
 
-            MDCObjectTypeInfo serviceResult = await dcobjectTypeService.LoadAsync(tmpparaminstance);
-            cache.Put(tmpparaminstance, serviceResult);
+            MDCObjectTypeInfo serviceResult = await dcobjectTypeService.LoadAsync(dcObjectType);
+            cache.Put(dcObjectType, serviceResult);
 
             return serviceResult;
         }
@@ -137,115 +137,115 @@ namespace LanvaLio.Services.Cache
         /// <summary>
         /// The type's record is removed only after the service update returns without throwing.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MDCObjectTypeData tmpparamdata)
+        public void Update(MCode dcObjectType, MDCObjectTypeData data)
         {
-            dcobjectTypeService.Update(tmpthisinstance, tmpparamdata);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.Update(dcObjectType, data);
+            cache.Remove(dcObjectType);
         }
-        public async Task UpdateAsync(MCode tmpthisinstance, MDCObjectTypeData tmpparamdata)
+        public async Task UpdateAsync(MCode dcObjectType, MDCObjectTypeData data)
         {
-            await dcobjectTypeService.UpdateAsync(tmpthisinstance, tmpparamdata);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.UpdateAsync(dcObjectType, data);
+            cache.Remove(dcObjectType);
         }
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode dcObjectType)
         {
-            dcobjectTypeService.Desactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.Desactivate(dcObjectType);
+            cache.Remove(dcObjectType);
         }
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode dcObjectType)
         {
-            await dcobjectTypeService.DesactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.DesactivateAsync(dcObjectType);
+            cache.Remove(dcObjectType);
         }
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode dcObjectType)
         {
-            dcobjectTypeService.Reactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.Reactivate(dcObjectType);
+            cache.Remove(dcObjectType);
         }
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode dcObjectType)
         {
-            await dcobjectTypeService.ReactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.ReactivateAsync(dcObjectType);
+            cache.Remove(dcObjectType);
         }
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode dcObjectType)
         {
-            dcobjectTypeService.Delete(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.Delete(dcObjectType);
+            cache.Remove(dcObjectType);
         }
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode dcObjectType)
         {
-            await dcobjectTypeService.DeleteAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.DeleteAsync(dcObjectType);
+            cache.Remove(dcObjectType);
         }
         /// <summary>
         /// A download reads a template and does not change the type, so the cached record is kept.
         /// </summary>
-        public BinaryData DownloadBinaryContentTemplate(MCode tmpthisinstance, MCode templateCode)
+        public BinaryData DownloadBinaryContentTemplate(MCode dcObjectType, MCode templateCode)
         {
-            return dcobjectTypeService.DownloadBinaryContentTemplate(tmpthisinstance, templateCode);
+            return dcobjectTypeService.DownloadBinaryContentTemplate(dcObjectType, templateCode);
         }
-        public System.Threading.Tasks.Task<BinaryData> DownloadBinaryContentTemplateAsync(MCode tmpthisinstance, MCode templateCode)
+        public System.Threading.Tasks.Task<BinaryData> DownloadBinaryContentTemplateAsync(MCode dcObjectType, MCode templateCode)
         {
-            return dcobjectTypeService.DownloadBinaryContentTemplateAsync(tmpthisinstance, templateCode);
+            return dcobjectTypeService.DownloadBinaryContentTemplateAsync(dcObjectType, templateCode);
         }
         /// <summary>
         /// Adding a template changes the type, so its cached record is removed. The result is
         /// captured first so it can still be returned.
         /// </summary>
-        public MDCObjectTypeBCTemplateBaseInfo AddBinaryContentTemplate(MCode tmpthisinstance, MDCObjectTypeBCTemplateCreateData template)
+        public MDCObjectTypeBCTemplateBaseInfo AddBinaryContentTemplate(MCode dcObjectType, MDCObjectTypeBCTemplateCreateData template)
         {
-            var res = dcobjectTypeService.AddBinaryContentTemplate(tmpthisinstance, template);
-            cache.Remove(tmpthisinstance);
+            var res = dcobjectTypeService.AddBinaryContentTemplate(dcObjectType, template);
+            cache.Remove(dcObjectType);
             return res;
         }
-        public async Task<MDCObjectTypeBCTemplateBaseInfo> AddBinaryContentTemplateAsync(MCode tmpthisinstance, MDCObjectTypeBCTemplateCreateData template)
+        public async Task<MDCObjectTypeBCTemplateBaseInfo> AddBinaryContentTemplateAsync(MCode dcObjectType, MDCObjectTypeBCTemplateCreateData template)
         {
-            var res = await dcobjectTypeService.AddBinaryContentTemplateAsync(tmpthisinstance, template);
-            cache.Remove(tmpthisinstance);
+            var res = await dcobjectTypeService.AddBinaryContentTemplateAsync(dcObjectType, template);
+            cache.Remove(dcObjectType);
             return res;
         }
         /// <summary>
         /// The template code is not a cache key. Only the owning type's record is removed.
         /// </summary>
-        public void RemoveBinaryContentTemplate(MCode tmpthisinstance, MCode templateCode)
+        public void RemoveBinaryContentTemplate(MCode dcObjectType, MCode templateCode)
         {
-            dcobjectTypeService.RemoveBinaryContentTemplate(tmpthisinstance, templateCode);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.RemoveBinaryContentTemplate(dcObjectType, templateCode);
+            cache.Remove(dcObjectType);
         }
-        public async Task RemoveBinaryContentTemplateAsync(MCode tmpthisinstance, MCode templateCode)
+        public async Task RemoveBinaryContentTemplateAsync(MCode dcObjectType, MCode templateCode)
         {
-            await dcobjectTypeService.RemoveBinaryContentTemplateAsync(tmpthisinstance, templateCode);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.RemoveBinaryContentTemplateAsync(dcObjectType, templateCode);
+            cache.Remove(dcObjectType);
         }
         /// <summary>
         /// Adding a certificate changes the type as loaded, so the type's record is removed after
         /// the service call succeeds.
         /// </summary>
-        public MDCObjectTypeSigningCertificateBaseInfo AddSigningCertificate(MCode tmpthisinstance, MDCObjectTypeSigningCertificateCreateData certificateData)
+        public MDCObjectTypeSigningCertificateBaseInfo AddSigningCertificate(MCode dcObjectType, MDCObjectTypeSigningCertificateCreateData certificateData)
         {
-            var res = dcobjectTypeService.AddSigningCertificate(tmpthisinstance, certificateData);
-            cache.Remove(tmpthisinstance);
+            var res = dcobjectTypeService.AddSigningCertificate(dcObjectType, certificateData);
+            cache.Remove(dcObjectType);
             return res;
         }
-        public async Task<MDCObjectTypeSigningCertificateBaseInfo> AddSigningCertificateAsync(MCode tmpthisinstance, MDCObjectTypeSigningCertificateCreateData certificateData)
+        public async Task<MDCObjectTypeSigningCertificateBaseInfo> AddSigningCertificateAsync(MCode dcObjectType, MDCObjectTypeSigningCertificateCreateData certificateData)
         {
-            var res = await dcobjectTypeService.AddSigningCertificateAsync(tmpthisinstance, certificateData);
-            cache.Remove(tmpthisinstance);
+            var res = await dcobjectTypeService.AddSigningCertificateAsync(dcObjectType, certificateData);
+            cache.Remove(dcObjectType);
             return res;
         }
         /// <summary>
         /// The certificate code is not used as a key. The type's record is removed so the next Load
         /// reflects the change.
         /// </summary>
-        public void RemoveSigningCertificate(MCode tmpthisinstance, MCode certificateCode)
+        public void RemoveSigningCertificate(MCode dcObjectType, MCode certificateCode)
         {
-            dcobjectTypeService.RemoveSigningCertificate(tmpthisinstance, certificateCode);
-            cache.Remove(tmpthisinstance);
+            dcobjectTypeService.RemoveSigningCertificate(dcObjectType, certificateCode);
+            cache.Remove(dcObjectType);
         }
-        public async Task RemoveSigningCertificateAsync(MCode tmpthisinstance, MCode certificateCode)
+        public async Task RemoveSigningCertificateAsync(MCode dcObjectType, MCode certificateCode)
         {
-            await dcobjectTypeService.RemoveSigningCertificateAsync(tmpthisinstance, certificateCode);
-            cache.Remove(tmpthisinstance);
+            await dcobjectTypeService.RemoveSigningCertificateAsync(dcObjectType, certificateCode);
+            cache.Remove(dcObjectType);
         }
         public BinaryData DownloadSigningCertificate(MCode instance, MCode certificate)
         {
@@ -259,21 +259,21 @@ namespace LanvaLio.Services.Cache
         /// Writing to a file is done entirely by the wrapped service. The cache is not involved, so
         /// the type stays cached.
         /// </summary>
-        public void DownloadBinaryContentTemplateToFile(MCode tmpthisinstance, MCode templateCode_, string destinationFile_)
+        public void DownloadBinaryContentTemplateToFile(MCode dcObjectType, MCode templateCode, string destinationFile)
         {
-            dcobjectTypeService.DownloadBinaryContentTemplateToFile(tmpthisinstance, templateCode_, destinationFile_);
+            dcobjectTypeService.DownloadBinaryContentTemplateToFile(dcObjectType, templateCode, destinationFile);
         }
-        public System.Threading.Tasks.Task DownloadBinaryContentTemplateToFileAsync(MCode tmpthisinstance, MCode templateCode_, string destinationFile_)
+        public System.Threading.Tasks.Task DownloadBinaryContentTemplateToFileAsync(MCode dcObjectType, MCode templateCode, string destinationFile)
         {
-            return dcobjectTypeService.DownloadBinaryContentTemplateToFileAsync(tmpthisinstance, templateCode_, destinationFile_);
+            return dcobjectTypeService.DownloadBinaryContentTemplateToFileAsync(dcObjectType, templateCode, destinationFile);
         }
-        public void DownloadSigningCertificateToFile(MCode tmpthisinstance, MCode certificateCode_, string destinationFile_)
+        public void DownloadSigningCertificateToFile(MCode dcObjectType, MCode certificateCode, string destinationFile)
         {
-            dcobjectTypeService.DownloadSigningCertificateToFile(tmpthisinstance, certificateCode_, destinationFile_);
+            dcobjectTypeService.DownloadSigningCertificateToFile(dcObjectType, certificateCode, destinationFile);
         }
-        public System.Threading.Tasks.Task DownloadSigningCertificateToFileAsync(MCode tmpthisinstance, MCode certificateCode_, string destinationFile_)
+        public System.Threading.Tasks.Task DownloadSigningCertificateToFileAsync(MCode dcObjectType, MCode certificateCode, string destinationFile)
         {
-            return dcobjectTypeService.DownloadSigningCertificateToFileAsync(tmpthisinstance, certificateCode_, destinationFile_);
+            return dcobjectTypeService.DownloadSigningCertificateToFileAsync(dcObjectType, certificateCode, destinationFile);
         }
     }
 }

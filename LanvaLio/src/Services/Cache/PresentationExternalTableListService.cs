@@ -97,49 +97,49 @@ namespace LanvaLio.Services.Cache
         /// The record is removed only after the update succeeds. If the call throws, the old record
         /// stays cached.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MExternalTableListData data)
+        public void Update(MCode externalTableList, MExternalTableListData data)
         {
-            externalTableListService.Update(tmpthisinstance, data);
-            cache.Remove(tmpthisinstance);
+            externalTableListService.Update(externalTableList, data);
+            cache.Remove(externalTableList);
         }
-        public async Task UpdateAsync(MCode tmpthisinstance, MExternalTableListData data)
+        public async Task UpdateAsync(MCode externalTableList, MExternalTableListData data)
         {
-            await externalTableListService.UpdateAsync(tmpthisinstance, data);
-            cache.Remove(tmpthisinstance);
+            await externalTableListService.UpdateAsync(externalTableList, data);
+            cache.Remove(externalTableList);
         }
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode externalTableList)
         {
-            externalTableListService.Desactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            externalTableListService.Desactivate(externalTableList);
+            cache.Remove(externalTableList);
         }
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode externalTableList)
         {
-            await externalTableListService.DesactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await externalTableListService.DesactivateAsync(externalTableList);
+            cache.Remove(externalTableList);
         }
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode externalTableList)
         {
-            externalTableListService.Reactivate(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            externalTableListService.Reactivate(externalTableList);
+            cache.Remove(externalTableList);
         }
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode externalTableList)
         {
-            await externalTableListService.ReactivateAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await externalTableListService.ReactivateAsync(externalTableList);
+            cache.Remove(externalTableList);
         }
         /// <summary>
         /// Deleting removes the code from the cache, so a later Load asks the service rather than
         /// returning the deleted list.
         /// </summary>
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode externalTableList)
         {
-            externalTableListService.Delete(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            externalTableListService.Delete(externalTableList);
+            cache.Remove(externalTableList);
         }
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode externalTableList)
         {
-            await externalTableListService.DeleteAsync(tmpthisinstance);
-            cache.Remove(tmpthisinstance);
+            await externalTableListService.DeleteAsync(externalTableList);
+            cache.Remove(externalTableList);
         }
         /// <summary>
         /// Entries are queried on every call and never cached, so they always reflect the service

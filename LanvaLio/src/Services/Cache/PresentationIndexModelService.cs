@@ -31,14 +31,14 @@ namespace LanvaLio.Services.Cache
         /// A newly created item has no cache entry yet, so there is nothing to drop here; its first
         /// Load fills the cache.
         /// </summary>
-        public MCode Create(MIndexModelCreateData tmpparamdefinition)
+        public MCode Create(MIndexModelCreateData definition)
         {
-            return this.indexModelService.Create(tmpparamdefinition);
+            return this.indexModelService.Create(definition);
         }
 
-        public Task<MCode> CreateAsync(MIndexModelCreateData tmpparamdefinition)
+        public Task<MCode> CreateAsync(MIndexModelCreateData definition)
         {
-            return this.indexModelService.CreateAsync(tmpparamdefinition);
+            return this.indexModelService.CreateAsync(definition);
         }
 
         /// <summary>
@@ -46,41 +46,41 @@ namespace LanvaLio.Services.Cache
         /// still handed to Put, but the next call misses again and asks the inner service once
         /// more.
         /// </summary>
-        public MIndexModelInfo Load(MCode tmpparaminstance)
+        public MIndexModelInfo Load(MCode indexModel)
         {
-            MIndexModelInfo result = this.cache.Get(tmpparaminstance);
+            MIndexModelInfo result = this.cache.Get(indexModel);
             if (result != null)
             {
                 return result;
             }
 
             // If the inner Load throws, Put is never reached and the cache stays as it was.
-            result = this.indexModelService.Load(tmpparaminstance);
-            this.cache.Put(tmpparaminstance, result);
+            result = this.indexModelService.Load(indexModel);
+            this.cache.Put(indexModel, result);
             return result;
         }
 
-        public async Task<MIndexModelInfo> LoadAsync(MCode tmpparaminstance)
+        public async Task<MIndexModelInfo> LoadAsync(MCode indexModel)
         {
-            MIndexModelInfo result = this.cache.Get(tmpparaminstance);
+            MIndexModelInfo result = this.cache.Get(indexModel);
             if (result != null)
             {
                 return result;
             }
 
-            result = await this.indexModelService.LoadAsync(tmpparaminstance);
-            this.cache.Put(tmpparaminstance, result);
+            result = await this.indexModelService.LoadAsync(indexModel);
+            this.cache.Put(indexModel, result);
             return result;
         }
 
-        public MInteger Count(MIndexModelSearchCriteria tmpparamcriteria)
+        public MInteger Count(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.Count(tmpparamcriteria);
+            return this.indexModelService.Count(criteria);
         }
 
-        public Task<MInteger> CountAsync(MIndexModelSearchCriteria tmpparamcriteria)
+        public Task<MInteger> CountAsync(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.CountAsync(tmpparamcriteria);
+            return this.indexModelService.CountAsync(criteria);
         }
 
         /// <summary>
@@ -97,87 +97,87 @@ namespace LanvaLio.Services.Cache
             return this.indexModelService.SearchAsync();
         }
 
-        public IList<MCode> SearchId(MIndexModelSearchCriteria tmpparamcriteria)
+        public IList<MCode> SearchId(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.SearchId(tmpparamcriteria);
+            return this.indexModelService.SearchId(criteria);
         }
 
-        public Task<IList<MCode>> SearchIdAsync(MIndexModelSearchCriteria tmpparamcriteria)
+        public Task<IList<MCode>> SearchIdAsync(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.SearchIdAsync(tmpparamcriteria);
+            return this.indexModelService.SearchIdAsync(criteria);
         }
 
-        public IList<MIndexModelInfo> SearchWithCriteria(MIndexModelSearchCriteria tmpparamcriteria)
+        public IList<MIndexModelInfo> SearchWithCriteria(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.SearchWithCriteria(tmpparamcriteria);
+            return this.indexModelService.SearchWithCriteria(criteria);
         }
 
-        public Task<IList<MIndexModelInfo>> SearchWithCriteriaAsync(MIndexModelSearchCriteria tmpparamcriteria)
+        public Task<IList<MIndexModelInfo>> SearchWithCriteriaAsync(MIndexModelSearchCriteria criteria)
         {
-            return this.indexModelService.SearchWithCriteriaAsync(tmpparamcriteria);
+            return this.indexModelService.SearchWithCriteriaAsync(criteria);
         }
 
         /// <summary>
         /// The entry is dropped only after the inner call returns. If Update throws, the old entry
         /// stays and later Loads keep returning it.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MIndexModelData tmpparammodel)
+        public void Update(MCode indexModel, MIndexModelData model)
         {
-            this.indexModelService.Update(tmpthisinstance, tmpparammodel);
-            this.cache.Remove(tmpthisinstance);
+            this.indexModelService.Update(indexModel, model);
+            this.cache.Remove(indexModel);
         }
 
         /// <summary>
         /// The entry is dropped after the awaited call completes. A faulted task skips the Remove,
         /// as in Update.
         /// </summary>
-        public async Task UpdateAsync(MCode tmpthisinstance, MIndexModelData tmpparammodel)
+        public async Task UpdateAsync(MCode indexModel, MIndexModelData model)
         {
-            await this.indexModelService.UpdateAsync(tmpthisinstance, tmpparammodel);
-            this.cache.Remove(tmpthisinstance);
+            await this.indexModelService.UpdateAsync(indexModel, model);
+            this.cache.Remove(indexModel);
         }
 
         /// <summary>
         /// Deactivation changes the stored item, so the cached info is dropped to make the next
         /// Load fetch its new state.
         /// </summary>
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode indexModel)
         {
-            this.indexModelService.Desactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.indexModelService.Desactivate(indexModel);
+            this.cache.Remove(indexModel);
         }
 
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode indexModel)
         {
-            await this.indexModelService.DesactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.indexModelService.DesactivateAsync(indexModel);
+            this.cache.Remove(indexModel);
         }
 
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode indexModel)
         {
-            this.indexModelService.Reactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.indexModelService.Reactivate(indexModel);
+            this.cache.Remove(indexModel);
         }
 
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode indexModel)
         {
-            await this.indexModelService.ReactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.indexModelService.ReactivateAsync(indexModel);
+            this.cache.Remove(indexModel);
         }
 
         /// <summary>
         /// After Delete the entry is gone, so a later Load goes to the inner service for that code.
         /// </summary>
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode indexModel)
         {
-            this.indexModelService.Delete(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.indexModelService.Delete(indexModel);
+            this.cache.Remove(indexModel);
         }
 
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode indexModel)
         {
-            await this.indexModelService.DeleteAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.indexModelService.DeleteAsync(indexModel);
+            this.cache.Remove(indexModel);
         }
     }
 }

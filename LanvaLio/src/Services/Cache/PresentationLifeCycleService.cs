@@ -27,68 +27,68 @@ namespace LanvaLio.Services.Cache
             this.cache = new Cache<MCode, MLifeCycleInfo>();
         }
 
-        public void Create(MFSM tmpparamlifeCycle)
+        public void Create(MFSM lifeCycle)
         {
-            this.lifeCycleService.Create(tmpparamlifeCycle);
+            this.lifeCycleService.Create(lifeCycle);
         }
 
-        public Task CreateAsync(MFSM tmpparamlifeCycle)
+        public Task CreateAsync(MFSM lifeCycle)
         {
-            return this.lifeCycleService.CreateAsync(tmpparamlifeCycle);
+            return this.lifeCycleService.CreateAsync(lifeCycle);
         }
 
-        public MInteger Count(MLifeCycleSearchCriteria tmpparamcriteria)
+        public MInteger Count(MLifeCycleSearchCriteria criteria)
         {
-            return this.lifeCycleService.Count(tmpparamcriteria);
+            return this.lifeCycleService.Count(criteria);
         }
 
-        public Task<MInteger> CountAsync(MLifeCycleSearchCriteria tmpparamcriteria)
+        public Task<MInteger> CountAsync(MLifeCycleSearchCriteria criteria)
         {
-            return this.lifeCycleService.CountAsync(tmpparamcriteria);
+            return this.lifeCycleService.CountAsync(criteria);
         }
 
         /// <summary>
         /// Search passes through without touching the cache, so it neither fills nor refreshes
         /// cached entries.
         /// </summary>
-        public IList<MLifeCycleInfo> Search(MLifeCycleSearchCriteria tmpparamcriteria)
+        public IList<MLifeCycleInfo> Search(MLifeCycleSearchCriteria criteria)
         {
-            return this.lifeCycleService.Search(tmpparamcriteria);
+            return this.lifeCycleService.Search(criteria);
         }
 
-        public Task<IList<MLifeCycleInfo>> SearchAsync(MLifeCycleSearchCriteria tmpparamcriteria)
+        public Task<IList<MLifeCycleInfo>> SearchAsync(MLifeCycleSearchCriteria criteria)
         {
-            return this.lifeCycleService.SearchAsync(tmpparamcriteria);
+            return this.lifeCycleService.SearchAsync(criteria);
         }
 
         /// <summary>
         /// A null from the cache is a miss. A null from the inner service is still passed to Put,
         /// yet the next call misses again and asks the inner service.
         /// </summary>
-        public MLifeCycleInfo Load(MCode tmpparamcode)
+        public MLifeCycleInfo Load(MCode code)
         {
-            MLifeCycleInfo result = this.cache.Get(tmpparamcode);
+            MLifeCycleInfo result = this.cache.Get(code);
             if (result != null)
             {
                 return result;
             }
 
             // If the inner Load throws, nothing is put and any earlier state of the cache is kept.
-            result = this.lifeCycleService.Load(tmpparamcode);
-            this.cache.Put(tmpparamcode, result);
+            result = this.lifeCycleService.Load(code);
+            this.cache.Put(code, result);
             return result;
         }
 
-        public async Task<MLifeCycleInfo> LoadAsync(MCode tmpparamcode)
+        public async Task<MLifeCycleInfo> LoadAsync(MCode code)
         {
-            MLifeCycleInfo result = this.cache.Get(tmpparamcode);
+            MLifeCycleInfo result = this.cache.Get(code);
             if (result != null)
             {
                 return result;
             }
 
-            result = await this.lifeCycleService.LoadAsync(tmpparamcode);
-            this.cache.Put(tmpparamcode, result);
+            result = await this.lifeCycleService.LoadAsync(code);
+            this.cache.Put(code, result);
             return result;
         }
 
@@ -96,63 +96,63 @@ namespace LanvaLio.Services.Cache
         /// The entry is dropped only once the inner Update returns. When it throws, the old entry
         /// remains and later Loads return it.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MFSM tmpparamdata)
+        public void Update(MCode lifeCycle, MFSM data)
         {
-            this.lifeCycleService.Update(tmpthisinstance, tmpparamdata);
-            this.cache.Remove(tmpthisinstance);
+            this.lifeCycleService.Update(lifeCycle, data);
+            this.cache.Remove(lifeCycle);
         }
 
         /// <summary>
         /// Remove runs after the awaited call. A faulted task skips it, leaving the old entry.
         /// </summary>
-        public async Task UpdateAsync(MCode tmpthisinstance, MFSM tmpparamdata)
+        public async Task UpdateAsync(MCode lifeCycle, MFSM data)
         {
-            await this.lifeCycleService.UpdateAsync(tmpthisinstance, tmpparamdata);
-            this.cache.Remove(tmpthisinstance);
+            await this.lifeCycleService.UpdateAsync(lifeCycle, data);
+            this.cache.Remove(lifeCycle);
         }
 
         /// <summary>
         /// Deactivation changes the stored item, so the cached info is dropped and the next Load
         /// fetches the new state.
         /// </summary>
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode lifeCycle)
         {
-            this.lifeCycleService.Desactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.lifeCycleService.Desactivate(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
 
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode lifeCycle)
         {
-            await this.lifeCycleService.DesactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.lifeCycleService.DesactivateAsync(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
 
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode lifeCycle)
         {
-            this.lifeCycleService.Reactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.lifeCycleService.Reactivate(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
 
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode lifeCycle)
         {
-            await this.lifeCycleService.ReactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.lifeCycleService.ReactivateAsync(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
 
         /// <summary>
         /// The entry is dropped after a successful Delete, so a later Load asks the inner service
         /// for that code.
         /// </summary>
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode lifeCycle)
         {
-            this.lifeCycleService.Delete(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.lifeCycleService.Delete(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
 
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode lifeCycle)
         {
-            await this.lifeCycleService.DeleteAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.lifeCycleService.DeleteAsync(lifeCycle);
+            this.cache.Remove(lifeCycle);
         }
     }
 }

@@ -30,68 +30,68 @@ namespace LanvaLio.Services.Cache
         /// <summary>
         /// A new category has no entry yet, so nothing is dropped. Its first Load caches it.
         /// </summary>
-        public MCode Create(MLinkCategoryCreateData tmpparamcategory)
+        public MCode Create(MLinkCategoryCreateData category)
         {
-            return this.linkCategoryService.Create(tmpparamcategory);
+            return this.linkCategoryService.Create(category);
         }
 
-        public Task<MCode> CreateAsync(MLinkCategoryCreateData tmpparamcategory)
+        public Task<MCode> CreateAsync(MLinkCategoryCreateData category)
         {
-            return this.linkCategoryService.CreateAsync(tmpparamcategory);
+            return this.linkCategoryService.CreateAsync(category);
         }
 
-        public MInteger Count(MLinkCategorySearchCriteria tmpparamcriteria)
+        public MInteger Count(MLinkCategorySearchCriteria criteria)
         {
-            return this.linkCategoryService.Count(tmpparamcriteria);
+            return this.linkCategoryService.Count(criteria);
         }
 
-        public Task<MInteger> CountAsync(MLinkCategorySearchCriteria tmpparamcriteria)
+        public Task<MInteger> CountAsync(MLinkCategorySearchCriteria criteria)
         {
-            return this.linkCategoryService.CountAsync(tmpparamcriteria);
+            return this.linkCategoryService.CountAsync(criteria);
         }
 
         /// <summary>
         /// Search results bypass the cache. They do not refresh an entry that Load already stored
         /// for the same code.
         /// </summary>
-        public IList<MLinkCategoryInfo> Search(MLinkCategorySearchCriteria tmpparamcriteria)
+        public IList<MLinkCategoryInfo> Search(MLinkCategorySearchCriteria criteria)
         {
-            return this.linkCategoryService.Search(tmpparamcriteria);
+            return this.linkCategoryService.Search(criteria);
         }
 
-        public Task<IList<MLinkCategoryInfo>> SearchAsync(MLinkCategorySearchCriteria tmpparamcriteria)
+        public Task<IList<MLinkCategoryInfo>> SearchAsync(MLinkCategorySearchCriteria criteria)
         {
-            return this.linkCategoryService.SearchAsync(tmpparamcriteria);
+            return this.linkCategoryService.SearchAsync(criteria);
         }
 
         /// <summary>
         /// A cached null is treated as a miss. A null returned by the inner service is still handed
         /// to Put, but the next call misses and asks the inner service again.
         /// </summary>
-        public MLinkCategoryInfo Load(MCode tmpparamid)
+        public MLinkCategoryInfo Load(MCode id)
         {
-            MLinkCategoryInfo result = this.cache.Get(tmpparamid);
+            MLinkCategoryInfo result = this.cache.Get(id);
             if (result != null)
             {
                 return result;
             }
 
             // If the inner Load throws, Put is skipped and the cache keeps its previous contents.
-            result = this.linkCategoryService.Load(tmpparamid);
-            this.cache.Put(tmpparamid, result);
+            result = this.linkCategoryService.Load(id);
+            this.cache.Put(id, result);
             return result;
         }
 
-        public async Task<MLinkCategoryInfo> LoadAsync(MCode tmpparamid)
+        public async Task<MLinkCategoryInfo> LoadAsync(MCode id)
         {
-            MLinkCategoryInfo result = this.cache.Get(tmpparamid);
+            MLinkCategoryInfo result = this.cache.Get(id);
             if (result != null)
             {
                 return result;
             }
 
-            result = await this.linkCategoryService.LoadAsync(tmpparamid);
-            this.cache.Put(tmpparamid, result);
+            result = await this.linkCategoryService.LoadAsync(id);
+            this.cache.Put(id, result);
             return result;
         }
 
@@ -99,78 +99,78 @@ namespace LanvaLio.Services.Cache
         /// The entry is dropped only after the inner call returns. If it throws, the old entry
         /// stays and Load keeps serving it.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MLinkCategoryData tmpparamcategory)
+        public void Update(MCode linkCategory, MLinkCategoryData category)
         {
-            this.linkCategoryService.Update(tmpthisinstance, tmpparamcategory);
-            this.cache.Remove(tmpthisinstance);
+            this.linkCategoryService.Update(linkCategory, category);
+            this.cache.Remove(linkCategory);
         }
 
-        public async Task UpdateAsync(MCode tmpthisinstance, MLinkCategoryData tmpparamcategory)
+        public async Task UpdateAsync(MCode linkCategory, MLinkCategoryData category)
         {
-            await this.linkCategoryService.UpdateAsync(tmpthisinstance, tmpparamcategory);
-            this.cache.Remove(tmpthisinstance);
+            await this.linkCategoryService.UpdateAsync(linkCategory, category);
+            this.cache.Remove(linkCategory);
         }
 
         /// <summary>
         /// Rules are part of what Load returns for a category, so changing them must also drop the
         /// cached info, or Load would return the old rules.
         /// </summary>
-        public void UpdateRules(MCode tmpthisinstance, MLinkCategoryRules tmpparamrules)
+        public void UpdateRules(MCode linkCategory, MLinkCategoryRules rules)
         {
-            this.linkCategoryService.UpdateRules(tmpthisinstance, tmpparamrules);
-            this.cache.Remove(tmpthisinstance);
+            this.linkCategoryService.UpdateRules(linkCategory, rules);
+            this.cache.Remove(linkCategory);
         }
 
         /// <summary>
         /// Remove runs only after the awaited call completes. A faulted task keeps the old entry.
         /// </summary>
-        public async Task UpdateRulesAsync(MCode tmpthisinstance, MLinkCategoryRules tmpparamrules)
+        public async Task UpdateRulesAsync(MCode linkCategory, MLinkCategoryRules rules)
         {
-            await this.linkCategoryService.UpdateRulesAsync(tmpthisinstance, tmpparamrules);
-            this.cache.Remove(tmpthisinstance);
+            await this.linkCategoryService.UpdateRulesAsync(linkCategory, rules);
+            this.cache.Remove(linkCategory);
         }
 
         /// <summary>
         /// Deactivation changes the stored item, so the entry is dropped and the next Load fetches
         /// its new state.
         /// </summary>
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode linkCategory)
         {
-            this.linkCategoryService.Desactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.linkCategoryService.Desactivate(linkCategory);
+            this.cache.Remove(linkCategory);
         }
 
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode linkCategory)
         {
-            await this.linkCategoryService.DesactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.linkCategoryService.DesactivateAsync(linkCategory);
+            this.cache.Remove(linkCategory);
         }
 
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode linkCategory)
         {
-            this.linkCategoryService.Reactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.linkCategoryService.Reactivate(linkCategory);
+            this.cache.Remove(linkCategory);
         }
 
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode linkCategory)
         {
-            await this.linkCategoryService.ReactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.linkCategoryService.ReactivateAsync(linkCategory);
+            this.cache.Remove(linkCategory);
         }
 
         /// <summary>
         /// After a successful Delete the entry is gone, so a later Load goes to the inner service.
         /// </summary>
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode linkCategory)
         {
-            this.linkCategoryService.Delete(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.linkCategoryService.Delete(linkCategory);
+            this.cache.Remove(linkCategory);
         }
 
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode linkCategory)
         {
-            await this.linkCategoryService.DeleteAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.linkCategoryService.DeleteAsync(linkCategory);
+            this.cache.Remove(linkCategory);
         }
     }
 }

@@ -31,14 +31,14 @@ namespace LanvaLio.Services.Cache
         /// A new definition has no cache entry, so nothing is dropped. Its first Load fills the
         /// cache.
         /// </summary>
-        public MCode Create(MRetentionDefinitionCreateData tmpparamdefinition)
+        public MCode Create(MRetentionDefinitionCreateData definition)
         {
-            return this.retentionDefinitionService.Create(tmpparamdefinition);
+            return this.retentionDefinitionService.Create(definition);
         }
 
-        public Task<MCode> CreateAsync(MRetentionDefinitionCreateData tmpparamdefinition)
+        public Task<MCode> CreateAsync(MRetentionDefinitionCreateData definition)
         {
-            return this.retentionDefinitionService.CreateAsync(tmpparamdefinition);
+            return this.retentionDefinitionService.CreateAsync(definition);
         }
 
         /// <summary>
@@ -55,44 +55,44 @@ namespace LanvaLio.Services.Cache
             return this.retentionDefinitionService.SearchAsync(criteria);
         }
 
-        public MInteger Count(MRetentionDefinitionSearchCriteria tmpparamsearchCriteria)
+        public MInteger Count(MRetentionDefinitionSearchCriteria searchCriteria)
         {
-            return this.retentionDefinitionService.Count(tmpparamsearchCriteria);
+            return this.retentionDefinitionService.Count(searchCriteria);
         }
 
-        public Task<MInteger> CountAsync(MRetentionDefinitionSearchCriteria tmpparamsearchCriteria)
+        public Task<MInteger> CountAsync(MRetentionDefinitionSearchCriteria searchCriteria)
         {
-            return this.retentionDefinitionService.CountAsync(tmpparamsearchCriteria);
+            return this.retentionDefinitionService.CountAsync(searchCriteria);
         }
 
         /// <summary>
         /// A null from the cache means a miss. A null from the inner service is still given to Put,
         /// yet the next call misses again and asks the inner service.
         /// </summary>
-        public MRetentionDefinitionInfo Load(MCode tmpparaminstance)
+        public MRetentionDefinitionInfo Load(MCode retentionDefinition)
         {
-            MRetentionDefinitionInfo result = this.cache.Get(tmpparaminstance);
+            MRetentionDefinitionInfo result = this.cache.Get(retentionDefinition);
             if (result != null)
             {
                 return result;
             }
 
             // If the inner Load throws, Put is not reached and the cache is unchanged.
-            result = this.retentionDefinitionService.Load(tmpparaminstance);
-            this.cache.Put(tmpparaminstance, result);
+            result = this.retentionDefinitionService.Load(retentionDefinition);
+            this.cache.Put(retentionDefinition, result);
             return result;
         }
 
-        public async Task<MRetentionDefinitionInfo> LoadAsync(MCode tmpparaminstance)
+        public async Task<MRetentionDefinitionInfo> LoadAsync(MCode retentionDefinition)
         {
-            MRetentionDefinitionInfo result = this.cache.Get(tmpparaminstance);
+            MRetentionDefinitionInfo result = this.cache.Get(retentionDefinition);
             if (result != null)
             {
                 return result;
             }
 
-            result = await this.retentionDefinitionService.LoadAsync(tmpparaminstance);
-            this.cache.Put(tmpparaminstance, result);
+            result = await this.retentionDefinitionService.LoadAsync(retentionDefinition);
+            this.cache.Put(retentionDefinition, result);
             return result;
         }
 
@@ -100,63 +100,63 @@ namespace LanvaLio.Services.Cache
         /// The entry is dropped only after the inner Update returns. If it throws, the old entry
         /// remains and later Loads return it.
         /// </summary>
-        public void Update(MCode tmpthisinstance, MRetentionDefinitionUpdateData tmpparamdefinition)
+        public void Update(MCode retentionDefinition, MRetentionDefinitionUpdateData definition)
         {
-            this.retentionDefinitionService.Update(tmpthisinstance, tmpparamdefinition);
-            this.cache.Remove(tmpthisinstance);
+            this.retentionDefinitionService.Update(retentionDefinition, definition);
+            this.cache.Remove(retentionDefinition);
         }
 
         /// <summary>
         /// Remove runs after the awaited call completes. A faulted task skips it, as in Update.
         /// </summary>
-        public async Task UpdateAsync(MCode tmpthisinstance, MRetentionDefinitionUpdateData tmpparamdefinition)
+        public async Task UpdateAsync(MCode retentionDefinition, MRetentionDefinitionUpdateData definition)
         {
-            await this.retentionDefinitionService.UpdateAsync(tmpthisinstance, tmpparamdefinition);
-            this.cache.Remove(tmpthisinstance);
+            await this.retentionDefinitionService.UpdateAsync(retentionDefinition, definition);
+            this.cache.Remove(retentionDefinition);
         }
 
         /// <summary>
         /// Deactivation changes the stored item, so the cached info is dropped to make the next
         /// Load fetch the new state.
         /// </summary>
-        public void Desactivate(MCode tmpthisinstance)
+        public void Desactivate(MCode retentionDefinition)
         {
-            this.retentionDefinitionService.Desactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.retentionDefinitionService.Desactivate(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
 
-        public async Task DesactivateAsync(MCode tmpthisinstance)
+        public async Task DesactivateAsync(MCode retentionDefinition)
         {
-            await this.retentionDefinitionService.DesactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.retentionDefinitionService.DesactivateAsync(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
 
-        public void Reactivate(MCode tmpthisinstance)
+        public void Reactivate(MCode retentionDefinition)
         {
-            this.retentionDefinitionService.Reactivate(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.retentionDefinitionService.Reactivate(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
 
-        public async Task ReactivateAsync(MCode tmpthisinstance)
+        public async Task ReactivateAsync(MCode retentionDefinition)
         {
-            await this.retentionDefinitionService.ReactivateAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.retentionDefinitionService.ReactivateAsync(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
 
         /// <summary>
         /// After a successful Delete the entry is gone, so a later Load asks the inner service for
         /// that code.
         /// </summary>
-        public void Delete(MCode tmpthisinstance)
+        public void Delete(MCode retentionDefinition)
         {
-            this.retentionDefinitionService.Delete(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            this.retentionDefinitionService.Delete(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
 
-        public async Task DeleteAsync(MCode tmpthisinstance)
+        public async Task DeleteAsync(MCode retentionDefinition)
         {
-            await this.retentionDefinitionService.DeleteAsync(tmpthisinstance);
-            this.cache.Remove(tmpthisinstance);
+            await this.retentionDefinitionService.DeleteAsync(retentionDefinition);
+            this.cache.Remove(retentionDefinition);
         }
     }
 }

@@ -22,161 +22,161 @@ namespace LanvaLio.Services.Cache
         }
 
         /// See <see cref="IUserGroupService.Create"/>
-        public MCode Create(MUserGroupCreateData paramdefinition) 
-            => userGroupService.Create(paramdefinition);
+        public MCode Create(MUserGroupCreateData definition) 
+            => userGroupService.Create(definition);
 
         /// See <see cref="IUserGroupService.CreateAsync"/>
-        public Task<MCode> CreateAsync(MUserGroupCreateData paramdefinition) 
-            => userGroupService.CreateAsync(paramdefinition);
+        public Task<MCode> CreateAsync(MUserGroupCreateData definition) 
+            => userGroupService.CreateAsync(definition);
 
         /// See <see cref="IUserGroupService.Count"/>
-        public MInteger Count(MUserGroupSearchCriteria paramcriteria)
+        public MInteger Count(MUserGroupSearchCriteria criteria)
         {
             // Count and every Search method go straight to the server; their results are never
             // stored in the cache.
-            return userGroupService.Count(paramcriteria);
+            return userGroupService.Count(criteria);
         }
 
         /// See <see cref="IUserGroupService.CountAsync"/>
-        public Task<MInteger> CountAsync(MUserGroupSearchCriteria paramcriteria)
+        public Task<MInteger> CountAsync(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.CountAsync(paramcriteria);
+            return userGroupService.CountAsync(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchCode"/>
-        public IList<MCode> SearchCode(MUserGroupSearchCriteria paramcriteria)
+        public IList<MCode> SearchCode(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchCode(paramcriteria);
+            return userGroupService.SearchCode(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchCodeAsync"/>
-        public Task<IList<MCode>> SearchCodeAsync(MUserGroupSearchCriteria paramcriteria)
+        public Task<IList<MCode>> SearchCodeAsync(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchCodeAsync(paramcriteria);
+            return userGroupService.SearchCodeAsync(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchShortInfo"/>
-        public IList<MUserGroupShortInfo> SearchShortInfo(MUserGroupSearchCriteria paramcriteria)
+        public IList<MUserGroupShortInfo> SearchShortInfo(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchShortInfo(paramcriteria);
+            return userGroupService.SearchShortInfo(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchShortInfoAsync"/>
-        public Task<IList<MUserGroupShortInfo>> SearchShortInfoAsync(MUserGroupSearchCriteria paramcriteria)
+        public Task<IList<MUserGroupShortInfo>> SearchShortInfoAsync(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchShortInfoAsync(paramcriteria);
+            return userGroupService.SearchShortInfoAsync(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchInfo"/>
-        public IList<MUserGroupInfo> SearchInfo(MUserGroupSearchCriteria paramcriteria)
+        public IList<MUserGroupInfo> SearchInfo(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchInfo(paramcriteria);
+            return userGroupService.SearchInfo(criteria);
         }
 
         /// See <see cref="IUserGroupService.SearchInfoAsync"/>
-        public Task<IList<MUserGroupInfo>> SearchInfoAsync(MUserGroupSearchCriteria paramcriteria)
+        public Task<IList<MUserGroupInfo>> SearchInfoAsync(MUserGroupSearchCriteria criteria)
         {
-            return userGroupService.SearchInfoAsync(paramcriteria);
+            return userGroupService.SearchInfoAsync(criteria);
         }
 
         /// See <see cref="IUserGroupService.Load"/>
-        public MUserGroupInfo Load(MCode paramuser)
+        public MUserGroupInfo Load(MCode userGroup)
         {
             // A cached entry is returned without contacting the server, so the record can be as
             // old as the last Update, Desactivate, Reactivate or Delete made through this
             // instance. Changes made by other clients are not seen here.
-            var result = cache.Get(paramuser);
+            var result = cache.Get(userGroup);
             if (result is null)
             {
                 // On a miss the record is fetched and stored under the same code, so a repeat Load
                 // with that code is answered from the cache.
-                result = userGroupService.Load(paramuser);
-                cache.Put(paramuser, result);
+                result = userGroupService.Load(userGroup);
+                cache.Put(userGroup, result);
             }
             return result;
         }
 
         /// See <see cref="IUserGroupService.LoadAsync"/>
-        public async Task<MUserGroupInfo> LoadAsync(MCode paramuser)
+        public async Task<MUserGroupInfo> LoadAsync(MCode userGroup)
         {
-            var result = cache.Get(paramuser);
+            var result = cache.Get(userGroup);
             if (result is null)
             {
                 // Same read-through rule as Load; the record is stored only after the awaited call
                 // completes, so an exception leaves the cache untouched.
-                result = await userGroupService.LoadAsync(paramuser);
-                cache.Put(paramuser, result);
+                result = await userGroupService.LoadAsync(userGroup);
+                cache.Put(userGroup, result);
             }
             return result;
         }
 
         /// See <see cref="IUserGroupService.Update"/>
-        public void Update(MCode thisinstance, MUserGroupUpdateData paramdata) 
+        public void Update(MCode userGroup, MUserGroupUpdateData data) 
         { 
             // The server call comes first, so if it throws the entry is not removed and the cached
             // record still matches the server's unchanged state.
-            userGroupService.Update(thisinstance, paramdata); 
+            userGroupService.Update(userGroup, data); 
             // Removing rather than refreshing means the next Load fetches the updated record from
             // the server.
-            cache.Remove(thisinstance);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.UpdateAsync"/>
-        public async Task UpdateAsync(MCode thisinstance, MUserGroupUpdateData paramdata) 
+        public async Task UpdateAsync(MCode userGroup, MUserGroupUpdateData data) 
         { 
             // Removal runs only after the await succeeds; a faulted task leaves the cached entry
             // in place.
-            await userGroupService.UpdateAsync(thisinstance, paramdata); 
-            cache.Remove(thisinstance);
+            await userGroupService.UpdateAsync(userGroup, data); 
+            cache.Remove(userGroup);
         }
 
 
         /// See <see cref="IUserGroupService.Desactivate"/>
-        public void Desactivate(MCode thisinstance) 
+        public void Desactivate(MCode userGroup) 
         { 
             // Deactivation changes the stored record, so its cached copy is dropped once the
             // server accepts the call.
-            userGroupService.Desactivate(thisinstance);
-            cache.Remove(thisinstance);
+            userGroupService.Desactivate(userGroup);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.DesactivateAsync"/>
-        public async Task DesactivateAsync(MCode thisinstance) 
+        public async Task DesactivateAsync(MCode userGroup) 
         { 
-            await userGroupService.DesactivateAsync(thisinstance);
-            cache.Remove(thisinstance);
+            await userGroupService.DesactivateAsync(userGroup);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.Reactivate"/>
-        public void Reactivate(MCode thisinstance)
+        public void Reactivate(MCode userGroup)
         {
             // Reactivation also changes the stored record, so the entry is dropped after the call
             // as in Desactivate.
-            userGroupService.Reactivate(thisinstance);
-            cache.Remove(thisinstance);
+            userGroupService.Reactivate(userGroup);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.ReactivateAsync"/>
-        public async Task ReactivateAsync(MCode thisinstance)
+        public async Task ReactivateAsync(MCode userGroup)
         {
-            await userGroupService.ReactivateAsync(thisinstance);
-            cache.Remove(thisinstance);
+            await userGroupService.ReactivateAsync(userGroup);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.Delete"/>
-        public void Delete(MCode thisinstance) 
+        public void Delete(MCode userGroup) 
         { 
             // After deletion the entry is dropped, so a later Load goes to the server instead of
             // returning a record that no longer exists.
-            userGroupService.Delete(thisinstance);
-            cache.Remove(thisinstance);
+            userGroupService.Delete(userGroup);
+            cache.Remove(userGroup);
         }
 
         /// See <see cref="IUserGroupService.DeleteAsync"/>
-        public async Task DeleteAsync(MCode thisinstance)
+        public async Task DeleteAsync(MCode userGroup)
         { 
-            await userGroupService.DeleteAsync(thisinstance);
-            cache.Remove(thisinstance);
+            await userGroupService.DeleteAsync(userGroup);
+            cache.Remove(userGroup);
         }
     }
 }
