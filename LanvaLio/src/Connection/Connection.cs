@@ -1426,9 +1426,9 @@ namespace LanvaLio.Connection
                 // An HttpRequestException is treated as a certificate failure only when the
                 // validation handler recorded an invalid certificate for this exact URL. Anything
                 // else is reported as a plain request error.
-                if (certificateValidationHandler.GetInvalidCertificate(httpClient.BaseAddress.Combine(endpoint)) is X509Certificate2 invalidCertificate2)
+                if (certificateValidationHandler.GetInvalidCertificate(httpClient.BaseAddress.Combine(endpoint)) is X509Certificate2 invalidCertificate)
                 {
-                    actualException = new InvalidCertificateException(httpRequestException.Message, invalidCertificate2, httpRequestException);
+                    actualException = new InvalidCertificateException(httpRequestException.Message, invalidCertificate, httpRequestException);
                     var certificateExceptionDetails = new InvalidCertificateEventArgs(actualException);
                     requestExceptionDetails = certificateExceptionDetails;
                     OnRequestError(certificateExceptionDetails);
@@ -1439,10 +1439,10 @@ namespace LanvaLio.Connection
                     switch (certificateExceptionDetails.RecoveryAction)
                     {
                         case InvalidCertificateEventArgs.InvalidCertificateRecoveryAction.Store:
-                            certificateValidationHandler.StoreCertificate(invalidCertificate2);
+                            certificateValidationHandler.StoreCertificate(invalidCertificate);
                             break;
                         case InvalidCertificateEventArgs.InvalidCertificateRecoveryAction.Ignore:
-                            certificateValidationHandler.AddTrustedCertificateThumbPrint(invalidCertificate2.Thumbprint);
+                            certificateValidationHandler.AddTrustedCertificateThumbPrint(invalidCertificate.Thumbprint);
                             break;
                     } //pass -> retry !
                 }
@@ -1967,9 +1967,9 @@ namespace LanvaLio.Connection
             }
             catch (WebException webException)
             {
-                if (this.certificateValidationHandler.GetInvalidCertificate(request.RequestUri.GetLeftPart(UriPartial.Path)) is X509Certificate2 invalidCertificate2)
+                if (this.certificateValidationHandler.GetInvalidCertificate(request.RequestUri.GetLeftPart(UriPartial.Path)) is X509Certificate2 invalidCertificate)
                 {
-                    actualException = new InvalidCertificateException(webException.Message, invalidCertificate2, webException);
+                    actualException = new InvalidCertificateException(webException.Message, invalidCertificate, webException);
                     InvalidCertificateEventArgs certificateExceptionDetails = new InvalidCertificateEventArgs(actualException);
                     requestExceptionDetails = certificateExceptionDetails;
                     OnRequestError(certificateExceptionDetails);
@@ -1977,10 +1977,10 @@ namespace LanvaLio.Connection
                     switch (certificateExceptionDetails.RecoveryAction)
                     {
                         case InvalidCertificateEventArgs.InvalidCertificateRecoveryAction.Store:
-                            this.certificateValidationHandler.StoreCertificate(invalidCertificate2);
+                            this.certificateValidationHandler.StoreCertificate(invalidCertificate);
                             break;
                         case InvalidCertificateEventArgs.InvalidCertificateRecoveryAction.Ignore:
-                            this.certificateValidationHandler.AddTrustedCertificateThumbPrint(invalidCertificate2.Thumbprint);
+                            this.certificateValidationHandler.AddTrustedCertificateThumbPrint(invalidCertificate.Thumbprint);
                             break;
                     } //pass -> retry !
                 }

@@ -122,11 +122,11 @@ namespace LanvaLio.Services
             {
                 try
                 {
-                    using (var br = await documentProcessingService.DownloadAsync(processingInfo.Id, new MString { Value = "output.ianalyze" }))
+                    using (var binaryData = await documentProcessingService.DownloadAsync(processingInfo.Id, new MString { Value = "output.ianalyze" }))
                     {
-                        using (var sr = new StreamReader(br.GetReadingStream()))
+                        using (var reader = new StreamReader(binaryData.GetReadingStream()))
                         {
-                            xAnalyzeResult = JObject.Parse(sr.ReadToEnd());
+                            xAnalyzeResult = JObject.Parse(reader.ReadToEnd());
                         }
                     }
                 }

@@ -22,7 +22,7 @@ namespace LanvaLio.Types
 
         //optional infos
         private MDCObjectBaseProperties baseProperties;
-        private MBinaryContentCreateData binaryContentCreateDate;
+        private MBinaryContentCreateData binaryContentCreateData;
         private MDCObjectSecurityData securityData;
         private MIndexCard indexCard;
         private MDCObjectRetentionData retentionData;
@@ -324,9 +324,9 @@ namespace LanvaLio.Types
                 versionCreateData.Language = versionLanguage;
             }
 
-            if (binaryContentCreateDate != null)
+            if (binaryContentCreateData != null)
             {
-                versionCreateData.Data = binaryContentCreateDate;
+                versionCreateData.Data = binaryContentCreateData;
             }
 
             if (versionBase != null)
@@ -347,9 +347,9 @@ namespace LanvaLio.Types
             versionUpdateData.WorkInProgress = versionInProgress;
             versionUpdateData.VersionToUpdate = versionBase;
 
-            if (binaryContentCreateDate != null)
+            if (binaryContentCreateData != null)
             {
-                versionUpdateData.Data = binaryContentCreateDate;
+                versionUpdateData.Data = binaryContentCreateData;
             }
 
             return versionUpdateData;
@@ -358,7 +358,7 @@ namespace LanvaLio.Types
         public MDCObjectCreateData BuildCreateData()
         {
             var createData = new MDCObjectCreateData();
-            if (binaryContentCreateDate != null)
+            if (binaryContentCreateData != null)
             {
                 // Version flags and language are sent only when content was added; without content
                 // they are dropped.
@@ -481,12 +481,12 @@ namespace LanvaLio.Types
 
         private MBinaryContentCreateData GetBinaryContentCreateData()
         {
-            if (binaryContentCreateDate == null)
+            if (binaryContentCreateData == null)
             {
-                binaryContentCreateDate = new MBinaryContentCreateData();
+                binaryContentCreateData = new MBinaryContentCreateData();
             }
 
-            return binaryContentCreateDate;
+            return binaryContentCreateData;
         }
 
         private MDCObjectSecurityData GetSecurityData()

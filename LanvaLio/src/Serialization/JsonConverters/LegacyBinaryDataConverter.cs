@@ -64,25 +64,25 @@ namespace LanvaLio.Serialization.JsonConverters
 		public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
 		{
 			var newPart = new PostMultiPartItem();
-			var bdv = value as BinaryData;
+			var binaryData = value as BinaryData;
 
-			if (bdv == null)
+			if (binaryData == null)
 			{
 				return;
 			}
 
 			// The stream belongs to the BinaryData, so the part is marked as not owning it and
 			// disposing the part leaves the stream open.
-			newPart.Content = bdv.GetReadingStream();
+			newPart.Content = binaryData.GetReadingStream();
 			newPart.ManagedContentStream = false;
 
-			newPart.FileName = bdv.OriginalFileName;
+			newPart.FileName = binaryData.OriginalFileName;
 
 			// An explicit content type wins. Without one, the type is looked up from the file name
 			// extension, and with no file name the part gets no Content-Type header.
-			if (!string.IsNullOrEmpty(bdv.ContentType))
+			if (!string.IsNullOrEmpty(binaryData.ContentType))
 			{
-				newPart.ContentType = bdv.ContentType;
+				newPart.ContentType = binaryData.ContentType;
 			}
 			else if (!string.IsNullOrEmpty(newPart.FileName))
 			{
