@@ -178,8 +178,8 @@ namespace DrareNo.LanvaLio
                     {
                         using (StreamReader streamReader = new StreamReader(stream))
                         {
-                            string code = streamReader.ReadToEnd();
-                            AccessCode accessCode = JsonHelper.FromJson<AccessCode>(code);
+                            string responseBody = streamReader.ReadToEnd();
+                            AccessCode accessCode = JsonHelper.FromJson<AccessCode>(responseBody);
                             OAuthToken = accessCode.AccessToken;
                             OAuthRefreshToken = accessCode.RefreshToken;
                             ExpiresAt = now + accessCode.ExpiresIn * 1000;
@@ -242,8 +242,8 @@ namespace DrareNo.LanvaLio
                     {
                         using (StreamReader streamReader = new StreamReader(stream))
                         {
-                            string code = streamReader.ReadToEnd();
-                            AccessCode accessCode = JsonHelper.FromJson<AccessCode>(code);
+                            string responseBody = streamReader.ReadToEnd();
+                            AccessCode accessCode = JsonHelper.FromJson<AccessCode>(responseBody);
                             OAuthToken = accessCode.AccessToken;
                             // The refresh token from the response replaces the current one; an
                             // empty one makes this call return false below.

@@ -712,10 +712,10 @@ internal class Wrapper : OAuthWebWrapper {
         batch.CurrentDocument = GetService<IStandardImportBatchService>().AddDocument(batch.Code, batch.CurrentUnit, docCreateData);
 
         if (!string.IsNullOrEmpty(path)) {
-            using (var text = new BinaryData()) {
-                text.SetFromFile(path, false);
+            using (var content = new BinaryData()) {
+                content.SetFromFile(path, false);
                 try {
-                    GetService<IStandardImportBatchService>().UploadDocument(batch.Code, batch.CurrentUnit, batch.CurrentDocument, text);
+                    GetService<IStandardImportBatchService>().UploadDocument(batch.Code, batch.CurrentUnit, batch.CurrentDocument, content);
                 } catch (Exception ex) {
                     Config.Err(ErrorCode.APISDK_EX_EXTERNAL_ERROR, "External error", "Upload document failed on batch " + batch.Code.Code + ", unit " + batch.CurrentUnit.Code, ex);
                     return false;
@@ -767,10 +767,10 @@ internal class Wrapper : OAuthWebWrapper {
         // The page must exist on the server before its content can be uploaded into it.
         var page = GetService<IStandardImportBatchService>().AddPage(batch.Code, batch.CurrentUnit, batch.CurrentDocument, pageCreateData);
         
-        using (var text = new BinaryData()) {
-            text.SetFromFile(path, false);
+        using (var content = new BinaryData()) {
+            content.SetFromFile(path, false);
             try {
-                GetService<IStandardImportBatchService>().UploadPage(batch.Code, batch.CurrentUnit, batch.CurrentDocument, page, text);
+                GetService<IStandardImportBatchService>().UploadPage(batch.Code, batch.CurrentUnit, batch.CurrentDocument, page, content);
             } catch (Exception ex) {
                 Config.Err(ErrorCode.APISDK_EX_EXTERNAL_ERROR, "External error", "Upload page failed on batch " + batch.Code.Code + ", unit " + batch.CurrentUnit.Code + ", document " + batch.CurrentDocument.Code, ex);
                 return false;
