@@ -106,27 +106,20 @@ namespace LanvaLio.Serialization
 
 			switch (objectToSerialize)
 			{
-				case MCode _:
-					outputValue = (objectToSerialize as MCode).Code;
-					return outputValue;
-				case MBool _:
-					outputValue = (objectToSerialize as MBool).Value.ToString();
-					return outputValue;
-				case MInteger _:
-					outputValue = (objectToSerialize as MInteger).Value.ToString();
-					return outputValue;
-				case MLong _:
-					outputValue = (objectToSerialize as MLong).Value.ToString();
-					return outputValue;
-				case MPath _:
-					outputValue = (objectToSerialize as MPath).Path;
-					return outputValue;
-				case MState _:
-					outputValue = (objectToSerialize as MState).Value;
-					return outputValue;
-				case MString _:
-					outputValue = (objectToSerialize as MString).Value;
-					return outputValue;
+				case MCode code:
+					return code.Code;
+				case MBool boolean:
+					return boolean.Value.ToString();
+				case MInteger integer:
+					return integer.Value.ToString();
+				case MLong longInteger:
+					return longInteger.Value.ToString();
+				case MPath path:
+					return path.Path;
+				case MState state:
+					return state.Value;
+				case MString text:
+					return text.Value;
 				default:
 					break;
 			}

@@ -92,9 +92,8 @@ namespace LanvaLio.Tools
             {
                 result = new List<MLocalizedValueChangeInfo>(newList.Count);
                 
-                foreach (var oItem in newList)
+                foreach (var item in newList)
                 {
-                    var item = (MLocalizedString) oItem;
                     result.Add(new MLocalizedValueChangeInfo()
                     {
                         Language = item.Language, Data = new MValueChangeInfo() { NewValue = item.Value, OldValue = null }
@@ -111,14 +110,11 @@ namespace LanvaLio.Tools
 
                 result = new List<MLocalizedValueChangeInfo>();
 
-                foreach (var oItem1 in newList)
+                foreach (var item in newList)
                 {
-                    var item = (MLocalizedString) oItem1;
-
                     var found = false;
-                    foreach (var oItem2 in oldList)
+                    foreach (var innerItem in oldList)
                     {
-                        var innerItem = (MLocalizedString)oItem2;
                         if (innerItem.Language == item.Language)
                         {
                             if (innerItem.Value != item.Value)
@@ -141,13 +137,11 @@ namespace LanvaLio.Tools
                     }
                 }
 
-                foreach (var oItem1 in oldList)
+                foreach (var item in oldList)
                 {
-                    var item = (MLocalizedString)oItem1;
                     var found = false;
-                    foreach (var oItem2 in newList)
+                    foreach (var innerItem in newList)
                     {
-                        var innerItem = (MLocalizedString)oItem2;
                         if (item.Language == innerItem.Language)
                         {
                             found = true;
