@@ -37,7 +37,7 @@ namespace DrareNo.LanvaLio
             // configured type name matches ruleSet.Type by exact, case-sensitive comparison.
             ctlType.Items.Add("(any)");
             ctlType.SelectedIndex = 0;
-            foreach (Type type in ((DrareNo.Base.Config) config).Types)
+            foreach (Type type in config.Types)
             {
                 ctlType.Items.Add(type.Name);
                 if (String.CompareOrdinal(type.Name, ruleSet.Type) == 0)
@@ -46,7 +46,7 @@ namespace DrareNo.LanvaLio
 
             // One type.Equals("...") entry per configured type is offered as a suggestion; the
             // condition text can still be typed freely.
-            foreach (Type type in ((DrareNo.Base.Config) config).Types)
+            foreach (Type type in config.Types)
             {
                 ctlCondition.Items.Add("type.Equals(\"" + type.Name + "\")");
             }
@@ -73,7 +73,7 @@ namespace DrareNo.LanvaLio
             try
             {
                 Dictionary<string, string> context = new Dictionary<string, string>();
-                foreach (Type type in ((DrareNo.Base.Config) _config).Types)
+                foreach (Type type in _config.Types)
                     foreach (Field field in type.Fields)
                     {
                         context.Add(type.Name + "." + field.Label, field.Value);

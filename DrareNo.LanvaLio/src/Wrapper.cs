@@ -497,7 +497,7 @@ internal class Wrapper : OAuthWebWrapper {
         }
     
         // dynamic pair from variables
-        foreach (var kvp in (Dictionary<string, object>)evaluator.Variables) {
+        foreach (var kvp in evaluator.Variables) {
             var fieldLabel = NormalizeLabel(kvp.Key);
             var value = EscapeValue(kvp.Value.ToString());
             
@@ -513,26 +513,26 @@ internal class Wrapper : OAuthWebWrapper {
         // The fallback file name is the label with the extension variable appended. For example,
         // label "scan1" and extension ".pdf" give "scan1.pdf". CreateDocument sets extension to ""
         // when there is no path, so the label alone is used.
-        if (!containsFile && ((Dictionary<string, object>)evaluator.Variables).ContainsKey("extension")) {
-            var value = ((Dictionary<string, object>)evaluator.Variables)["extension"].ToString();
+        if (!containsFile && evaluator.Variables.ContainsKey("extension")) {
+            var value = evaluator.Variables["extension"].ToString();
             if (res.Length > 0) res += ",";
             res += "\"file\":\"" + EscapeValue(label + value) + "\"";
         }
         
-        if (!containsMime && ((Dictionary<string, object>)evaluator.Variables).ContainsKey("mimetype")) {
-            var value = ((Dictionary<string, object>)evaluator.Variables)["mimetype"].ToString();
+        if (!containsMime && evaluator.Variables.ContainsKey("mimetype")) {
+            var value = evaluator.Variables["mimetype"].ToString();
             if (res.Length > 0) res += ",";
             res += "\"mime\":\"" + EscapeValue(value) + "\"";
         }
 
-        if (!containsName && ((Dictionary<string, object>)evaluator.Variables).ContainsKey("name")) {
-            var value = ((Dictionary<string, object>)evaluator.Variables)["name"].ToString();
+        if (!containsName && evaluator.Variables.ContainsKey("name")) {
+            var value = evaluator.Variables["name"].ToString();
             if (res.Length > 0) res += ",";
             res += "\"name\":\"" + EscapeValue(value) + "\"";
         }
 
-        if (!containsType && ((Dictionary<string, object>)evaluator.Variables).ContainsKey("type")) {
-            var value = ((Dictionary<string, object>)evaluator.Variables)["type"].ToString();
+        if (!containsType && evaluator.Variables.ContainsKey("type")) {
+            var value = evaluator.Variables["type"].ToString();
             if (res.Length > 0) res += ",";
             res += "\"type\":\"" + EscapeValue(value) + "\"";
         }
