@@ -421,8 +421,7 @@ internal class Wrapper : OAuthWebWrapper {
     private static string EscapeValue(string value) {
         if (value == null) throw new ArgumentNullException(nameof(value));
         var quoted = Newtonsoft.Json.JsonConvert.ToString(value);
-        var escaped = quoted.Substring(1, quoted.Length - 2);
-        return escaped;
+        return quoted.Substring(1, quoted.Length - 2);
     }
     
     /// <summary>

@@ -390,8 +390,7 @@ namespace LanvaLio.Connection
         /// </summary>
         private Task<HttpResponseMessage> SendAsync(string endpoint, NetHttpMethod method, HttpContent content, CancellationToken token)
         {
-            HttpRequestMessage requestMessage = new HttpRequestMessage(method, endpoint) { Content = content };
-            return httpClient.SendAsync(requestMessage, token);
+            return httpClient.SendAsync(new HttpRequestMessage(method, endpoint) { Content = content }, token);
         }
 
         /// <summary>
@@ -739,33 +738,30 @@ namespace LanvaLio.Connection
 
         private static JObject GetSignInAuthorizationCodeContent(string authorizationCode)
         {
-            JObject content = new JObject
+            return new JObject
             {
                 { "code", authorizationCode }
             };
-            return content;
         }
 
         private static JObject GetSignInUserContent(string clientId, string clientSecret, string username, string password)
         {
-            JObject content = new JObject
+            return new JObject
             {
                 { "clientId", clientId },
                 { "clientSecret", clientSecret },
                 { "userName", username },
                 { "password", password }
             };
-            return content;
         }
 
         private static JObject GetSignInServiceContent(string clientId, string clientSecret)
         {
-            JObject content = new JObject
+            return new JObject
             {
                 { "clientId", clientId },
                 { "clientSecret", clientSecret }
             };
-            return content;
         }
 
         private static JObject GetSignOutContent(string refreshToken, string clientId, string clientSecret)
