@@ -142,9 +142,9 @@ internal class Wrapper : OAuthWebWrapper {
         }
         // The token times are Unix milliseconds. They are converted to local time for the
         // connection context.
-        var atoken = OAuthBroker.GetTokens().FromJson<Model.AccessToken>();
+        var accessToken = OAuthBroker.GetTokens().FromJson<Model.AccessToken>();
         var connection = new Connection(new Uri(_tenant));
-        connection.Context.SetAuthentication(new AuthorizationTokens(atoken.Token, Tools.FromUnixTimeMillis(atoken.ExpiresAt).ToLocalTime(), atoken.RefreshToken, Tools.FromUnixTimeMillis(atoken.RefreshExpiresAt).ToLocalTime()));
+        connection.Context.SetAuthentication(new AuthorizationTokens(accessToken.Token, Tools.FromUnixTimeMillis(accessToken.ExpiresAt).ToLocalTime(), accessToken.RefreshToken, Tools.FromUnixTimeMillis(accessToken.RefreshExpiresAt).ToLocalTime()));
         connection.Context.Database = _database;
         // A culture outside FR, EN, DE and NL keeps the previous language.
         switch (_culture.ToUpper()) {
@@ -382,7 +382,7 @@ internal class Wrapper : OAuthWebWrapper {
     private readonly Dictionary<Config.Rule, StandardImportBatch> _sbatches = new Dictionary<Config.Rule, StandardImportBatch>();
     private class StandardImportBatch {
         public MCode Code;
-        public MSIBatchCreateData Cd;
+        public MSIBatchCreateData CreateData;
         public MCode CurrentUnit;
         public MCode CurrentDocument;
     }
@@ -621,13 +621,13 @@ internal class Wrapper : OAuthWebWrapper {
         evaluator.Variables["counter"] = $"{rule.Counter}";
         
         var batch = GetStandardImportBatch(rule);
-        batch.Cd = new MSIBatchCreateData {
+        batch.CreateData = new MSIBatchCreateData {
             ImportChannel = new MCode(rule.ObjectType.Substring(5)),
             Variables = GetFields(rule, evaluator, fields)
         };
         
         try {
-            batch.Code = GetService<IStandardImportBatchService>().StartCreateBatch(batch.Cd);
+            batch.Code = GetService<IStandardImportBatchService>().StartCreateBatch(batch.CreateData);
         } catch (Exception ex) {
             Config.Err(ErrorCode.APISDK_EX_EXTERNAL_ERROR, "External error", "Start create batch failed", ex);
             return null;
