@@ -115,14 +115,14 @@ namespace LanvaLio.Services.API
         {
             // The action is carried by the "/desactivate" path segment, so the request body is an
             // explicit null message. The cast picks the overload that takes an IMessage body.
-            connection.SendPost<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/desactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, (IMessage)null);
+            connection.SendPost<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/desactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, null);
         }
 
 
         /// See <see cref="IAccessControlListService.DesactivateAsync"/>
         public Task DesactivateAsync(MCode pAccesscontrollist)
         {
-            return connection.SendPostAsync<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/desactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, (IMessage)null);
+            return connection.SendPostAsync<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/desactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, null);
         }
 
 
@@ -130,14 +130,14 @@ namespace LanvaLio.Services.API
         public void Reactivate(MCode pAccesscontrollist)
         {
             // Same pattern as Desactivate, with the action given by "/reactivate" and a null body.
-            connection.SendPost<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/reactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, (IMessage)null);
+            connection.SendPost<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/reactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, null);
         }
 
 
         /// See <see cref="IAccessControlListService.ReactivateAsync"/>
         public Task ReactivateAsync(MCode pAccesscontrollist)
         {
-            return connection.SendPostAsync<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/reactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, (IMessage)null);
+            return connection.SendPostAsync<object>("/database/code({database})/accesscontrollist/code({accesscontrollist})/reactivate", new[] { "accesscontrollist"}, new IMessage[] { pAccesscontrollist}, null);
         }
 
 
