@@ -22,7 +22,7 @@ namespace Ability.QbfcNet.QbfcNet13
         IQBQuanType TotalMiles { get; }
         IQBStringType Notes { get; }
         IQBENBillableStatusType BillableStatus { get; }
-        IQBPercentType StandardMileageRate { get; }
+        IQBPriceType StandardMileageRate { get; }
         IQBAmountType StandardMileageTotalAmount { get; }
         IQBPriceType BillableRate { get; }
         IQBAmountType BillableAmount { get; }

@@ -37,7 +37,7 @@ namespace Ability.QbfcNet.QbfcNet13
 
         private QBENBillableStatusType _billableStatus;
 
-        private QBPercentType _standardMileageRate;
+        private QBPriceType _standardMileageRate;
 
         private QBAmountType _standardMileageTotalAmount;
 
@@ -76,7 +76,7 @@ namespace Ability.QbfcNet.QbfcNet13
             _totalMiles = new QBQuanType(true);
             _notes = new QBStringType(true);
             _billableStatus = new QBENBillableStatusType(true);
-            _standardMileageRate = new QBPercentType(true);
+            _standardMileageRate = new QBPriceType(true);
             _standardMileageTotalAmount = new QBAmountType(true);
             _billableRate = new QBPriceType(true);
             _billableAmount = new QBAmountType(true);
@@ -178,7 +178,7 @@ namespace Ability.QbfcNet.QbfcNet13
         }
 
         [System.Xml.Serialization.XmlElement("StandardMileageRate")]
-        public IQBPercentType StandardMileageRate
+        public IQBPriceType StandardMileageRate
         {
             get { return _standardMileageRate; }
         }
@@ -459,7 +459,7 @@ namespace Ability.QbfcNet.QbfcNet13
             }	}
             { System.Xml.XmlNode a = node[@"StandardMileageRate"]; if (a != null)
             {
-                ret._standardMileageRate = new QBPercentType(false);
+                ret._standardMileageRate = new QBPriceType(false);
                 ret._standardMileageRate.SetAsString(a.InnerText);
             }	}
             { System.Xml.XmlNode a = node[@"StandardMileageTotalAmount"]; if (a != null)
