@@ -1,4 +1,7 @@
+using System.Linq;
 using Ability.QbfcNet.QbfcNet13;
+using Ability.QbfcNet.QbfcNet13.Reports;
+using Zenlenix.QbfcNet.QbfcNet13.Reports;
 using Xunit;
 
 public class ChoiceAndReportTests
@@ -19,5 +22,23 @@ public class ChoiceAndReportTests
         Assert.IsAssignableFrom<IQBPriceType>(mileage.StandardMileageRate);
         Assert.Equal("0.655", mileage.StandardMileageRate.ToString());
         Assert.Equal("0.70", mileage.BillableRate.ToString());
+    }
+
+    [Fact]
+    public void ReportParse_KeepsADataRowWithOneCellAndSkipsARowOfColumnTitles()
+    {
+        var rs = (IGeneralDetailReportQueryRs)Parse(@"<GeneralDetailReportQueryRs requestID=""0"" statusCode=""0"" statusSeverity=""Info"" statusMessage=""Status OK""><ReportRet>
+  <ReportTitle>Transaction Detail</ReportTitle><NumRows>2</NumRows><NumColumns>3</NumColumns><NumColTitleRows>1</NumColTitleRows>
+  <ColDesc colID=""1"" dataType=""STRTYPE""><ColTitle titleRow=""1"" value=""Account"" /><ColType>Account</ColType></ColDesc>
+  <ColDesc colID=""2"" dataType=""DATETYPE""><ColTitle titleRow=""1"" value=""Date"" /><ColType>Date</ColType></ColDesc>
+  <ColDesc colID=""3"" dataType=""AMTTYPE""><ColTitle titleRow=""1"" value=""Amount"" /><ColType>Amount</ColType></ColDesc>
+  <ReportData>
+    <DataRow rowNumber=""1""><ColData colID=""1"" value=""Account"" /><ColData colID=""2"" value=""Date"" /><ColData colID=""3"" value=""Amount"" /></DataRow>
+    <DataRow rowNumber=""2""><ColData colID=""3"" value=""7.25"" /></DataRow>
+  </ReportData></ReportRet></GeneralDetailReportQueryRs>");
+
+        var report = rs.ReportRet.Parse<QbfcDetailReportDataRow>();
+
+        Assert.Equal(7.25m, report.ReportData.Single().Data.Single().Amount);
     }
 }

@@ -47,9 +47,9 @@ namespace Zenlenix.QbfcNet.QbfcNet13.Reports
               qbfcReport.ReportData.Add(summaryGroup);
             }
             
-            // A data row with as many cells as NumColTitleRows is taken to be a column title row
-            // and is skipped. A real data row with that same cell count would also be skipped.
-            if (reportData.DataRow.ColDataList.Count != report.NumColTitleRows.Value)  // Data Row may also include column titles
+            // A data row whose every cell repeats its column's title is taken to be a column title
+            // row and is skipped.
+            if (!reportData.DataRow.ColDataList.All(cell => columns.Any(c => c.Id == cell.colID.Value && c.Title == cell.value?.Value)))  // Data Row may also include column titles
             {
               var row = ParseRow<TRowType>(reportData.DataRow, columns);
               summaryGroup.Data.Add(row);
