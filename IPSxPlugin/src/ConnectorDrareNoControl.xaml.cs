@@ -78,6 +78,10 @@ namespace IPSxPlugin
 
         private void UpdateConfigFiles()
         {
+            // Read before the list is cleared, as clearing the bound list empties the selection and
+            // its handler sets ConfigFile to null; written back as text so the chosen name is
+            // selected again after the list is rebuilt.
+            var selected = Settings?.ConfigFile;
             // Cleared first so a missing project or unreadable folder leaves the list empty rather
             // than stale.
             ConfigFiles.Clear();
@@ -103,9 +107,6 @@ namespace IPSxPlugin
                 }
             }
 
-            // Read before the combo box gets its items, then written back as text so the chosen
-            // name still shows after the list is rebuilt.
-            var selected = Settings.ConfigFile;
             cbxConfigFiles.ItemsSource = ConfigFiles;
             cbxConfigFiles.Text = selected;
         }
