@@ -147,8 +147,8 @@ namespace LanvaLio.Services
         Task<MDCObjectVersionInfo> CreateVersionAsync(MCode pDcobject, MDCObjectVersionCreateData pData);
         MDCObjectVersionInfo UpdateVersion(MCode pDcobject, MCode pVersion, MDCObjectVersionUpdateData pData);
         Task<MDCObjectVersionInfo> UpdateVersionAsync(MCode pDcobject, MCode pVersion, MDCObjectVersionUpdateData pData);
-        MDCObjectVersionInfo SearchVersionInfo(MCode pDcobject);
-        Task<MDCObjectVersionInfo> SearchVersionInfoAsync(MCode pDcobject);
+        IList<MDCObjectVersionInfo> SearchVersionInfo(MCode pDcobject);
+        Task<IList<MDCObjectVersionInfo>> SearchVersionInfoAsync(MCode pDcobject);
         MDCObjectVersionInfo LoadVersionInfo(MCode pDcobject, MCode pVersion);
         Task<MDCObjectVersionInfo> LoadVersionInfoAsync(MCode pDcobject, MCode pVersion);
         BinaryData DownloadVersion(MCode pDcobject, MCode pVersion);

@@ -1486,11 +1486,9 @@ namespace LanvaLio.Services.API
     /// </summary>
     /// <param name="pDcobject">Id of the dc-object </param>
     /// <returns>List of versions of dc-object</returns>
-    public MDCObjectVersionInfo SearchVersionInfo(MCode pDcobject)
+    public IList<MDCObjectVersionInfo> SearchVersionInfo(MCode pDcobject)
     {
-      // This is typed as a single MDCObjectVersionInfo, unlike the note and rendition searches,
-      // which return lists.
-      return connection.SendGet<MDCObjectVersionInfo>("/database/code({database})/dcobject/code({dcobject})/version", new[] { "dcobject" }, new IMessage[] { pDcobject }, new string[0], new IMessage[0]);
+      return connection.SendGet<IList<MDCObjectVersionInfo>>("/database/code({database})/dcobject/code({dcobject})/version", new[] { "dcobject" }, new IMessage[] { pDcobject }, new string[0], new IMessage[0]);
     }
 
     /// <summary>
@@ -1498,9 +1496,9 @@ namespace LanvaLio.Services.API
     /// </summary>
     /// <param name="pDcobject">Id of the dc-object </param>
     /// <returns>List of versions of dc-object</returns>
-    public Task<MDCObjectVersionInfo> SearchVersionInfoAsync(MCode pDcobject)
+    public Task<IList<MDCObjectVersionInfo>> SearchVersionInfoAsync(MCode pDcobject)
     {
-      return connection.SendGetAsync<MDCObjectVersionInfo>("/database/code({database})/dcobject/code({dcobject})/version", new[] { "dcobject" }, new IMessage[] { pDcobject }, new string[0], new IMessage[0]);
+      return connection.SendGetAsync<IList<MDCObjectVersionInfo>>("/database/code({database})/dcobject/code({dcobject})/version", new[] { "dcobject" }, new IMessage[] { pDcobject }, new string[0], new IMessage[0]);
     }
 
     /// <summary>
