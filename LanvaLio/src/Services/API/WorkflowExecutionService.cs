@@ -323,12 +323,12 @@ namespace LanvaLio.Services.API
 
 
     /// <summary>
-    /// The object id is put straight after "attachobject" in the path with no separator, and both
-    /// ids are path parameters with a null body.
+    /// The object id goes in its own code(...) segment after "attachobject", and both ids are path
+    /// parameters with a null body.
     /// </summary>
     public void AttachObjectToExecution(MCode pWorkflowexecution, MCode pObjectId)
       => connection.SendPost<object>(
-        "/database/code({database})/workflowexecution/code({workflowexecution})/attachobject{objectId}",
+        "/database/code({database})/workflowexecution/code({workflowexecution})/attachobject/code({objectId})",
         new string[] { "workflowexecution", "objectId" }, new IMessage[] { pWorkflowexecution, pObjectId },
         null
        );
@@ -339,7 +339,7 @@ namespace LanvaLio.Services.API
     /// </summary>
     public Task AttachObjectToExecutionAsync(MCode pWorkflowexecution, MCode pObjectId)
       => connection.SendPostAsync<object>(
-        "/database/code({database})/workflowexecution/code({workflowexecution})/attachobject{objectId}",
+        "/database/code({database})/workflowexecution/code({workflowexecution})/attachobject/code({objectId})",
         new string[] { "workflowexecution", "objectId" }, new IMessage[] { pWorkflowexecution, pObjectId },
         null
       );
