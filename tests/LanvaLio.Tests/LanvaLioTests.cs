@@ -187,5 +187,39 @@ namespace LanvaLio.Tests
                 Assert.Equal(expected, granted);
             }
         }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public async Task VersionSearchAttachAndSupervisedSearchReachTheirCollections(bool async)
+        {
+            using (var server = new DocumentServer())
+            {
+                server.Put("dcobject/code(O1)/version", "V1", new { });
+                server.Put("dcobject/code(O1)/version", "V2", new { });
+                server.Put("workflow/tosupervise1", "WF1", new { });
+                server.Put("workflowexecution", "E1", new { });
+                var factory = SignIn(server);
+                var objects = factory.GetService<IDCObjectService>();
+                var workflows = factory.GetService<IWorkflowService>();
+                var executions = factory.GetService<IWorkflowExecutionService>();
+
+                var versions = async ? await objects.SearchVersionInfoAsync(new MCode("O1")) : objects.SearchVersionInfo(new MCode("O1"));
+                var supervised = async ? await workflows.SearchWorkflowsToSuperviseAsync(new MWFSearchBaseData()) : workflows.SearchWorkflowsToSupervise(new MWFSearchBaseData());
+                if (async)
+                {
+                    await executions.AttachObjectToExecutionAsync(new MCode("E1"), new MCode("O1"));
+                }
+                else
+                {
+                    executions.AttachObjectToExecution(new MCode("E1"), new MCode("O1"));
+                }
+
+                Assert.Equal(2, versions.Count);
+                Assert.Equal(workflows.CountWorkflowsToSupervise(new MWFSearchBaseData()).Value, supervised.Count);
+                Assert.Equal("WF1", supervised.Single().Code);
+                Assert.Contains("database/code(DB)/workflowexecution/code(E1)/attachobject/code(O1)", server.Actions);
+            }
+        }
     }
 }

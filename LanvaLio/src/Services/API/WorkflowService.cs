@@ -97,8 +97,7 @@ namespace LanvaLio.Services.API
         public MInteger CountWorkflowsToSupervise(MWFSearchBaseData pData)
         {
             // The criteria go under the query name "data" here, not "criteria". The counting route
-            // differs from the one SearchWorkflowsToSupervise uses, so the two can't be assumed to
-            // share a base path.
+            // is the one SearchWorkflowsToSupervise uses; only the "format" value differs.
             return connection.SendGet<MInteger>("/database/code({database})/workflow/tosupervise1", new string[0], new IMessage[0], new string[] { "format", "data" }, new IMessage[] { new MCode("count"), pData });
         }
 
@@ -110,12 +109,12 @@ namespace LanvaLio.Services.API
         public IList<MCode> SearchWorkflowsToSupervise(MWFSearchBaseData pData)
         {
             // The query name is "data" and the format is "code", giving one MCode per workflow.
-            return connection.SendGet<IList<MCode>>("/database/code({database})/workflow/workflow", new string[0], new IMessage[0], new string[] { "format", "data" }, new IMessage[] { new MCode("code"), pData });
+            return connection.SendGet<IList<MCode>>("/database/code({database})/workflow/tosupervise1", new string[0], new IMessage[0], new string[] { "format", "data" }, new IMessage[] { new MCode("code"), pData });
         }
 
         public Task<IList<MCode>> SearchWorkflowsToSuperviseAsync(MWFSearchBaseData pData)
         {
-            return connection.SendGetAsync<IList<MCode>>("/database/code({database})/workflow/workflow", new string[0], new IMessage[0], new string[] { "format", "data" }, new IMessage[] { new MCode("code"), pData });
+            return connection.SendGetAsync<IList<MCode>>("/database/code({database})/workflow/tosupervise1", new string[0], new IMessage[0], new string[] { "format", "data" }, new IMessage[] { new MCode("code"), pData });
         }
 
         public IList<MCode> SearchNodesToSupervise(MWFSearchData pData)
