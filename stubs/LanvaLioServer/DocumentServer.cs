@@ -62,7 +62,7 @@ namespace LanvaLioServer
         /// <summary>Uploaded files by REST path (e.g. ".../document/code(D1)/file").</summary>
         public Dictionary<string, MemoryStream> Files { get; } = new Dictionary<string, MemoryStream>();
 
-        /// <summary>Actions posted without a body (commit, rollback, ...), as REST paths.</summary>
+        /// <summary>Actions posted without a body or with a value that is not an object (commit, rollback, ...), as REST paths.</summary>
         public List<string> Actions { get; } = new List<string>();
 
         public int RefreshCount { get; private set; }
@@ -321,7 +321,7 @@ namespace LanvaLioServer
                         : format == "code" || format == "id" ? new JArray(items.Keys)
                         : (JToken)new JArray(items.Values));
                     return;
-                case "POST" when body.Length == 0:
+                case "POST" when body.Length == 0 || !(JToken.Parse(Encoding.UTF8.GetString(body)) is JObject):
                     var parent = segments.Length > 1 ? CodeSegment.Match(segments[segments.Length - 2]) : Match.Empty;
                     if (parent.Success && !Collection(string.Join("/", segments.Take(segments.Length - 2))).ContainsKey(parent.Groups[1].Value))
                     {

@@ -401,11 +401,12 @@ namespace LanvaLio.Services.API
 		public void UpdateSubtaskLockState(MCode pActivetask, MCode pSubtaskId, MBool pLockState)
 		{
 			// The route segment is spelled "updatesubstasklockstate" and must match the server
-			// route character for character. The only body is pSubtaskId.
+			// route character for character. The body is pSubtaskId; pLockState is the
+			// "lockState" query value.
 			connection.SendPost<object>(
-				"/database/code({database})/activetask/code({activetask})/updatesubstasklockstate",
-				new[] { "activetask" },
-				new IMessage[] { pActivetask },
+				"/database/code({database})/activetask/code({activetask})/updatesubstasklockstate?lockState={lockState}",
+				new[] { "activetask", "lockState" },
+				new IMessage[] { pActivetask, pLockState },
 				pSubtaskId);
 		}
 
@@ -414,11 +415,11 @@ namespace LanvaLio.Services.API
 		/// </summary>
 		public Task UpdateSubtaskLockStateAsync(MCode pActivetask, MCode pSubtaskId, MBool pLockState)
 		{
-			// Must use the same route spelling and body as UpdateSubtaskLockState.
+			// Must use the same route spelling, body and query as UpdateSubtaskLockState.
 			return connection.SendPostAsync<object>(
-				"/database/code({database})/activetask/code({activetask})/updatesubstasklockstate",
-				new[] { "activetask" },
-				new IMessage[] { pActivetask },
+				"/database/code({database})/activetask/code({activetask})/updatesubstasklockstate?lockState={lockState}",
+				new[] { "activetask", "lockState" },
+				new IMessage[] { pActivetask, pLockState },
 				pSubtaskId);
 		}
 
