@@ -191,6 +191,32 @@ namespace LanvaLio.Tests
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
+        public async Task SubtaskCallsSendTheLockFlags(bool async)
+        {
+            using (var server = new DocumentServer { Log = new StringWriter() })
+            {
+                server.Put("activetask", "T1", new { });
+                var tasks = SignIn(server).GetService<IActiveTaskService>();
+
+                if (async)
+                {
+                    await tasks.CreateSubtaskAsync(new MCode("T1"), new MTaskCreateData(), new MBool { Value = true });
+                    await tasks.UpdateSubtaskLockStateAsync(new MCode("T1"), new MCode("S1"), new MBool { Value = false });
+                }
+                else
+                {
+                    tasks.CreateSubtask(new MCode("T1"), new MTaskCreateData(), new MBool { Value = true });
+                    tasks.UpdateSubtaskLockState(new MCode("T1"), new MCode("S1"), new MBool { Value = false });
+                }
+
+                Assert.Contains("activetask/code(T1)/createsubtask?lockParent=True 200", server.Log.ToString());
+                Assert.Contains("activetask/code(T1)/updatesubstasklockstate?lockState=False 204", server.Log.ToString());
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
         public async Task VersionSearchAttachAndSupervisedSearchReachTheirCollections(bool async)
         {
             using (var server = new DocumentServer())

@@ -373,12 +373,12 @@ namespace LanvaLio.Services.API
 		/// </summary>
 		public void CreateSubtask(MCode pActivetask,MTaskCreateData pSubtaskData, MBool pLockParent)
 		{
-			// Only pSubtaskData is sent, as the body. The task code in the path names the parent
-			// task.
+			// pSubtaskData is sent as the body and pLockParent as the "lockParent" query value. The
+			// task code in the path names the parent task.
 			connection.SendPost<object>(
-				"/database/code({database})/activetask/code({activetask})/createsubtask",
-				new[] { "activetask" },
-				new IMessage[] { pActivetask },
+				"/database/code({database})/activetask/code({activetask})/createsubtask?lockParent={lockParent}",
+				new[] { "activetask", "lockParent" },
+				new IMessage[] { pActivetask, pLockParent },
 				pSubtaskData);
 		}
 
@@ -387,11 +387,11 @@ namespace LanvaLio.Services.API
 		/// </summary>
 		public Task CreateSubtaskAsync(MCode pActivetask,MTaskCreateData pSubtaskData, MBool pLockParent)
 		{
-			// Must send the same body and path as CreateSubtask.
+			// Must send the same body, path and query as CreateSubtask.
 			return connection.SendPostAsync<object>(
-				"/database/code({database})/activetask/code({activetask})/createsubtask",
-				new[] { "activetask" },
-				new IMessage[] { pActivetask },
+				"/database/code({database})/activetask/code({activetask})/createsubtask?lockParent={lockParent}",
+				new[] { "activetask", "lockParent" },
+				new IMessage[] { pActivetask, pLockParent },
 				pSubtaskData);
 		}
 
